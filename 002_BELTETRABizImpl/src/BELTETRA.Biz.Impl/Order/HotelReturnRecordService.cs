@@ -1,0 +1,14 @@
+using BELTETRA.Biz;
+using BELTETRA.Persistence;
+using BELTETRA.Model.Hotel;
+namespace BELTETRA.Biz.Order
+{
+    public class HotelReturnRecordService : BaseService<HotelRecommendModel, ReturnRecord, int>, IHotelReturnRecordService
+    {
+        public HotelReturnRecordService(IRepository<ReturnRecord> session)
+            : base(session)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace BELTETRA.Biz.Proxy {
+    public abstract class AbstractProxy {
+        protected AbstractProxy() {
+        }
+    }
+}

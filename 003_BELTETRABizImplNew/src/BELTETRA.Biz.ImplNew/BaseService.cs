@@ -1,0 +1,22 @@
+using System.Configuration;
+using System.Data.Linq;
+using BELTETRA.Persistence;
+
+namespace BELTETRA.Biz
+{
+    public class BaseService<TEntity> where TEntity : class
+    {
+        private readonly DataContext _context;
+        protected IRepository<TEntity> _session;
+        private readonly DataContext _contextRenmelor;
+        protected IRepository<TEntity> _sessionRenmelor;
+
+        protected BaseService()
+        {
+            _context = new DataContext(ConfigurationManager.ConnectionStrings["CCTDB"].ToString());
+            _session = new LinqRepository<TEntity>(_context);
+            _contextRenmelor = new DataContext(ConfigurationManager.ConnectionStrings["CCTDB_Renmelor"].ToString());
+            _sessionRenmelor = new LinqRepository<TEntity>(_contextRenmelor);
+        }
+    }
+}

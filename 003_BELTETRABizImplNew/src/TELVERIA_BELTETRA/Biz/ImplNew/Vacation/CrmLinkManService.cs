@@ -1,0 +1,9 @@
+namespace BELTETRA.Biz.Vacation {
+    using BELTETRA.Biz;
+    using BELTETRA.Biz.Outsourcing;
+    using BELTETRA.NewModels.Model.Vacation;  
+    using BELTETRA.Persistence;
+
+    public class CrmLinkManService {
+    }
+}

@@ -1,0 +1,21 @@
+using BELTETRA.Core;
+using System.Linq.Expressions;
+using BELTETRA.Core.Aop;
+using BELTETRA.Core.Web;
+
+using BELTETRA.Persistence;
+
+using BELTETRA.Model;
+using BELTETRA.Model.Promotion;
+using BELTETRA.Core.Extension;
+
+namespace BELTETRA.Biz.Vacation.ActivitiesManager
+{
+    public class MarketingManagerService
+    {
+        public MarketingManagerService()
+        { 
+        }
+
+    }
+}

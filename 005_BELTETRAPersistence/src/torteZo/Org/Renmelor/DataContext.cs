@@ -1,0 +1,8 @@
+using System.Data.Linq;
+
+namespace BELTETRA.Persistence
+{
+    public partial class RenmelorDataContext
+    {
+    }
+}
