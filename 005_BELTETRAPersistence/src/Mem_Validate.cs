@@ -183,7 +183,7 @@ namespace BELTETRA.Persistence
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MobileOrEmail", DbType="varcahr(50)")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MobileOrEmail", DbType="VarChar(50)")]
 		public string MobileOrEmail
 		{
 			get

@@ -13,9 +13,9 @@ namespace BELTETRA.Biz
 
         protected BaseService()
         {
-            _context = new DataContext(ConfigurationManager.ConnectionStrings["CCTDB"].ToString());
+            _context = new DataContext(BELTETRA.Core.DBTools.CreateConnection("CCTDB"));
             _session = new LinqRepository<TEntity>(_context);
-            _contextRenmelor = new DataContext(ConfigurationManager.ConnectionStrings["CCTDB_Renmelor"].ToString());
+            _contextRenmelor = new DataContext(BELTETRA.Core.DBTools.CreateConnection("CCTDB_Renmelor"));
             _sessionRenmelor = new LinqRepository<TEntity>(_contextRenmelor);
         }
     }

@@ -3,6 +3,7 @@ using System.Linq.Expressions;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ComponentModel;
+using BELTETRA.Persistence.Ticket;
 
 namespace BELTETRA.Persistence
 {

@@ -14,7 +14,6 @@ namespace BELTETRA.Persistence
 #endif
 	using System.Linq.Expressions;
 
-	using BELTETRA.Core.Reflection;
 	#endregion
 	
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Hot_Travel")]

@@ -295,6 +295,14 @@ namespace BELTETRA.Persistence
             else { return false; }
         }
 
+        /// <summary>
+        /// 判断实体是否存在
+        /// </summary>
+        public bool IsExists<TEntity>(Expression<Func<TEntity, bool>> predicate) where TEntity : class
+        {
+            return GetAll<TEntity>().Any(predicate);
+        }
+
         #region 更新方法
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace BELTETRA.Persistence.Ticket
 	using System;
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Orders")]
-	public class Orders : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class Orders : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		
 		private int orderId;

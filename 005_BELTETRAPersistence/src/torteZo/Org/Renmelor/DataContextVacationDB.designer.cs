@@ -5,6 +5,7 @@ namespace BELTETRA.Persistence {
 	using System.Data.Linq.Mapping;
 	using System.Data;
 	using System.Linq.Expressions;
+	using BELTETRA.Persistence.Dest;
 
 
 	/// <summary>

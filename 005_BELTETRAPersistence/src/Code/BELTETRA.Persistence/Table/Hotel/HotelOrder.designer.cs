@@ -9,6 +9,7 @@ namespace BELTETRA.Persistence
 	using System.Linq.Expressions;
 	using System.ComponentModel;
 	using System;
+	using BELTETRA.Persistence.Ticket;
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.HotelOrder")]
 	public partial class HotelOrder : INotifyPropertyChanging, INotifyPropertyChanged
