@@ -1,5 +1,8 @@
+using System;
 using System.Configuration;
 using System.Data.Common;
+using System.Data.Linq;
+using System.Linq;
 
 namespace BELTETRA.Core
 {
@@ -21,6 +24,17 @@ namespace BELTETRA.Core
             var connection = factory.CreateConnection();
             connection.ConnectionString = setting.ConnectionString;
             return connection;
+        }
+
+        /// <summary>
+        /// 取数据库(CCTDB)的系统时间
+        /// </summary>
+        public static DateTime GetSysDate()
+        {
+            using (var context = new DataContext(CreateConnection("CCTDB")))
+            {
+                return context.ExecuteQuery<DateTime>("SELECT GETDATE()").Single();
+            }
         }
     }
 }

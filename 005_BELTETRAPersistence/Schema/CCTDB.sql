@@ -12,3 +12,18 @@ CREATE TABLE [Mem_Validate] (
   [ExpiredDate] DATETIME,
   [MobileOrEmail] VARCHAR(50)
 );
+
+CREATE TABLE [Sys_Dictionary] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [FieldName] VARCHAR(50),
+  [Key] INT,
+  [Value] NVARCHAR(100),
+  [ParentId] INT,
+  [IsRoot] INT,
+  [IsValid] INT,
+  [Remark] NVARCHAR(200),
+  [CreatedBy] VARCHAR(50),
+  [CreatedDate] DATETIME,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME
+);

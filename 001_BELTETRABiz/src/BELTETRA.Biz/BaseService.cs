@@ -55,10 +55,10 @@ namespace BELTETRA.Biz
             _session.SubmitChanges();
         }
 
-        [System.Obsolete]
+        [global::System.Obsolete]
         public void AddBatch(List<TModel> models)
         {
-            throw new System.NotSupportedException();
+            throw new global::System.NotSupportedException();
         }
 
         /// <summary>  

@@ -29,7 +29,7 @@ namespace BELTETRA.Biz
         /// <param name="id"></param>
         void Update(TModel model, TKey id);
 
-        [System.Obsolete]
+        [global::System.Obsolete]
         void AddBatch(List<TModel> models);
 
         /// <summary>

@@ -1,4 +1,4 @@
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using BELTETRA.Persistence;
 
 namespace BELTETRA.Biz.Common

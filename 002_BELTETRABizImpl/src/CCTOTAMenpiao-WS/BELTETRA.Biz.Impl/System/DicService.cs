@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BELTETRA.Model.Enums;
 using BELTETRA.Persistence;
-using BELTETRA.QModel.MenPiao;
 using BELTETRA.Core;
 using BELTETRA.Core.Tools;
 using BELTETRA.Core.Web;

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using BELTETRA.Model.System;
 using BELTETRA.Model.Member;
 using BELTETRA.Core;
+using EmployeeModel = BELTETRA.NewModels.Model.Vacation.EmployeeModel;
 
 namespace BELTETRA.NewModels.QModel.Vacation
 {

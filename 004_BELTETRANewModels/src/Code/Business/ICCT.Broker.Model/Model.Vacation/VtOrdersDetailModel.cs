@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BELTETRA.NewModels.Model.Hot;
 using BELTETRA.Core.Tools;
 
 namespace BELTETRA.NewModels.Model.Vacation

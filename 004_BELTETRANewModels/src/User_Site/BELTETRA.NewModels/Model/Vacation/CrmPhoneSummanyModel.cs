@@ -1,5 +1,4 @@
 using System;
-using BELTETRA.Models;
 using BELTETRA.Core;
 using BELTETRA.Core.Tools;
 

@@ -1,5 +1,4 @@
 using System;
-using BELTETRA.Models;
 
 namespace BELTETRA.NewModels.Model.Vacation
 {

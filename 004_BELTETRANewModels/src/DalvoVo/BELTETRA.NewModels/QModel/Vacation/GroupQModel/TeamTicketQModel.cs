@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BELTETRA.NewModels.Model.Costing;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.QModel;
 

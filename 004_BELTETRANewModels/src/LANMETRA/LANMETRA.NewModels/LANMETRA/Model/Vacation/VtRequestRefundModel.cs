@@ -1,4 +1,3 @@
-using BELTETRA.Core.Model;
 using BELTETRA.Core.Tools;
 using System;
 

@@ -4,6 +4,7 @@ using BELTETRA.Model.System;
 using BELTETRA.NewModels.Model.Member;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.Model.MemTravelCard;
+using MemAccountModel = BELTETRA.NewModels.Model.MemTravelCard.MemAccountModel;
 using BELTETRA.QModel;
 using BELTETRA.Model.Member;
 using System.Collections.Generic;

@@ -1,0 +1,9 @@
+namespace BELTETRA.Model
+{
+    /// <summary>
+    /// 模型基类
+    /// </summary>
+    public class BaseModel
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace BELTETRA.Model.System
+{
+    /// <summary>
+    /// 机构
+    /// </summary>
+    public class OrganModel
+    {
+        public Guid OrganId { get; set; }
+    }
+}
