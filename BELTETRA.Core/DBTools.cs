@@ -36,5 +36,36 @@ namespace BELTETRA.Core
                 return context.ExecuteQuery<DateTime>("SELECT GETDATE()").Single();
             }
         }
+    
+        /// <summary>
+        /// 取流水号:前缀 + 8位序号,每个前缀各自从1起递增(表Sys_Sequence)
+        /// </summary>
+        /// <param name="prefix">前缀,如"01"会员账号</param>
+        public static string GetSeqNo(string prefix)
+        {
+            using (var connection = CreateConnection("CCTDB"))
+            {
+                connection.Open();
+                using (var transaction = connection.BeginTransaction())
+                using (var command = connection.CreateCommand())
+                {
+                    command.Transaction = transaction;
+                    var parameter = command.CreateParameter();
+                    parameter.ParameterName = "@Prefix";
+                    parameter.Value = prefix;
+                    command.Parameters.Add(parameter);
+                    command.CommandText = "UPDATE [dbo].[Sys_Sequence] SET [SeqNo] = [SeqNo] + 1 WHERE [Prefix] = @Prefix";
+                    if (command.ExecuteNonQuery() == 0)
+                    {
+                        command.CommandText = "INSERT INTO [dbo].[Sys_Sequence] ([Prefix], [SeqNo]) VALUES (@Prefix, 1)";
+                        command.ExecuteNonQuery();
+                    }
+                    command.CommandText = "SELECT [SeqNo] FROM [dbo].[Sys_Sequence] WHERE [Prefix] = @Prefix";
+                    long seqNo = Convert.ToInt64(command.ExecuteScalar());
+                    transaction.Commit();
+                    return prefix + seqNo.ToString("00000000");
+                }
+            }
+        }
     }
 }

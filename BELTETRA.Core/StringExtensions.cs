@@ -1,3 +1,6 @@
+using System;
+using BELTETRA.Core.Tools;
+
 namespace BELTETRA.Core
 {
     /// <summary>
@@ -11,6 +14,31 @@ namespace BELTETRA.Core
         public static bool IsNullOrEmpty(this string value)
         {
             return string.IsNullOrEmpty(value);
+        }
+
+        /// <summary>
+        /// 转为整数,不能转换时为0
+        /// </summary>
+        public static int ToInt(this string value)
+        {
+            return Convertor.ToInt(value);
+        }
+
+        /// <summary>
+        /// 转为日期时间,不能转换时为DateTime.MinValue
+        /// </summary>
+        public static DateTime ToDateTimeEx(this string value)
+        {
+            DateTime result;
+            return DateTime.TryParse(value, out result) ? result : DateTime.MinValue;
+        }
+
+        /// <summary>
+        /// 去掉首尾空白,null为空字符串
+        /// </summary>
+        public static string ToTrim(this string value)
+        {
+            return value == null ? string.Empty : value.Trim();
         }
     }
 }

@@ -27,3 +27,251 @@ CREATE TABLE [Sys_Dictionary] (
   [ModifiedBy] VARCHAR(50),
   [ModifiedDate] DATETIME
 );
+
+-- DBTools.GetSeqNo: the last number given out for each prefix
+CREATE TABLE [Sys_Sequence] (
+  [Prefix] VARCHAR(10) PRIMARY KEY,
+  [SeqNo] BIGINT NOT NULL
+);
+
+-- System and common: users, employees, roles, functions, suppliers, contracts, pictures, member accounts
+
+CREATE TABLE [Login] (
+  [LoginId] UNIQUEIDENTIFIER PRIMARY KEY,
+  [Logincode] NVARCHAR(50) NOT NULL,
+  [Password] NVARCHAR(50) NOT NULL,
+  [IsVailable] INT NOT NULL,
+  [Times] INT NOT NULL,
+  [LastlyIP] VARCHAR(50) NOT NULL,
+  [LastlyTime] DATETIME NOT NULL,
+  [CreatedBy] UNIQUEIDENTIFIER,
+  [CreatedDate] DATETIME NOT NULL,
+  [LastTime] DATETIME NOT NULL,
+  [EmployeeId] UNIQUEIDENTIFIER,
+  [ModifiedBy] UNIQUEIDENTIFIER,
+  [ModifiedDate] DATETIME NOT NULL
+);
+
+CREATE TABLE [Employee] (
+  [EmployeeId] UNIQUEIDENTIFIER PRIMARY KEY,
+  [Code] VARCHAR(50) NOT NULL,
+  [Name] VARCHAR(50) NOT NULL,
+  [Sex] VARCHAR(50) NOT NULL,
+  [Age] INT NOT NULL,
+  [CertifyNum] VARCHAR(50) NOT NULL,
+  [Mobile] VARCHAR(50) NOT NULL,
+  [Phone] VARCHAR(50),
+  [Fax] VARCHAR(50),
+  [E_mail] NVARCHAR(50),
+  [Address] NVARCHAR(50) NOT NULL,
+  [Position] UNIQUEIDENTIFIER,
+  [Faver] NVARCHAR(50),
+  [Remark] TEXT,
+  [CertifyType] BIGINT,
+  [CreatedBy] UNIQUEIDENTIFIER,
+  [CreatedDate] DATETIME,
+  [ModifiedBy] UNIQUEIDENTIFIER,
+  [ModifiedDate] DATETIME,
+  [IsAdmin] INT,
+  [SrcType] INT,
+  [SrcCode] VARCHAR(50)
+);
+
+CREATE TABLE [Employee_Role] (
+  [Employee_Role_Id] UNIQUEIDENTIFIER PRIMARY KEY,
+  [EmployeeId] UNIQUEIDENTIFIER NOT NULL,
+  [RoleId] UNIQUEIDENTIFIER,
+  [CreatedBy] UNIQUEIDENTIFIER,
+  [CreatedDate] DATETIME,
+  [Authority] INT
+);
+
+CREATE TABLE [Role] (
+  [RoleId] UNIQUEIDENTIFIER PRIMARY KEY
+);
+
+CREATE TABLE [Role_Function] (
+  [Role_Function_Id] UNIQUEIDENTIFIER PRIMARY KEY,
+  [RoleId] UNIQUEIDENTIFIER NOT NULL,
+  [FunctionId] UNIQUEIDENTIFIER NOT NULL,
+  [CreatedBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [Authority] INT NOT NULL
+);
+
+CREATE TABLE [Functions] (
+  [FunctionId] UNIQUEIDENTIFIER PRIMARY KEY,
+  [AppId] UNIQUEIDENTIFIER NOT NULL,
+  [Code] VARCHAR(50),
+  [Detail] NVARCHAR(100),
+  [IsAuto] INT,
+  [IsMenu] INT,
+  [IsParent] INT,
+  [ParentId] UNIQUEIDENTIFIER,
+  [IsAvailable] INT,
+  [Url] VARCHAR(200),
+  [Domain] VARCHAR(100),
+  [SortOrder] INT
+);
+
+CREATE TABLE [Organ_Employee] (
+  [Organ_Employee_Id] UNIQUEIDENTIFIER PRIMARY KEY,
+  [OrganId] UNIQUEIDENTIFIER NOT NULL,
+  [EmployeeId] UNIQUEIDENTIFIER NOT NULL,
+  [CreatedBy] UNIQUEIDENTIFIER,
+  [CreatedDate] DATETIME NOT NULL
+);
+
+CREATE TABLE [HotelSupplier] (
+  [SupplierId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [SupplierName] VARCHAR(50),
+  [Type] INT,
+  [LinkMan] VARCHAR(50),
+  [Title] VARCHAR(12),
+  [Charter] VARCHAR(50),
+  [Artificialperson] VARCHAR(50),
+  [Fax] VARCHAR(50),
+  [Email] VARCHAR(50),
+  [Phone] VARCHAR(50),
+  [CreateBy] UNIQUEIDENTIFIER,
+  [CreateTime] DATETIME,
+  [ModifyBy] UNIQUEIDENTIFIER,
+  [ModifyTime] DATETIME,
+  [Remark] TEXT,
+  [LoginId] UNIQUEIDENTIFIER NOT NULL,
+  [IsValid] INT,
+  [Address] VARCHAR(255),
+  [Area] VARCHAR(50)
+);
+
+CREATE TABLE [HotelContract] (
+  [ContractId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ContractNo] VARCHAR(50),
+  [SupplierId] INT NOT NULL,
+  [SignTime] DATETIME,
+  [EffectTime] DATETIME,
+  [FinishTime] DATETIME,
+  [Accessory] VARCHAR(350),
+  [ContractName] VARCHAR(50),
+  [ReviewAccountDate] VARCHAR(50),
+  [BalanceMode] INT,
+  [CurrencyGenus] INT,
+  [BalanceAccount] VARCHAR(50),
+  [InvoiceTitle] VARCHAR(50),
+  [InvoiceContent] TEXT,
+  [ReviewMode] INT,
+  [ReviewEmail] VARCHAR(50),
+  [ReviewFax] VARCHAR(50),
+  [CreateBy] UNIQUEIDENTIFIER,
+  [CreateTime] DATETIME,
+  [ModifyBy] UNIQUEIDENTIFIER,
+  [ModifyTime] DATETIME,
+  [Remark] TEXT,
+  [State] INT,
+  [Presell] TEXT,
+  [ReturnNote] VARCHAR(2000)
+);
+
+CREATE TABLE [Picture] (
+  [PictureCode] CHAR(10),
+  [PictureVideoFileName] VARCHAR(50),
+  [PictureVideoType] INT,
+  [PictureVideoFile] VARCHAR(200),
+  [PictureVideoId] INTEGER PRIMARY KEY AUTOINCREMENT
+);
+
+CREATE TABLE [Map_DestPicture] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [RecordId] CHAR(10),
+  [PictureCode] CHAR(10),
+  [Type] INT NOT NULL
+);
+
+CREATE TABLE [Object_Picture] (
+  [Hotel_pictureId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HotelId] INT NOT NULL,
+  [pictureVidueId] BIGINT NOT NULL,
+  [Type] INT NOT NULL,
+  [Remark] TEXT
+);
+
+CREATE TABLE [HotelAddState] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HotelId] INT NOT NULL,
+  [HotelBaseInfo] INT NOT NULL,
+  [Truffic] INT NOT NULL,
+  [Facility] INT NOT NULL,
+  [Visa] INT NOT NULL,
+  [Picture] INT NOT NULL,
+  [ServiceItem] INT NOT NULL,
+  [Supplier] INT NOT NULL,
+  [RoomType] INT NOT NULL,
+  [Price] INT NOT NULL,
+  [Quota] INT NOT NULL
+);
+
+CREATE TABLE [Mem_Account] (
+  [AccountId] CHAR(14) PRIMARY KEY,
+  [MemberId] BIGINT NOT NULL,
+  [LoginTimes] INT NOT NULL,
+  [ActivedType] INT NOT NULL,
+  [TuijianRen] CHAR(10),
+  [TotalAmount] DECIMAL(8,2) NOT NULL,
+  [Points] INT NOT NULL,
+  [ConsumePoints] INT,
+  [TotalPoints] INT NOT NULL,
+  [LevelDate] DATETIME,
+  [VaildDate] DATETIME,
+  [SumAmount] DECIMAL(18,2),
+  [LevelAmount] DECIMAL(18,2),
+  [Lowerlevel] INT,
+  [LoginName] VARCHAR(50) NOT NULL,
+  [LoginEmail] VARCHAR(50) NOT NULL,
+  [LoginMobile] VARCHAR(50) NOT NULL,
+  [LoginCardId] VARCHAR(50),
+  [Password] VARCHAR(50) NOT NULL,
+  [LevelId] INT NOT NULL,
+  [IsLocked] INT NOT NULL,
+  [IsBlack] INT NOT NULL,
+  [IsValid] INT NOT NULL,
+  [Remark] TEXT,
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [CreatedByIp] VARCHAR(50) NOT NULL,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME,
+  [ModifiedByIp] VARCHAR(50),
+  [TravelCardTotalAmount] DECIMAL(18, 2),
+  [TravelCardBalance] DECIMAL(18, 2),
+  [TravelCardBalanceExpiredDate] DATETIME
+);
+
+CREATE TABLE [Mem_Member] (
+  [MemberId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [CnName] VARCHAR(50),
+  [EnName] VARCHAR(50),
+  [Tel] VARCHAR(50),
+  [Mobile] VARCHAR(50),
+  [Email] VARCHAR(50),
+  [Province] VARCHAR(50),
+  [City] VARCHAR(50),
+  [Area] VARCHAR(50),
+  [Address] VARCHAR(100),
+  [PostCode] VARCHAR(20),
+  [CertifyType] INT,
+  [CertifyNo] VARCHAR(50),
+  [XueLi] INT,
+  [Source] INT NOT NULL,
+  [Sex] CHAR(1),
+  [Birthday] DATETIME,
+  [Type] INT NOT NULL,
+  [IsReceviedMobile] BIT NOT NULL,
+  [IsReceviedEmail] BIT NOT NULL,
+  [Remark] TEXT,
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME,
+  [ImgUrl] VARCHAR(100),
+  [ImgName] VARCHAR(50)
+);

@@ -1,4 +1,5 @@
 using System.Web;
+using BELTETRA.Model.Other;
 using BELTETRA.Model.System;
 
 namespace BELTETRA.Core.Web
@@ -35,5 +36,10 @@ namespace BELTETRA.Core.Web
         /// 登录用户
         /// </summary>
         public LoginModel UserInfo { get; set; }
+
+        /// <summary>
+        /// 登录的会员
+        /// </summary>
+        public MemberInfo memberOnlineInfo { get; set; }
     }
 }

@@ -6,5 +6,13 @@ namespace BELTETRA.Model.Member
     public class AccountModel
     {
         public string AccountId { get; set; }
+        public long MemberId { get; set; }
+        /// <summary>
+        /// 登录名
+        /// </summary>
+        public string LoginName { get; set; }
+        public string LoginMobile { get; set; }
+        public string LoginEmail { get; set; }
+        public string Password { get; set; }
     }
 }

@@ -3,9 +3,9 @@ using System;
 namespace BELTETRA.Model.System
 {
     /// <summary>
-    /// 登录用户
+    /// 登录用户:员工及其登录账号
     /// </summary>
-    public class LoginModel
+    public class LoginModel : EmployeeModel
     {
         public Guid LoginId { get; set; }
 
@@ -13,5 +13,10 @@ namespace BELTETRA.Model.System
         /// 登录名
         /// </summary>
         public string Logincode { get; set; }
+
+        /// <summary>
+        /// 密码(验证前为明文,验证后为密文)
+        /// </summary>
+        public string Password { get; set; }
     }
 }

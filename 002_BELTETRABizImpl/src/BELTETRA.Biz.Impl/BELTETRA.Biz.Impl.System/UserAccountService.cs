@@ -6,7 +6,7 @@ using BELTETRA.Model.Member;
 
 namespace BELTETRA.Biz.System
 {
-    public class UserAccountService : BaseService<AccountModel, Mem_Account, string>,IUserAccountService
+    public partial class UserAccountService : BaseService<AccountModel, Mem_Account, string>,IUserAccountService
     {
         public UserAccountService(IRepository<Mem_Account> session)
             : base(session)

@@ -3,7 +3,7 @@ using BELTETRA.Core;
 using BELTETRA.Model.System;
 using BELTETRA.Persistence;
 using BELTETRA.QModel.System;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System;
 
 namespace BELTETRA.Biz.System

@@ -7,7 +7,7 @@ namespace BELTETRA.Biz.System
     /// <summary>
     /// FunctionsService
     /// </summary>
-    public class FunctionsService : BaseService<FunctionsModel, Functions, Guid>, IFunctionsService
+    public partial class FunctionsService : BaseService<FunctionsModel, Functions, Guid>, IFunctionsService
     {
         /// <summary>
         /// 构造函数

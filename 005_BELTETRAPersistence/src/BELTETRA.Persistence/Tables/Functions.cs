@@ -24,6 +24,26 @@ namespace BELTETRA.Persistence
 		
 		private EntityRef<App> _App;
 		
+		private string _Code;
+		
+		private string _Detail;
+		
+		private System.Nullable<int> _IsAuto;
+		
+		private System.Nullable<int> _IsMenu;
+		
+		private System.Nullable<int> _IsParent;
+		
+		private System.Nullable<System.Guid> _ParentId;
+		
+		private System.Nullable<int> _IsAvailable;
+		
+		private string _Url;
+		
+		private string _Domain;
+		
+		private System.Nullable<int> _SortOrder;
+		
 		public Functions()
 		{
 			this._Role_Function = new EntitySet<Role_Function>(new Action<Role_Function>(this.attach_Role_Function), new Action<Role_Function>(this.detach_Role_Function));
@@ -113,6 +133,186 @@ namespace BELTETRA.Persistence
 						this._AppId = default(System.Guid);
 					}
 					this.SendPropertyChanged("App");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Code", DbType="VarChar(50)")]
+		public string Code
+		{
+			get
+			{
+				return this._Code;
+			}
+			set
+			{
+				if ((this._Code != value))
+				{
+					this.SendPropertyChanging();
+					this._Code = value;
+					this.SendPropertyChanged("Code");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Detail", DbType="NVarChar(100)")]
+		public string Detail
+		{
+			get
+			{
+				return this._Detail;
+			}
+			set
+			{
+				if ((this._Detail != value))
+				{
+					this.SendPropertyChanging();
+					this._Detail = value;
+					this.SendPropertyChanged("Detail");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IsAuto", DbType="Int")]
+		public System.Nullable<int> IsAuto
+		{
+			get
+			{
+				return this._IsAuto;
+			}
+			set
+			{
+				if ((this._IsAuto != value))
+				{
+					this.SendPropertyChanging();
+					this._IsAuto = value;
+					this.SendPropertyChanged("IsAuto");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IsMenu", DbType="Int")]
+		public System.Nullable<int> IsMenu
+		{
+			get
+			{
+				return this._IsMenu;
+			}
+			set
+			{
+				if ((this._IsMenu != value))
+				{
+					this.SendPropertyChanging();
+					this._IsMenu = value;
+					this.SendPropertyChanged("IsMenu");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IsParent", DbType="Int")]
+		public System.Nullable<int> IsParent
+		{
+			get
+			{
+				return this._IsParent;
+			}
+			set
+			{
+				if ((this._IsParent != value))
+				{
+					this.SendPropertyChanging();
+					this._IsParent = value;
+					this.SendPropertyChanged("IsParent");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ParentId", DbType="UniqueIdentifier")]
+		public System.Nullable<System.Guid> ParentId
+		{
+			get
+			{
+				return this._ParentId;
+			}
+			set
+			{
+				if ((this._ParentId != value))
+				{
+					this.SendPropertyChanging();
+					this._ParentId = value;
+					this.SendPropertyChanged("ParentId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IsAvailable", DbType="Int")]
+		public System.Nullable<int> IsAvailable
+		{
+			get
+			{
+				return this._IsAvailable;
+			}
+			set
+			{
+				if ((this._IsAvailable != value))
+				{
+					this.SendPropertyChanging();
+					this._IsAvailable = value;
+					this.SendPropertyChanged("IsAvailable");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Url", DbType="VarChar(200)")]
+		public string Url
+		{
+			get
+			{
+				return this._Url;
+			}
+			set
+			{
+				if ((this._Url != value))
+				{
+					this.SendPropertyChanging();
+					this._Url = value;
+					this.SendPropertyChanged("Url");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Domain", DbType="VarChar(100)")]
+		public string Domain
+		{
+			get
+			{
+				return this._Domain;
+			}
+			set
+			{
+				if ((this._Domain != value))
+				{
+					this.SendPropertyChanging();
+					this._Domain = value;
+					this.SendPropertyChanged("Domain");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SortOrder", DbType="Int")]
+		public System.Nullable<int> SortOrder
+		{
+			get
+			{
+				return this._SortOrder;
+			}
+			set
+			{
+				if ((this._SortOrder != value))
+				{
+					this.SendPropertyChanging();
+					this._SortOrder = value;
+					this.SendPropertyChanged("SortOrder");
 				}
 			}
 		}

@@ -20,8 +20,11 @@ namespace BELTETRA.Persistence
 		
 		private EntitySet<Role_Function> _Role_Function;
 		
+		private EntitySet<Employee_Role> _Employee_Role;
+		
 		public Role()
 		{
+			this._Employee_Role = new EntitySet<Employee_Role>(new Action<Employee_Role>(this.attach_Employee_Role), new Action<Employee_Role>(this.detach_Employee_Role));
 			this._Role_Function = new EntitySet<Role_Function>(new Action<Role_Function>(this.attach_Role_Function), new Action<Role_Function>(this.detach_Role_Function));
 		}
 		
@@ -56,6 +59,19 @@ namespace BELTETRA.Persistence
 			}
 		}
 		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Role_Employee_Role", Storage="_Employee_Role", ThisKey="RoleId", OtherKey="RoleId")]
+		public EntitySet<Employee_Role> Employee_Role
+		{
+			get
+			{
+				return this._Employee_Role;
+			}
+			set
+			{
+				this._Employee_Role.Assign(value);
+			}
+		}
+		
 		public event PropertyChangingEventHandler PropertyChanging;
 		
 		public event PropertyChangedEventHandler PropertyChanged;
@@ -83,6 +99,18 @@ namespace BELTETRA.Persistence
 		}
 		
 		private void detach_Role_Function(Role_Function entity)
+		{
+			this.SendPropertyChanging();
+			entity.Role = null;
+		}
+		
+		private void attach_Employee_Role(Employee_Role entity)
+		{
+			this.SendPropertyChanging();
+			entity.Role = this;
+		}
+		
+		private void detach_Employee_Role(Employee_Role entity)
 		{
 			this.SendPropertyChanging();
 			entity.Role = null;

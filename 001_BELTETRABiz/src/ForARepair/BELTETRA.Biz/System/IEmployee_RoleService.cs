@@ -1,8 +1,9 @@
+using System;
 using BELTETRA.Model.System;
 using BELTETRA.Persistence;
 namespace BELTETRA.Biz.System
 {
-    public interface IEmployee_RoleService : IBaseService<Employee_Role,int>
+    public interface IEmployee_RoleService : IBaseService<EmployeeRoleModel, Guid>
     {
         #region 添加供应商与权限关系
         /// <summary>添加供应商与权限关系

@@ -1,0 +1,9 @@
+namespace BELTETRA.QModel.System
+{
+    /// <summary>
+    /// 功能分页查询条件
+    /// </summary>
+    public class functionQModel : BaseQModel
+    {
+    }
+}
