@@ -2,6 +2,7 @@
 // has few storage types, so each typed read converts the stored value to the type asked for.
 using System;
 using System.Collections;
+using System.Data;
 using System.Data.Common;
 using System.Globalization;
 
@@ -33,6 +34,7 @@ namespace SqlServerStandIn
         public override Type GetFieldType(int ordinal) { return _inner.GetFieldType(ordinal); }
         public override bool IsDBNull(int ordinal) { return _inner.IsDBNull(ordinal); }
         public override IEnumerator GetEnumerator() { return new DbEnumerator(this); }
+        public override DataTable GetSchemaTable() { return _inner.GetSchemaTable(); }
 
         public override object GetValue(int ordinal)
         {

@@ -14,13 +14,8 @@ namespace BELTETRA.Tests
     /// <summary>
     /// The start: the container behind ServiceLocator, and the dictionary job it loads.
     /// </summary>
-    public class StartupTests : NewDatabase
+    public class StartupTests : Host
     {
-        public StartupTests()
-        {
-            Startup.Start();
-            GlobalContext.Current.UserInfo = new LoginModel { LoginId = Guid.NewGuid(), Logincode = "admin" };
-        }
 
         [Fact]
         public void ResolvesServicesAndRepositories()
@@ -32,6 +27,7 @@ namespace BELTETRA.Tests
         [Fact]
         public void DictionaryJobCachesEachRootsChildren()
         {
+            var user = SignIn("admin");
             var dic = ServiceLocator.Current.GetInstance<IDicService>();
             dic.AddRootDictionary(new SysDictionaryModel { FieldName = "PayType", Remark = "支付方式" });
             int root = dic.GetPagedRootDictionaries(new BELTETRA.QModel.System.DictionaryQModel { FieldName = "Pay" }).Single().Id;
@@ -45,7 +41,7 @@ namespace BELTETRA.Tests
 
             var items = DictionaryTools.Current.GetDictionaryCache("PayType");
             Assert.Equal(new[] { "1:现金", "2:刷卡" }, items.Select(a => a.Key + ":" + a.Value).ToArray());
-            Assert.Equal("admin", ServiceLocator.Current.GetInstance<IRepository<Sys_Dictionary>>().GetById(root).CreatedBy);
+            Assert.Equal(user.Logincode, ServiceLocator.Current.GetInstance<IRepository<Sys_Dictionary>>().GetById(root).CreatedBy);
         }
 
         [Fact]
