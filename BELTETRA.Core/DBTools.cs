@@ -67,5 +67,19 @@ namespace BELTETRA.Core
                 }
             }
         }
+
+        /// <summary>
+        /// 生成一批卡号(会员卡、折扣券):前缀 + 8位序号,与GetSeqNo共用每个前缀的序号
+        /// </summary>
+        /// <param name="prefix">前缀,如"03"折扣券</param>
+        /// <param name="count">张数</param>
+        /// <param name="company">发行单位(号码中不体现)</param>
+        public static string[] GetCards(string prefix, int count, string company)
+        {
+            var cards = new string[count];
+            for (int i = 0; i < count; i++)
+                cards[i] = GetSeqNo(prefix);
+            return cards;
+        }
     }
 }

@@ -243,7 +243,8 @@ CREATE TABLE [Mem_Account] (
   [ModifiedByIp] VARCHAR(50),
   [TravelCardTotalAmount] DECIMAL(18, 2),
   [TravelCardBalance] DECIMAL(18, 2),
-  [TravelCardBalanceExpiredDate] DATETIME
+  [TravelCardBalanceExpiredDate] DATETIME,
+  [ActivedState] INT NOT NULL
 );
 
 CREATE TABLE [Mem_Member] (
@@ -274,4 +275,146 @@ CREATE TABLE [Mem_Member] (
   [ModifiedDate] DATETIME,
   [ImgUrl] VARCHAR(100),
   [ImgName] VARCHAR(50)
+);
+
+-- O5: members: levels, passengers, addresses, cash and points events, use rules and their details and dates, discount tickets and their number ranges
+
+CREATE TABLE [Mem_LevelRule] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [LevelName] NVARCHAR(20) NOT NULL,
+  [Points] INT,
+  [Amount] DECIMAL(8,2),
+  [Sort] INT,
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME,
+  [IsValid] INT NOT NULL
+);
+
+CREATE TABLE [Mem_Passenger] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [AccountId] CHAR(10) NOT NULL,
+  [Name] NVARCHAR(50),
+  [PinYinName] VARCHAR(50),
+  [Sex] CHAR(1),
+  [Birthday] DATETIME,
+  [Address] NVARCHAR(100),
+  [Mobile] VARCHAR(50),
+  [Tel] VARCHAR(50),
+  [Email] VARCHAR(50),
+  [CertifyType] INT,
+  [CertifyNo] VARCHAR(50),
+  [IDCard] VARCHAR(50),
+  [HuZhaoCard] VARCHAR(50),
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME
+);
+
+CREATE TABLE [His_MemberCashEvent] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [AccountId] CHAR(14) NOT NULL,
+  [Amount] DECIMAL(18,2) NOT NULL,
+  [IsValid] INT NOT NULL,
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL
+);
+
+CREATE TABLE [Mem_AddressList] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [AccountId] CHAR(14) NOT NULL,
+  [Address] NVARCHAR(200),
+  [Type] INT NOT NULL,
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME
+);
+
+CREATE TABLE [His_MemberPointsEvent] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [AccountId] CHAR(50) NOT NULL,
+  [memberid] INT,
+  [Points] INT NOT NULL,
+  [Source] INT,
+  [IsValid] INT,
+  [OrdersCode] VARCHAR(50),
+  [ProductCode] VARCHAR(50),
+  [Amount] DECIMAL(18,2),
+  [IsUse] INT,
+  [Remark] TEXT,
+  [VaildDate] DATETIME,
+  [UseDate] DATETIME,
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL
+);
+
+CREATE TABLE [Mem_RuleDateMapping] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [RuleDetailId] INT NOT NULL,
+  [StartDate] DATETIME,
+  [EndDate] DATETIME,
+  [Remark] TEXT
+);
+
+CREATE TABLE [Mem_DiscountTicket] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TicketNo] VARCHAR(50) NOT NULL,
+  [AccountId] CHAR(10),
+  [CheckCode] VARCHAR(50) NOT NULL,
+  [IsUsed] INT NOT NULL,
+  [Source] INT NOT NULL,
+  [Amount] DECIMAL(8,2),
+  [Remark] TEXT,
+  [StartDate] DATETIME,
+  [EndDate] DATETIME,
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME
+);
+
+CREATE TABLE [His_GenSequence] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [Name] NVARCHAR(50),
+  [Type] INT NOT NULL,
+  [Source] INT NOT NULL,
+  [StartSeq] VARCHAR(50),
+  [EndSeq] VARCHAR(50),
+  [Count] INT NOT NULL,
+  [StartDate] DATETIME,
+  [EndDate] DATETIME,
+  [Amount] DECIMAL(18,2),
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL
+);
+
+CREATE TABLE [Mem_RuleDetail] (
+  [RuleDetailId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [RuleId] INT NOT NULL,
+  [Name] NVARCHAR(50),
+  [Type] INT NOT NULL,
+  [IsValid] INT NOT NULL,
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME
+);
+
+CREATE TABLE [Mem_RuleUse] (
+  [RuleId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [Name] NVARCHAR(50),
+  [Amount] DECIMAL(18,2),
+  [Points] INT,
+  [Tpye] INT NOT NULL,
+  [RuleType] INT NOT NULL,
+  [StartDate] DATETIME,
+  [EndDate] DATETIME,
+  [IsValid] INT NOT NULL,
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME
 );

@@ -15,5 +15,13 @@ namespace BELTETRA.Core.Tools
             int result;
             return value != null && int.TryParse(value.ToString().Trim(), out result) ? result : 0;
         }
+
+        /// <summary>
+        /// 转为日期时间,不能转换时为DateTime.MinValue
+        /// </summary>
+        public static DateTime ToDateTimeEx(string value)
+        {
+            return value.ToDateTimeEx();
+        }
     }
 }

@@ -7,11 +7,10 @@ using BELTETRA.Core;
 using BELTETRA.Core.Web;
 using BELTETRA.Core.Tools;
 using BELTETRA.QModel;
-using BELTETRA.QModel.Product;
 
 namespace BELTETRA.Biz.Member
 {
-    public class UseRuleService : BaseService<RuleUseModel, Mem_RuleUse, int>, IUseRuleService
+    public partial class UseRuleService : BaseService<RuleUseModel, Mem_RuleUse, int>, IUseRuleService
     {
         public UseRuleService(IRepository<Mem_RuleUse> session)
             : base(session)

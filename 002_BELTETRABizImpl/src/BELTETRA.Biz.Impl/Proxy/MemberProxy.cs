@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using BELTETRA.Biz.Member;
 using BELTETRA.Model.Member;
 using BELTETRA.QModel.Member;

@@ -9,7 +9,7 @@ namespace BELTETRA.Persistence
 	using System;
 
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Mem_Account")]
-	public class Mem_Account : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class Mem_Account : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		
 		private string _AccountId;

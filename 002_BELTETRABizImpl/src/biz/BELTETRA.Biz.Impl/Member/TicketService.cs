@@ -1,21 +1,15 @@
 using BELTETRA.Core;
-using BELTETRA.Core.Exceptions;
 using BELTETRA.Core.Tools;
 using BELTETRA.Core.Web;
-using BELTETRA.Model.Hos;
 using BELTETRA.Model.Member;
 using BELTETRA.Persistence;
-using BELTETRA.Persistence.Literacy;
-using BELTETRA.QModel.BASE;
 using BELTETRA.QModel.Member;
 using System;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
-using BELTETRA.Persistence.Interface;
-using BELTETRA.Model.Member.BASE;
 using System.Web;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace BELTETRA.Biz.Member
 {

@@ -1,4 +1,3 @@
-using BELTETRA.Biz.Hotel.Member;
 using BELTETRA.Model.Member;
 using BELTETRA.Persistence;
 using BELTETRA.QModel.Member;
