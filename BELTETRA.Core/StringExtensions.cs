@@ -34,11 +34,11 @@ namespace BELTETRA.Core
         }
 
         /// <summary>
-        /// 去掉首尾空白,null为空字符串
+        /// 去掉首尾空白,null仍为null(调用处以ToTrim() == null判断未填写)
         /// </summary>
         public static string ToTrim(this string value)
         {
-            return value == null ? string.Empty : value.Trim();
+            return value == null ? null : value.Trim();
         }
     }
 }

@@ -25,6 +25,14 @@ namespace BELTETRA.Model.Member
         /// </summary>
         public string NewPassword { get; set; }
         /// <summary>
+        /// 登录用手机号
+        /// </summary>
+        public string LoginMobile { get; set; }
+        /// <summary>
+        /// 登录用邮箱
+        /// </summary>
+        public string LoginEmail { get; set; }
+        /// <summary>
         /// 会员卡号
         /// </summary>
         public string CardId { get; set; }
