@@ -139,6 +139,9 @@ namespace BELTETRA.Tests
             members.AddAddress(new AddressListModel { AccountId = "0100000001", Address = "北京市朝阳区" });
             var address = Get<IMemberService>().GetAddressList("0100000001").Single();
             Assert.Equal(new object[] { "北京市朝阳区", 1, user.Logincode }, new object[] { address.Address, address.Type, address.CreatedBy });
+            address.Address = "上海市浦东新区";
+            Get<IMemberService>().UpdateAddress(address);
+            Assert.Equal("上海市浦东新区", Get<IMemberService>().GetAddressList("0100000001").Single().Address);
         }
 
         [Fact]
@@ -153,6 +156,12 @@ namespace BELTETRA.Tests
             Assert.Equal(0, Get<ILevelService>().GetById(id).IsValid);
             levels.ModifyLevelValid(id, 0);
             Assert.Equal(1, Get<ILevelService>().GetById(id).IsValid);
+            var level = levels.GetById(id);
+            level.Sort = 2;
+            Get<ILevelService>().Update(level, id);
+            Assert.Equal(2, Get<ILevelService>().GetById(id).Sort);
+            Get<ILevelService>().Delete(id);
+            Assert.Empty(Get<ILevelService>().GetAll());
         }
 
         [Fact]

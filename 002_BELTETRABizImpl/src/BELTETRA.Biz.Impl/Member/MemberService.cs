@@ -409,7 +409,7 @@ namespace BELTETRA.Biz.Member
         /// <param name="model"></param>
         public void UpdateAddress(AddressListModel model)
         {
-            Mem_AddressList entity = new Mem_AddressList();
+            Mem_AddressList entity = _session.GetById<Mem_AddressList>(model.Id);
             entity = model.ToMap(entity);
             entity.Type = 1; //暂时没有实际意义，记录地址来源类型
             entity.ModifiedBy = GlobalContext.Current.UserInfo.Logincode;
