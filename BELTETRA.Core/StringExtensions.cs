@@ -40,5 +40,13 @@ namespace BELTETRA.Core
         {
             return value == null ? string.Empty : value.Trim();
         }
+
+        /// <summary>
+        /// 按string.Format格式化:"{0}没有数据".With(name)
+        /// </summary>
+        public static string With(this string format, params object[] args)
+        {
+            return string.Format(format, args);
+        }
     }
 }

@@ -184,7 +184,8 @@ CREATE TABLE [Map_DestPicture] (
   [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
   [RecordId] CHAR(10),
   [PictureCode] CHAR(10),
-  [Type] INT NOT NULL
+  [Type] INT NOT NULL,
+  [DestId] INT
 );
 
 CREATE TABLE [Object_Picture] (
@@ -274,4 +275,187 @@ CREATE TABLE [Mem_Member] (
   [ModifiedDate] DATETIME,
   [ImgUrl] VARCHAR(100),
   [ImgName] VARCHAR(50)
+);
+
+-- O3: destination guides: sights, themes and their bindings, descriptions, food, history, holidays,
+-- hotels, shopping, specialities, tips, traffic, entertainment; areas and click numbers.
+-- Comm_ClickNumber: the identity Id keys the row in SQLite; CommCode+Type stay unique as in the mapping.
+CREATE TABLE [Comm_Area] (
+  [Code] VARCHAR(10) PRIMARY KEY,
+  [ParentCode] VARCHAR(10),
+  [AreaName] NVARCHAR(50),
+  [Type] INT NOT NULL
+);
+
+CREATE TABLE [Comm_Theme] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ThemeId] CHAR(10) NOT NULL,
+  [Name] VARCHAR(50) NOT NULL,
+  [Type] INT NOT NULL,
+  [Description] TEXT,
+  [IsValid] INT NOT NULL,
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME
+);
+
+CREATE TABLE [Comm_ClickNumber] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [CommCode] VARCHAR(50) NOT NULL,
+  [Type] INT NOT NULL,
+  [Num] INT NOT NULL,
+  UNIQUE ([CommCode], [Type])
+);
+
+CREATE TABLE [Dest_Description] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [DescId] CHAR(10) NOT NULL,
+  [AreaCode] VARCHAR(10) NOT NULL,
+  [Description] TEXT,
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME
+);
+
+CREATE TABLE [Dest_Dish] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [DishId] CHAR(10) NOT NULL,
+  [AreaCode] VARCHAR(10) NOT NULL,
+  [Name] VARCHAR(50) NOT NULL,
+  [Description] TEXT,
+  [Remark] TEXT,
+  [IsValid] INT NOT NULL,
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME
+);
+
+CREATE TABLE [Dest_History] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HistoryId] CHAR(10) NOT NULL,
+  [AreaCode] VARCHAR(10) NOT NULL,
+  [Description] TEXT,
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME
+);
+
+CREATE TABLE [Dest_Holiday] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HolidayId] CHAR(10) NOT NULL,
+  [AreaCode] VARCHAR(10) NOT NULL,
+  [Description] TEXT,
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME
+);
+
+CREATE TABLE [Dest_Hotel] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HotelId] CHAR(10) NOT NULL,
+  [AreaCode] VARCHAR(10) NOT NULL,
+  [Description] TEXT,
+  [TuijianDesc] TEXT,
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME
+);
+
+CREATE TABLE [Dest_Shopping] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ShoppingId] CHAR(10) NOT NULL,
+  [AreaCode] VARCHAR(10) NOT NULL,
+  [Description] TEXT,
+  [IsValid] INT NOT NULL,
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME
+);
+
+CREATE TABLE [Dest_Sight] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [SightId] CHAR(10) NOT NULL,
+  [Name] VARCHAR(50) NOT NULL,
+  [Description] TEXT,
+  [KanDian] TEXT,
+  [Type] INT NOT NULL,
+  [BusinessDate] VARCHAR(100),
+  [Honor] TEXT,
+  [Season] INT NOT NULL,
+  [Star] INT NOT NULL,
+  [IsValid] INT NOT NULL,
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME
+);
+
+CREATE TABLE [Dest_TeChan] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TeChanId] CHAR(10) NOT NULL,
+  [AreaCode] VARCHAR(10) NOT NULL,
+  [Name] VARCHAR(50) NOT NULL,
+  [Description] TEXT,
+  [IsValid] INT NOT NULL,
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME
+);
+
+CREATE TABLE [Dest_Tips] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TipsId] CHAR(10) NOT NULL,
+  [AreaCode] VARCHAR(10) NOT NULL,
+  [Description] TEXT,
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME,
+  [IsValid] INT NOT NULL
+);
+
+CREATE TABLE [Dest_Traffic] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TrafficId] CHAR(10) NOT NULL,
+  [AreaCode] VARCHAR(10) NOT NULL,
+  [Description] TEXT,
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME
+);
+
+CREATE TABLE [Dest_YuLe] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [YuLeId] CHAR(10) NOT NULL,
+  [AreaCode] VARCHAR(10) NOT NULL,
+  [Name] VARCHAR(50) NOT NULL,
+  [Tel] VARCHAR(50),
+  [Address] VARCHAR(200),
+  [Description] TEXT,
+  [IsValid] INT NOT NULL,
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME
+);
+
+CREATE TABLE [Map_DestSight] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [AreaCode] VARCHAR(10) NOT NULL,
+  [SightId] CHAR(10) NOT NULL
+);
+
+CREATE TABLE [Map_SightTheme] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [SightId] CHAR(10) NOT NULL,
+  [ThemeId] CHAR(10) NOT NULL
 );

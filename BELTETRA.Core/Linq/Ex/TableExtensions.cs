@@ -13,7 +13,7 @@ namespace BELTETRA.Core.Linq.Ex
     public static class TableExtensions
     {
         /// <summary>
-        /// 根据主键删除实体
+        /// 根据主键删除实体(立即提交,与DeleteBatch相同;调用方删除后不再SubmitChanges)
         /// </summary>
         public static void DeleteByPK<T>(this Table<T> table, object id) where T : class
         {
@@ -22,7 +22,10 @@ namespace BELTETRA.Core.Linq.Ex
             var condition = Expression.Equal(key, Expression.Convert(Expression.Constant(id), key.Type));
             var entity = table.SingleOrDefault(Expression.Lambda<Func<T, bool>>(condition, item));
             if (entity != null)
+            {
                 table.DeleteOnSubmit(entity);
+                table.Context.SubmitChanges();
+            }
         }
 
         /// <summary>

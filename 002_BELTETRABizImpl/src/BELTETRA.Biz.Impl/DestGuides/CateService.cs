@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using BELTETRA.Biz;
-using BELTETRA.Biz.Users;
 using BELTETRA.Core;
 using BELTETRA.Core.Aop;
 using BELTETRA.Core.Cache;
@@ -12,12 +11,10 @@ using BELTETRA.Core.Web;
 using BELTETRA.Model;
 using BELTETRA.Model.Common;
 using BELTETRA.Model.DestGuides;
-using BELTETRA.Model.Users;
 using BELTETRA.Persistence;
 using BELTETRA.Persistence.Dest;
 using BELTETRA.QModel;
 using BELTETRA.QModel.DestGuides;
-using BELTETRA.QModel.Users;
 
 namespace BELTETRA.Biz.DestGuides
 {

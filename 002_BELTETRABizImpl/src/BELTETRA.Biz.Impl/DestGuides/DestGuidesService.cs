@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using BELTETRA.QModel.DestGuides;
 using BELTETRA.Core;
 using BELTETRA.Persistence;

@@ -130,7 +130,7 @@ namespace BELTETRA.Biz.DestGuides
             Dest_Tips destTips = _session.GetById(id);
             if (destTips != null)
             {
-                _session.Delete(destTips);
+                _session.Delete(id);
                 return 1;
             }
             return 0;

@@ -20,6 +20,12 @@ namespace BELTETRA.Persistence.Dest
 		
 		private EntitySet<Map_DestSight> _Map_DestSight;
 		
+		private string _ParentCode;
+		
+		private string _AreaName;
+		
+		private int _Type;
+		
 		public Comm_Area()
 		{
 			this._Map_DestSight = new EntitySet<Map_DestSight>(new Action<Map_DestSight>(this.attach_Map_DestSight), new Action<Map_DestSight>(this.detach_Map_DestSight));
@@ -53,6 +59,60 @@ namespace BELTETRA.Persistence.Dest
 			set
 			{
 				this._Map_DestSight.Assign(value);
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ParentCode", DbType="VarChar(10)")]
+		public string ParentCode
+		{
+			get
+			{
+				return this._ParentCode;
+			}
+			set
+			{
+				if ((this._ParentCode != value))
+				{
+					this.SendPropertyChanging();
+					this._ParentCode = value;
+					this.SendPropertyChanged("ParentCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AreaName", DbType="NVarChar(50)")]
+		public string AreaName
+		{
+			get
+			{
+				return this._AreaName;
+			}
+			set
+			{
+				if ((this._AreaName != value))
+				{
+					this.SendPropertyChanging();
+					this._AreaName = value;
+					this.SendPropertyChanged("AreaName");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Type", DbType="Int NOT NULL")]
+		public int Type
+		{
+			get
+			{
+				return this._Type;
+			}
+			set
+			{
+				if ((this._Type != value))
+				{
+					this.SendPropertyChanging();
+					this._Type = value;
+					this.SendPropertyChanged("Type");
+				}
 			}
 		}
 		

@@ -1,18 +1,14 @@
 namespace BELTETRA.Biz.DestGuides
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-    using System.Linq.Expressions;
-    using BELTETRA.Biz.Impl;
-    using BELTETRA.Biz.Impl.DestSearch;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Linq;
+    using global::System.Linq.Expressions;
     using BELTETRA.Core;
     using BELTETRA.Core.Tools;
     using BELTETRA.Core.Web;
     using BELTETRA.Model.Common;
     using BELTETRA.Model.DestGuides;
-    using BELTETRA.Model.Persistence;
-    using BELTETRA.Model.SearchParameter;
     using BELTETRA.Persistence.Dest;
 
     public partial class SightService : BaseService<SightModel, Dest_Sight, int>, ISightService, IOnLineSightService

@@ -5,15 +5,10 @@ using System.Linq;
 using BELTETRA.Persistence;
 using BELTETRA.QModel.DestGuides;
 using BELTETRA.Core;
-using BELTETRA.Persistence.Common;
 using BELTETRA.Model.Common;
 using BELTETRA.Model.DestGuides;
-using BELTETRA.Core.Helper;
 using BELTETRA.Persistence.Dest;
-using BELTETRA.Core.AOP;
-using BELTETRA.Core.Static.Caching;
 using BELTETRA.QModel.Common;
-using BELTETRA.Persistence.Activity;
 
 namespace BELTETRA.Biz.DestGuides
 {

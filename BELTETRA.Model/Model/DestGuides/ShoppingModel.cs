@@ -1,0 +1,43 @@
+using System;
+
+namespace BELTETRA.Model.DestGuides
+{
+    /// <summary>
+    /// 目的地购物
+    /// </summary>
+    public class ShoppingModel
+    {
+        /// <summary>
+        /// 内码
+        /// </summary>
+        public int Id { get; set; }
+        /// <summary>
+        /// 购物编号
+        /// </summary>
+        public string ShoppingId { get; set; }
+        /// <summary>
+        /// 地区编码
+        /// </summary>
+        public string AreaCode { get; set; }
+        /// <summary>
+        /// 描述
+        /// </summary>
+        public string Description { get; set; }
+        /// <summary>
+        /// 创建人
+        /// </summary>
+        public string CreatedBy { get; set; }
+        /// <summary>
+        /// 创建时间
+        /// </summary>
+        public DateTime CreatedDate { get; set; }
+        /// <summary>
+        /// 修改人
+        /// </summary>
+        public string ModifiedBy { get; set; }
+        /// <summary>
+        /// 修改时间
+        /// </summary>
+        public DateTime? ModifiedDate { get; set; }
+    }
+}
