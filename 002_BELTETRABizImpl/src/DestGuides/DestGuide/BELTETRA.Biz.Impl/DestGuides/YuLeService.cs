@@ -104,7 +104,7 @@ namespace BELTETRA.Biz.DestGuides
         /// <returns></returns>
         public bool CheckYuLeNameIsExists(string value, string code)
         {
-            return _session.IsExists(a => a.Name.ToTrim() == value.ToTrim() && a.AreaCode.ToTrim() == code.ToTrim());
+            return _session.IsExists(a => a.Name == value.ToTrim() && a.AreaCode == code.ToTrim());
         }
         /// <summary>
         /// 判断该地区娱乐设施联系方式是否存在
@@ -113,7 +113,7 @@ namespace BELTETRA.Biz.DestGuides
         /// <returns></returns>
         public bool CheckYuLeTelIsExists(string value, string code)
         {
-            return _session.IsExists(a => a.Tel.ToTrim() == value.ToTrim() && a.AreaCode.ToTrim() == code.ToTrim());
+            return _session.IsExists(a => a.Tel == value.ToTrim() && a.AreaCode == code.ToTrim());
         }
 
         /// <summary>
