@@ -163,6 +163,7 @@ namespace BELTETRA.Tests
             Assert.Equal(2, province.AreaModels.Count);
             Assert.Equal(new[] { "宁波", "杭州" }, sights.GetCityList("330000").Select(a => a.AreaName).OrderBy(a => a, StringComparer.Ordinal).ToArray());
             Assert.Equal(2, sights.GetHotCity().Count);
+            Assert.Empty(sights.GetHotSight());
             Assert.Null(sights.GetCityDetails("440100").Description);
         }
 
@@ -191,6 +192,7 @@ namespace BELTETRA.Tests
 
             themes.ModifyThemeValid(boat.Id, 1);
             Assert.Empty(Get<IThemeService>().GetPagedThemes(new ThemeQModel { Isvalid = "1" }));
+            Assert.Equal("湖上游船", Get<ISightService>().GetThemesBySightId(west.SightId).Single().Name);
             Assert.Equal(1, themes.DeleteBindThemeAndSight(west.SightId, boat.ThemeId));
             Assert.Empty(Get<IThemeService>().GetSightListByThemeId(new SightQModel { ThemeId = boat.ThemeId }));
         }
