@@ -36,12 +36,17 @@ namespace BELTETRA.Core
                 return context.ExecuteQuery<DateTime>("SELECT GETDATE()").Single();
             }
         }
-    
+
         /// <summary>
-        /// 取流水号:前缀 + 8位序号,每个前缀各自从1起递增(表Sys_Sequence)
+        /// 取流水号:前缀 + 7位序号,每个前缀各自从1起递增(表Sys_Sequence)
         /// </summary>
         /// <param name="prefix">前缀,如"01"会员账号</param>
         public static string GetSeqNo(string prefix)
+        {
+            return prefix + NextNumber(prefix).ToString("0000000");
+        }
+
+        private static long NextNumber(string prefix)
         {
             using (var connection = CreateConnection("CCTDB"))
             {
@@ -63,13 +68,13 @@ namespace BELTETRA.Core
                     command.CommandText = "SELECT [SeqNo] FROM [dbo].[Sys_Sequence] WHERE [Prefix] = @Prefix";
                     long seqNo = Convert.ToInt64(command.ExecuteScalar());
                     transaction.Commit();
-                    return prefix + seqNo.ToString("00000000");
+                    return seqNo;
                 }
             }
         }
 
         /// <summary>
-        /// 生成一批卡号(会员卡、折扣券):前缀 + 8位序号,与GetSeqNo共用每个前缀的序号
+        /// 生成一批卡号(会员卡、折扣券):前缀 + 7位序号,与GetSeqNo共用每个前缀的序号
         /// </summary>
         /// <param name="prefix">前缀,如"03"折扣券</param>
         /// <param name="count">张数</param>
@@ -78,7 +83,7 @@ namespace BELTETRA.Core
         {
             var cards = new string[count];
             for (int i = 0; i < count; i++)
-                cards[i] = GetSeqNo(prefix);
+                cards[i] = prefix + NextNumber(prefix).ToString("00000000");
             return cards;
         }
     }

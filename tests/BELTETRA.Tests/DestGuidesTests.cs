@@ -26,33 +26,25 @@ namespace BELTETRA.Tests
             _editor = SignIn("editor").Logincode;
         }
 
-        /// <summary>
-        /// Adds a sight through the job. The "99" sequence gives ten-digit numbers (99xxxxxxxx) that the
-        /// job's Convert.ToInt32 cannot hold, so the job saves the sight and then throws.
-        /// </summary>
         private static SightModel AddSight(string name, int type = 1)
         {
-            var sights = Get<ISightService>();
-            Assert.Throws<OverflowException>(() => sights.AddSight(new SightModel { Name = name, Type = type, Description = name + "简介", KanDian = "看点", Honor = "5A", BusinessDate = "8:00-17:00", Season = 2, Star = 5 }));
-            return Get<ISightService>().GetPagedSights(new SightQModel { Name = name }).Single(a => a.Name == name);
+            int number = Get<ISightService>().AddSight(new SightModel { Name = name, Type = type, Description = name + "简介", KanDian = "看点", Honor = "5A", BusinessDate = "8:00-17:00", Season = 2, Star = 5 });
+            var sight = Get<ISightService>().GetPagedSights(new SightQModel { Name = name }).Single(a => a.Name == name);
+            Assert.Equal(number.ToString(), sight.SightId.Trim());
+            return sight;
         }
 
         private static ThemeModel AddTheme(string name)
         {
-            var themes = Get<IThemeService>();
-            Assert.Throws<OverflowException>(() => themes.AddTheme(new ThemeModel { Name = name, Type = 1, Description = name + "玩法" }));
-            return Get<IThemeService>().GetPagedThemes(new ThemeQModel { Name = name }).Single(a => a.Name == name);
+            int number = Get<IThemeService>().AddTheme(new ThemeModel { Name = name, Type = 1, Description = name + "玩法" });
+            var theme = Get<IThemeService>().GetPagedThemes(new ThemeQModel { Name = name }).Single(a => a.Name == name);
+            Assert.Equal(number.ToString(), theme.ThemeId.Trim());
+            return theme;
         }
 
-        /// <summary>
-        /// Binds themes to a sight as the jobs' Copy does; Copy takes the numbers as int, which the
-        /// "99" sequence numbers exceed (see AddSight).
-        /// </summary>
         private static void Bind(SightModel sight, params ThemeModel[] themes)
         {
-            var map = Get<IRepository<Map_SightTheme>>();
-            map.AddBatch(themes.Select(a => new Map_SightTheme { SightId = sight.SightId, ThemeId = a.ThemeId }).ToList());
-            map.SubmitChanges();
+            Get<ISightService>().Copy(themes.Select(a => int.Parse(a.ThemeId)).ToArray(), sight.SightId);
         }
 
         private static void AddAreas()
