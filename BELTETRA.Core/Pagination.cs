@@ -20,6 +20,14 @@ namespace BELTETRA.Core
         }
 
         /// <summary>
+        /// 取第pageIndex页(从1开始),每页10条(分页设置的默认条数)
+        /// </summary>
+        public static PagedList<T> ToPagedList<T>(this IQueryable<T> source, int pageIndex)
+        {
+            return source.ToPagedList(pageIndex, 10);
+        }
+
+        /// <summary>
         /// 取第pageIndex页(从1开始),每页pageSize条
         /// </summary>
         public static PagedList<T> ToPagedList<T>(this IEnumerable<T> source, int pageIndex, int pageSize)

@@ -10,7 +10,7 @@ using BELTETRA.Model.Hotel;
 
 namespace BELTETRA.Biz.Order
 {
-    public class HotelOrderDetailService : BaseService<HotelOrderDetailModel, HotelOrderDetail, int>, IHotelOrderDetailService
+    public partial class HotelOrderDetailService : BaseService<HotelOrderDetailModel, HotelOrderDetail, int>, IHotelOrderDetailService
     {
         public HotelOrderDetailService(IRepository<HotelOrderDetail> session)
             : base(session)

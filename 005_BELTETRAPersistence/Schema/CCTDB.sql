@@ -275,3 +275,168 @@ CREATE TABLE [Mem_Member] (
   [ImgUrl] VARCHAR(100),
   [ImgName] VARCHAR(50)
 );
+
+-- O6: orders: orders, hotel orders and their details, check-in link men, passengers, return records, bank accounts, pay modes, operator logs, training records
+
+CREATE TABLE [Orders] (
+  [OrderId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OrderNo] VARCHAR(50),
+  [TolRe] DECIMAL(18,0),
+  [TolDue] DECIMAL(18,0),
+  [LinkMan] INT,
+  [LinkManName] VARCHAR(50),
+  [LinkType] INT,
+  [LinkNum] VARCHAR(50),
+  [State] INT,
+  [CreateBy] INT,
+  [CreateTime] DATETIME,
+  [ModifyBy] INT,
+  [ModifyTime] DATETIME,
+  [Remark] TEXT
+);
+
+CREATE TABLE [HotelOrder] (
+  [HotelOrderId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HotelOrderNo] VARCHAR(50) NOT NULL,
+  [OrderNo] VARCHAR(50) NOT NULL,
+  [CustomerType] CHAR(10),
+  [Founder] UNIQUEIDENTIFIER,
+  [CreationTime] DATETIME,
+  [TotalReceivable] DECIMAL(8,2),
+  [TotalDue] DECIMAL(8,2),
+  [RealIncome] DECIMAL(8,2),
+  [RealPay] DECIMAL(8,2),
+  [InteriorRemark] TEXT,
+  [ExteriorRemark] TEXT,
+  [EarliestTime] VARCHAR(50),
+  [LatestTime] VARCHAR(50),
+  [SpecialRequest] TEXT,
+  [Linkman] VARCHAR(50),
+  [ContactWay] VARCHAR(50),
+  [ContactInfo] VARCHAR(50),
+  [IsPrint] CHAR(10),
+  [PrintState] CHAR(10),
+  [ReturnState] CHAR(10),
+  [PayMentType] INT NOT NULL,
+  [AccountId] VARCHAR(50),
+  [HotelOrderState] INT,
+  [IsLocked] INT,
+  [LockedBy] VARCHAR,
+  [PayState] INT
+);
+
+CREATE TABLE [HotelOrderDetail] (
+  [HotelOrderDetailId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HotelOrderDetailNo] VARCHAR(50) NOT NULL,
+  [HotelOrderNo] VARCHAR(50) NOT NULL,
+  [HotelId] INT,
+  [HotelName] VARCHAR(50),
+  [PaymentAdvanceID] INT,
+  [RoomID] INT,
+  [RoomName] VARCHAR(50),
+  [MoveDate] DATETIME,
+  [LeaveDate] DATETIME,
+  [MoveCount] INT,
+  [PayWay] INT,
+  [CorporateRate] VARCHAR(50) NOT NULL,
+  [SellingPrice] VARCHAR(50) NOT NULL,
+  [ServiceCharge] DECIMAL(8,2),
+  [Rebate] DECIMAL(8,2),
+  [Profit] DECIMAL(8,2),
+  [BankAccountId] INT NOT NULL,
+  [Award] DECIMAL(8,2),
+  [PaymentFee] DECIMAL(8,2),
+  [CheckNights] INT,
+  [TotalAccounts] DECIMAL(8,2),
+  [TotalPaid] DECIMAL(8,2),
+  [TotalPayable] DECIMAL(8,2),
+  [TotalPocket] DECIMAL(8,2),
+  [SupperId] INT,
+  [OrderDetailType] INT
+);
+
+CREATE TABLE [HOrder_LinkMan] (
+  [ResideId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HotelOrderNo] VARCHAR(50) NOT NULL,
+  [AccountId] CHAR(10),
+  [CheckInId] INT,
+  [CheckInName] VARCHAR(50),
+  [Remark] TEXT
+);
+
+CREATE TABLE [Mem_Passenger] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [AccountId] CHAR(10) NOT NULL,
+  [Name] NVARCHAR(50),
+  [PinYinName] VARCHAR(50),
+  [Sex] CHAR(1),
+  [Birthday] DATETIME,
+  [Address] NVARCHAR(100),
+  [Mobile] VARCHAR(50),
+  [Tel] VARCHAR(50),
+  [Email] VARCHAR(50),
+  [CertifyType] INT,
+  [CertifyNo] VARCHAR(50),
+  [IDCard] VARCHAR(50),
+  [HuZhaoCard] VARCHAR(50),
+  [CreatedBy] VARCHAR(50) NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME
+);
+
+CREATE TABLE [ReturnRecord] (
+  [ReturnRecordId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OrderDetailNo] VARCHAR(50) NOT NULL,
+  [OriginalCharge] DECIMAL(8,2),
+  [ServiceCharge] DECIMAL(8,2),
+  [UsedSum] DECIMAL(8,2),
+  [Cost] DECIMAL(8,2),
+  [ReturnSum] DECIMAL(8,2),
+  [Profit] DECIMAL(8,2),
+  [PayMode] INT,
+  [PayAccount] INT,
+  [PayTime] DATETIME,
+  [OperatorTime] DATETIME,
+  [OperatorMan] UNIQUEIDENTIFIER
+);
+
+CREATE TABLE [BankAccount] (
+  [BankAccountId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [AccountTitle] VARCHAR(50),
+  [Sum] DECIMAL(8,2),
+  [AccountName] VARCHAR(50),
+  [AccountNumber] VARCHAR(50),
+  [LoginName] VARCHAR(50),
+  [Password] VARCHAR(50),
+  [Website] VARCHAR(50),
+  [Remark] TEXT
+);
+
+CREATE TABLE [PayMode] (
+  [PayModeId] INT PRIMARY KEY,
+  [PayType] VARCHAR(50)
+);
+
+CREATE TABLE [OrderOperatorLog] (
+  [OrderOperatorLogId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OrderNo] VARCHAR(50),
+  [OrderState] INT,
+  [OperatorBy] UNIQUEIDENTIFIER,
+  [OperatorIP] VARCHAR(50),
+  [OperatorTime] DATETIME,
+  [LogContent] TEXT,
+  [Reasion] VARCHAR(200),
+  [Remark] TEXT,
+  [URL] VARCHAR(200)
+);
+
+CREATE TABLE [TraingRecord] (
+  [TraingRecordId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HotelOrderNo] VARCHAR(50),
+  [MemberNumber] INT,
+  [RecordType] INT,
+  [Integral] INT,
+  [TradeTime] DATETIME,
+  [TradeContent] VARCHAR(200)
+);

@@ -1,3 +1,5 @@
+using System;
+
 namespace BELTETRA.Model.Hotel
 {
     /// <summary>
@@ -6,5 +8,9 @@ namespace BELTETRA.Model.Hotel
     public class Mem_PassengerModel
     {
         public int Id { get; set; }
+        public string AccountId { get; set; }
+        public string Name { get; set; }
+        public string Mobile { get; set; }
+        public string Email { get; set; }
     }
 }

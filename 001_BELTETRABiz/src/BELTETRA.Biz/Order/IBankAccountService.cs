@@ -1,6 +1,5 @@
 using BELTETRA.Core;
 using BELTETRA.Model.Hotel;
-using BELTETRA.QModel.FinanceManager;
 using System.Collections;
 namespace BELTETRA.Biz.Order
 {

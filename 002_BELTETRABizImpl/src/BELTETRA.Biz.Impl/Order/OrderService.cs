@@ -2,11 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BELTETRA.Persistence;
+using BELTETRA.Persistence.Ticket;
 using BELTETRA.Model.Hotel;
 
 namespace BELTETRA.Biz.Order
 {
-    public class OrderService : BaseService<OrdersModel, Orders, int>, IOrderService
+    public partial class OrderService : BaseService<OrdersModel, Orders, int>, IOrderService
     {
         public OrderService(IRepository<Orders> session)
             : base(session)
@@ -50,7 +51,7 @@ namespace BELTETRA.Biz.Order
         /// </summary>
         /// <param name="entity"></param>
         /// <returns></returns>
-        private BELTETRA.Model.Hotel.OrdersModel EntityToModel(BELTETRA.Persistence.Orders entity)
+        private BELTETRA.Model.Hotel.OrdersModel EntityToModel(BELTETRA.Persistence.Ticket.Orders entity)
         {
             return new OrdersModel()
             {

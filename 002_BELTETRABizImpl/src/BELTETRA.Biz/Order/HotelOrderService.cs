@@ -1,18 +1,19 @@
 using BELTETRA.Biz;
 using BELTETRA.Model.Hotel;
 using BELTETRA.Persistence;
+using BELTETRA.Persistence.Ticket;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace BELTETRA.Biz.Order
 {
     /// <summary>
     /// 酒店订单业务实现
     /// </summary>
-    public class HotelOrderService : BaseService<HotelOrderModel, HotelOrder, Int32>, IHotelOrderService
+    public partial class HotelOrderService : BaseService<HotelOrderModel, HotelOrder, Int32>, IHotelOrderService
     {
         private IHotelOrderDetailService _hotelOrderDetailService = ServiceLocator.Current.GetInstance<IHotelOrderDetailService>();
 
@@ -277,7 +278,7 @@ namespace BELTETRA.Biz.Order
                 _session.SubmitChanges();
                 return true;
             }
-            catch (System.Exception)
+            catch (global::System.Exception)
             {
                 return false;
             }

@@ -22,6 +22,16 @@ namespace BELTETRA.Persistence
 		
 		private EntityRef<HotelOrder> _HotelOrder;
 		
+		private System.Nullable<int> _MemberNumber;
+		
+		private System.Nullable<int> _RecordType;
+		
+		private System.Nullable<int> _Integral;
+		
+		private System.Nullable<System.DateTime> _TradeTime;
+		
+		private string _TradeContent;
+		
 		public TraingRecord()
 		{
 			this._HotelOrder = default(EntityRef<HotelOrder>);
@@ -97,6 +107,96 @@ namespace BELTETRA.Persistence
 						this._HotelOrderNo = default(string);
 					}
 					this.SendPropertyChanged("HotelOrder");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MemberNumber", DbType="Int")]
+		public System.Nullable<int> MemberNumber
+		{
+			get
+			{
+				return this._MemberNumber;
+			}
+			set
+			{
+				if ((this._MemberNumber != value))
+				{
+					this.SendPropertyChanging();
+					this._MemberNumber = value;
+					this.SendPropertyChanged("MemberNumber");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RecordType", DbType="Int")]
+		public System.Nullable<int> RecordType
+		{
+			get
+			{
+				return this._RecordType;
+			}
+			set
+			{
+				if ((this._RecordType != value))
+				{
+					this.SendPropertyChanging();
+					this._RecordType = value;
+					this.SendPropertyChanged("RecordType");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Integral", DbType="Int")]
+		public System.Nullable<int> Integral
+		{
+			get
+			{
+				return this._Integral;
+			}
+			set
+			{
+				if ((this._Integral != value))
+				{
+					this.SendPropertyChanging();
+					this._Integral = value;
+					this.SendPropertyChanged("Integral");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TradeTime", DbType="DateTime")]
+		public System.Nullable<System.DateTime> TradeTime
+		{
+			get
+			{
+				return this._TradeTime;
+			}
+			set
+			{
+				if ((this._TradeTime != value))
+				{
+					this.SendPropertyChanging();
+					this._TradeTime = value;
+					this.SendPropertyChanged("TradeTime");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TradeContent", DbType="VarChar(200)")]
+		public string TradeContent
+		{
+			get
+			{
+				return this._TradeContent;
+			}
+			set
+			{
+				if ((this._TradeContent != value))
+				{
+					this.SendPropertyChanging();
+					this._TradeContent = value;
+					this.SendPropertyChanged("TradeContent");
 				}
 			}
 		}

@@ -5,7 +5,7 @@ using BELTETRA.QModel.Order;
 using System.Collections.Generic;
 namespace BELTETRA.Biz.Order
 {
-    public interface IOrderOperatorLogService : IBaseService<OrderOperatorLog, int>
+    public interface IOrderOperatorLogService : IBaseService<OrderOperatorLogModel, int>
     {
         void AddLog(OrderOperatorLogModel model);//添加验证是否更正记录表
         PagedList<OrderOperatorLogQModel> GetAllByCondition(OrderOperatorLogQModel qmodel);

@@ -4,7 +4,6 @@ using BELTETRA.Core.Web;
 using BELTETRA.Model.Hotel;
 using BELTETRA.QModel.Order;
 using BELTETRA.Core;
-using BELTETRA.Core.Enum;
 
 namespace BELTETRA.Biz.Order.HotelOrders
 {

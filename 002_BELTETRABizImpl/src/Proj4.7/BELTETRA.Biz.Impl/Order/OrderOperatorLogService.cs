@@ -1,7 +1,5 @@
-using BELTETRA.Biz.Hotel;
 using BELTETRA.Core;
 using BELTETRA.Model.Hotel;
-using BELTETRA.Model.Order;
 using BELTETRA.Persistence;
 using BELTETRA.QModel.Order;
 using System;
@@ -132,7 +130,7 @@ namespace BELTETRA.Biz.Order
         #endregion
 
 
-        public System.Collections.Generic.IList<OrderOperatorLogModel> GetOPLogByHotelOrderNo(string hotelOrderNo)
+        public global::System.Collections.Generic.IList<OrderOperatorLogModel> GetOPLogByHotelOrderNo(string hotelOrderNo)
         {
 
 

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace BELTETRA.Biz.Order.HotelOrders
 {
-    public interface IHOrder_LinkManService : IBaseService<HOrder_LinkMan, int>
+    public interface IHOrder_LinkManService : IBaseService<HOrder_LinkManModel, int>
     {
         IList<HOrder_LinkManModel> GetHOrder_LinkManByOrderNo(string OrderNo);
 

@@ -4,7 +4,7 @@ using BELTETRA.Persistence;
 
 namespace BELTETRA.Biz.Order.HotelOrders
 {
-    public interface IMem_PassengerService : IBaseService<Mem_Passenger, int>
+    public interface IMem_PassengerService : IBaseService<Mem_PassengerModel, int>
     {
        /// <summary>
         /// 根据Id查找住客实体

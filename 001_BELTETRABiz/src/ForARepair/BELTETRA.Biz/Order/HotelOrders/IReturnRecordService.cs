@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace BELTETRA.Biz.Order.HotelOrders
 {
-    public interface IReturnRecordService : IBaseService<ReturnRecord, int>
+    public interface IReturnRecordService : IBaseService<ReturnRecordModel, int>
     {
         /// <summary>
         /// 添加返款记录

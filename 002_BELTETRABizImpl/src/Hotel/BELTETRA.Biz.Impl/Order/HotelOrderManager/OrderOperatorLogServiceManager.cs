@@ -1,11 +1,10 @@
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System;
 using System.Linq;
 using System.Text;
 using BELTETRA.Model.Hotel;
 using BELTETRA.Persistence;
 using BELTETRA.Biz;
-using BELTETRA.Biz.Auth;
 using BELTETRA.Core.Tools;
 using BELTETRA.QModel.Order;
 using BELTETRA.Model.System;

@@ -1,6 +1,7 @@
 using BELTETRA.Model.Hotel;
 using BELTETRA.Persistence;
-using Microsoft.Practices.ServiceLocation;
+using BELTETRA.Persistence.Ticket;
+using CommonServiceLocator;
 using System;
 using System.Collections.Generic;
 using BELTETRA.Core.Aop.Attribute;

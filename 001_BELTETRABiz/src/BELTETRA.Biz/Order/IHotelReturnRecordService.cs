@@ -1,0 +1,11 @@
+using BELTETRA.Model.Hotel;
+
+namespace BELTETRA.Biz.Order
+{
+    /// <summary>
+    /// 酒店返款记录接口
+    /// </summary>
+    public interface IHotelReturnRecordService : IBaseService<HotelRecommendModel, int>
+    {
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+
+namespace BELTETRA.Model.Hotel
+{
+    /// <summary>
+    /// 银行账户
+    /// </summary>
+    public class BankAccountModel
+    {
+        public int BankAccountId { get; set; }
+        /// <summary>
+        /// 账户名称
+        /// </summary>
+        public string AccountTitle { get; set; }
+        /// <summary>
+        /// 余额
+        /// </summary>
+        public decimal? Sum { get; set; }
+        /// <summary>
+        /// 户名
+        /// </summary>
+        public string AccountName { get; set; }
+        /// <summary>
+        /// 账号
+        /// </summary>
+        public string AccountNumber { get; set; }
+    }
+}
