@@ -12,12 +12,14 @@ namespace BELTETRA.Core
     public static class AutoMapper
     {
         /// <summary>
-        /// 把source的属性复制到target并返回target;source为null时返回null
+        /// 把source的属性复制到target并返回target(target为null时新建一个);source为null时返回null
         /// </summary>
         public static TTarget ToMap<TSource, TTarget>(this TSource source, TTarget target) where TTarget : class
         {
             if (source == null)
                 return null;
+            if (target == null)
+                target = (TTarget)Activator.CreateInstance(typeof(TTarget));
             foreach (var pair in Pairs(source.GetType(), target.GetType()))
             {
                 object value = pair.Key.GetValue(source, null);

@@ -20,6 +20,7 @@ namespace SqlServerStandIn
             SqliteFunction.RegisterFunction(typeof(DateAdd));
             SqliteFunction.RegisterFunction(typeof(DateDiff));
             SqliteFunction.RegisterFunction(typeof(Len));
+            SqliteFunction.RegisterFunction(typeof(DataLength));
             SqliteFunction.RegisterFunction(typeof(CharIndex2));
             SqliteFunction.RegisterFunction(typeof(CharIndex3));
             _registered = true;
@@ -85,6 +86,9 @@ namespace SqlServerStandIn
                     case "decimal": case "numeric": case "money": case "float": case "real":
                         return Convert.ToDouble(value, CultureInfo.InvariantCulture);
                     case "nvarchar": case "varchar": case "nchar": case "char": case "ntext": case "text":
+                        // a uniqueidentifier is kept as its 16 bytes; SQL Server writes it in upper case
+                        if (value is byte[] && ((byte[])value).Length == 16)
+                            return new Guid((byte[])value).ToString().ToUpperInvariant();
                         return Convert.ToString(value, CultureInfo.InvariantCulture);
                     default:
                         return value;
@@ -181,6 +185,22 @@ namespace SqlServerStandIn
                 if (args[0] == null || args[0] is DBNull)
                     return null;
                 return Convert.ToString(args[0], CultureInfo.InvariantCulture).TrimEnd(' ').Length;
+            }
+        }
+
+        /// <summary>
+        /// Bytes of the value; text counts as nvarchar (two bytes a character), the type of LINQ to SQL's string parameters.
+        /// </summary>
+        [SqliteFunction(Name = "DATALENGTH", Arguments = 1, FuncType = FunctionType.Scalar)]
+        private class DataLength : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                if (args[0] == null || args[0] is DBNull)
+                    return null;
+                if (args[0] is byte[])
+                    return ((byte[])args[0]).Length;
+                return Convert.ToString(args[0], CultureInfo.InvariantCulture).Length * 2;
             }
         }
 
