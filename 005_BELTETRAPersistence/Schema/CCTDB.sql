@@ -276,7 +276,7 @@ CREATE TABLE [Mem_Member] (
   [ImgName] VARCHAR(50)
 );
 
--- O6: orders: orders, hotel orders and their details, check-in link men, passengers, return records, bank accounts, pay modes, operator logs, training records
+-- O6: orders: orders, hotel orders and their details, check-in link men, passengers, return records, bank accounts, pay modes, operator logs, training records, ticket orders online
 
 CREATE TABLE [Orders] (
   [OrderId] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -439,4 +439,58 @@ CREATE TABLE [TraingRecord] (
   [Integral] INT,
   [TradeTime] DATETIME,
   [TradeContent] VARCHAR(200)
+);
+
+CREATE TABLE [Tkt_Order] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TicketOrderNo] VARCHAR(50),
+  [OrderNo] VARCHAR(50),
+  [FromType] INT,
+  [AgentId] VARCHAR(20),
+  [ReceiveMode] INT,
+  [UseDate] DATETIME,
+  [Amount] DECIMAL(18,0),
+  [Receive] DECIMAL(18,0),
+  [ReceiveStatus] INT,
+  [Description] VARCHAR(2000),
+  [Remarks] VARCHAR(2000),
+  [IsUsed] INT,
+  [PayStatus] INT,
+  [Cost] DECIMAL(18,2),
+  [ServiceFee] DECIMAL(18,2),
+  [Award] DECIMAL(18,2),
+  [Rebate] DECIMAL(18,2),
+  [Profit] DECIMAL(18,2),
+  [CreatedBy] VARCHAR(20),
+  [CreatedDate] DATETIME,
+  [ModifiedBy] VARCHAR(20),
+  [ModifiedDate] DATETIME,
+  [TicketCode] VARCHAR(20) NOT NULL,
+  [ParentTicketCode] VARCHAR(20) NOT NULL,
+  [PageCount] INT,
+  [ReceiveWay] INT,
+  [IsParent] INT,
+  [TicketName] VARCHAR(100),
+  [AccountId] VARCHAR(20)
+);
+
+CREATE TABLE [Tkt_OrderDetail] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OrderDetailCode] VARCHAR(50),
+  [OrderNo] VARCHAR(20),
+  [PersonType] VARCHAR(50),
+  [PageCount] INT,
+  [Price] DECIMAL(18,2),
+  [Amount] DECIMAL(18,2),
+  [Cost] DECIMAL(18,2),
+  [TotalCost] DECIMAL(18,2),
+  [Award] DECIMAL(18,2),
+  [Rebate] DECIMAL(18,2),
+  [Profit] DECIMAL(18,2)
+);
+
+CREATE TABLE [Tkt_Description] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TicketCode] VARCHAR(20) NOT NULL,
+  [Name] VARCHAR(100)
 );

@@ -4,11 +4,16 @@ using System.Linq;
 using BELTETRA.Biz.Order;
 using BELTETRA.Biz.Order.HotelOrderManager;
 using BELTETRA.Biz.Order.HotelOrders;
+using BELTETRA.Biz.Order.TicketOrders;
 using BELTETRA.Core;
 using BELTETRA.Model.Hotel;
+using BELTETRA.Model.MenPiao;
 using BELTETRA.Model.System;
+using BELTETRA.Persistence;
+using BELTETRA.Persistence.Ticket;
 using BELTETRA.QModel.Hotel;
 using BELTETRA.QModel.Member;
+using BELTETRA.QModel.MenPiao;
 using BELTETRA.QModel.Order;
 using Xunit;
 
@@ -221,6 +226,40 @@ namespace BELTETRA.Tests
             Assert.Null(Get<IPlayScreenService>().GetMemberByMobile("13000000000"));
             var passenger = Get<IPassengerService>().GetPassgersByAccountId(new PassengerQModel { AccountId = info.AccountId, NameMobile = "13900000000" }).Single();
             Assert.Equal("13900000000", Get<IMem_PassengerService>().GetMem_PassengerByID(passenger.Id).Mobile);
+        }
+
+        [Fact]
+        public void TicketOrdersAreSearchedShownAndTheirStateAndReceiptUpdated()
+        {
+            var descriptions = Get<IRepository<Tkt_Description>>();
+            descriptions.Add(new Tkt_Description { TicketCode = "T1", Name = "故宫门票" });
+            descriptions.Add(new Tkt_Description { TicketCode = "T2", Name = "长城门票" });
+            descriptions.SubmitChanges();
+            var orders = Get<IOnLineOrders>();
+            orders.Add(new OrdersModel { OrderNo = "M1", TolRe = 120, State = 2, CreateTime = DateTime.Today });
+            orders.Add(new OrdersModel { OrderNo = "M2", TolRe = 80, State = 3, CreateTime = DateTime.Today.AddDays(-10) });
+            var tickets = Get<IOnLineTicketOrderService>();
+            tickets.Add(new Tkt_OrderModel { OrderNo = "M1", TicketOrderNo = "TO1", TicketCode = "T1", ParentTicketCode = "T1", AccountId = "A1", Amount = 120 });
+            tickets.Add(new Tkt_OrderModel { OrderNo = "M2", TicketOrderNo = "TO2", TicketCode = "T2", ParentTicketCode = "T2", AccountId = "A1", Amount = 80 });
+            Get<IOnLineTicketOrderDetailService>().Add(new Tkt_OrderDetailModel { OrderNo = "M1", PersonType = "成人", PageCount = 2, Price = 60 });
+
+            var manager = Get<IOnLineTicketOrderManagerService>();
+            Assert.Equal(new[] { "M1", "M2" }, manager.QueryTicketOrder(new TicketOrderQModel { AccountId = "A1", OrderState = 1 }).Select(a => a.OrderNo).OrderBy(a => a).ToArray());
+            var found = manager.QueryTicketOrder(new TicketOrderQModel { AccountId = "A1", Name = "故宫", OrderState = 2, StartDate = DateTime.Today.AddDays(-1), EndDate = DateTime.Today.AddDays(1) }).Single();
+            Assert.Equal("故宫门票", found.Name);
+            Assert.Empty(manager.QueryTicketOrder(new TicketOrderQModel { AccountId = "A2", OrderState = 10 }));
+
+            var info = manager.GetOrderInfoByOrderNo("M1");
+            Assert.Equal(120m, ((OrdersModel)info["Orders"]).TolRe);
+            Assert.Equal("故宫门票", ((IList<Tkt_OrderModel>)info["TicketOrder"]).Single().Name);
+            Assert.Equal(2, ((IList<Tkt_OrderDetailModel>)info["TicketOrderDetail"]).Single().PageCount);
+
+            Get<IOnLineOrders>().UpdateOrderState(new OrdersModel { OrderNo = "M1", State = 4 });
+            Get<IOnLineTicketOrderService>().UpdateTicketOrder(new Tkt_OrderModel { OrderNo = "M1", TicketOrderNo = "TO1", ReceiveStatus = 1, Amount = 100 });
+            Assert.Equal(4, Get<IOnLineTicketOrderManagerService>().GetOrderModelByOrderNo("M1").OrderState);
+            var ticket = Get<IOnLineTicketOrderService>().GetModelListByOrderNo("M1").Single();
+            Assert.Equal(1, ticket.ReceiveStatus);
+            Assert.Equal(100m, ticket.Receive);
         }
     }
 }

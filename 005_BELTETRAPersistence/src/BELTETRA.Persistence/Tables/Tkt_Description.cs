@@ -28,6 +28,8 @@ namespace BELTETRA.Persistence.Ticket
 		
 		private EntityRef<Tkt_Order> _Tkt_Order;
 		
+		private string _Name;
+		
 		public Tkt_Description()
 		{
 			this._Tkt_ApplyItem = new EntitySet<Tkt_ApplyItem>(new Action<Tkt_ApplyItem>(this.attach_Tkt_ApplyItem), new Action<Tkt_ApplyItem>(this.detach_Tkt_ApplyItem));
@@ -145,6 +147,24 @@ namespace BELTETRA.Persistence.Ticket
 						this._TicketCode = default(string);
 					}
 					this.SendPropertyChanged("Tkt_Order");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Name", DbType="VarChar(100)")]
+		public string Name
+		{
+			get
+			{
+				return this._Name;
+			}
+			set
+			{
+				if ((this._Name != value))
+				{
+					this.SendPropertyChanging();
+					this._Name = value;
+					this.SendPropertyChanged("Name");
 				}
 			}
 		}

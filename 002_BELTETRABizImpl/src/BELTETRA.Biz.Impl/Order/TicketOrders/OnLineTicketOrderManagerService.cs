@@ -7,7 +7,7 @@ using BELTETRA.Model.MenPiao;
 using BELTETRA.Persistence;
 using BELTETRA.Persistence.Ticket;
 using BELTETRA.QModel.MenPiao;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace BELTETRA.Biz.Order.TicketOrders
 {

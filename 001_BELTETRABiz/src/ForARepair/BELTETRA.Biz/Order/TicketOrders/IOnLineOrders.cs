@@ -6,7 +6,7 @@ using BELTETRA.Persistence;
 
 namespace BELTETRA.Biz.Order.TicketOrders
 {
-    public interface IOnLineOrders : IBaseService<Orders, int>
+    public interface IOnLineOrders : IBaseService<OrdersModel, int>
     {
         #region 根据查询条件查询门票列表
         IList<OrdersModel> QueryTicketOrder(TicketOrderQModel qModel);

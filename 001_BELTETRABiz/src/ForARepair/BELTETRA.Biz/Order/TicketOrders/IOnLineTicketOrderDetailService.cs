@@ -7,7 +7,7 @@ using System.Collections.Generic;
 
 namespace BELTETRA.Biz.Order.TicketOrders
 {
-    public interface IOnLineTicketOrderDetailService : IBaseService<Tkt_OrderDetail, int>
+    public interface IOnLineTicketOrderDetailService : IBaseService<Tkt_OrderDetailModel, int>
     {
         /// <summary>通过订单编号查询订单详情列表
         /// 通过订单编号查询订单详情列表     

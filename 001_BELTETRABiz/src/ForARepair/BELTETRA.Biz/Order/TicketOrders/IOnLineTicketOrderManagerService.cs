@@ -8,7 +8,7 @@ using BELTETRA.Persistence;
 
 namespace BELTETRA.Biz.Order.TicketOrders
 {
-    public interface IOnLineTicketOrderManagerService : IBaseService<Tkt_Order, int>
+    public interface IOnLineTicketOrderManagerService : IBaseService<BELTETRA.Model.MenPiao.Tkt_OrderModel, int>
     {
         #region 根据查询条件查询门票列表
         IList<OrdersModel> QueryTicketOrder(TicketOrderQModel qModel);

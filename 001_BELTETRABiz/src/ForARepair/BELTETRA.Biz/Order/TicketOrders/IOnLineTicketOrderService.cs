@@ -7,7 +7,7 @@ using System.Collections.Generic;
 
 namespace BELTETRA.Biz.Order.TicketOrders
 {
-    public interface IOnLineTicketOrderService : IBaseService<Tkt_Order, int>
+    public interface IOnLineTicketOrderService : IBaseService<Tkt_OrderModel, int>
     {
         /// <summary>通过订单编号查询订单列表
         /// 通过订单编号查询订单列表     

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using BELTETRA.Model.MenPiao;
 using BELTETRA.Core;
 using BELTETRA.QModel.MenPiao;
-using BELTETRA.BaseData;
 
 namespace BELTETRA.Biz.Order.TicketOrders
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Data.Linq;
 using System.Linq;
-using BELTETRA.Model.DTO;
 using BELTETRA.Model.MenPiao;
 using BELTETRA.Persistence;
 using BELTETRA.Persistence.Ticket;

@@ -1,0 +1,29 @@
+using System;
+
+namespace BELTETRA.Model.MenPiao
+{
+    /// <summary>
+    /// 门票订单明细
+    /// </summary>
+    public class Tkt_OrderDetailModel
+    {
+        public int ID { get; set; }
+        public string OrderDetailCode { get; set; }
+        public string OrderNo { get; set; }
+        /// <summary>
+        /// 人群类型
+        /// </summary>
+        public string PersonType { get; set; }
+        /// <summary>
+        /// 张数
+        /// </summary>
+        public int? PageCount { get; set; }
+        public decimal? Price { get; set; }
+        public decimal? Amount { get; set; }
+        public decimal? Cost { get; set; }
+        public decimal? TotalCost { get; set; }
+        public decimal? Award { get; set; }
+        public decimal? Rebate { get; set; }
+        public decimal? Profit { get; set; }
+    }
+}
