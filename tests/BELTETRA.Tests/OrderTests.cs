@@ -132,8 +132,11 @@ namespace BELTETRA.Tests
             var details = Get<IHotelOrderDetailService>();
             Assert.False(details.IsUpdate("HO6", 0));
             Assert.True(details.IsUpdate("HO7", 0));
+            Assert.True(details.IsUpdate("HO6", 2));
+            Book("O8", "A1", 5, DateTime.Today.AddDays(-5));
+            Assert.False(Get<IHotelOrderDetailService>().IsUpdate("HO8", 2));
             Assert.Equal(new[] { "HO7" }, details.GetHotelOrderNoByDate(DateTime.Today.AddDays(5), DateTime.Today.AddDays(20)).ToArray());
-            Assert.Equal(2, details.GetHotelOrderNoByHotelName("饭店").Count);
+            Assert.Equal(3, details.GetHotelOrderNoByHotelName("饭店").Count);
             Assert.Empty(details.GetHotelOrderNoByHotelName("宾馆"));
 
             var detail = details.GetHotelOrderDetailByOrderDetailNo("DO7");
