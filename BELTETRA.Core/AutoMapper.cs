@@ -12,12 +12,14 @@ namespace BELTETRA.Core
     public static class AutoMapper
     {
         /// <summary>
-        /// 把source的属性复制到target并返回target;source为null时返回null
+        /// 把source的属性复制到target并返回target(target为null时新建一个);source为null时返回null
         /// </summary>
         public static TTarget ToMap<TSource, TTarget>(this TSource source, TTarget target) where TTarget : class
         {
             if (source == null)
                 return null;
+            if (target == null)
+                target = (TTarget)Activator.CreateInstance(typeof(TTarget));
             foreach (var pair in Pairs(source.GetType(), target.GetType()))
             {
                 object value = pair.Key.GetValue(source, null);
@@ -25,6 +27,14 @@ namespace BELTETRA.Core
                     pair.Value.SetValue(target, value, null);
             }
             return target;
+        }
+
+        /// <summary>
+        /// 查询结果逐项映射为模型列表(model只表明模型类型)
+        /// </summary>
+        public static IList<TModel> ToModelList<TEntity, TModel>(this IQueryable<TEntity> source, TModel model) where TModel : class, new()
+        {
+            return source.ToList().ToMapList(new List<TModel>());
         }
 
         /// <summary>

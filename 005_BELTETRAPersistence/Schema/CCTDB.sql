@@ -602,3 +602,202 @@ CREATE TABLE [Map_SightTheme] (
   [SightId] CHAR(10) NOT NULL,
   [ThemeId] CHAR(10) NOT NULL
 );
+
+-- O6: orders: orders, hotel orders and their details, check-in link men, passengers, return records, bank accounts, pay modes, operator logs, training records, ticket orders online
+
+CREATE TABLE [Orders] (
+  [OrderId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OrderNo] VARCHAR(50),
+  [TolRe] DECIMAL(18,0),
+  [TolDue] DECIMAL(18,0),
+  [LinkMan] INT,
+  [LinkManName] VARCHAR(50),
+  [LinkType] INT,
+  [LinkNum] VARCHAR(50),
+  [State] INT,
+  [CreateBy] INT,
+  [CreateTime] DATETIME,
+  [ModifyBy] INT,
+  [ModifyTime] DATETIME,
+  [Remark] TEXT
+);
+
+CREATE TABLE [HotelOrder] (
+  [HotelOrderId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HotelOrderNo] VARCHAR(50) NOT NULL,
+  [OrderNo] VARCHAR(50) NOT NULL,
+  [CustomerType] CHAR(10),
+  [Founder] UNIQUEIDENTIFIER,
+  [CreationTime] DATETIME,
+  [TotalReceivable] DECIMAL(8,2),
+  [TotalDue] DECIMAL(8,2),
+  [RealIncome] DECIMAL(8,2),
+  [RealPay] DECIMAL(8,2),
+  [InteriorRemark] TEXT,
+  [ExteriorRemark] TEXT,
+  [EarliestTime] VARCHAR(50),
+  [LatestTime] VARCHAR(50),
+  [SpecialRequest] TEXT,
+  [Linkman] VARCHAR(50),
+  [ContactWay] VARCHAR(50),
+  [ContactInfo] VARCHAR(50),
+  [IsPrint] CHAR(10),
+  [PrintState] CHAR(10),
+  [ReturnState] CHAR(10),
+  [PayMentType] INT NOT NULL,
+  [AccountId] VARCHAR(50),
+  [HotelOrderState] INT,
+  [IsLocked] INT,
+  [LockedBy] VARCHAR,
+  [PayState] INT
+);
+
+CREATE TABLE [HotelOrderDetail] (
+  [HotelOrderDetailId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HotelOrderDetailNo] VARCHAR(50) NOT NULL,
+  [HotelOrderNo] VARCHAR(50) NOT NULL,
+  [HotelId] INT,
+  [HotelName] VARCHAR(50),
+  [PaymentAdvanceID] INT,
+  [RoomID] INT,
+  [RoomName] VARCHAR(50),
+  [MoveDate] DATETIME,
+  [LeaveDate] DATETIME,
+  [MoveCount] INT,
+  [PayWay] INT,
+  [CorporateRate] VARCHAR(50) NOT NULL,
+  [SellingPrice] VARCHAR(50) NOT NULL,
+  [ServiceCharge] DECIMAL(8,2),
+  [Rebate] DECIMAL(8,2),
+  [Profit] DECIMAL(8,2),
+  [BankAccountId] INT NOT NULL,
+  [Award] DECIMAL(8,2),
+  [PaymentFee] DECIMAL(8,2),
+  [CheckNights] INT,
+  [TotalAccounts] DECIMAL(8,2),
+  [TotalPaid] DECIMAL(8,2),
+  [TotalPayable] DECIMAL(8,2),
+  [TotalPocket] DECIMAL(8,2),
+  [SupperId] INT,
+  [OrderDetailType] INT
+);
+
+CREATE TABLE [HOrder_LinkMan] (
+  [ResideId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HotelOrderNo] VARCHAR(50) NOT NULL,
+  [AccountId] CHAR(10),
+  [CheckInId] INT,
+  [CheckInName] VARCHAR(50),
+  [Remark] TEXT
+);
+
+
+CREATE TABLE [ReturnRecord] (
+  [ReturnRecordId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OrderDetailNo] VARCHAR(50) NOT NULL,
+  [OriginalCharge] DECIMAL(8,2),
+  [ServiceCharge] DECIMAL(8,2),
+  [UsedSum] DECIMAL(8,2),
+  [Cost] DECIMAL(8,2),
+  [ReturnSum] DECIMAL(8,2),
+  [Profit] DECIMAL(8,2),
+  [PayMode] INT,
+  [PayAccount] INT,
+  [PayTime] DATETIME,
+  [OperatorTime] DATETIME,
+  [OperatorMan] UNIQUEIDENTIFIER
+);
+
+CREATE TABLE [BankAccount] (
+  [BankAccountId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [AccountTitle] VARCHAR(50),
+  [Sum] DECIMAL(8,2),
+  [AccountName] VARCHAR(50),
+  [AccountNumber] VARCHAR(50),
+  [LoginName] VARCHAR(50),
+  [Password] VARCHAR(50),
+  [Website] VARCHAR(50),
+  [Remark] TEXT
+);
+
+CREATE TABLE [PayMode] (
+  [PayModeId] INT PRIMARY KEY,
+  [PayType] VARCHAR(50)
+);
+
+CREATE TABLE [OrderOperatorLog] (
+  [OrderOperatorLogId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OrderNo] VARCHAR(50),
+  [OrderState] INT,
+  [OperatorBy] UNIQUEIDENTIFIER,
+  [OperatorIP] VARCHAR(50),
+  [OperatorTime] DATETIME,
+  [LogContent] TEXT,
+  [Reasion] VARCHAR(200),
+  [Remark] TEXT,
+  [URL] VARCHAR(200)
+);
+
+CREATE TABLE [TraingRecord] (
+  [TraingRecordId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HotelOrderNo] VARCHAR(50),
+  [MemberNumber] INT,
+  [RecordType] INT,
+  [Integral] INT,
+  [TradeTime] DATETIME,
+  [TradeContent] VARCHAR(200)
+);
+
+CREATE TABLE [Tkt_Order] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TicketOrderNo] VARCHAR(50),
+  [OrderNo] VARCHAR(50),
+  [FromType] INT,
+  [AgentId] VARCHAR(20),
+  [ReceiveMode] INT,
+  [UseDate] DATETIME,
+  [Amount] DECIMAL(18,0),
+  [Receive] DECIMAL(18,0),
+  [ReceiveStatus] INT,
+  [Description] VARCHAR(2000),
+  [Remarks] VARCHAR(2000),
+  [IsUsed] INT,
+  [PayStatus] INT,
+  [Cost] DECIMAL(18,2),
+  [ServiceFee] DECIMAL(18,2),
+  [Award] DECIMAL(18,2),
+  [Rebate] DECIMAL(18,2),
+  [Profit] DECIMAL(18,2),
+  [CreatedBy] VARCHAR(20),
+  [CreatedDate] DATETIME,
+  [ModifiedBy] VARCHAR(20),
+  [ModifiedDate] DATETIME,
+  [TicketCode] VARCHAR(20) NOT NULL,
+  [ParentTicketCode] VARCHAR(20) NOT NULL,
+  [PageCount] INT,
+  [ReceiveWay] INT,
+  [IsParent] INT,
+  [TicketName] VARCHAR(100),
+  [AccountId] VARCHAR(20)
+);
+
+CREATE TABLE [Tkt_OrderDetail] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OrderDetailCode] VARCHAR(50),
+  [OrderNo] VARCHAR(20),
+  [PersonType] VARCHAR(50),
+  [PageCount] INT,
+  [Price] DECIMAL(18,2),
+  [Amount] DECIMAL(18,2),
+  [Cost] DECIMAL(18,2),
+  [TotalCost] DECIMAL(18,2),
+  [Award] DECIMAL(18,2),
+  [Rebate] DECIMAL(18,2),
+  [Profit] DECIMAL(18,2)
+);
+
+CREATE TABLE [Tkt_Description] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TicketCode] VARCHAR(20) NOT NULL,
+  [Name] VARCHAR(100)
+);
