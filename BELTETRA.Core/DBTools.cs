@@ -67,5 +67,16 @@ namespace BELTETRA.Core
                 }
             }
         }
+
+        /// <summary>
+        /// 取带首尾标记的流水号:head + GetSeqNo(prefix) + tail,如订单号、票类订单号
+        /// </summary>
+        /// <param name="prefix">前缀</param>
+        /// <param name="head">置于最前的标记</param>
+        /// <param name="tail">置于最后的标记</param>
+        public static string GetSeqNo(string prefix, string head, string tail)
+        {
+            return head + GetSeqNo(prefix) + tail;
+        }
     }
 }

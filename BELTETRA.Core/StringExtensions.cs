@@ -29,8 +29,15 @@ namespace BELTETRA.Core
         /// </summary>
         public static DateTime ToDateTimeEx(this string value)
         {
-            DateTime result;
-            return DateTime.TryParse(value, out result) ? result : DateTime.MinValue;
+            return Convertor.ToDateTimeEx(value);
+        }
+
+        /// <summary>
+        /// 转为小数,不能转换时为defaultValue
+        /// </summary>
+        public static decimal ToDecimal(this string value, decimal defaultValue)
+        {
+            return Convertor.ToDecimal(value, defaultValue);
         }
 
         /// <summary>

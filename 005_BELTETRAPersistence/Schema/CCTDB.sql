@@ -275,3 +275,261 @@ CREATE TABLE [Mem_Member] (
   [ImgUrl] VARCHAR(100),
   [ImgName] VARCHAR(50)
 );
+
+-- O4: attraction tickets (MenPiao): products, stock, channel quotas and prices, applications, agent quotas, invoices, ticket orders
+CREATE TABLE [Tkt_Description] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TicketCode] VARCHAR(20) NOT NULL,
+  [Name] NVARCHAR(100),
+  [SupplierId] INT,
+  [SupplierName] NVARCHAR(100),
+  [TicketType] INT,
+  [PaymentType] NVARCHAR(50),
+  [Recommend] NVARCHAR,
+  [Feature] NVARCHAR,
+  [FeeIncludes] NVARCHAR,
+  [Annunciate] NVARCHAR,
+  [Service] NVARCHAR,
+  [BookingTips] NVARCHAR(200),
+  [Tags] NVARCHAR(100),
+  [Status] INT,
+  [StartPrice] DECIMAL(18,2),
+  [MarketPrice] DECIMAL(18,2),
+  [RecommendLvl] INT,
+  [IsHot] INT,
+  [IsLow] INT NOT NULL,
+  [IsSuit] INT NOT NULL,
+  [Area] NVARCHAR(50),
+  [Description] NVARCHAR,
+  [TiQianDays] INT,
+  [ReturnReward] DECIMAL(18,2),
+  [CreatedBy] VARCHAR(50),
+  [CreatedDate] DATETIME,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME
+);
+
+CREATE TABLE [Tkt_Res] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ResCode] VARCHAR(20) NOT NULL,
+  [TicketCode] VARCHAR(20) NOT NULL,
+  [TotalAmount] INT,
+  [UsedAmount] INT,
+  [Amount] INT,
+  [WarnAmount] INT,
+  [CreatedBy] VARCHAR(20),
+  [CreatedDate] DATETIME,
+  [ModifiedBy] VARCHAR(20),
+  [ModifiedDate] DATETIME
+);
+
+CREATE TABLE [Tkt_Quota] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [QuotaCode] VARCHAR(20) NOT NULL,
+  [TicketCode] VARCHAR(20) NOT NULL,
+  [Chanel] INT,
+  [TotalAmount] INT,
+  [UsedAmount] INT,
+  [Amount] INT,
+  [CreatedBy] VARCHAR(50),
+  [CreatedDate] DATETIME,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME
+);
+
+CREATE TABLE [Tkt_Price] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [PriceCode] VARCHAR(20) NOT NULL,
+  [QuotaCode] VARCHAR(20) NOT NULL,
+  [Date] DATETIME,
+  [MktPrice] DECIMAL(18,2),
+  [AuditPrice] DECIMAL(18,2),
+  [ChildMktPrice] DECIMAL(18,2),
+  [ChildPrice] DECIMAL(18,2),
+  [OtherMktPrice] DECIMAL(18,2),
+  [OtherPrice] DECIMAL(18,2),
+  [CreatedBy] VARCHAR(20),
+  [CreatedDate] DATETIME,
+  [ModifiedBy] VARCHAR(20),
+  [ModifiedDate] DATETIME,
+  [Cost] DECIMAL(18,2),
+  [OtherName] VARCHAR(50)
+);
+
+CREATE TABLE [Tkt_SuitQuota] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [QuotaCode] VARCHAR(20) NOT NULL,
+  [TicketCode] VARCHAR(20) NOT NULL,
+  [ChildCode] VARCHAR(20) NOT NULL,
+  [ProfitRatio] DECIMAL(18,2),
+  [CreatedBy] VARCHAR(50),
+  [CreatedDate] DATETIME,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME
+);
+
+CREATE TABLE [Map_TicketSight] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TicketCode] VARCHAR(50),
+  [SightId] VARCHAR(50)
+);
+
+CREATE TABLE [Map_TicketPicture] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TicketCode] VARCHAR(20),
+  [PictureCode] CHAR(10)
+);
+
+CREATE TABLE [Tkt_Apply] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ApplyCode] VARCHAR(50) NOT NULL,
+  [SupplierId] INT NOT NULL,
+  [Name] NVARCHAR(100),
+  [Status] INT,
+  [PayStatus] INT,
+  [TotalPrice] DECIMAL(18,2),
+  [Description] NVARCHAR(500),
+  [InvoicePrinted] INT,
+  [CreatedBy] VARCHAR(50),
+  [CreatedDate] DATETIME,
+  [ModifiedBy] VARCHAR(50),
+  [ModifiedDate] DATETIME
+);
+
+CREATE TABLE [Tkt_ApplyItem] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ApplyCode] VARCHAR(20) NOT NULL,
+  [TicketCode] VARCHAR(20) NOT NULL,
+  [Amount] INT,
+  [Price] DECIMAL(12,2),
+  [IsPass] INT NOT NULL,
+  [ToBPrice] DECIMAL(18,2),
+  [MarketPrice] DECIMAL(18,2)
+);
+
+CREATE TABLE [Tkt_ApplyQuota] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ApplyQtCode] VARCHAR(50) NOT NULL,
+  [TicketCode] VARCHAR(50) NOT NULL,
+  [ApplyCode] VARCHAR(50) NOT NULL,
+  [SupplierId] INT NOT NULL,
+  [TotalAmount] INT,
+  [UsedAmount] INT,
+  [Amount] INT,
+  [AgentPrice] DECIMAL(18,0),
+  [Price] DECIMAL(18,0)
+);
+
+CREATE TABLE [Tkt_Invoice] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [InvoiceCode] VARCHAR(20),
+  [SupplierId] INT,
+  [Title] VARCHAR(50),
+  [Description] VARCHAR(50),
+  [CreatedBy] VARCHAR(20),
+  [CreatedDate] DATETIME,
+  [ModifiedBy] VARCHAR(20),
+  [ModifiedDate] DATETIME,
+  [Status] INT,
+  [Amount] DECIMAL(18,2),
+  [SupplierName] VARCHAR(100)
+);
+
+CREATE TABLE [Tkt_InvoiceBind] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [InvoiceCode] VARCHAR(50),
+  [ApplyCode] VARCHAR(50)
+);
+
+CREATE TABLE [Orders] (
+  [OrderId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OrderNo] VARCHAR(50),
+  [TolRe] DECIMAL(18,0),
+  [TolDue] DECIMAL(18,0),
+  [LinkMan] INT,
+  [LinkManName] VARCHAR(50),
+  [LinkType] INT,
+  [LinkNum] VARCHAR(50),
+  [State] INT,
+  [CreateBy] INT,
+  [CreateTime] DATETIME,
+  [ModifyBy] INT,
+  [ModifyTime] DATETIME,
+  [Remark] TEXT
+);
+
+CREATE TABLE [Tkt_Order] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TicketOrderNo] VARCHAR(50),
+  [OrderNo] VARCHAR(50),
+  [FromType] INT,
+  [AgentId] VARCHAR(20),
+  [ReceiveMode] INT,
+  [UseDate] DATETIME,
+  [Amount] DECIMAL(18,0),
+  [Receive] DECIMAL(18,0),
+  [ReceiveStatus] INT,
+  [Description] VARCHAR(2000),
+  [Remarks] VARCHAR(2000),
+  [IsUsed] INT,
+  [PayStatus] INT,
+  [Cost] DECIMAL(18,2),
+  [ServiceFee] DECIMAL(18,2),
+  [Award] DECIMAL(18,2),
+  [Rebate] DECIMAL(18,2),
+  [Profit] DECIMAL(18,2),
+  [CreatedBy] VARCHAR(20),
+  [CreatedDate] DATETIME,
+  [ModifiedBy] VARCHAR(20),
+  [ModifiedDate] DATETIME,
+  [TicketCode] VARCHAR(20) NOT NULL,
+  [ParentTicketCode] VARCHAR(20) NOT NULL,
+  [PageCount] INT,
+  [ReceiveWay] INT,
+  [IsParent] INT,
+  [TicketName] VARCHAR(100),
+  [AccountId] VARCHAR(20)
+);
+
+CREATE TABLE [Tkt_OrderDetail] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OrderDetailCode] VARCHAR(50),
+  [OrderNo] VARCHAR(20),
+  [PersonType] VARCHAR(50),
+  [PageCount] INT,
+  [Price] DECIMAL(18,2),
+  [Amount] DECIMAL(18,2),
+  [Cost] DECIMAL(18,2),
+  [TotalCost] DECIMAL(18,2),
+  [Award] DECIMAL(18,2),
+  [Rebate] DECIMAL(18,2),
+  [Profit] DECIMAL(18,2)
+);
+
+CREATE TABLE [Tkt_OrderPay] (
+  [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [BillNo] VARCHAR(20) NOT NULL,
+  [OrderNo] VARCHAR(20) NOT NULL,
+  [PayMode] INT,
+  [PayType] INT,
+  [OriginalFee] DECIMAL(18,2),
+  [ServideFee] DECIMAL(18,2),
+  [TotalUsed] DECIMAL(18,0),
+  [Cost] DECIMAL(18,2),
+  [ReturnAmount] DECIMAL(18,2),
+  [Profit] DECIMAL(18,2),
+  [IsValid] INT,
+  [CreatedBy] VARCHAR(50),
+  [CreatedDate] DATETIME,
+  [Amount] DECIMAL(18,2),
+  [AccountId] VARCHAR(20)
+);
+
+CREATE TABLE [Comm_Theme] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ThemeId] CHAR(10) NOT NULL,
+  [Name] NVARCHAR(50),
+  [Description] NVARCHAR(500),
+  [Type] INT,
+  [IsValid] INT
+);

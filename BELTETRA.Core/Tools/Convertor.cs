@@ -15,5 +15,40 @@ namespace BELTETRA.Core.Tools
             int result;
             return value != null && int.TryParse(value.ToString().Trim(), out result) ? result : 0;
         }
+
+        /// <summary>
+        /// 转为小数,不能转换时为defaultValue
+        /// </summary>
+        public static decimal ToDecimal(object value, decimal defaultValue)
+        {
+            decimal result;
+            return value != null && decimal.TryParse(value.ToString().Trim(), out result) ? result : defaultValue;
+        }
+
+        /// <summary>
+        /// 转为日期时间,不能转换时为DateTime.MinValue
+        /// </summary>
+        public static DateTime ToDateTimeEx(string value)
+        {
+            DateTime result;
+            return DateTime.TryParse(value, out result) ? result : DateTime.MinValue;
+        }
+
+        /// <summary>
+        /// 转为日期时间,不能转换时为null
+        /// </summary>
+        public static DateTime? ToDateTimeOrNull(string value)
+        {
+            DateTime result;
+            return DateTime.TryParse(value, out result) ? result : (DateTime?)null;
+        }
+
+        /// <summary>
+        /// 转为日期时间,不能转换时为DateTime.MinValue
+        /// </summary>
+        public static DateTime ToDateTime(string value)
+        {
+            return ToDateTimeEx(value);
+        }
     }
 }

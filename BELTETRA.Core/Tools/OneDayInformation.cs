@@ -8,5 +8,13 @@ namespace BELTETRA.Core.Tools
     public class OneDayInformation
     {
         public DateTime date { get; set; }
+        /// <summary>
+        /// 当天的余量
+        /// </summary>
+        public int? Amount { get; set; }
+        /// <summary>
+        /// 当天的价格
+        /// </summary>
+        public decimal? Price { get; set; }
     }
 }

@@ -1,7 +1,6 @@
-using BELTETRA.Biz.Ticket;
+using BELTETRA.Core;
 using BELTETRA.Core.Tools;
 using BELTETRA.Core.Web;
-using BELTETRA.Model.Base;
 using BELTETRA.Model.Hotel;
 using BELTETRA.Model.MenPiao;
 using BELTETRA.Persistence;
@@ -15,7 +14,7 @@ namespace BELTETRA.Biz.MenPiao
     /// <summary>
     /// 门票_分销预订
     /// </summary>
-    public class AgentBookService : BaseService<ApplyModel, Orders, Int32>, IAgentBookService
+    public partial class AgentBookService : BaseService<ApplyModel, Orders, Int32>, IAgentBookService
     {
         public AgentBookService(IRepository<Orders> session)
             : base(session)

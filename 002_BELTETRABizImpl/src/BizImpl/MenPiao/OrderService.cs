@@ -4,9 +4,7 @@ using BELTETRA.Biz;
 using BELTETRA.Core;
 using BELTETRA.Core.Tools;
 using BELTETRA.Model.MenPiao;
-using BELTETRA.Model.Product;
 using BELTETRA.Persistence;
-using BELTETRA.Persistence.Product;
 using BELTETRA.Persistence.Ticket;
 using BELTETRA.QModel.MenPiao;
 
@@ -18,7 +16,7 @@ namespace BELTETRA.Biz.MenPiao
     /// <summary>
     /// OrderService
     /// </summary>
-    public class OrderService : BaseService<ApplyModel, Tkt_Order, int>, IOrderService
+    public partial class OrderService : BaseService<ApplyModel, Tkt_Order, int>, IOrderService
     {
         /// <summary>
         /// 初始化<see cref="BELTETRA.Biz.MenPiao.OrderService"/>类的新实例。

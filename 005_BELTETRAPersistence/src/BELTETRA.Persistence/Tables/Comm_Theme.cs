@@ -22,6 +22,14 @@ namespace BELTETRA.Persistence.Dest
 		
 		private EntitySet<Map_SightTheme> _Map_SightTheme;
 		
+		private string _Name;
+		
+		private string _Description;
+		
+		private int? _Type;
+		
+		private int? _IsValid;
+		
 		public Comm_Theme()
 		{
 			this._Map_SightTheme = new EntitySet<Map_SightTheme>(new Action<Map_SightTheme>(this.attach_Map_SightTheme), new Action<Map_SightTheme>(this.detach_Map_SightTheme));
@@ -73,6 +81,78 @@ namespace BELTETRA.Persistence.Dest
 			set
 			{
 				this._Map_SightTheme.Assign(value);
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Name", DbType="NVarChar(50)")]
+		public string Name
+		{
+			get
+			{
+				return this._Name;
+			}
+			set
+			{
+				if ((this._Name != value))
+				{
+					this.SendPropertyChanging();
+					this._Name = value;
+					this.SendPropertyChanged("Name");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Description", DbType="NVarChar(500)")]
+		public string Description
+		{
+			get
+			{
+				return this._Description;
+			}
+			set
+			{
+				if ((this._Description != value))
+				{
+					this.SendPropertyChanging();
+					this._Description = value;
+					this.SendPropertyChanged("Description");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Type", DbType="Int")]
+		public int? Type
+		{
+			get
+			{
+				return this._Type;
+			}
+			set
+			{
+				if ((this._Type != value))
+				{
+					this.SendPropertyChanging();
+					this._Type = value;
+					this.SendPropertyChanged("Type");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IsValid", DbType="Int")]
+		public int? IsValid
+		{
+			get
+			{
+				return this._IsValid;
+			}
+			set
+			{
+				if ((this._IsValid != value))
+				{
+					this.SendPropertyChanging();
+					this._IsValid = value;
+					this.SendPropertyChanged("IsValid");
+				}
 			}
 		}
 		

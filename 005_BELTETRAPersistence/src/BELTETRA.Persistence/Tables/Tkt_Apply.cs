@@ -30,6 +30,26 @@ namespace BELTETRA.Persistence.Ticket
 		
 		private EntityRef<Supplier> _Supplier;
 		
+		private string _Name;
+		
+		private int? _Status;
+		
+		private int? _PayStatus;
+		
+		private decimal? _TotalPrice;
+		
+		private string _Description;
+		
+		private int? _InvoicePrinted;
+		
+		private string _CreatedBy;
+		
+		private DateTime? _CreatedDate;
+		
+		private string _ModifiedBy;
+		
+		private DateTime? _ModifiedDate;
+		
 		public Tkt_Apply()
 		{
 			this._Tkt_ApplyItem = new EntitySet<Tkt_ApplyItem>(new Action<Tkt_ApplyItem>(this.attach_Tkt_ApplyItem), new Action<Tkt_ApplyItem>(this.detach_Tkt_ApplyItem));
@@ -165,6 +185,186 @@ namespace BELTETRA.Persistence.Ticket
 						this._SupplierId = default(int);
 					}
 					this.SendPropertyChanged("Supplier");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Name", DbType="NVarChar(100)")]
+		public string Name
+		{
+			get
+			{
+				return this._Name;
+			}
+			set
+			{
+				if ((this._Name != value))
+				{
+					this.SendPropertyChanging();
+					this._Name = value;
+					this.SendPropertyChanged("Name");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Status", DbType="Int")]
+		public int? Status
+		{
+			get
+			{
+				return this._Status;
+			}
+			set
+			{
+				if ((this._Status != value))
+				{
+					this.SendPropertyChanging();
+					this._Status = value;
+					this.SendPropertyChanged("Status");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PayStatus", DbType="Int")]
+		public int? PayStatus
+		{
+			get
+			{
+				return this._PayStatus;
+			}
+			set
+			{
+				if ((this._PayStatus != value))
+				{
+					this.SendPropertyChanging();
+					this._PayStatus = value;
+					this.SendPropertyChanged("PayStatus");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TotalPrice", DbType="Decimal(18,2)")]
+		public decimal? TotalPrice
+		{
+			get
+			{
+				return this._TotalPrice;
+			}
+			set
+			{
+				if ((this._TotalPrice != value))
+				{
+					this.SendPropertyChanging();
+					this._TotalPrice = value;
+					this.SendPropertyChanged("TotalPrice");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Description", DbType="NVarChar(500)")]
+		public string Description
+		{
+			get
+			{
+				return this._Description;
+			}
+			set
+			{
+				if ((this._Description != value))
+				{
+					this.SendPropertyChanging();
+					this._Description = value;
+					this.SendPropertyChanged("Description");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InvoicePrinted", DbType="Int")]
+		public int? InvoicePrinted
+		{
+			get
+			{
+				return this._InvoicePrinted;
+			}
+			set
+			{
+				if ((this._InvoicePrinted != value))
+				{
+					this.SendPropertyChanging();
+					this._InvoicePrinted = value;
+					this.SendPropertyChanged("InvoicePrinted");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreatedBy", DbType="VarChar(50)")]
+		public string CreatedBy
+		{
+			get
+			{
+				return this._CreatedBy;
+			}
+			set
+			{
+				if ((this._CreatedBy != value))
+				{
+					this.SendPropertyChanging();
+					this._CreatedBy = value;
+					this.SendPropertyChanged("CreatedBy");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreatedDate", DbType="DateTime")]
+		public DateTime? CreatedDate
+		{
+			get
+			{
+				return this._CreatedDate;
+			}
+			set
+			{
+				if ((this._CreatedDate != value))
+				{
+					this.SendPropertyChanging();
+					this._CreatedDate = value;
+					this.SendPropertyChanged("CreatedDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ModifiedBy", DbType="VarChar(50)")]
+		public string ModifiedBy
+		{
+			get
+			{
+				return this._ModifiedBy;
+			}
+			set
+			{
+				if ((this._ModifiedBy != value))
+				{
+					this.SendPropertyChanging();
+					this._ModifiedBy = value;
+					this.SendPropertyChanged("ModifiedBy");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ModifiedDate", DbType="DateTime")]
+		public DateTime? ModifiedDate
+		{
+			get
+			{
+				return this._ModifiedDate;
+			}
+			set
+			{
+				if ((this._ModifiedDate != value))
+				{
+					this.SendPropertyChanging();
+					this._ModifiedDate = value;
+					this.SendPropertyChanged("ModifiedDate");
 				}
 			}
 		}

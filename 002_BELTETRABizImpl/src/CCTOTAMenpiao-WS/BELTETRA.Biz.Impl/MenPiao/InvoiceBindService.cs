@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BELTETRA.Model.Enums;
 using BELTETRA.Persistence;
 using BELTETRA.QModel.MenPiao;
 using BELTETRA.Model.MenPiao;

@@ -1,16 +1,15 @@
 namespace BELTETRA.Biz.MenPiao
 {
     using BELTETRA.Core;
-    using BELTETRA.Core.Messages;
     using BELTETRA.Model.MenPiao;
     using BELTETRA.Persistence;
     using BELTETRA.Persistence.Ticket;
     using BELTETRA.QModel.MenPiao;
-    using System;
-    using System.Collections.Generic;
-    using System.Data.Linq;
-    using System.Linq;
-    using System.Linq.Expressions;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Data.Linq;
+    using global::System.Linq;
+    using global::System.Linq.Expressions;
     using BELTETRA.Core.Web;
     using BELTETRA.Core.Cache;
     using BELTETRA.Core.Tools;
@@ -18,7 +17,7 @@ namespace BELTETRA.Biz.MenPiao
     /// <summary>
     /// Biz层实现类
     /// </summary>
-    public class DescriptionService : BaseService<DescriptionModel, Tkt_Description, int>, IDescriptionService
+    public partial class DescriptionService : BaseService<DescriptionModel, Tkt_Description, int>, IDescriptionService
     {
         public DescriptionService(IRepository<Tkt_Description> session)
             : base(session)

@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Text;
 using BELTETRA.Biz;
 using BELTETRA.Model.MenPiao;
 using BELTETRA.Persistence;
-using BELTETRA.Core.Ioc;
 using BELTETRA.Persistence.Ticket;
 using BELTETRA.Core.Tools;
 using BELTETRA.QModel.MenPiao;
@@ -15,10 +14,9 @@ using BELTETRA.Persistence.Dest;
 using BELTETRA.Core.Web;
 using BELTETRA.Core;
 using BELTETRA.Model.Common;
-using BELTETRA.Core.SingleSignOn;
 
 namespace BELTETRA.Biz.MenPiao{
-    public class OnLineDescriptionService:BaseService<DescriptionModel,Tkt_Description,int>,IOnLineDescriptionService
+    public partial class OnLineDescriptionService:BaseService<DescriptionModel,Tkt_Description,int>,IOnLineDescriptionService
     {
         public OnLineDescriptionService(IRepository<Tkt_Description> session) : base(session)
         { 

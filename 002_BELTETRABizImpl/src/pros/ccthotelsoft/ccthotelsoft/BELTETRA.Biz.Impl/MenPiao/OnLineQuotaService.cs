@@ -1,12 +1,10 @@
 using BELTETRA.Biz.Hotel.MenPiao;
 using BELTETRA.Core;
 using BELTETRA.Core.Cache;
-using BELTETRA.Core.LinqExt;
 using BELTETRA.Model.MenPiao;
 using BELTETRA.Persistence;
 using BELTETRA.Persistence.Ticket;
 using BELTETRA.QModel.MenPiao;
-using BELTETRA.Utility.Cache;
 
 namespace BELTETRA.Biz.MenPiao
 {

@@ -1,0 +1,261 @@
+#pragma warning disable 1591
+
+namespace BELTETRA.Persistence.Ticket
+{
+	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
+	using System.Data;
+	using System.Collections.Generic;
+	using System.Linq.Expressions;
+	using System.ComponentModel;
+	using System;
+
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Tkt_SuitQuota")]
+	public partial class Tkt_SuitQuota : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _ID;
+		
+		private string _QuotaCode;
+		
+		private string _TicketCode;
+		
+		private string _ChildCode;
+		
+		private decimal? _ProfitRatio;
+		
+		private string _CreatedBy;
+		
+		private DateTime? _CreatedDate;
+		
+		private string _ModifiedBy;
+		
+		private DateTime? _ModifiedDate;
+		
+		private EntityRef<Tkt_Description> _Tkt_Description;
+		
+		public Tkt_SuitQuota()
+		{
+			this._Tkt_Description = default(EntityRef<Tkt_Description>);
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this.SendPropertyChanging();
+					this._ID = value;
+					this.SendPropertyChanged("ID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_QuotaCode", DbType="VarChar(20) NOT NULL", CanBeNull=false)]
+		public string QuotaCode
+		{
+			get
+			{
+				return this._QuotaCode;
+			}
+			set
+			{
+				if ((this._QuotaCode != value))
+				{
+					this.SendPropertyChanging();
+					this._QuotaCode = value;
+					this.SendPropertyChanged("QuotaCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TicketCode", DbType="VarChar(20) NOT NULL", CanBeNull=false)]
+		public string TicketCode
+		{
+			get
+			{
+				return this._TicketCode;
+			}
+			set
+			{
+				if ((this._TicketCode != value))
+				{
+					this.SendPropertyChanging();
+					this._TicketCode = value;
+					this.SendPropertyChanged("TicketCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ChildCode", DbType="VarChar(20) NOT NULL", CanBeNull=false)]
+		public string ChildCode
+		{
+			get
+			{
+				return this._ChildCode;
+			}
+			set
+			{
+				if ((this._ChildCode != value))
+				{
+					this.SendPropertyChanging();
+					this._ChildCode = value;
+					this.SendPropertyChanged("ChildCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ProfitRatio", DbType="Decimal(18,2)")]
+		public decimal? ProfitRatio
+		{
+			get
+			{
+				return this._ProfitRatio;
+			}
+			set
+			{
+				if ((this._ProfitRatio != value))
+				{
+					this.SendPropertyChanging();
+					this._ProfitRatio = value;
+					this.SendPropertyChanged("ProfitRatio");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreatedBy", DbType="VarChar(50)")]
+		public string CreatedBy
+		{
+			get
+			{
+				return this._CreatedBy;
+			}
+			set
+			{
+				if ((this._CreatedBy != value))
+				{
+					this.SendPropertyChanging();
+					this._CreatedBy = value;
+					this.SendPropertyChanged("CreatedBy");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreatedDate", DbType="DateTime")]
+		public DateTime? CreatedDate
+		{
+			get
+			{
+				return this._CreatedDate;
+			}
+			set
+			{
+				if ((this._CreatedDate != value))
+				{
+					this.SendPropertyChanging();
+					this._CreatedDate = value;
+					this.SendPropertyChanged("CreatedDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ModifiedBy", DbType="VarChar(50)")]
+		public string ModifiedBy
+		{
+			get
+			{
+				return this._ModifiedBy;
+			}
+			set
+			{
+				if ((this._ModifiedBy != value))
+				{
+					this.SendPropertyChanging();
+					this._ModifiedBy = value;
+					this.SendPropertyChanged("ModifiedBy");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ModifiedDate", DbType="DateTime")]
+		public DateTime? ModifiedDate
+		{
+			get
+			{
+				return this._ModifiedDate;
+			}
+			set
+			{
+				if ((this._ModifiedDate != value))
+				{
+					this.SendPropertyChanging();
+					this._ModifiedDate = value;
+					this.SendPropertyChanged("ModifiedDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Tkt_Description_Tkt_SuitQuota", Storage="_Tkt_Description", ThisKey="ChildCode", OtherKey="TicketCode", IsForeignKey=true)]
+		public Tkt_Description Tkt_Description
+		{
+			get
+			{
+				return this._Tkt_Description.Entity;
+			}
+			set
+			{
+				Tkt_Description previousValue = this._Tkt_Description.Entity;
+				if (((previousValue != value) 
+							|| (this._Tkt_Description.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Tkt_Description.Entity = null;
+						previousValue.Tkt_SuitQuota.Remove(this);
+					}
+					this._Tkt_Description.Entity = value;
+					if ((value != null))
+					{
+						value.Tkt_SuitQuota.Add(this);
+						this._ChildCode = value.TicketCode;
+					}
+					else
+					{
+						this._ChildCode = default(string);
+					}
+					this.SendPropertyChanged("Tkt_Description");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+}
+#pragma warning restore 1591
