@@ -11,7 +11,7 @@ namespace BELTETRA.Persistence.Ticket
 		
 		private EntitySet<HotelOrder> _HotelOrder;
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Orders_HotelOrder", Storage="_HotelOrder", ThisKey="OrderNo", OtherKey="OrderNo")]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Orders_HotelOrder", ThisKey="OrderNo", OtherKey="OrderNo")]
 		public EntitySet<HotelOrder> HotelOrder
 		{
 			get
