@@ -92,6 +92,21 @@ namespace BELTETRA.Tests
             res = Get<IRepository<Tkt_Res>>().Get(a => a.TicketCode == code);
             Assert.Equal(new int?[] { 40, 60 }, new[] { res.UsedAmount, res.Amount });
 
+            var product = paged[0];
+            product.Feature = "皇家宫殿";
+            product.TiQianDays = "3";
+            product.IsLow = 0;
+            descriptions.UpdateDescription(product);
+            descriptions.UpdateRes(new ResModel { TicketCode = code, TotalAmount = 120, WarnAmount = 5 });
+            Assert.False(descriptions.IsExistsSight(code));
+            descriptions.AddTicketSight("S001", code);
+            descriptions.AddTicketPicture("P001", code);
+            Assert.True(descriptions.IsExistsSight(code));
+            Assert.True(descriptions.IsExistsPicture(code));
+            var entity = Get<IRepository<Tkt_Description>>().Get(a => a.TicketCode == code);
+            Assert.Equal(new object[] { "皇家宫殿", 3, 0 }, new object[] { entity.Feature, entity.TiQianDays, entity.IsLow });
+            Assert.Equal(80, Get<IRepository<Tkt_Res>>().Get(a => a.TicketCode == code).Amount);
+
             // a combined ticket of it: can be sold once its child is on sale (status 3)
             descriptions.AddDescription(new DescriptionModel { Name = "故宫套票", SupplierId = 1, Area = "110000", IsLow = 0, TicketType = 1 }, 1);
             string suit = descriptions.GetDescription(new DescriptionQModel { TicketCode = Get<IRepository<Tkt_Description>>().Get(a => a.Name == "故宫套票").TicketCode }).TicketCode;
@@ -99,6 +114,9 @@ namespace BELTETRA.Tests
             Assert.False(descriptions.IsExistsSuitQuota(suit));
             descriptions.AddSuitQuota(new SuitQuotaModel { TicketCode = suit, ChildCode = code, ProfitRatio = 0.1m });
             Assert.True(descriptions.IsExistsSuitQuota(suit));
+            var child = Get<IRepository<Tkt_SuitQuota>>().Get(a => a.TicketCode == suit);
+            descriptions.UpdateSuitQuota(new List<SuitQuotaModel> { new SuitQuotaModel { QuotaCode = child.QuotaCode, ProfitRatio = 0.2m } });
+            Assert.Equal(0.2m, Get<IRepository<Tkt_SuitQuota>>().Get(a => a.TicketCode == suit).ProfitRatio);
             Assert.False(descriptions.IsCheckProducts(suit));
             descriptions.UpdateState(code, 3);
             Assert.True(Get<IDescriptionService>().IsCheckProducts(suit));
@@ -189,6 +207,10 @@ namespace BELTETRA.Tests
             var bind = Get<IRepository<Tkt_InvoiceBind>>().Get(a => a.InvoiceCode == invoice.InvoiceCode);
             Assert.Equal(apply.ApplyCode, Get<IInvoiceBindService>().GetInvoiceBind(new InvoiceBindQModel { Id = bind.ID }).ApplyCode);
 
+            invoice.Title = "甲分销一月(改)";
+            Assert.Equal(1, Get<IInvoiceService>().UpdateInvoice(invoice));
+            Assert.Equal("甲分销一月(改)", Get<IInvoiceService>().GetInvoice(invoice.InvoiceCode).Title);
+            invoices = Get<IInvoiceService>();
             Assert.Equal(1, invoices.ModifyInvoiceStatus(invoice.ID));
             Assert.Equal(0, invoices.ModifyInvoiceStatus(999));
             Assert.Equal(2, Get<IInvoiceService>().GetInvoices(new InvoiceQModel()).Single().Status);

@@ -161,7 +161,7 @@ namespace BELTETRA.Biz.MenPiao
             entity.ModifiedDate = DBTools.GetSysDate();
             entity.ModifiedBy = GlobalContext.Current.UserInfo.Logincode;
 
-            _session.Add(entity);
+            //_session.Add(entity);
             _session.SubmitChanges();
             return 1;
         }
