@@ -75,6 +75,7 @@ namespace BELTETRA.Tests
             Assert.Equal(_operator.Logincode, paged[0].CreatedBy);
             Assert.True(descriptions.CheckNameIsExists(" 故宫门票 "));
             Assert.True(descriptions.CheckProduct(code));
+            Assert.Equal(code, descriptions.GetPageProducts(new DescriptionQModel { Name = "故宫" }).Single().TicketCode);
 
             Assert.False(descriptions.IsExistsRes(code));
             descriptions.AddRes(new ResModel { TicketCode = code, TotalAmount = 100, WarnAmount = 10 });
@@ -329,6 +330,18 @@ namespace BELTETRA.Tests
             model = online.GetDescriptionModelById(new OnLineDescriptionQModel { Id = id, PlayDate = day.AddDays(1).ToShortDateString() });
             Assert.Equal(day.AddDays(1), model.OnLinePiaoQModel.PlayDate);
             Assert.Equal(day.AddDays(1), online.GetDescriptionModelInformationById(new TicketOrderQModel { descriptionModel = new DescriptionModel { ID = id }, tkt_orderModel = new Tkt_OrderModel { UseDate = day.AddDays(1) } }).OnLinePiaoQModel.PlayDate);
+
+            // a combined ticket shows the pictures of its children
+            var pictures = Get<IRepository<BELTETRA.Persistence.Ticket.Picture>>();
+            pictures.Add(new BELTETRA.Persistence.Ticket.Picture { PictureCode = "P1", PictureVideoFile = "http://img/", PictureVideoFileName = "beihai.jpg" });
+            pictures.SubmitChanges();
+            var descriptions = Get<IDescriptionService>();
+            descriptions.AddTicketPicture("P1", code);
+            descriptions.AddDescription(new DescriptionModel { Name = "北海套票", Area = "110000", IsLow = 1, TicketType = 1 }, 1);
+            string suit = Get<IRepository<Tkt_Description>>().Get(a => a.Name == "北海套票").TicketCode;
+            descriptions.AddSuitQuota(new SuitQuotaModel { TicketCode = suit, ChildCode = code });
+            Assert.Equal("beihai.jpg", online.GetDescriptionModelByCode(new OnLineDescriptionQModel { TicketCode = suit }).PictureModels.Single().PictureVideoFileName);
+            Assert.Equal("http://img/", online.GetDescriptionModelByCode(new OnLineDescriptionQModel { TicketCode = code }).PictureModels.Single().PictureVideoFile);
 
             // the calendar: days before the advance limit and days without a price stay empty
             var month = new List<DateCollection> { new DateCollection { list = new List<OneDayInformation> { new OneDayInformation { date = DateTime.Today }, new OneDayInformation { date = day }, new OneDayInformation { date = day.AddDays(5) } } } };
