@@ -21,7 +21,8 @@ namespace BELTETRA.Core.Tools
         /// </summary>
         public static DateTime ToDateTimeEx(string value)
         {
-            return value.ToDateTimeEx();
+            DateTime result;
+            return DateTime.TryParse(value, out result) ? result : DateTime.MinValue;
         }
         /// <summary>
         /// 转为小数,不能转换时为defaultValue

@@ -311,7 +311,7 @@ namespace BELTETRA.Tests
             DateTime day = DateTime.Today.AddDays(2);
             string code = Product("北海门票", 1, day, day.AddDays(1));
             var themes = Get<IRepository<Comm_Theme>>();
-            themes.Add(new Comm_Theme { ThemeId = "T1", Name = "皇家园林", IsValid = 1 });
+            themes.Add(new Comm_Theme { ThemeId = "T1", Name = "皇家园林", Type = 1, IsValid = 1, CreatedBy = "admin", CreatedDate = DateTime.Now });
             themes.SubmitChanges();
 
             var online = Get<IOnLineDescriptionService>();
