@@ -7,12 +7,11 @@ using BELTETRA.Core;
 using BELTETRA.Model.Hotel;
 using BELTETRA.Persistence;
 using BELTETRA.QModel.Hotel;
-using BELTETRA.Biz.Member;
 using BELTETRA.Model.System;
 using BELTETRA.Model.Member;
 
 using BELTETRA.Core.Aop.Attribute;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace BELTETRA.Biz.Hotel.HotelManager
 {

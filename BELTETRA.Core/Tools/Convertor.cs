@@ -15,5 +15,65 @@ namespace BELTETRA.Core.Tools
             int result;
             return value != null && int.TryParse(value.ToString().Trim(), out result) ? result : 0;
         }
+
+        /// <summary>
+        /// 转为日期,不能转换时为DateTime.MinValue
+        /// </summary>
+        public static DateTime ToDateTime(object value)
+        {
+            DateTime result;
+            return value != null && DateTime.TryParse(value.ToString().Trim(), out result) ? result : DateTime.MinValue;
+        }
+
+        /// <summary>
+        /// 转为金额,不能转换时为默认值
+        /// </summary>
+        public static decimal ToDecimal(object value, decimal defaultValue)
+        {
+            decimal result;
+            return value != null && decimal.TryParse(value.ToString().Trim(), out result) ? result : defaultValue;
+        }
+
+        /// <summary>
+        /// 转为金额,不能转换时为0
+        /// </summary>
+        public static decimal ToDecimal(object value)
+        {
+            return ToDecimal(value, 0);
+        }
+
+        /// <summary>
+        /// 两个日期相差的天数(入住到离店的间夜数)
+        /// </summary>
+        public static int DateTimeDiff(DateTime start, DateTime end)
+        {
+            return (end.Date - start.Date).Days;
+        }
+
+        /// <summary>
+        /// 日期格式 yyyy-MM-dd
+        /// </summary>
+        public static string ToDateFormat(DateTime date)
+        {
+            return date.ToString("yyyy-MM-dd");
+        }
+
+        private static readonly string[] WeekCN = { "星期日", "星期一", "星期二", "星期三", "星期四", "星期五", "星期六" };
+
+        /// <summary>
+        /// 星期的中文名
+        /// </summary>
+        public static string ToWeekCN(DayOfWeek day)
+        {
+            return WeekCN[(int)day];
+        }
+
+        /// <summary>
+        /// 日期的星期中文名
+        /// </summary>
+        public static string ToWeekData(DateTime date)
+        {
+            return ToWeekCN(date.DayOfWeek);
+        }
     }
 }

@@ -2,8 +2,8 @@ namespace BELTETRA.Biz.Hotel
 {
     #region
 
-    using System;
-    using System.Linq;
+    using global::System;
+    using global::System.Linq;
 
     using BELTETRA.Core;
     using BELTETRA.Model.Hotel;

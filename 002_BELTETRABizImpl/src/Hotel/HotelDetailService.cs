@@ -7,7 +7,6 @@ namespace BELTETRA.Biz.Hotel
     using BELTETRA.Core;
     using BELTETRA.Core.Web;
     using BELTETRA.Core.Aop.Attribute;
-    using BELTETRA.Core.DBTools;
     using BELTETRA.Core.Cache;
     using BELTETRA.Persistence;
     using BELTETRA.Model.Hotel;
@@ -84,8 +83,8 @@ namespace BELTETRA.Biz.Hotel
                 IsValide = a.IsValide,
                 RoomArea = a.RoomArea,
                 RoomCode = a.RoomCode,
-                RoomFloor1 = System.Convert.ToInt32(a.RoomFloor.Substring(0, a.RoomFloor.IndexOf("-"))),
-                RoomFloor2 = System.Convert.ToInt32(a.RoomFloor.Substring(a.RoomFloor.IndexOf("-") + 1, a.RoomFloor.Length - a.RoomFloor.IndexOf("-") - 1)),
+                RoomFloor1 = global::System.Convert.ToInt32(a.RoomFloor.Substring(0, a.RoomFloor.IndexOf("-"))),
+                RoomFloor2 = global::System.Convert.ToInt32(a.RoomFloor.Substring(a.RoomFloor.IndexOf("-") + 1, a.RoomFloor.Length - a.RoomFloor.IndexOf("-") - 1)),
                 RoomName=a.RoomName,
                 ValideReason = a.ValideReason,
                 PayMentType=a.PayMentType

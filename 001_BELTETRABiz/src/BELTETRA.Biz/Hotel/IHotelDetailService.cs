@@ -3,7 +3,6 @@ using BELTETRA.Core;
 using BELTETRA.Model.Hotel;
 using BELTETRA.Persistence;
 using BELTETRA.QModel.Hotel;
-using BELTETRA.Model.Order;
 
 namespace BELTETRA.Biz.Hotel
 {

@@ -8,7 +8,7 @@ namespace BELTETRA.Biz.Hotel
     /// <summary>
     /// 操作记录服务
     /// </summary>
-    public interface IHotelOpartorLogService : IBaseService<HotelOpartorLog, int>
+    public interface IHotelOpartorLogService : IBaseService<HotelOpartorLogModel, int>
     {
 
         /// <summary>

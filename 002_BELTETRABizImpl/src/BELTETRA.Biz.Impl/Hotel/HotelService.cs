@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using BELTETRA.Persistence;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using BELTETRA.Biz.System;
 using BELTETRA.Model.Hotel;
 using BELTETRA.Core;
@@ -16,7 +16,7 @@ namespace BELTETRA.Biz.Hotel
     /// <summary>
     /// 酒店相关接口
     /// </summary>
-    public class HotelService : BaseService<HotelModel, BELTETRA.Persistence.Hotel, Int32>, IHotelService
+    public partial class HotelService : BaseService<HotelModel, BELTETRA.Persistence.Hotel, Int32>, IHotelService
     {
         /// <summary>
         /// 创建类型为<see cref="HotelService"/>的新实例。

@@ -10,10 +10,10 @@ using BELTETRA.Persistence;
 using BELTETRA.Core.Tools;
 using BELTETRA.QModel.Hotel;
 using BELTETRA.Model.Hotel;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 namespace BELTETRA.Biz.Hotel
 {
-    public class HotelSupplierService : BELTETRA.Biz.BaseService<BELTETRA.Model.Hotel.HotelSupplierModel, BELTETRA.Persistence.HotelSupplier, int>, IHotelSupplierService
+    public partial class HotelSupplierService : BELTETRA.Biz.BaseService<BELTETRA.Model.Hotel.HotelSupplierModel, BELTETRA.Persistence.HotelSupplier, int>, IHotelSupplierService
     {
         public HotelSupplierService(BELTETRA.Persistence.IRepository<BELTETRA.Persistence.HotelSupplier> session) : base(session) { }
         /// <summary>

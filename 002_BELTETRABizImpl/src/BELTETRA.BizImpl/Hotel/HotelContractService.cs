@@ -8,7 +8,7 @@ using BELTETRA.Core.Web;
 
 namespace BELTETRA.Biz.Hotel
 {
-    public class HotelContractService : BaseService<HotelContractModel, HotelContract, int>, IHotelContractService
+    public partial class HotelContractService : BaseService<HotelContractModel, HotelContract, int>, IHotelContractService
     {
         public HotelContractService(IRepository<HotelContract> session)
             : base(session)

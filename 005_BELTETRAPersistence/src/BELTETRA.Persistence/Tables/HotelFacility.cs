@@ -18,6 +18,12 @@ namespace BELTETRA.Persistence
 		
 		private int _HotelFacilityId;
 		
+		private string _FacilityName;
+		
+		private System.Nullable<int> _FacilityType;
+		
+		private int _HotelId;
+		
 		public HotelFacility()
 		{
 		}
@@ -36,6 +42,60 @@ namespace BELTETRA.Persistence
 					this.SendPropertyChanging();
 					this._HotelFacilityId = value;
 					this.SendPropertyChanged("HotelFacilityId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FacilityName", DbType="NVarChar(200)")]
+		public string FacilityName
+		{
+			get
+			{
+				return this._FacilityName;
+			}
+			set
+			{
+				if ((this._FacilityName != value))
+				{
+					this.SendPropertyChanging();
+					this._FacilityName = value;
+					this.SendPropertyChanged("FacilityName");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FacilityType", DbType="Int")]
+		public System.Nullable<int> FacilityType
+		{
+			get
+			{
+				return this._FacilityType;
+			}
+			set
+			{
+				if ((this._FacilityType != value))
+				{
+					this.SendPropertyChanging();
+					this._FacilityType = value;
+					this.SendPropertyChanged("FacilityType");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_HotelId", DbType="Int NOT NULL")]
+		public int HotelId
+		{
+			get
+			{
+				return this._HotelId;
+			}
+			set
+			{
+				if ((this._HotelId != value))
+				{
+					this.SendPropertyChanging();
+					this._HotelId = value;
+					this.SendPropertyChanged("HotelId");
 				}
 			}
 		}

@@ -18,6 +18,14 @@ namespace BELTETRA.Persistence
 		
 		private int _HotelServiceItemId;
 		
+		private int _HotelId;
+		
+		private System.Nullable<int> _IsFree;
+		
+		private System.Nullable<int> _ItemName;
+		
+		private System.Nullable<decimal> _ItemPrice;
+		
 		public HotelServiceItem()
 		{
 		}
@@ -36,6 +44,78 @@ namespace BELTETRA.Persistence
 					this.SendPropertyChanging();
 					this._HotelServiceItemId = value;
 					this.SendPropertyChanged("HotelServiceItemId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_HotelId", DbType="Int NOT NULL")]
+		public int HotelId
+		{
+			get
+			{
+				return this._HotelId;
+			}
+			set
+			{
+				if ((this._HotelId != value))
+				{
+					this.SendPropertyChanging();
+					this._HotelId = value;
+					this.SendPropertyChanged("HotelId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IsFree", DbType="Int")]
+		public System.Nullable<int> IsFree
+		{
+			get
+			{
+				return this._IsFree;
+			}
+			set
+			{
+				if ((this._IsFree != value))
+				{
+					this.SendPropertyChanging();
+					this._IsFree = value;
+					this.SendPropertyChanged("IsFree");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ItemName", DbType="Int")]
+		public System.Nullable<int> ItemName
+		{
+			get
+			{
+				return this._ItemName;
+			}
+			set
+			{
+				if ((this._ItemName != value))
+				{
+					this.SendPropertyChanging();
+					this._ItemName = value;
+					this.SendPropertyChanged("ItemName");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ItemPrice", DbType="Decimal(18,2)")]
+		public System.Nullable<decimal> ItemPrice
+		{
+			get
+			{
+				return this._ItemPrice;
+			}
+			set
+			{
+				if ((this._ItemPrice != value))
+				{
+					this.SendPropertyChanging();
+					this._ItemPrice = value;
+					this.SendPropertyChanged("ItemPrice");
 				}
 			}
 		}

@@ -18,6 +18,10 @@ namespace BELTETRA.Persistence
 		
 		private int _HotelVisaId;
 		
+		private int _HotelId;
+		
+		private System.Nullable<int> _VisaName;
+		
 		public HotelVisa()
 		{
 		}
@@ -36,6 +40,42 @@ namespace BELTETRA.Persistence
 					this.SendPropertyChanging();
 					this._HotelVisaId = value;
 					this.SendPropertyChanged("HotelVisaId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_HotelId", DbType="Int NOT NULL")]
+		public int HotelId
+		{
+			get
+			{
+				return this._HotelId;
+			}
+			set
+			{
+				if ((this._HotelId != value))
+				{
+					this.SendPropertyChanging();
+					this._HotelId = value;
+					this.SendPropertyChanged("HotelId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_VisaName", DbType="Int")]
+		public System.Nullable<int> VisaName
+		{
+			get
+			{
+				return this._VisaName;
+			}
+			set
+			{
+				if ((this._VisaName != value))
+				{
+					this.SendPropertyChanging();
+					this._VisaName = value;
+					this.SendPropertyChanged("VisaName");
 				}
 			}
 		}

@@ -18,6 +18,10 @@ namespace BELTETRA.Persistence
 		
 		private int _AreaId;
 		
+		private string _Code;
+		
+		private string _AreaName;
+		
 		public Hotel_Area()
 		{
 		}
@@ -36,6 +40,42 @@ namespace BELTETRA.Persistence
 					this.SendPropertyChanging();
 					this._AreaId = value;
 					this.SendPropertyChanged("AreaId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Code", DbType="VarChar(50)")]
+		public string Code
+		{
+			get
+			{
+				return this._Code;
+			}
+			set
+			{
+				if ((this._Code != value))
+				{
+					this.SendPropertyChanging();
+					this._Code = value;
+					this.SendPropertyChanged("Code");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AreaName", DbType="NVarChar(50)")]
+		public string AreaName
+		{
+			get
+			{
+				return this._AreaName;
+			}
+			set
+			{
+				if ((this._AreaName != value))
+				{
+					this.SendPropertyChanging();
+					this._AreaName = value;
+					this.SendPropertyChanged("AreaName");
 				}
 			}
 		}

@@ -18,6 +18,22 @@ namespace BELTETRA.Persistence
 		
 		private int _QuotaId;
 		
+		private System.Nullable<System.Guid> _CreateBy;
+		
+		private System.Nullable<System.DateTime> _CreateTime;
+		
+		private System.Nullable<System.DateTime> _EndDate;
+		
+		private System.Nullable<System.Guid> _ModifiedBy;
+		
+		private System.Nullable<System.DateTime> _ModifiedTime;
+		
+		private string _Quota1;
+		
+		private int _RoomId;
+		
+		private System.Nullable<System.DateTime> _StartDate;
+		
 		public Quota()
 		{
 		}
@@ -36,6 +52,150 @@ namespace BELTETRA.Persistence
 					this.SendPropertyChanging();
 					this._QuotaId = value;
 					this.SendPropertyChanged("QuotaId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreateBy", DbType="UniqueIdentifier")]
+		public System.Nullable<System.Guid> CreateBy
+		{
+			get
+			{
+				return this._CreateBy;
+			}
+			set
+			{
+				if ((this._CreateBy != value))
+				{
+					this.SendPropertyChanging();
+					this._CreateBy = value;
+					this.SendPropertyChanged("CreateBy");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreateTime", DbType="DateTime")]
+		public System.Nullable<System.DateTime> CreateTime
+		{
+			get
+			{
+				return this._CreateTime;
+			}
+			set
+			{
+				if ((this._CreateTime != value))
+				{
+					this.SendPropertyChanging();
+					this._CreateTime = value;
+					this.SendPropertyChanged("CreateTime");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EndDate", DbType="DateTime")]
+		public System.Nullable<System.DateTime> EndDate
+		{
+			get
+			{
+				return this._EndDate;
+			}
+			set
+			{
+				if ((this._EndDate != value))
+				{
+					this.SendPropertyChanging();
+					this._EndDate = value;
+					this.SendPropertyChanged("EndDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ModifiedBy", DbType="UniqueIdentifier")]
+		public System.Nullable<System.Guid> ModifiedBy
+		{
+			get
+			{
+				return this._ModifiedBy;
+			}
+			set
+			{
+				if ((this._ModifiedBy != value))
+				{
+					this.SendPropertyChanging();
+					this._ModifiedBy = value;
+					this.SendPropertyChanged("ModifiedBy");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ModifiedTime", DbType="DateTime")]
+		public System.Nullable<System.DateTime> ModifiedTime
+		{
+			get
+			{
+				return this._ModifiedTime;
+			}
+			set
+			{
+				if ((this._ModifiedTime != value))
+				{
+					this.SendPropertyChanging();
+					this._ModifiedTime = value;
+					this.SendPropertyChanged("ModifiedTime");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="Quota", Storage="_Quota1", DbType="Text", UpdateCheck=UpdateCheck.Never)]
+		public string Quota1
+		{
+			get
+			{
+				return this._Quota1;
+			}
+			set
+			{
+				if ((this._Quota1 != value))
+				{
+					this.SendPropertyChanging();
+					this._Quota1 = value;
+					this.SendPropertyChanged("Quota1");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RoomId", DbType="Int NOT NULL")]
+		public int RoomId
+		{
+			get
+			{
+				return this._RoomId;
+			}
+			set
+			{
+				if ((this._RoomId != value))
+				{
+					this.SendPropertyChanging();
+					this._RoomId = value;
+					this.SendPropertyChanged("RoomId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_StartDate", DbType="DateTime")]
+		public System.Nullable<System.DateTime> StartDate
+		{
+			get
+			{
+				return this._StartDate;
+			}
+			set
+			{
+				if ((this._StartDate != value))
+				{
+					this.SendPropertyChanging();
+					this._StartDate = value;
+					this.SendPropertyChanged("StartDate");
 				}
 			}
 		}

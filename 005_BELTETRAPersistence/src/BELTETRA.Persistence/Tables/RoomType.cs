@@ -20,6 +20,12 @@ namespace BELTETRA.Persistence
 		
 		private EntityRef<HotelOrderDetail> _HotelOrderDetail;
 		
+		private string _ERoomType;
+		
+		private string _RoomType1;
+		
+		private string _TypeCode;
+		
 		public RoomType()
 		{
 			this._HotelOrderDetail = default(EntityRef<HotelOrderDetail>);
@@ -77,6 +83,60 @@ namespace BELTETRA.Persistence
 						this._RoomTypeId = default(int);
 					}
 					this.SendPropertyChanged("HotelOrderDetail");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ERoomType", DbType="NVarChar(200)")]
+		public string ERoomType
+		{
+			get
+			{
+				return this._ERoomType;
+			}
+			set
+			{
+				if ((this._ERoomType != value))
+				{
+					this.SendPropertyChanging();
+					this._ERoomType = value;
+					this.SendPropertyChanged("ERoomType");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Name="RoomType", Storage="_RoomType1", DbType="NVarChar(200)")]
+		public string RoomType1
+		{
+			get
+			{
+				return this._RoomType1;
+			}
+			set
+			{
+				if ((this._RoomType1 != value))
+				{
+					this.SendPropertyChanging();
+					this._RoomType1 = value;
+					this.SendPropertyChanged("RoomType1");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TypeCode", DbType="NVarChar(200)")]
+		public string TypeCode
+		{
+			get
+			{
+				return this._TypeCode;
+			}
+			set
+			{
+				if ((this._TypeCode != value))
+				{
+					this.SendPropertyChanging();
+					this._TypeCode = value;
+					this.SendPropertyChanged("TypeCode");
 				}
 			}
 		}

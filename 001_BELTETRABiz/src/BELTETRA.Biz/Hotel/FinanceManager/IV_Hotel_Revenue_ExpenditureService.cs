@@ -7,7 +7,7 @@ using System.Collections;
 
 namespace BELTETRA.Biz.Hotel.FinanceManager
 {
-    public interface IV_Hotel_Revenue_ExpenditureService : IBaseService<V_Hotel_Revenue_Expenditure, int>
+    public interface IV_Hotel_Revenue_ExpenditureService : IBaseService<V_Hotel_Revenue_ExpenditureModel, int>
     {
         /// <summary>
         /// 按条件获取数据列表

@@ -7,11 +7,11 @@ using BELTETRA.Model.Hotel;
 using BELTETRA.Persistence;
 using BELTETRA.QModel.Hotel;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
-using BELTETRA.Core.Aop;
+using BELTETRA.Core.Aop.Attribute;
 
 namespace BELTETRA.Biz.Hotel
 {
@@ -176,8 +176,8 @@ namespace BELTETRA.Biz.Hotel
                 }
             }
 
-            DateTime dtStart = System.DateTime.Now;
-            DateTime dtEnd = System.DateTime.Now;
+            DateTime dtStart = global::System.DateTime.Now;
+            DateTime dtEnd = global::System.DateTime.Now;
             List<QuotaQModel> listQuota = new List<QuotaQModel>();
             List<string> listDate = new List<string>();
             if (strQuota != "")

@@ -4,11 +4,11 @@ using BELTETRA.Core.Tools;
 using BELTETRA.Model.Common;
 using BELTETRA.Model.Hotel;
 using BELTETRA.Persistence;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Text;
 
 namespace BELTETRA.Biz.Hotel.HotelManager

@@ -18,7 +18,7 @@ using System.Collections;
 
 namespace BELTETRA.Biz.Hotel.FinanceManager
 {
-    public class V_Hotel_Revenue_ExpenditureService :  BaseService<V_Hotel_Revenue_ExpenditureModel, V_Hotel_Revenue_Expenditure, int>, IV_Hotel_Revenue_ExpenditureService
+    public partial class V_Hotel_Revenue_ExpenditureService :  BaseService<V_Hotel_Revenue_ExpenditureModel, V_Hotel_Revenue_Expenditure, int>, IV_Hotel_Revenue_ExpenditureService
     {
         public V_Hotel_Revenue_ExpenditureService(IRepository<V_Hotel_Revenue_Expenditure> session)
             : base(session)
@@ -115,7 +115,7 @@ namespace BELTETRA.Biz.Hotel.FinanceManager
             return result;
         }
 
-        public System.Collections.Hashtable GetSelectListItems()
+        public Hashtable GetSelectListItems()
         {
             var dt = _session.GetAll<BankAccount>().Select(temp => temp);
             //转换成HashTable 做为下拉列表的数据

@@ -7,7 +7,7 @@ using BELTETRA.Biz.Common;
 using BELTETRA.Model.Hotel;
 using BELTETRA.Persistence;
 using BELTETRA.QModel.Hotel;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace BELTETRA.Biz.HotelManager
 {

@@ -4,7 +4,6 @@ using BELTETRA.Biz;
 using BELTETRA.Persistence;
 using BELTETRA.Model.Hotel;
 using BELTETRA.Core.Aop.Attribute;
-using BELTETRA.Core.Aop.Factory;
 using BELTETRA.Core.Cache;
 
 namespace BELTETRA.Biz.Hotel
@@ -12,7 +11,7 @@ namespace BELTETRA.Biz.Hotel
     /// <summary>
     /// 酒店交通信息
     /// </summary>
-    public class HotelTrafficeService : BaseService<HotelTrafficInfoModel, HotelTrafficInfo, int>, IHotelTrafficeService
+    public partial class HotelTrafficeService : BaseService<HotelTrafficInfoModel, HotelTrafficInfo, int>, IHotelTrafficeService
     {
         public HotelTrafficeService(IRepository<HotelTrafficInfo> session): base(session)
         {

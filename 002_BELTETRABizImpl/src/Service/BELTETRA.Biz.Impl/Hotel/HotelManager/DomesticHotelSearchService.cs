@@ -2,7 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Text;
 using BELTETRA.Biz;
 using BELTETRA.Biz.Hotel.HotelManager;
@@ -15,7 +15,7 @@ using BELTETRA.Persistence;
 
 namespace BELTETRA.Biz.Hotel.HotelManager
 {
-    public class DomesticHotelSearchService : BaseService<HotelModel, Persistence.Hotel, int>, IDomesticHotelSearchService
+    public partial class DomesticHotelSearchService : BaseService<HotelModel, Persistence.Hotel, int>, IDomesticHotelSearchService
     {
         public DomesticHotelSearchService(IRepository<Persistence.Hotel> session)
             : base(session)

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BELTETRA.Biz.JsonModel;
 using BELTETRA.Core;
 using System.Linq;
 using BELTETRA.Model.Hotel;

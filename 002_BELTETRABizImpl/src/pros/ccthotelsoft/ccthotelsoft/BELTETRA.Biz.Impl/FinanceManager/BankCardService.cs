@@ -8,7 +8,6 @@ using BELTETRA.Model.Hotel;
 using BELTETRA.Core.Aop.Attribute;
 using System;
 using System.Data;
-using BELTETRA.Util;
 using System.Linq;
 
 namespace BELTETRA.Biz.FinanceManager
