@@ -275,3 +275,342 @@ CREATE TABLE [Mem_Member] (
   [ImgUrl] VARCHAR(100),
   [ImgName] VARCHAR(50)
 );
+
+-- O2: hotels (hotels, rooms, prices, quotas, facilities, services, traffic, visas, honours, comments, logs, bank accounts)
+-- and the order tables the revenue/expenditure view reads
+CREATE TABLE [Hotel] (
+  [HotelId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [CityId] VARCHAR(50) NOT NULL,
+  [HotelGroupId] INT,
+  [Address] NVARCHAR(200),
+  [AuditingBy] UNIQUEIDENTIFIER,
+  [AuditingTime] DATETIME,
+  [CreateBy] UNIQUEIDENTIFIER,
+  [CreateTime] DATETIME,
+  [EAddress] NVARCHAR(200),
+  [EarliestTimeGoHotel] VARCHAR(50),
+  [Fax] NVARCHAR(200),
+  [FitMentDate] DATETIME,
+  [Floors] INT,
+  [HighPrice] DECIMAL(18,2),
+  [HotelCode] NVARCHAR(200),
+  [HotelEName] NVARCHAR(200),
+  [HotelName] NVARCHAR(200),
+  [HotelType] INT,
+  [Introduction] TEXT,
+  [IsCheck] INT,
+  [IsValid] INT,
+  [LastTimeGoHotel] VARCHAR(50),
+  [LowPrice] DECIMAL(18,2),
+  [ModifiedBy] UNIQUEIDENTIFIER,
+  [ModifiedTime] DATETIME,
+  [OpenDate] DATETIME,
+  [PayMentType] INT,
+  [PayMode] INT,
+  [PaymentTime] VARCHAR(50),
+  [PositionOfRemark] NVARCHAR(200),
+  [RankCode] NVARCHAR(200),
+  [Register] NVARCHAR(200),
+  [Remark] TEXT,
+  [RoomQuantity] INT,
+  [State] INT,
+  [SupplierId] INT NOT NULL,
+  [Telephone] NVARCHAR(200)
+);
+
+CREATE TABLE [HotelDetail] (
+  [RoomId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [AddBed] INT,
+  [AheadDays] INT,
+  [BedType] NVARCHAR(50),
+  [CreateBy] UNIQUEIDENTIFIER,
+  [CreateTime] DATETIME,
+  [HotelId] INT NOT NULL,
+  [Internet] INT,
+  [IsBreakfast] INT,
+  [IsValide] INT,
+  [ModifiedBy] UNIQUEIDENTIFIER,
+  [ModifiedTime] DATETIME,
+  [PayMentType] INT,
+  [RoomArea] NVARCHAR(50),
+  [RoomCode] NVARCHAR(200),
+  [RoomFloor] NVARCHAR(50),
+  [RoomName] NVARCHAR(200),
+  [ValideReason] NVARCHAR(200)
+);
+
+CREATE TABLE [HotelDetailPrice] (
+  [PriceId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [CreateBy] UNIQUEIDENTIFIER,
+  [CreateTime] DATETIME,
+  [DisplayPrice] DECIMAL(18,2),
+  [EndDate] DATETIME,
+  [Increase] DECIMAL(18,2),
+  [IncreaseType] INT,
+  [IsSpecials] INT,
+  [MenDianPrice] DECIMAL(18,2),
+  [ModifiedBy] UNIQUEIDENTIFIER,
+  [ModifiedTime] DATETIME,
+  [RoomId] INT NOT NULL,
+  [SalePrice] DECIMAL(18,2),
+  [SettlePrice] DECIMAL(18,2),
+  [ShangLvPrice] DECIMAL(18,2),
+  [Specials] DECIMAL(18,2),
+  [SpecialsContent] NVARCHAR(500),
+  [StartDate] DATETIME,
+  [TongHangPrice] DECIMAL(18,2)
+);
+
+CREATE TABLE [Quota] (
+  [QuotaId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [CreateBy] UNIQUEIDENTIFIER,
+  [CreateTime] DATETIME,
+  [EndDate] DATETIME,
+  [ModifiedBy] UNIQUEIDENTIFIER,
+  [ModifiedTime] DATETIME,
+  [Quota] TEXT,
+  [RoomId] INT NOT NULL,
+  [StartDate] DATETIME
+);
+
+CREATE TABLE [HotelComment] (
+  [CommentId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [Assessment] VARCHAR(10),
+  [CommentContent] TEXT,
+  [CommentTime] DATETIME,
+  [Commenter] VARCHAR(50),
+  [CommenterName] NVARCHAR(200),
+  [HotelId] INT NOT NULL,
+  [HotelOrderNo] NVARCHAR(200),
+  [Impression] NVARCHAR(200),
+  [Rcontent] TEXT,
+  [ReplyTime] DATETIME,
+  [RoomId] INT NOT NULL,
+  [Statue] INT
+);
+
+CREATE TABLE [HotelServiceItem] (
+  [HotelServiceItemId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HotelId] INT NOT NULL,
+  [IsFree] INT,
+  [ItemName] INT,
+  [ItemPrice] DECIMAL(18,2)
+);
+
+CREATE TABLE [HotelFacility] (
+  [HotelFacilityId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [FacilityName] NVARCHAR(200),
+  [FacilityType] INT,
+  [HotelId] INT NOT NULL
+);
+
+CREATE TABLE [HotelVisa] (
+  [HotelVisaId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HotelId] INT NOT NULL,
+  [VisaName] INT
+);
+
+CREATE TABLE [HotelTrafficInfo] (
+  [TrafficId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HotelId] INT,
+  [AirPort] VARCHAR(50),
+  [AirPortDistance] FLOAT,
+  [RailwayStation] VARCHAR(50),
+  [StationDistance] FLOAT,
+  [Subway] VARCHAR(50),
+  [Transit] VARCHAR(50),
+  [Traffic] TEXT,
+  [RegionCode] VARCHAR(50) NOT NULL,
+  [MartCode] VARCHAR(50) NOT NULL
+);
+
+CREATE TABLE [HotelHonour] (
+  [HotelHonourId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HotelId] INT,
+  [HotelScores] BIGINT,
+  [HotelHonourLevel] INT
+);
+
+CREATE TABLE [HotelRecommend] (
+  [HotelRecommendId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HotelId] INT,
+  [HotelClass] INT,
+  [LastModiliedBy] UNIQUEIDENTIFIER,
+  [LastModiliedTime] DATETIME,
+  [ModifyReason] TEXT
+);
+
+CREATE TABLE [HotelCheckState] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HotelId] INT NOT NULL,
+  [HotelBaseInfo] INT,
+  [Truffic] INT,
+  [Facility] INT,
+  [Visa] INT,
+  [Picture] INT,
+  [ServiceItem] INT,
+  [Supplier] INT,
+  [RoomType] INT,
+  [Price] INT,
+  [Quota] INT
+);
+
+CREATE TABLE [HotelOpartorLog] (
+  [OperatorId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [Reasion] VARCHAR(50),
+  [OperatorBy] UNIQUEIDENTIFIER,
+  [OpeartorTime] DATETIME,
+  [Remark] TEXT,
+  [HotelId] INT
+);
+
+CREATE TABLE [RoomType] (
+  [RoomTypeId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ERoomType] NVARCHAR(200),
+  [RoomType] NVARCHAR(200),
+  [TypeCode] NVARCHAR(200)
+);
+
+CREATE TABLE [RenegeItem] (
+  [RenegeItemId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [RoomId] INT,
+  [OperateMode] INT,
+  [WithHoldUnit] INT,
+  [WithHoldAmount] DECIMAL(8,2),
+  [RenegeType] INT,
+  [Choice] VARCHAR(50),
+  [PayCode] INT
+);
+
+CREATE TABLE [Privilege] (
+  [PrivilegeId] INT PRIMARY KEY,
+  [HotelId] INT,
+  [RoomId] INT,
+  [Condition] VARCHAR(50),
+  [SaleTo] VARCHAR(50),
+  [SaleChannel] VARCHAR(50),
+  [SaleContent] TEXT,
+  [SaleBeginTime] DATETIME,
+  [SaleEndTime] DATETIME
+);
+
+CREATE TABLE [HotelGroup] (
+  [HotelGroupId] INT PRIMARY KEY,
+  [HotelGroupCode] VARCHAR(50),
+  [HotelGroupName] VARCHAR(50)
+);
+
+CREATE TABLE [Hotel_Area] (
+  [AreaId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [Code] VARCHAR(50),
+  [AreaName] NVARCHAR(50)
+);
+
+CREATE TABLE [BankAccount] (
+  [BankAccountId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [AccountTitle] VARCHAR(50),
+  [Sum] DECIMAL(8,2),
+  [AccountName] VARCHAR(50),
+  [AccountNumber] VARCHAR(50),
+  [LoginName] VARCHAR(50),
+  [Password] VARCHAR(50),
+  [Website] VARCHAR(50),
+  [Remark] TEXT
+);
+
+CREATE TABLE [HotelOrder] (
+  [HotelOrderId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HotelOrderNo] VARCHAR(50) NOT NULL,
+  [OrderNo] VARCHAR(50) NOT NULL,
+  [CustomerType] CHAR(10),
+  [Founder] UNIQUEIDENTIFIER,
+  [CreationTime] DATETIME,
+  [TotalReceivable] DECIMAL(8,2),
+  [TotalDue] DECIMAL(8,2),
+  [RealIncome] DECIMAL(8,2),
+  [RealPay] DECIMAL(8,2),
+  [InteriorRemark] TEXT,
+  [ExteriorRemark] TEXT,
+  [EarliestTime] VARCHAR(50),
+  [LatestTime] VARCHAR(50),
+  [SpecialRequest] TEXT,
+  [Linkman] VARCHAR(50),
+  [ContactWay] VARCHAR(50),
+  [ContactInfo] VARCHAR(50),
+  [IsPrint] CHAR(10),
+  [PrintState] CHAR(10),
+  [ReturnState] CHAR(10),
+  [PayMentType] INT NOT NULL,
+  [AccountId] VARCHAR(50),
+  [HotelOrderState] INT,
+  [IsLocked] INT,
+  [LockedBy] VARCHAR,
+  [PayState] INT
+);
+
+CREATE TABLE [HotelOrderDetail] (
+  [HotelOrderDetailId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HotelOrderDetailNo] VARCHAR(50) NOT NULL,
+  [HotelOrderNo] VARCHAR(50) NOT NULL,
+  [HotelId] INT,
+  [HotelName] VARCHAR(50),
+  [PaymentAdvanceID] INT,
+  [RoomID] INT,
+  [RoomName] VARCHAR(50),
+  [MoveDate] DATETIME,
+  [LeaveDate] DATETIME,
+  [MoveCount] INT,
+  [PayWay] INT,
+  [CorporateRate] VARCHAR(50) NOT NULL,
+  [SellingPrice] VARCHAR(50) NOT NULL,
+  [ServiceCharge] DECIMAL(8,2),
+  [Rebate] DECIMAL(8,2),
+  [Profit] DECIMAL(8,2),
+  [BankAccountId] INT NOT NULL,
+  [Award] DECIMAL(8,2),
+  [PaymentFee] DECIMAL(8,2),
+  [CheckNights] INT,
+  [TotalAccounts] DECIMAL(8,2),
+  [TotalPaid] DECIMAL(8,2),
+  [TotalPayable] DECIMAL(8,2),
+  [TotalPocket] DECIMAL(8,2),
+  [SupperId] INT,
+  [OrderDetailType] INT
+);
+
+CREATE TABLE [ReturnRecord] (
+  [ReturnRecordId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OrderDetailNo] VARCHAR(50) NOT NULL,
+  [OriginalCharge] DECIMAL(8,2),
+  [ServiceCharge] DECIMAL(8,2),
+  [UsedSum] DECIMAL(8,2),
+  [Cost] DECIMAL(8,2),
+  [ReturnSum] DECIMAL(8,2),
+  [Profit] DECIMAL(8,2),
+  [PayMode] INT,
+  [PayAccount] INT,
+  [PayTime] DATETIME,
+  [OperatorTime] DATETIME,
+  [OperatorMan] UNIQUEIDENTIFIER
+);
+
+CREATE TABLE [HOrder_LinkMan] (
+  [ResideId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HotelOrderNo] VARCHAR(50) NOT NULL,
+  [AccountId] CHAR(10),
+  [CheckInId] INT,
+  [CheckInName] VARCHAR(50),
+  [Remark] TEXT
+);
+
+-- the hotel revenue/expenditure view: order details with their order, supplier and return record
+CREATE VIEW [V_Hotel_Revenue_Expenditure] AS
+SELECT d.[HotelOrderDetailId], d.[SupperId] AS [SupplierId], d.[PayWay], o.[CreationTime], o.[PayState],
+  IFNULL(r.[ReturnRecordId], 0) AS [ReturnRecordId], d.[HotelOrderNo], d.[HotelOrderDetailNo], d.[SellingPrice],
+  d.[CorporateRate], o.[TotalReceivable], o.[RealIncome], o.[TotalDue], o.[RealPay], d.[Rebate], d.[ServiceCharge],
+  d.[Award], d.[PaymentFee], s.[SupplierName], d.[Profit], r.[PayMode], r.[PayAccount], r.[OperatorTime],
+  r.[PayTime], r.[OperatorMan]
+FROM [HotelOrderDetail] d
+JOIN [HotelOrder] o ON o.[HotelOrderNo] = d.[HotelOrderNo]
+LEFT JOIN [HotelSupplier] s ON s.[SupplierId] = d.[SupperId]
+LEFT JOIN [ReturnRecord] r ON r.[OrderDetailNo] = d.[HotelOrderDetailNo];

@@ -158,7 +158,7 @@ namespace BELTETRA.Biz.Hotel
             HotelList = _session.GetAll();
             if (!string.IsNullOrEmpty(HotelCode))
             {
-                HotelList = HotelList.Where(a => a.HotelCode.ToTrim() == HotelCode);
+                HotelList = HotelList.Where(a => a.HotelCode.Trim() == HotelCode);
             }
 
             if (HotelList.ToList().Count > 0)
@@ -210,7 +210,7 @@ namespace BELTETRA.Biz.Hotel
             HotelList = _session.GetAll();
             if (HotelName!=null&&type == "HotelName"&&!string.IsNullOrEmpty(HotelName))
             {
-                HotelList = HotelList.Where(a => a.HotelName.ToTrim() == HotelName);
+                HotelList = HotelList.Where(a => a.HotelName.Trim() == HotelName);
             }
 
             if (HotelList.ToList().Count > 0)
