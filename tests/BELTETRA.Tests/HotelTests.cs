@@ -123,5 +123,126 @@ namespace BELTETRA.Tests
             Assert.Equal("萧山机场", hotel.HotelTrafficInfo.AirPort);
             Assert.Equal(1, hotel.CreditRating);
         }
+
+        [Fact]
+        public void SupplierSignsAContractAndSeesItsHotelsAndComments()
+        {
+            var suppliers = Get<IHotelSupplierService>();
+            Guid loginId = GlobalContext.Current.UserInfo.LoginId;
+            var supplier = new HotelSupplierModel { SupplierName = "杭州酒店管理", LinkMan = "钱经理", Phone = "0571-3", Fax = "0571-4", Loginid = loginId };
+            int supplierId = suppliers.AddSupplier(supplier);
+            Assert.True(suppliers.CheckDataIsExists(new HotelSupplierModel { SupplierName = " 杭州酒店管理 " }));
+            Assert.True(suppliers.IsSupplier(new HotelSupplierQModel { LoginId = loginId }));
+            int hotelId = AddHotel("钱塘酒店", supplierId);
+            Assert.Equal("钱塘酒店", Get<IHotelSupplierService>().GetSupplierBySupplierId(supplierId).HotelModeList.Single().HotelName);
+            Assert.Equal(new[] { "钱塘酒店" }, Get<IHotelService>().GetPagedHotel(new HotelQModel { LoginId = loginId }).Select(a => a.HotelName).ToArray());
+            Assert.Single(suppliers.GetPagedHotelSupplier(true, new HotelSupplierQModel { LoginId = loginId }));
+            Assert.Empty(suppliers.SearchSignHotel(new HotelSupplierQModel()));
+
+            var contracts = Get<IHotelContractService>();
+            contracts.AddContract(new HotelContractModel { SupplierId = supplierId, ContractNo = "JD-1", ContractName = "酒店合作", BalanceMode = 1, EffectTime = DateTime.Today, FinishTime = DateTime.Today.AddYears(1) });
+            var contract = Get<IHotelContractService>().GetPagedHotelContract(new HotelSupplierQModel { SupplierId = supplierId }).Single();
+            Assert.Equal("JD-1", contract.ContractNo);
+            Assert.Equal("酒店合作", Get<IHotelContractService>().GetContractByContractId(contract.ContractId).ContractName);
+            Assert.Equal("杭州酒店管理", Get<IHotelSupplierService>().SearchSignHotel(new HotelSupplierQModel()).Single().SupplierName);
+
+            var comments = Get<IHotelCommentService>();
+            comments.AddComment(new HotelCommentQModel { HotelId = hotelId, Assessment = "5", CommentContent = "干净", Commenter = "m1", CommenterName = "孙", OrderNo = "H001" });
+            comments.AddComment(new HotelCommentQModel { HotelId = hotelId, Assessment = "3", CommentContent = "一般", Commenter = "m2", CommenterName = "李", OrderNo = "H002" });
+            Assert.True(comments.IsComment("H001", hotelId, "m1"));
+            Assert.False(comments.IsComment("H003", hotelId, "m1"));
+            Assert.Equal(2, comments.GetCommentNum(hotelId));
+            var five = Get<IHotelCommentService>().GetHotelCommentListByCondition(new HotelCommentQModel { Assessment = "5", Statue = 2 }).Single();
+            Assert.Equal("干净", five.CommentContent);
+            Assert.True(Get<IHotelCommentService>().EditHotelCommentStatus(new HotelCommentModel { CommentId = five.CommentId, Statue = 1 }));
+            Assert.Equal(1, Get<IHotelCommentService>().GetHotelCommentByID(five.CommentId).Statue);
+            Assert.False(Get<IHotelCommentService>().EditHotelCommentStatus(new HotelCommentModel { CommentId = 999, Statue = 1 }));
+
+            var manager = Get<ICommentManagerService>();
+            Assert.Equal(2, manager.GetHotelCommentCountByHotelId(hotelId));
+            Assert.Equal(2, manager.GetHotelCommentByHotelId(new HotelCommentQModel { LoginId = loginId }).Count);
+        }
+
+        [Fact]
+        public void OperatorLogIsWrittenAndReadWithTheOperatorAndHotel()
+        {
+            int hotelId = AddHotel("断桥酒店");
+            var user = GlobalContext.Current.UserInfo;
+            Get<IHotelOpartorLogService>().AddLog(new HotelOpartorLogModel { HotelId = hotelId, OperatorBy = user.LoginId, OpeartorTime = DateTime.Today, Reasion = "审核", Remark = "资料齐全" });
+            var logs = Get<IHotelOpartorLogService>().GetAllByCondition(new HotelOpartorLogQModel { HotelId = hotelId.ToString(), Reasion = "审核" });
+            Assert.Equal("资料齐全", logs.Single().Remark);
+            Assert.Empty(Get<IHotelOpartorLogService>().GetAllByCondition(new HotelOpartorLogQModel { Reasion = "下线" }));
+            var read = Get<IHotelOpartorLogManagerService>().Query(new HotelOpartorLogQModel { HotelId = hotelId.ToString() }).Single();
+            Assert.Equal("断桥酒店", read.HotelInfo.HotelName);
+            Assert.Equal("hotelier", read.EmployeeInfo.Name);
+        }
+
+        [Fact]
+        public void BankCardsTransferAndAreCheckedAndDeleted()
+        {
+            var cards = Get<IBankCardService>();
+            cards.AddBankCard(new BankAccountModel { AccountTitle = "工行", AccountNumber = "6222-1", Sum = 1000 });
+            cards.AddBankCard(new BankAccountModel { AccountTitle = "建行", AccountNumber = "6227-2", Sum = 100 });
+            var all = cards.SearchBankCard(new BankAccountQModel()).OrderBy(a => a.BankAccountId).ToList();
+            Assert.True(cards.CheckAccountIsExists("6222-1"));
+            Assert.True(cards.CheckAccountSumIsBig(all[0].BankAccountId, 600));
+            Assert.Equal(0, cards.TransferSum(new BankAccountModel { BankAccountId = all[0].BankAccountId, Tobankaccountid = 0, TransferSum = 1 }));
+            Assert.Equal(1, cards.TransferSum(new BankAccountModel { BankAccountId = all[0].BankAccountId, Tobankaccountid = all[1].BankAccountId, TransferSum = 600 }));
+            cards = Get<IBankCardService>();
+            Assert.Equal(400m, cards.GetBankCardByid(all[0].BankAccountId).Sum);
+            Assert.Equal(700m, cards.GetBankCardByid(all[1].BankAccountId).Sum);
+            Assert.False(cards.CheckAccountSumIsBig(all[0].BankAccountId, 600));
+            Assert.Equal(1, cards.DeleteBank(new[] { all[1].BankAccountId }));
+            Assert.Equal(0, Get<IBankCardService>().DeleteBank(new[] { all[1].BankAccountId }));
+            Assert.Single(Get<IBankCardService>().SearchBankCard(new BankAccountQModel()));
+        }
+
+        [Fact]
+        public void RenegeItemsRoomTypesAndHotelRecordsAreKept()
+        {
+            int hotelId = AddHotel("孤山酒店");
+            int roomId = AddRoom(hotelId, "大床房");
+            var reneges = Get<IRenegeItemService>();
+            int renegeId = reneges.AddRenegeItem(new RenegeItemModel { RoomId = roomId, RenegeType = 1, WithHoldAmount = 50, Choice = "首晚" });
+            Assert.Equal("大床房", Get<IRenegeItemService>().GetPagedRenegeItem(new RenegeItemQModel { RoomId = roomId }).Single().RoomName);
+            reneges.ModifyRenegeItem(new RenegeItemModel { RenegeItemId = renegeId, RoomId = roomId, RenegeType = 2, WithHoldAmount = 80 });
+            Assert.Equal(80m, Get<IRenegeItemService>().GetRenegeItem(new RenegeItemQModel { RenegeItemId = renegeId }).WithHoldAmount);
+
+            var types = Get<IRoomTypeService>();
+            Assert.False(string.IsNullOrEmpty(types.AddRoomType(new RoomTypeModel { RoomType1 = "豪华间", ERoomType = "Deluxe" })));
+            Assert.True(types.CheckDataIsExists(new RoomTypeModel { RoomType1 = "豪华间" }));
+
+            Get<IHotelGroupService>().Add(new HotelGroupModel { HotelGroupCode = "G1", HotelGroupName = "西湖集团" });
+            Get<IHotelPrivilegeService>().Add(new PrivilegeModel { HotelId = hotelId, RoomId = roomId, SaleContent = "连住三晚送早餐" });
+            Get<IHotelPictureService>().Add(new Hotel_PictureModel { HotelId = hotelId, pictureVidueId = 7, Type = 1 });
+            Assert.Equal("西湖集团", Get<IHotelGroupService>().GetAll().Single().HotelGroupName);
+            Assert.Equal("连住三晚送早餐", Get<IHotelPrivilegeService>().GetAll().Single().SaleContent);
+            Assert.Equal(7, Get<IHotelPictureService>().GetAll().Single().pictureVidueId);
+            var recommend = Get<IHotelRecommendService>().GetAll().Single();
+            recommend.HotelClass = 5;
+            Get<IHotelRecommendService>().Update(recommend, recommend.HotelRecommendId);
+            Assert.Equal(new[] { "孤山酒店" }, Get<IDomesticHotelSearchManagerService>().GetHotelRecommendListByCity(City).Select(a => a.HotelName).ToArray());
+        }
+
+        [Fact]
+        public void RevenueAndExpenditureReadOrderDetailsThroughTheView()
+        {
+            var suppliers = Get<IHotelSupplierService>();
+            int supplierId = suppliers.AddSupplier(new HotelSupplierModel { SupplierName = "北山酒店", Loginid = GlobalContext.Current.UserInfo.LoginId });
+            var orders = Get<IRepository<HotelOrder>>();
+            orders.Add(new HotelOrder { HotelOrderNo = "HO1", OrderNo = "O1", CreationTime = DateTime.Now.AddDays(-1), PayState = 1, TotalReceivable = 800, RealIncome = 800 });
+            orders.Add<HotelOrderDetail>(new HotelOrderDetail { HotelOrderNo = "HO1", HotelOrderDetailNo = "HD1", SupperId = supplierId, SellingPrice = "800", CorporateRate = "700", Profit = 100 });
+            orders.Add<HOrder_LinkMan>(new HOrder_LinkMan { HotelOrderNo = "HO1", CheckInName = "周" });
+            orders.SubmitChanges();
+
+            var revenue = Get<IV_Hotel_Revenue_ExpenditureService>();
+            var row = revenue.GetListByCondition(new V_Hotel_Revenue_ExpenditureQModel { SupplierName = "北山" }).Single();
+            Assert.Equal("HD1", row.HotelOrderDetailNo);
+            Assert.Equal(100m, row.Profit);
+            Assert.Equal(new[] { "周" }, row.Guests.ToArray());
+            Assert.Empty(revenue.GetListByCondition(new V_Hotel_Revenue_ExpenditureQModel { State = "0" }));
+            Assert.Equal("北山酒店", revenue.GetModelByID(row.HotelOrderDetailId, 0).SupplierName);
+            Assert.Equal(800m, revenue.GetModelByHotelOrderNo("HD1").Single().TotalReceivable);
+        }
     }
 }
