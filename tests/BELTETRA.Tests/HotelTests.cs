@@ -75,11 +75,17 @@ namespace BELTETRA.Tests
             Assert.Equal(5, month.Count);
             Assert.Equal(6, month[0].UseQuota);
 
+            string first = day.ToString("yyyy-MM-dd") + "&5,1,0,6";
+            Assert.Equal(day.ToString("yyyy-MM-dd") + "&8,1,2,7", quotas.ModifyHotelQuota(new QuotaQModel { RoomId = roomId, oldQuota = first, Date = day, Quota1 = 8, QuotaFloat = 1, UsableQuota = 2 }));
+            Get<IHotelQuotaService>().CancelOrderUpdateQuota(new QuotaQModel { RoomId = roomId, StartDate = day, EndDate = day, MoveCount = 1 });
+            var changed = ((List<QuotaQModel>)Get<IHotelQuotaService>().GetPagedQuotaMonth(roomId, day.ToString("yyyy-MM"))["Quota"]).First(a => a.Date == day);
+            Assert.Equal(new[] { 8, 1, 8 }, new[] { changed.Quota1, changed.UsableQuota, changed.UseQuota });
+
             var search = Get<IDomesticHotelSearchService>();
             var rooms = search.GetHotelDetailByHotelId(day, day.AddDays(2), hotelId);
             Assert.Equal("标准间", rooms.Single().RoomName);
             Assert.Equal(800m, rooms.Single().TotalPrice);
-            Assert.Equal("6", rooms.Single().TotalDayPriceQuotaList[0][9]);
+            Assert.Equal("8", rooms.Single().TotalDayPriceQuotaList[0][9]);
             var noQuota = search.GetHotelDetailByHotelId(day.AddDays(4), day.AddDays(6), hotelId).Single();
             Assert.Equal(0, noQuota.IsBook);
             Assert.Equal(2, Get<IDomesticHotelSearchManagerService>().GetHotelDetailByHotelId(day, day.AddDays(2), hotelId).Single().TotalDayPriceQuotaList.Count);
@@ -93,7 +99,7 @@ namespace BELTETRA.Tests
         }
 
         [Fact]
-        public void FacilitiesServiceItemsVisasAndTrafficMarkTheHotelAdded()
+        public void HotelCompletedWithFacilitiesItemsVisasTrafficAndRoomsGoesThroughAudit()
         {
             int hotelId = AddHotel("灵隐酒店");
             var facilities = Get<IHotelFacilityService>();
@@ -113,6 +119,25 @@ namespace BELTETRA.Tests
 
             var state = Get<IHotelService>().GetHotelAddState(hotelId);
             Assert.Equal(new[] { 1, 1, 1, 1 }, new[] { state.Facility, state.ServiceItem, state.Visa, state.Truffic });
+            AddRoom(hotelId, "套房");
+            var addStates = Get<IRepository<HotelAddState>>();
+            addStates.GetAll().Single(a => a.HotelId == hotelId).Picture = 1;
+            addStates.SubmitChanges();
+            var hotels = Get<IHotelService>();
+            hotels.GetState(hotelId);
+            Assert.Equal(1, Get<IHotelService>().GetHotelById2(hotelId).State);
+            Assert.True(hotels.HotelCheckIsExists(hotelId));
+            foreach (var project in new[] { "HotelBaseInfo", "Picture", "RoomType", "ServiceItem", "Truffic", "Visa", "Facility" })
+                hotels.UpdateHotelCheckState(new HotelCheckStateModel { HotelId = hotelId, ProjectName = project, CheckState = 1 });
+            hotels.GetCheckState(hotelId);
+            Assert.Equal(2, Get<IHotelService>().GetHotelById2(hotelId).State);
+            hotels.UpdateHotelCheckState(new HotelCheckStateModel { HotelId = hotelId, ProjectName = "Visa", CheckState = 2 });
+            Get<IHotelService>().GetCheckState(hotelId);
+            Assert.Equal(3, Get<IHotelService>().GetHotelById2(hotelId).State);
+            Get<IHotelService>().UpdateCheckState(hotelId);
+            Get<IHotelService>().GetCheckState(hotelId);
+            Assert.Equal(1, Get<IHotelService>().GetHotelById2(hotelId).State);
+
             var areas = Get<IRepository<Hotel_Area>>();
             areas.Add(new Hotel_Area { Code = "330106", AreaName = "西湖区" });
             areas.SubmitChanges();
