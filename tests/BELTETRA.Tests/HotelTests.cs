@@ -88,7 +88,15 @@ namespace BELTETRA.Tests
             Assert.Equal("8", rooms.Single().TotalDayPriceQuotaList[0][9]);
             var noQuota = search.GetHotelDetailByHotelId(day.AddDays(4), day.AddDays(6), hotelId).Single();
             Assert.Equal(0, noQuota.IsBook);
-            Assert.Equal(2, Get<IDomesticHotelSearchManagerService>().GetHotelDetailByHotelId(day, day.AddDays(2), hotelId).Single().TotalDayPriceQuotaList.Count);
+            var manager = Get<IDomesticHotelSearchManagerService>();
+            Assert.Equal(2, manager.GetHotelDetailByHotelId(day, day.AddDays(2), hotelId).Single().TotalDayPriceQuotaList.Count);
+            string from = day.ToString("yyyy-MM-dd"), to = day.AddDays(2).ToString("yyyy-MM-dd");
+            var booking = manager.GetHotelDetailByRoomId(roomId + ",3", from, to).Single();
+            Assert.Equal(3, booking.HotelDetailNum);
+            Assert.Equal(6, booking.SmallDetailQuota);
+            Assert.Equal(2400m, booking.AllTotalPrice);
+            Assert.Equal(6, manager.GetHotelDetailByRoomId(roomId + ",9", from, to).Single().HotelDetailNum);
+            Assert.Single(manager.GetPagedHotels(new HotelSearchQModel { CityId = City }));
 
             Get<IHotelTrafficeService>().AddHotelTraffice(new HotelTrafficInfoModel { HotelId = hotelId, AirPort = "萧山机场", RegionCode = "", MartCode = "" });
             var hotel = search.GetHotelByHotelId(hotelId, day.ToString("yyyy-MM-dd"), day.AddDays(1).ToString("yyyy-MM-dd"));
