@@ -1,6 +1,6 @@
-using BELTETRA.Model.Common;
 using System.Collections.Generic;
 using System;
+using BELTETRA.Model.Common;
 
 namespace BELTETRA.Model.Hotel
 {

@@ -1,5 +1,5 @@
-using BELTETRA.Model.Hotel;
 using System;
+using BELTETRA.Model.Hotel;
 
 namespace BELTETRA.QModel.Hotel
 {

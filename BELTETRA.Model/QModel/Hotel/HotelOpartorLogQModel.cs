@@ -1,6 +1,6 @@
+using System;
 using BELTETRA.Model.Hotel;
 using BELTETRA.Model.System;
-using System;
 
 namespace BELTETRA.QModel.Hotel
 {
