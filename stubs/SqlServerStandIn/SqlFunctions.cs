@@ -22,6 +22,7 @@ namespace SqlServerStandIn
             SqliteFunction.RegisterFunction(typeof(Len));
             SqliteFunction.RegisterFunction(typeof(CharIndex2));
             SqliteFunction.RegisterFunction(typeof(CharIndex3));
+            SqliteFunction.RegisterFunction(typeof(DataLength));
             _registered = true;
         }
 
@@ -199,6 +200,24 @@ namespace SqlServerStandIn
             public override object Invoke(object[] args)
             {
                 return CharIndex(args[0], args[1], Convert.ToInt32(args[2]));
+            }
+        }
+
+        /// <summary>
+        /// DATALENGTH: bytes of the value; text counts as NVARCHAR (two bytes a character), as LINQ to
+        /// SQL reads it when it divides by 2 for a string's length.
+        /// </summary>
+        [SqliteFunction(Name = "DATALENGTH", Arguments = 1, FuncType = FunctionType.Scalar)]
+        private class DataLength : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                if (args[0] == null || args[0] is DBNull)
+                    return null;
+                byte[] bytes = args[0] as byte[];
+                if (bytes != null)
+                    return bytes.Length;
+                return Convert.ToString(args[0], CultureInfo.InvariantCulture).Length * 2;
             }
         }
 

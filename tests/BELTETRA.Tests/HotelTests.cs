@@ -277,5 +277,28 @@ namespace BELTETRA.Tests
             Assert.Equal("北山酒店", revenue.GetModelByID(row.HotelOrderDetailId, 0).SupplierName);
             Assert.Equal(800m, revenue.GetModelByHotelOrderNo("HD1").Single().TotalReceivable);
         }
+
+        [Fact]
+        public void RoomTypesAreListedCheckedTakenOffAndPriced()
+        {
+            int hotelId = AddHotel("北山酒店");
+            int roomId = AddRoom(hotelId, "双床房");
+            var details = Get<IHotelDetailService>();
+            Assert.Equal("双床房", details.GetHotelDetailByHotelId(hotelId).Single().RoomName);
+            var room = details.GetHotelDetail(new HotelDetailQModel { Id = roomId });
+            Assert.Equal(new[] { 3, 5 }, new[] { room.RoomFloor1, room.RoomFloor2 });
+            Assert.True(details.CheckDataIsExists(new HotelDetailModel { HotelId = hotelId, RoomCode = "R1" }));
+            Assert.False(details.CheckDataIsExists(new HotelDetailModel { HotelId = hotelId, RoomCode = "R2" }));
+            details.ModifyHotelDetail(new HotelDetailModel { RoomId = roomId, IsValide = 1 }, "DeleteHotelDetail");
+            Assert.Equal(1, Get<IHotelDetailService>().GetHotelDetail(new HotelDetailQModel { Id = roomId }).IsValide);
+
+            var prices = Get<IHotelDetailPriceService>();
+            DateTime day = DateTime.Today.AddDays(3);
+            prices.AddHotelDetailPrice(new HotelDetailPriceModel { RoomId = roomId, StartDate = day, EndDate = day.AddDays(5), SalePrice = 420 });
+            prices.AddHotelDetailPrice(new HotelDetailPriceModel { RoomId = roomId, StartDate = day.AddDays(6), EndDate = day.AddDays(9), SalePrice = 520 });
+            Assert.Equal(new[] { "双床房", "双床房" }, Get<IHotelDetailPriceService>().GetPagedDetailPrice(new HotelDetailPriceQModel { RoomId = roomId }).Select(a => a.RoomName).ToArray());
+            var range = Get<IHotelDetailPriceService>().GetMinPriceMaxPrice(new[] { roomId });
+            Assert.Equal(new decimal?[] { 420, 520 }, new[] { (decimal?)range["MinSalePrice"], (decimal?)range["MaxSalePrice"] });
+        }
     }
 }
