@@ -300,5 +300,25 @@ namespace BELTETRA.Tests
             var range = Get<IHotelDetailPriceService>().GetMinPriceMaxPrice(new[] { roomId });
             Assert.Equal(new decimal?[] { 420, 520 }, new[] { (decimal?)range["MinSalePrice"], (decimal?)range["MaxSalePrice"] });
         }
+
+        [Fact]
+        public void ContractsInForceAreFoundByTheirEnd()
+        {
+            var contracts = Get<IHotelContractService>();
+            var ends = new[] { DateTime.Today, DateTime.Today.AddDays(-20), DateTime.Today.AddYears(1) };
+            foreach (var end in ends)
+                contracts.AddContract(new HotelContractModel { SupplierId = 1, ContractNo = "JD-" + end.Ticks, EffectTime = end.AddYears(-1), FinishTime = end });
+            var ids = Get<IHotelContractService>().GetPagedHotelContract(new HotelSupplierQModel { SupplierId = 1 }).OrderBy(a => a.FinishTime).Select(a => a.ContractId).ToArray();
+            Assert.Empty(contracts.GetContract());
+            foreach (int id in ids)
+                Get<IHotelContractService>().UpdateState(id, 1);
+
+            contracts = Get<IHotelContractService>();
+            Assert.Equal(new[] { ids[1] }, contracts.GetContractByDate().Select(a => a.ContractId).ToArray());
+            Assert.Equal(new[] { ids[0], ids[1] }.OrderBy(a => a), contracts.GetContract().Select(a => a.ContractId).OrderBy(a => a));
+            Assert.Equal(new[] { ids[1], ids[2] }.OrderBy(a => a), contracts.GetContractByFinishTime().Select(a => a.ContractId).OrderBy(a => a));
+            contracts.UpdateState(ids[0], 0);
+            Assert.Equal(new[] { ids[1] }, Get<IHotelContractService>().GetContract().Select(a => a.ContractId).ToArray());
+        }
     }
 }
