@@ -17,6 +17,7 @@ using BELTETRA.Persistence.Dest;
 using BELTETRA.Persistence.Ticket;
 using BELTETRA.QModel.MenPiao;
 using Xunit;
+using QuotaModel = BELTETRA.Model.MenPiao.QuotaModel;
 
 namespace BELTETRA.Tests
 {

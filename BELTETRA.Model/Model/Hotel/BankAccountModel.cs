@@ -24,5 +24,11 @@ namespace BELTETRA.Model.Hotel
         /// 账号
         /// </summary>
         public string AccountNumber { get; set; }
+        public string LoginName { get; set; }
+        public string Password { get; set; }
+        public string Remark { get; set; }
+        public int Tobankaccountid { get; set; }
+        public decimal? TransferSum { get; set; }
+        public string Website { get; set; }
     }
 }

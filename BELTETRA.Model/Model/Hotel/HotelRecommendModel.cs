@@ -8,5 +8,11 @@ namespace BELTETRA.Model.Hotel
     public class HotelRecommendModel
     {
 
+        public int HotelRecommendId { get; set; }
+        public int? HotelId { get; set; }
+        public int? HotelClass { get; set; }
+        public Guid? LastModiliedBy { get; set; }
+        public DateTime? LastModiliedTime { get; set; }
+        public string ModifyReason { get; set; }
     }
 }

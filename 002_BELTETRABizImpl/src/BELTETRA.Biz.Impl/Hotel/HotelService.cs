@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using BELTETRA.Persistence;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using BELTETRA.Biz.System;
 using BELTETRA.Model.Hotel;
 using BELTETRA.Core;
@@ -16,7 +16,7 @@ namespace BELTETRA.Biz.Hotel
     /// <summary>
     /// 酒店相关接口
     /// </summary>
-    public class HotelService : BaseService<HotelModel, BELTETRA.Persistence.Hotel, Int32>, IHotelService
+    public partial class HotelService : BaseService<HotelModel, BELTETRA.Persistence.Hotel, Int32>, IHotelService
     {
         /// <summary>
         /// 创建类型为<see cref="HotelService"/>的新实例。
@@ -158,7 +158,7 @@ namespace BELTETRA.Biz.Hotel
             HotelList = _session.GetAll();
             if (!string.IsNullOrEmpty(HotelCode))
             {
-                HotelList = HotelList.Where(a => a.HotelCode.ToTrim() == HotelCode);
+                HotelList = HotelList.Where(a => a.HotelCode.Trim() == HotelCode);
             }
 
             if (HotelList.ToList().Count > 0)
@@ -210,7 +210,7 @@ namespace BELTETRA.Biz.Hotel
             HotelList = _session.GetAll();
             if (HotelName!=null&&type == "HotelName"&&!string.IsNullOrEmpty(HotelName))
             {
-                HotelList = HotelList.Where(a => a.HotelName.ToTrim() == HotelName);
+                HotelList = HotelList.Where(a => a.HotelName.Trim() == HotelName);
             }
 
             if (HotelList.ToList().Count > 0)
