@@ -4,7 +4,7 @@ using BELTETRA.Persistence;
 
 namespace BELTETRA.Biz
 {
-    public class BaseService<TEntity> where TEntity : class
+    public partial class BaseService<TEntity> where TEntity : class
     {
         private readonly DataContext _context;
         protected IRepository<TEntity> _session;

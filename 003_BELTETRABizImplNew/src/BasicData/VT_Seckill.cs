@@ -1,5 +1,4 @@
 using BELTETRA.Core;
-using BELTETRA.Core.Model;
 using BELTETRA.Core.Tools;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.Persistence;

@@ -5,7 +5,6 @@ using System.Linq.Expressions;
 using System.Web;
 using BELTETRA.Core;
 using BELTETRA.Persistence;
-using BELTETRA.Message;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.QModel.Vacation;
 namespace BELTETRA.Biz.Vacation

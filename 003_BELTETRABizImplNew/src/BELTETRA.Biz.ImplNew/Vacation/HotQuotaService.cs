@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BELTETRA.NewModels.Model.Vacation;
-using BELTETRA.BIZ.Proxy;
 using BELTETRA.Persistence;
 using BELTETRA.Core.Tools;
 using System.Collections;
@@ -11,14 +10,10 @@ using BELTETRA.Model.System;
 using BELTETRA.Biz.Order;
  
 
-using BELTETRA.NewModels.Order;
  
 using System.Data.Linq;
 using BELTETRA.NewModels.QModel.Vacation;
-using BELTETRA.BIZ.ProxyNew;
 using BELTETRA.Core.Aop.Attribute;
-using BELTETRA.NewModels.Tools;
-using BELTETRA.Message.BLL;
 namespace BELTETRA.Biz.Vacation
 {
     public class HotQuotaService : BaseService<Hot_Quota>

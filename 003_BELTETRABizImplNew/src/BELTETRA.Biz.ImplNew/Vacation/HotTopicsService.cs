@@ -1,8 +1,8 @@
 namespace BELTETRA.Biz.Vacation
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Linq;
     using BELTETRA.Persistence;
     using BELTETRA.NewModels.Model.Vacation;
     using BELTETRA.Core;

@@ -1,12 +1,10 @@
 using System.Collections.Generic;
-using BELTETRA.Biz.Interface.Product;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.Persistence;
 using BELTETRA.Core;
 
 using System.Linq;
 using System;
-using BELTETRA.Biz.Interface.Plat.Product;
 
 namespace BELTETRA.Biz.Vacation
 {

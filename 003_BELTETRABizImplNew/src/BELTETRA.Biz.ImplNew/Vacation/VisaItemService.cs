@@ -1,7 +1,5 @@
-using BELTETRA.Biz.Vacation.Iface;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.Persistence;
-using BELTETRA.Model.Result;
 using BELTETRA.Core;
 
 namespace BELTETRA.Biz.Vacation

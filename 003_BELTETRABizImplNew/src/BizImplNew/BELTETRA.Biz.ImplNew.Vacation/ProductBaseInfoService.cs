@@ -2,21 +2,16 @@ using System;
 using System.Linq;
 
 using BELTETRA.NewModels.Model.Vacation;
-using BELTETRA.NewModels.IService.Vacation;
 using BELTETRA.Persistence;
-using BELTETRA.Core.IoC;
 using BELTETRA.Core.Tools;
 using BELTETRA.Core;
 using BELTETRA.Model.System;
-using BELTETRA.Model.Vacation;
 
 using BELTETRA.Core.Web;
-using BELTETRA.Model.PlatformSymbols;
-using BELTETRA.Core.MVC.ClientAgent.WebAgent;
 
 namespace BELTETRA.Biz.Vacation
 {
-    public class ProductBaseInfoService : BaseService<Hot_Information>
+    public partial class ProductBaseInfoService : BaseService<Hot_Information>
     {
 
 

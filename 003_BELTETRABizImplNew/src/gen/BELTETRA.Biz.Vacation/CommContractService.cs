@@ -1,6 +1,5 @@
 using BELTETRA.Core;
 using BELTETRA.NewModels.Model.Vacation;
-using BELTETRA.Models;
 using BELTETRA.Persistence;
 using System;
 using System.Data;

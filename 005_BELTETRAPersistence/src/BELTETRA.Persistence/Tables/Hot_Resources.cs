@@ -28,6 +28,8 @@ namespace BELTETRA.Persistence
 		
 		private EntitySet<VT_OrdersDetail> _VT_OrdersDetail;
 		
+		private decimal _ReservePrice;
+		
 		public Hot_Resources()
 		{
 			this._Hot_Quota_Resources = new EntitySet<Hot_Quota_Resources>(new Action<Hot_Quota_Resources>(this.attach_Hot_Quota_Resources), new Action<Hot_Quota_Resources>(this.detach_Hot_Quota_Resources));
@@ -121,6 +123,24 @@ namespace BELTETRA.Persistence
 			set
 			{
 				this._VT_OrdersDetail.Assign(value);
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ReservePrice", DbType="Decimal(18,2) NOT NULL")]
+		public decimal ReservePrice
+		{
+			get
+			{
+				return this._ReservePrice;
+			}
+			set
+			{
+				if ((this._ReservePrice != value))
+				{
+					this.SendPropertyChanging();
+					this._ReservePrice = value;
+					this.SendPropertyChanged("ReservePrice");
+				}
 			}
 		}
 		

@@ -1,13 +1,10 @@
 using BELTETRA.Core;
-using BELTETRA.Core.Attribute;
-using BELTETRA.Models.Model.Vacation;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.Persistence;
 using System;
 using System.Data.Linq;
 using System.Linq;
 using BELTETRA.Core.Aop.Attribute;
-using BELTETRA.Models.Vo;
 using BELTETRA.Core.Web;
 using System.Web;
 using System.Data.SqlClient;

@@ -7,15 +7,9 @@ using System.Linq.Expressions;
 using System.Web;
 using BELTETRA.Core;
 using BELTETRA.Core.Aop.Attribute;
-using BELTETRA.Core.Resources;
-using BELTETRA.Core.SchemaDapper;
 using BELTETRA.Core.Web;
-using BELTETRA.NewModels.Common;
-using BELTETRA.NewModels.Common.Dapper;
-using BELTETRA.NewModels.Common.Page;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.Persistence;
-using BELTETRA.Persistence.ProcedureModel;
 
 #endregion
 

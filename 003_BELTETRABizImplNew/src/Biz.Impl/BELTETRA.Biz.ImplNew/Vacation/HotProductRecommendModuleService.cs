@@ -3,12 +3,8 @@ using BELTETRA.Persistence;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BELTETRA.NewModels.SearchEntities;
 using BELTETRA.Core;
-using BELTETRA.Core.WCF.Invoker;
-using BELTETRA.Message;
 using System.Transactions;
-using BELTETRA.Biz.Proxy;
 using BELTETRA.Core.Tools;
 using BELTETRA.Core.Web;
 namespace BELTETRA.Biz.Vacation

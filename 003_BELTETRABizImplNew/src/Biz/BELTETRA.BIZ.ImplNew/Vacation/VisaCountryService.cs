@@ -1,19 +1,8 @@
 using BELTETRA.Persistence;
-using BELTETRA.Core.AutoMapper;
-using BELTETRA.Core.Persistence.NHibernates;
+using static BELTETRA.Core.AutoMapper;
 using BELTETRA.NewModels.Model.Vacation;
-using BELTETRA.Core.Configuration;
 using System.Linq.Expressions;
-using SortOrder = BELTETRA.NewModels.Model.SortOrder;
-using BELTETRA.PersistenceInit;
 using System.Transactions;
-using BELTETRA.Persistence.Order;
-using BELTETRA.Core.BaseModel;
-using BELTETRA.Core.Mail;
-using BELTETRA.BIZ.OperateLog;
-using BELTETRA.NewModels.Model.User;
-using BELTETRA.Core.Configuration;
-using BELTETRA.Core.AttributeExt;
 
 namespace BELTETRA.Biz.Vacation
 {

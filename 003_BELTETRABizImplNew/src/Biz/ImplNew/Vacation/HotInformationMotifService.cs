@@ -4,8 +4,8 @@ namespace BELTETRA.Biz.Vacation {
     using BELTETRA.Persistence;
     using BELTETRA.Biz;
     using BELTETRA.Core;
-    using System.Collections.Generic;
-    using System.Linq;
+    using global::System.Collections.Generic;
+    using global::System.Linq;
     public class HotInformationMotifService : BaseService<Hot_Information_Motif> {
         
         /// <summary>

@@ -6,8 +6,6 @@ using BELTETRA.Core.Web;
 using BELTETRA.Persistence;
 
 using BELTETRA.Model;
-using BELTETRA.Model.Promotion;
-using BELTETRA.Core.Extension;
 
 namespace BELTETRA.Biz.Vacation.ActivitiesManager
 {

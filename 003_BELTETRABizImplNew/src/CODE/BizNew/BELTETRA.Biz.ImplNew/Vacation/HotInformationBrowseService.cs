@@ -4,8 +4,6 @@ using System;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Web;
-using BELTETRA.Core.IoC;
-using BELTETRA.NewModels.PeninsulaVacations;
 using BELTETRA.Persistence;
 
 
@@ -17,7 +15,7 @@ namespace BELTETRA.Biz.Vacation
     {
         public void AddOrUpdateProductBrowse(string productCode, string ip,string arriveCity)
         {
-            var nowTime = System.DateTime.Now.AddHours(-1);
+            var nowTime = DateTime.Now.AddHours(-1);
             var deleteList =
                 _session.GetAll()
                     .Where(a => a.SeeDate < nowTime);
@@ -53,13 +51,13 @@ namespace BELTETRA.Biz.Vacation
 
         public int GetBrowse(string productCode)
         {
-            var nowTime = System.DateTime.Now.AddHours(-1);
+            var nowTime = DateTime.Now.AddHours(-1);
             return
                 _session.GetAll().Where(a => a.InformationCode == productCode&& a.SeeDate >= nowTime).Count();
         }
         public int GetBrowseByArriveCity(string ArriveCity)
         {
-            var nowTime = System.DateTime.Now.AddHours(-1);
+            var nowTime = DateTime.Now.AddHours(-1);
             return
                 _session.GetAll().Where(a => a.DestinationCode == ArriveCity && a.SeeDate >= nowTime).Count();
 

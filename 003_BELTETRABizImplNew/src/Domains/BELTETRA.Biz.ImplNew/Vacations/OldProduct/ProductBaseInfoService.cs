@@ -2,15 +2,12 @@ using System;
 using System.Linq;
 using System.Web;
 using BELTETRA.NewModels.Model.Vacation;
-using BELTETRA.NewModels.Model.Product;
-using BELTETRA.Core.AutoMapper;
+using static BELTETRA.Core.AutoMapper;
 using BELTETRA.Core.Web;
 using BELTETRA.Persistence;
 using BELTETRA.Core.Aop;
-using BELTETRA.BIZ.Proxy;
 using BELTETRA.Core;
 using BELTETRA.Model.System;
-using BELTETRA.NewModels.Model.System;
 
 namespace BELTETRA.Biz.Vacation
 {

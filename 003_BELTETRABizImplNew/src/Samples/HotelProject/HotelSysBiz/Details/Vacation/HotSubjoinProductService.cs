@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.Remoting.Messaging;
 using BELTETRA.Persistence;
 using BELTETRA.NewModels.Model.Vacation;
-using BELTETRA.NewModels.Model.Enum;
 using BELTETRA.Core;
 namespace BELTETRA.Biz.Vacation
 {
