@@ -275,3 +275,184 @@ CREATE TABLE [Mem_Member] (
   [ImgUrl] VARCHAR(100),
   [ImgName] VARCHAR(50)
 );
+
+-- N1: vacation products and online sales (visas, shop prices, browsing, subjoined products, travel, quotas, contracts, topics, channels, marketing)
+-- VISAITEM_ID is an identity column in a three-column key; SQLite numbers only a single INTEGER key,
+-- so it is the key here and the other two key columns are a unique pair
+CREATE TABLE [Visa_Item] (
+  [VISAITEM_ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [REC_NO] VARCHAR(10) NOT NULL,
+  [ITEM_ID] INT NOT NULL,
+  [OUTLINE] VARCHAR(5000),
+  [NUM] INT NOT NULL,
+  [SORT_ORDER] INT,
+  [DEL] CHAR(1),
+  [NEED] CHAR(1),
+  UNIQUE ([REC_NO], [ITEM_ID])
+);
+
+CREATE TABLE [Visa_Country] (
+  [CODE] VARCHAR(2) PRIMARY KEY,
+  [I_CODE] VARCHAR(3),
+  [CN_NAME] VARCHAR(16),
+  [EN_NAME] VARCHAR(30),
+  [CONTINENT_ID] VARCHAR(1),
+  [TRAV_KEY] CHAR(1),
+  [OP_KEY] CHAR(1),
+  [OP_USER] VARCHAR(4),
+  [OP_DATE] DATETIME
+);
+
+CREATE TABLE [Visa_Info] (
+  [COM_ID] INT NOT NULL,
+  [REC_NO] VARCHAR(10) PRIMARY KEY,
+  [COUNTRY] VARCHAR(2),
+  [CN_SUBJECT] VARCHAR(200),
+  [EN_SUBJECT] VARCHAR(200),
+  [PRICE1] DECIMAL(9,2),
+  [PRICE2] DECIMAL(9,2),
+  [COST] DECIMAL(9,2),
+  [CN_UNIT] VARCHAR(16),
+  [EN_UNIT] VARCHAR(30),
+  [S_DATE] DATETIME,
+  [E_DATE] DATETIME,
+  [NOTE] VARCHAR(5000),
+  [CAN_QUICK] INT,
+  [VISA_KIND] CHAR(1),
+  [STAY_DAYS] VARCHAR(100),
+  [TRANSACT_DAYS] VARCHAR(20),
+  [IS_OPEN] INT,
+  [NEED_EXAMINE] INT,
+  [OP_KEY] CHAR(1),
+  [OP_USER] VARCHAR(8),
+  [OP_DATE] DATETIME,
+  [FAST_ONE_PRICE] DECIMAL(7,2),
+  [FAST_TWO_PRICE] DECIMAL(7,2),
+  [VALIDITY_DAYS] VARCHAR(100),
+  [INTERVIEW_METHOD] VARCHAR(100),
+  [CUSTOMER_RANGE] VARCHAR(1000),
+  [TIPS] VARCHAR(5000)
+);
+
+CREATE TABLE [VT_ShopPrice] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ShopPriceCode] VARCHAR(50),
+  [Price] DECIMAL(18,2),
+  [OrdersCode] VARCHAR(50),
+  [AdultPrice] DECIMAL(18,2),
+  [ChildPrice] DECIMAL(18,2),
+  [OldPrice] DECIMAL(18,2)
+);
+
+CREATE TABLE [Hot_Information_Browse] (
+  [BrowseId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [InformationCode] VARCHAR(50) NOT NULL,
+  [IpLocation] VARCHAR(50),
+  [SeeDate] DATETIME,
+  [DestinationCode] VARCHAR(50)
+);
+
+CREATE TABLE [Hot_Information_SubjoinProduct] (
+  [ISId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ISCode] VARCHAR(50) NOT NULL,
+  [InfomationCode] VARCHAR(50) NOT NULL,
+  [SubjoinProductCode] VARCHAR(50) NOT NULL
+);
+
+CREATE TABLE [Hot_SubjoinProduct] (
+  [SubjoinProductId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [SubjoinProductCode] VARCHAR(50) NOT NULL,
+  [SubjoinProductName] VARCHAR(50) NOT NULL,
+  [ResourcesCode] VARCHAR(50) NOT NULL,
+  [SubjoinProductPrice] MONEY NOT NULL,
+  [Deadline] VARCHAR(50),
+  [Remark] VARCHAR(500),
+  [SubjoinProductType] INT NOT NULL,
+  [LineType] VARCHAR(50) NOT NULL
+);
+
+CREATE TABLE [Hot_Resources] (
+  [ResourcesId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ResourcesCode] VARCHAR(50) NOT NULL,
+  [ReservePrice] DECIMAL(18,2) NOT NULL
+);
+
+CREATE TABLE [Hot_Travel] (
+  [TravelId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TravelCode] VARCHAR(50) NOT NULL,
+  [Days] INT NOT NULL,
+  [Title] TEXT NOT NULL,
+  [Traffic] TEXT NOT NULL,
+  [Diet] TEXT NOT NULL,
+  [Stay] TEXT NOT NULL,
+  [Hotel] TEXT NOT NULL,
+  [RoomType] TEXT NOT NULL,
+  [Shopping] TEXT NOT NULL,
+  [TravelContent] TEXT NOT NULL,
+  [InformationNum] VARCHAR(50) NOT NULL,
+  [CreateBy] VARCHAR(50) NOT NULL,
+  [Createtime] DATETIME NOT NULL
+);
+
+CREATE TABLE [Hot_TolQuota] (
+  [TolQuotaId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TolQuotaCode] VARCHAR(50),
+  [ToltalQuota] INT NOT NULL,
+  [UsedQuota] INT NOT NULL,
+  [AvailQuota] INT NOT NULL,
+  [Reserved] INT NOT NULL,
+  [InformationNum] VARCHAR(50),
+  [CreateBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreateDate] DATETIME NOT NULL
+);
+
+CREATE TABLE [Comm_Contract] (
+  [ContractId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [DistributorsCode] VARCHAR(50),
+  [State] INT NOT NULL,
+  [ContractCode] VARCHAR(50),
+  [ContractName] VARCHAR(200),
+  [StartDate] DATETIME NOT NULL,
+  [EndDate] DATETIME NOT NULL,
+  [SettledType] INT NOT NULL,
+  [RecDate] VARCHAR(200),
+  [RecType] INT NOT NULL,
+  [RecName] VARCHAR(200),
+  [Currency] INT NOT NULL,
+  [BankAccount] VARCHAR(200),
+  [SettledAccount] VARCHAR(200),
+  [SettledNum] VARCHAR(50),
+  [ContractType] INT NOT NULL,
+  [ContractPath] VARCHAR(200),
+  [Remark] VARCHAR(500)
+);
+
+CREATE TABLE [Crm_Supplier] (
+  [SupplierId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [SupplierCode] VARCHAR(50) NOT NULL,
+  [SupplierName] NVARCHAR(100)
+);
+
+CREATE TABLE [Hot_Topics] (
+  [TopicId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TopicCode] VARCHAR(50) NOT NULL,
+  [TopicName] VARCHAR(100) NOT NULL,
+  [RuleCode] VARCHAR(50),
+  [TopicNumber] INT NOT NULL,
+  [TopicRebate] MONEY NOT NULL,
+  [TopicExplain] TEXT NOT NULL,
+  [IsAvlid] INT NOT NULL,
+  [StartDate] DATETIME NOT NULL,
+  [EndDate] DATETIME NOT NULL,
+  [CreateDate] DATETIME NOT NULL,
+  [CreateBy] UNIQUEIDENTIFIER NOT NULL
+);
+
+CREATE TABLE [Hot_Information_Topics] (
+  [Information_TopicsId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [Information_TopicsCode] VARCHAR(50) NOT NULL,
+  [InformationCode] VARCHAR(50) NOT NULL,
+  [TopicsCode] VARCHAR(50) NOT NULL,
+  [Creadeby] UNIQUEIDENTIFIER NOT NULL,
+  [CreadeDate] DATETIME NOT NULL
+);

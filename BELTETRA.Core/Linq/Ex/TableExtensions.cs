@@ -22,7 +22,10 @@ namespace BELTETRA.Core.Linq.Ex
             var condition = Expression.Equal(key, Expression.Convert(Expression.Constant(id), key.Type));
             var entity = table.SingleOrDefault(Expression.Lambda<Func<T, bool>>(condition, item));
             if (entity != null)
+            {
                 table.DeleteOnSubmit(entity);
+                table.Context.SubmitChanges();
+            }
         }
 
         /// <summary>

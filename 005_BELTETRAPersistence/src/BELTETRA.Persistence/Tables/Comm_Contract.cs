@@ -50,6 +50,8 @@ namespace BELTETRA.Persistence
 		
 		private string _ContractPath;
 		
+		private string _Remark;
+		
 		public Comm_Contract()
 		{
 		}
@@ -356,6 +358,24 @@ namespace BELTETRA.Persistence
 					this.SendPropertyChanging();
 					this._ContractPath = value;
 					this.SendPropertyChanged("ContractPath");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Remark", DbType="VarChar(500)")]
+		public string Remark
+		{
+			get
+			{
+				return this._Remark;
+			}
+			set
+			{
+				if ((this._Remark != value))
+				{
+					this.SendPropertyChanging();
+					this._Remark = value;
+					this.SendPropertyChanged("Remark");
 				}
 			}
 		}

@@ -18,6 +18,18 @@ namespace BELTETRA.Persistence
 		
 		private long _Id;
 		
+		private string _ShopPriceCode;
+		
+		private decimal? _Price;
+		
+		private string _OrdersCode;
+		
+		private decimal? _AdultPrice;
+		
+		private decimal? _ChildPrice;
+		
+		private decimal? _OldPrice;
+		
 		public VT_ShopPrice()
 		{
 		}
@@ -36,6 +48,114 @@ namespace BELTETRA.Persistence
 					this.SendPropertyChanging();
 					this._Id = value;
 					this.SendPropertyChanged("Id");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ShopPriceCode", DbType="VarChar(50)")]
+		public string ShopPriceCode
+		{
+			get
+			{
+				return this._ShopPriceCode;
+			}
+			set
+			{
+				if ((this._ShopPriceCode != value))
+				{
+					this.SendPropertyChanging();
+					this._ShopPriceCode = value;
+					this.SendPropertyChanged("ShopPriceCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Price", DbType="Decimal(18,2)")]
+		public decimal? Price
+		{
+			get
+			{
+				return this._Price;
+			}
+			set
+			{
+				if ((this._Price != value))
+				{
+					this.SendPropertyChanging();
+					this._Price = value;
+					this.SendPropertyChanged("Price");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OrdersCode", DbType="VarChar(50)")]
+		public string OrdersCode
+		{
+			get
+			{
+				return this._OrdersCode;
+			}
+			set
+			{
+				if ((this._OrdersCode != value))
+				{
+					this.SendPropertyChanging();
+					this._OrdersCode = value;
+					this.SendPropertyChanged("OrdersCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AdultPrice", DbType="Decimal(18,2)")]
+		public decimal? AdultPrice
+		{
+			get
+			{
+				return this._AdultPrice;
+			}
+			set
+			{
+				if ((this._AdultPrice != value))
+				{
+					this.SendPropertyChanging();
+					this._AdultPrice = value;
+					this.SendPropertyChanged("AdultPrice");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ChildPrice", DbType="Decimal(18,2)")]
+		public decimal? ChildPrice
+		{
+			get
+			{
+				return this._ChildPrice;
+			}
+			set
+			{
+				if ((this._ChildPrice != value))
+				{
+					this.SendPropertyChanging();
+					this._ChildPrice = value;
+					this.SendPropertyChanged("ChildPrice");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OldPrice", DbType="Decimal(18,2)")]
+		public decimal? OldPrice
+		{
+			get
+			{
+				return this._OldPrice;
+			}
+			set
+			{
+				if ((this._OldPrice != value))
+				{
+					this.SendPropertyChanging();
+					this._OldPrice = value;
+					this.SendPropertyChanged("OldPrice");
 				}
 			}
 		}

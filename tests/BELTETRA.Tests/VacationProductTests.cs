@@ -1,0 +1,205 @@
+using System;
+using System.Linq;
+using BELTETRA.Biz;
+using BELTETRA.Biz.Vacation;
+using BELTETRA.Biz.Vacation.ManagerService;
+using BELTETRA.Core;
+using BELTETRA.Core.Web;
+using BELTETRA.NewModels.Model.Vacation;
+using BELTETRA.Persistence;
+using Xunit;
+
+namespace BELTETRA.Tests
+{
+    /// <summary>
+    /// The newer layer's products and online sales.
+    /// </summary>
+    public class VacationProductTests : Host
+    {
+        public VacationProductTests()
+        {
+            SignIn("producer");
+        }
+
+        private static void Store<T>(params T[] rows) where T : class
+        {
+            var repository = Get<IRepository<T>>();
+            foreach (var row in rows)
+                repository.Add(row);
+            repository.SubmitChanges();
+        }
+
+        [Fact]
+        public void OnLineVisasOfAKindAreListedWithTheirCountryName()
+        {
+            Store(new Visa_Country { CODE = "JP", CN_NAME = "日本" }, new Visa_Country { CODE = "FR", CN_NAME = "法国" });
+            Store(new Visa_Info { REC_NO = "V1", COUNTRY = "JP", CN_SUBJECT = "日本旅游签证", VISA_KIND = '1', IS_OPEN = 1 },
+                  new Visa_Info { REC_NO = "V2", COUNTRY = "FR", CN_SUBJECT = "法国商务签证", VISA_KIND = '2', IS_OPEN = 1 },
+                  new Visa_Info { REC_NO = "V3", COUNTRY = "FR", CN_SUBJECT = "法国旅游签证", VISA_KIND = '1', IS_OPEN = 0 });
+            Store(new Visa_Item { VISAITEM_ID = 1, REC_NO = "V1", ITEM_ID = 7, OUTLINE = "护照原件", NUM = 1 });
+
+            var visas = Get<OnLineVisaManagerService>();
+            var tourist = visas.GetVisaInfo('1');
+            Assert.Equal("V1", tourist.Single().REC_NO);
+            Assert.Equal("日本", tourist.Single().CountryName);
+            var business = visas.GetVisaInfoByCode("V2");
+            Assert.Equal("法国商务签证", business.CN_SUBJECT);
+            Assert.Equal("法国", business.CountryName);
+
+            Assert.Equal("护照原件", Get<VisaItemService>().GetVisaIitemByCode("V1").OUTLINE);
+            Assert.Null(Get<VisaItemService>().GetVisaIitemByCode("V9").OUTLINE);
+        }
+
+        [Fact]
+        public void ShopPriceIsStoredUnderANewCode()
+        {
+            Get<VTShopPriceService>().AddShopPrice(new VtShopPriceModel { OrdersCode = "O1", AdultPrice = 1999m, ChildPrice = 999m });
+
+            var stored = Get<IRepository<VT_ShopPrice>>().GetAll().Single();
+            Assert.Equal("O1", stored.OrdersCode);
+            Assert.Equal(1999m, stored.AdultPrice);
+            Assert.False(string.IsNullOrEmpty(stored.ShopPriceCode));
+        }
+
+        [Fact]
+        public void BrowsingIsCountedOncePerAddressWithinTheHour()
+        {
+            var browse = Get<HotInformationBrowseService>();
+            browse.AddOrUpdateProductBrowse("P1", "10.0.0.1", "SYX");
+            browse.AddOrUpdateProductBrowse("P1", "10.0.0.1", "SYX");
+            browse.AddOrUpdateProductBrowse("P1", "10.0.0.2", "SYX");
+            browse.AddOrUpdateProductBrowse("P2", "10.0.0.1", "KMG");
+            Store(new Hot_Information_Browse { InformationCode = "P1", IpLocation = "10.0.0.3", SeeDate = DateTime.Now.AddHours(-2), DestinationCode = "SYX" });
+
+            Assert.Equal(2, Get<HotInformationBrowseService>().GetBrowse("P1"));
+            Assert.Equal(2, Get<HotInformationBrowseService>().GetBrowseByArriveCity("SYX"));
+            Assert.Equal(1, Get<HotInformationBrowseService>().GetBrowseByArriveCity("KMG"));
+        }
+
+        [Fact]
+        public void InsurancesAreSubjoinedProductsOfTypeOneWithTheirResourcePrice()
+        {
+            Store(new Hot_Resources { ResourcesCode = "R1", ReservePrice = 35m });
+            Store(new Hot_SubjoinProduct { SubjoinProductCode = "S1", SubjoinProductName = "旅游意外险", ResourcesCode = "R1", SubjoinProductPrice = 50m, SubjoinProductType = 1, LineType = "1", Deadline = "10" },
+                  new Hot_SubjoinProduct { SubjoinProductCode = "S2", SubjoinProductName = "接机", ResourcesCode = "R1", SubjoinProductPrice = 80m, SubjoinProductType = 2, LineType = "1" });
+            Store(new Hot_Information_SubjoinProduct { ISCode = "IS1", InfomationCode = "P1", SubjoinProductCode = "S1" },
+                  new Hot_Information_SubjoinProduct { ISCode = "IS2", InfomationCode = "P1", SubjoinProductCode = "S2" });
+
+            var subjoins = Get<HotSubjoinProductService>();
+            var insurance = subjoins.GetHotSubjoinProductModel("S1");
+            Assert.Equal("旅游意外险", insurance.SubjoinProductName);
+            Assert.Equal(35m, insurance.SubjoinProductDiJia);
+            Assert.Null(subjoins.GetHotSubjoinProductModel("S2").SubjoinProductCode);
+            Assert.Equal("S2", subjoins.GetHotSubjoinProductList(2).Single().SubjoinProductCode);
+            Assert.Equal("S1", subjoins.GetHotSubjoinProductModels(1, 1).Single().SubjoinProductCode);
+            Assert.Equal(80m, subjoins.GetHotSubjoinProModel(2, "S2").SubjoinProductPrice);
+            Assert.Equal("接机", subjoins.GetModelByCode(new HotSubjoinProductModel { SubjoinProductCode = "S2" }).SubjoinProductName);
+
+            // the product's own subjoined products of type 1 (the service is internal to its part)
+            var type = typeof(HotSubjoinProductService).Assembly.GetType("BELTETRA.Biz.Vacation.HotInformationSubjoinProductService");
+            var service = CommonServiceLocator.ServiceLocator.Current.GetInstance(type);
+            var linked = (System.Collections.Generic.List<HotInformationSubjoinProductModel>)type.GetMethod("GetSubjoinProductModels").Invoke(service, new object[] { "P1" });
+            Assert.Equal("IS1", linked.Single().ISCode);
+        }
+
+        [Fact]
+        public void TravelDaysAreAddedListedInOrderUpdatedAndDeleted()
+        {
+            var travels = Get<ProductTravelService>();
+            foreach (var day in new[] { 2, 1 })
+                travels.AddTravel(new HotTravelModel { InformationNum = "P1", Days = day, Title = "第" + day + "天", Traffic = "飞机", Diet = "早", Stay = "三亚", Hotel = "海景", RoomType = "双床", Shopping = "无", TravelContent = "游览" });
+
+            var list = Get<ProductTravelService>().SearchTravels(new HotTravelModel { InformationNum = "P1" });
+            Assert.Equal(new[] { 1, 2 }, list.Select(a => a.Days));
+            Assert.Equal(GlobalContext.Current.UserInfo.Logincode, list[0].CreateBy);
+
+            var first = list[0];
+            first.Title = "抵达三亚";
+            Get<ProductTravelService>().UpdateTravel(first);
+            Assert.Equal("抵达三亚", Get<ProductTravelService>().GetTravelInfo(new HotTravelModel { InformationNum = "P1", Days = 1 }).Title);
+            Get<ProductTravelService>().DeleteTravel(first);
+            Assert.Equal(2, Get<ProductTravelService>().SearchTravels(new HotTravelModel { InformationNum = "P1" }).Single().Days);
+            Assert.Equal("第2天", Get<ProductTravelService>().GetTravelById(new HotTravelModel { TravelId = list[1].TravelId }).Title);
+        }
+
+        [Fact]
+        public void TotalQuotaKeepsAvailableEqualToTotalLessUsedAndReserved()
+        {
+            var model = new HotTolQuotaModel { InformationNum = "P1", ToltalQuota = 30, AvailQuota = 30 };
+            Get<HotTolQuotaService>().AddTolQuota(model);
+            Assert.NotEqual(0, model.TolQuotaId);
+            Assert.Equal(GlobalContext.Current.UserInfo.LoginId, model.CreateBy);
+
+            Get<HotTolQuotaService>().UpdateTolProductQuotaByDate("P1", 4);
+            var read = Get<HotTolQuotaService>().GetTolQuotaByInformationNum(new HotTolQuotaModel { InformationNum = "P1" });
+            Assert.Equal(26, read.AvailQuota);
+            Assert.Equal(4, read.UsedQuota);
+
+            Get<HotTolQuotaService>().UpdateTolProductQuotaDeleteByDate("P1", 1);
+            read = Get<HotTolQuotaService>().GetTolQuotaByInformationNum(new HotTolQuotaModel { InformationNum = "P1" });
+            Assert.Equal(27, read.AvailQuota);
+
+            read.ToltalQuota = 40;
+            read.Reserved = 5;
+            Get<HotTolQuotaService>().UpdateTolQuota(read);
+            Assert.Equal(32, Get<HotTolQuotaService>().GetTolQuotaByInformationNum(new HotTolQuotaModel { InformationNum = "P1" }).AvailQuota);
+        }
+
+        [Fact]
+        public void ContractsOfADistributorArePagedAndOnlyOneStaysValid()
+        {
+            Store(new Crm_Supplier { SupplierCode = "D1", SupplierName = "海南地接社" });
+            var contracts = Get<CommContractService>();
+            contracts.AddContract(new CommContractModel { DistributorsCode = "D1", ContractName = "2026合同", StartDate = new DateTime(2026, 1, 1), EndDate = new DateTime(2026, 12, 31), SettledType = 1, ContractType = 1 });
+            Get<CommContractService>().AddContract(new CommContractModel { DistributorsCode = "D1", ContractName = "补充合同", StartDate = new DateTime(2026, 6, 1), EndDate = new DateTime(2026, 12, 31), ContractType = 2 });
+
+            contracts = Get<CommContractService>();
+            Assert.True(contracts.IsAvlidContract("D1"));
+            Assert.False(contracts.IsAvlidContract("D2"));
+            var valid = contracts.GetAvlidContractByDistributorsCode("D1");
+            Assert.Equal("2026合同", valid.ContractName);
+            Assert.Null(contracts.GetAvlidContractByDistributorsCode("D2"));
+            var page = contracts.GetContractByDistributorsCode("D1", 1, 10);
+            Assert.Equal(2, page.TotalItemCount);
+            Assert.Equal(1, page.Single(a => a.ContractName == "补充合同").State);
+            Assert.True(contracts.IsRepeat(new CommContractModel { ContractName = "补充合同" }));
+
+            var joined = contracts.GetContractByCondition(new CommContractModel { ContractType = 2, State = 2 }, 1, 10);
+            Assert.Equal("海南地接社", joined.Single().SupplierName);
+
+            Get<CommContractService>().UpdateStateByCode(new CommContractModel { ContractCode = valid.ContractCode, State = 1 });
+            Assert.False(Get<CommContractService>().IsAvlidContract("D1"));
+            Assert.Equal("D1", Get<CommContractService>().UpdateContract(new CommContractModel { ContractCode = valid.ContractCode, ContractName = "2026年度合同" }));
+            Assert.Equal("2026年度合同", Get<CommContractService>().GetModelByCode(new CommContractModel { ContractCode = valid.ContractCode }).ContractName);
+            Get<CommContractService>().DeleteContract(new CommContractModel { ContractId = valid.ContractId });
+            Assert.Equal(1, Get<CommContractService>().GetPageCount());
+        }
+
+        [Fact]
+        public void TopicsAreAddedUnderUniqueCodesSearchedAndCurrentOnesListed()
+        {
+            var topics = Get<HotTopicsService>();
+            var today = DBTools.GetSysDate().Date;
+            topics.AddHotTopics(new HotTopicsModel { TopicName = "海岛专题", TopicNumber = 10, TopicRebate = 100m, TopicExplain = "海岛", IsAvlid = 1, StartDate = today.AddDays(-1), EndDate = today.AddDays(10), CreateBy = GlobalContext.Current.UserInfo.LoginId });
+            topics.AddHotTopics(new HotTopicsModel { TopicName = "冬季专题", TopicNumber = 5, TopicRebate = 50m, TopicExplain = "冰雪", IsAvlid = 0, StartDate = today.AddDays(20), EndDate = today.AddDays(40), CreateBy = GlobalContext.Current.UserInfo.LoginId });
+
+            topics = Get<HotTopicsService>();
+            var island = topics.GetHotTopicsList(new HotTopicsModel { TopicName = "海岛", IsAvlid = 3 }, 1, 10).Single();
+            Assert.Equal(6, island.TopicCode.Length);
+            Assert.Equal("冬季专题", topics.GetHotTopicsList(new HotTopicsModel { IsAvlid = 0 }, 1, 10).Single().TopicName);
+            Assert.Equal("海岛专题", topics.GetHotTopicsList(new HotTopicsModel { StartDate = today.AddDays(-1), IsAvlid = 3 }, 1, 10).Single().TopicName);
+            Assert.Equal("海岛专题", topics.GetHotTopics().Single().TopicName);
+
+            Store(new Hot_Information_Topics { Information_TopicsCode = "IT1", InformationCode = "P1", TopicsCode = island.TopicCode, CreadeDate = today });
+            Assert.Equal("海岛专题", Get<HotTopicsService>().GetTopics(new BELTETRA.NewModels.QModel.Vacation.TravelSearchQModel { InformationCode = "P1" }).Single().TopicName);
+            Assert.Null(Get<HotTopicsService>().GetTopics(new BELTETRA.NewModels.QModel.Vacation.TravelSearchQModel { InformationCode = "P2" }));
+
+            Get<HotTopicsService>().UpdateHotTopics(new HotTopicsModel { TopicCode = island.TopicCode, TopicNumber = 12, IsAvlid = 0 });
+            var read = Get<HotTopicsService>().GetModelByCode(new HotTopicsModel { TopicCode = island.TopicCode });
+            Assert.Equal(12, read.TopicNumber);
+            Assert.Equal("海岛专题", read.TopicName);
+            Get<HotTopicsService>().UpdateAvlidByCode(new HotTopicsModel { TopicCode = island.TopicCode, IsAvlid = 1 });
+            Assert.Equal(1, Get<HotTopicsService>().GetModelByCode(new HotTopicsModel { TopicCode = island.TopicCode }).IsAvlid);
+        }
+    }
+}
