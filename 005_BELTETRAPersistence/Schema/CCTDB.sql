@@ -456,3 +456,126 @@ CREATE TABLE [Hot_Information_Topics] (
   [Creadeby] UNIQUEIDENTIFIER NOT NULL,
   [CreadeDate] DATETIME NOT NULL
 );
+
+CREATE TABLE [Hot_Information] (
+  [InformationId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [InformationCode] VARCHAR(50) NOT NULL,
+  [AdvanceDays] INT NOT NULL,
+  [ArriveCity] VARCHAR(200),
+  [Attention] VARCHAR(200),
+  [Begintime] DATETIME NOT NULL,
+  [BookingNodes] VARCHAR(200),
+  [CreateBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreateDate] DATETIME NOT NULL,
+  [Departcity] VARCHAR(200),
+  [Department] VARCHAR(200),
+  [Deposit] DECIMAL(18,2),
+  [Endtime] DATETIME NOT NULL,
+  [EntryPort] VARCHAR(200),
+  [ExitPort] VARCHAR(200),
+  [InformationName] VARCHAR(200),
+  [Insurance] VARCHAR(200),
+  [IsHandled] INT,
+  [IsHot] BIT NOT NULL,
+  [IsSpecials] BIT NOT NULL,
+  [IsValid] INT,
+  [LatestTime] DATETIME NOT NULL,
+  [ModifiedBy] UNIQUEIDENTIFIER,
+  [ModifiedDate] DATETIME,
+  [NoSellingContain] VARCHAR(200),
+  [Nodes] VARCHAR(200),
+  [OperatorInstructions] VARCHAR(200),
+  [OrdersNum] INT,
+  [PManageDate] DATETIME,
+  [PManageUser] UNIQUEIDENTIFIER,
+  [PaymentType] INT NOT NULL,
+  [Pleased] VARCHAR(200),
+  [ProductType] INT NOT NULL,
+  [RecommendLevel] INT,
+  [Schedule] VARCHAR(200),
+  [SellerQuotation] VARCHAR(200),
+  [SellingContain] VARCHAR(200),
+  [SellingPoint] VARCHAR(200),
+  [State] INT NOT NULL,
+  [Tags] VARCHAR(200),
+  [TestDate] DATETIME,
+  [TestUser] UNIQUEIDENTIFIER,
+  [ToCitys] VARCHAR(200),
+  [TopicsTags] VARCHAR(200),
+  [TravelDays] INT NOT NULL,
+  [Type] INT NOT NULL,
+  [Urgency] INT,
+  [Video] VARCHAR(200),
+  [VideoPath] VARCHAR(200),
+  [Visa] VARCHAR(200),
+  [WarmTips] VARCHAR(200),
+  [WarningEmail] VARCHAR(200)
+);
+
+CREATE TABLE [Hot_Channels] (
+  [ChannelsId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ChannelsCode] VARCHAR(50) NOT NULL,
+  [ChannelsName] VARCHAR(200),
+  [InformationNum] VARCHAR(50),
+  [Quota] INT NOT NULL,
+  [UserQuota] INT NOT NULL,
+  [ChannelsType] INT NOT NULL
+);
+
+CREATE TABLE [Hot_Quota] (
+  [QuotaId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [QuotaCode] VARCHAR(50) NOT NULL,
+  [Dates] DATETIME NOT NULL,
+  [BasicQuota] INT NOT NULL,
+  [FloatingQuota] INT NOT NULL,
+  [AvailableQuota] INT NOT NULL,
+  [UsedQuota] INT NOT NULL,
+  [Mininum] INT NOT NULL,
+  [StorePrice] MONEY NOT NULL,
+  [AdultCostPrice] MONEY NOT NULL,
+  [AdultSellPrice] MONEY NOT NULL,
+  [ChildCostPrice] MONEY NOT NULL,
+  [ChileSellPrice] MONEY NOT NULL,
+  [IsOccupiedQuota] INT NOT NULL,
+  [SingleRoom] MONEY NOT NULL,
+  [IsSpecials] INT NOT NULL,
+  [SpecialsPrice] MONEY NOT NULL,
+  [Tip] MONEY NOT NULL,
+  [ElderlySellPrice] MONEY NOT NULL,
+  [ElderlyCostPrice] MONEY NOT NULL,
+  [ChannelsCode] VARCHAR(50) NOT NULL,
+  [IsLock] BIT NOT NULL,
+  [EarlyWarningQuota] INT,
+  [PayTimeLimit] INT,
+  [IsLeaderQuota] INT
+);
+
+CREATE TABLE [Hot_Information_Picture] (
+  [Information_PriceId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [Information_PriceCode] VARCHAR(50) NOT NULL,
+  [InofrmationNum] VARCHAR(50) NOT NULL,
+  [PictureNum] VARCHAR(50) NOT NULL,
+  [Descriptions] TEXT,
+  [Creadeby] UNIQUEIDENTIFIER NOT NULL,
+  [CreateTime] DATETIME NOT NULL
+);
+
+CREATE TABLE [Hot_Picture] (
+  [PictureId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [PictureCode] VARCHAR(50) NOT NULL,
+  [PictureName] VARCHAR(50) NOT NULL,
+  [Type] INT NOT NULL,
+  [PircturePath] VARCHAR(500) NOT NULL
+);
+
+CREATE TABLE [Hot_Product_RecommendModule] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [RecommendModuleCode] VARCHAR(50) NOT NULL,
+  [ProductCode] VARCHAR(50) NOT NULL,
+  [LocationIndex] INT NOT NULL,
+  [IsValid] VARCHAR(50) NOT NULL,
+  [CreateBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreateDate] DATETIME NOT NULL,
+  [ModifiedBy] UNIQUEIDENTIFIER,
+  [ModifiedDate] DATETIME
+);

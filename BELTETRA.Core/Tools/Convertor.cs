@@ -15,5 +15,14 @@ namespace BELTETRA.Core.Tools
             int result;
             return value != null && int.TryParse(value.ToString().Trim(), out result) ? result : 0;
         }
+
+        /// <summary>
+        /// 转为decimal,不能转换时为defaultValue
+        /// </summary>
+        public static decimal ToDecimal(object value, decimal defaultValue)
+        {
+            decimal result;
+            return value != null && decimal.TryParse(value.ToString().Trim(), out result) ? result : defaultValue;
+        }
     }
 }

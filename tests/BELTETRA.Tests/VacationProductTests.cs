@@ -6,6 +6,7 @@ using BELTETRA.Biz.Vacation.ManagerService;
 using BELTETRA.Core;
 using BELTETRA.Core.Web;
 using BELTETRA.NewModels.Model.Vacation;
+using BELTETRA.NewModels.QModel.Vacation;
 using BELTETRA.Persistence;
 using Xunit;
 
@@ -191,8 +192,8 @@ namespace BELTETRA.Tests
             Assert.Equal("海岛专题", topics.GetHotTopics().Single().TopicName);
 
             Store(new Hot_Information_Topics { Information_TopicsCode = "IT1", InformationCode = "P1", TopicsCode = island.TopicCode, CreadeDate = today });
-            Assert.Equal("海岛专题", Get<HotTopicsService>().GetTopics(new BELTETRA.NewModels.QModel.Vacation.TravelSearchQModel { InformationCode = "P1" }).Single().TopicName);
-            Assert.Null(Get<HotTopicsService>().GetTopics(new BELTETRA.NewModels.QModel.Vacation.TravelSearchQModel { InformationCode = "P2" }));
+            Assert.Equal("海岛专题", Get<HotTopicsService>().GetTopics(new TravelSearchQModel { InformationCode = "P1" }).Single().TopicName);
+            Assert.Null(Get<HotTopicsService>().GetTopics(new TravelSearchQModel { InformationCode = "P2" }));
 
             Get<HotTopicsService>().UpdateHotTopics(new HotTopicsModel { TopicCode = island.TopicCode, TopicNumber = 12, IsAvlid = 0 });
             var read = Get<HotTopicsService>().GetModelByCode(new HotTopicsModel { TopicCode = island.TopicCode });
@@ -200,6 +201,74 @@ namespace BELTETRA.Tests
             Assert.Equal("海岛专题", read.TopicName);
             Get<HotTopicsService>().UpdateAvlidByCode(new HotTopicsModel { TopicCode = island.TopicCode, IsAvlid = 1 });
             Assert.Equal(1, Get<HotTopicsService>().GetModelByCode(new HotTopicsModel { TopicCode = island.TopicCode }).IsAvlid);
+        }
+
+        /// <summary>
+        /// Four products from Beijing to Sanya: P1 on sale with two future quotas and a picture, P2 on sale
+        /// with an expired quota only, P3 not published, P4 an air-ticket product (type 4) on sale.
+        /// </summary>
+        private static void SeedProducts()
+        {
+            var today = DBTools.GetSysDate().Date;
+            Store(new Hot_Information { InformationCode = "P1", InformationName = "三亚5日游", Departcity = "BJS", ArriveCity = "SYX", State = 5, Type = 1, ProductType = 2, TravelDays = 5, TopicsTags = "海岛", Tags = "海滩" },
+                  new Hot_Information { InformationCode = "P2", InformationName = "三亚3日游", Departcity = "BJS", ArriveCity = "SYX", State = 5, Type = 1, ProductType = 2, TravelDays = 3 },
+                  new Hot_Information { InformationCode = "P3", InformationName = "三亚草稿", Departcity = "BJS", ArriveCity = "SYX", State = 1, Type = 1, TravelDays = 5 },
+                  new Hot_Information { InformationCode = "P4", InformationName = "三亚机票", Departcity = "BJS", ArriveCity = "SYX", State = 5, Type = 4, TravelDays = 5 });
+            Store(new Hot_Channels { ChannelsCode = "C1", InformationNum = "P1", ChannelsType = 1 },
+                  new Hot_Channels { ChannelsCode = "C2", InformationNum = "P2", ChannelsType = 1 },
+                  new Hot_Channels { ChannelsCode = "C4", InformationNum = "P4", ChannelsType = 1 });
+            Store(new Hot_Quota { QuotaCode = "Q1", ChannelsCode = "C1", Dates = today.AddDays(10), IsLock = true, AdultSellPrice = 3000m, SpecialsPrice = 200m, UsedQuota = 3 },
+                  new Hot_Quota { QuotaCode = "Q2", ChannelsCode = "C1", Dates = today.AddDays(20), IsLock = true, AdultSellPrice = 2500m, UsedQuota = 1 },
+                  new Hot_Quota { QuotaCode = "Q3", ChannelsCode = "C2", Dates = today.AddDays(-1), IsLock = true, AdultSellPrice = 1500m },
+                  new Hot_Quota { QuotaCode = "Q4", ChannelsCode = "C4", Dates = today.AddDays(5), IsLock = true, AdultSellPrice = 900m });
+            Store(new Hot_Picture { PictureCode = "PIC1", PictureName = "海滩", PircturePath = "/img/p1.jpg" });
+            Store(new Hot_Information_Picture { Information_PriceCode = "IP1", InofrmationNum = "P1", PictureNum = "PIC1" });
+        }
+
+        [Fact]
+        public void OnLineSearchFindsPublishedProductsWithFutureQuotasAndTheirLowestPrice()
+        {
+            SeedProducts();
+            var products = Get<ProductBaseInfoService>();
+
+            var onSale = products.GetOnLineInfoByCondition(new OnLineSearchQModel { keyword = "三亚", FromCity = "BJS", ToCity = "SYX", PriceSort = "", daySort = "", pageIndex = 1, PageSize = 10 });
+            var p1 = onSale.Single();
+            Assert.Equal("P1", p1.InformationCode);
+            Assert.Equal(2500m, p1.StartPrice);
+            Assert.Equal(4, p1.GoodMarket);
+            Assert.Equal("/img/p1.jpg", p1.PictureUrl);
+            Assert.Empty(products.GetOnLineInfoByCondition(new OnLineSearchQModel { keyword = "三亚", SellPrice = "3000,5000", PriceSort = "", daySort = "", pageIndex = 1, PageSize = 10 }));
+
+            var published = products.GetOnLineDestinationInfoByCondition(new OnLineSearchQModel { FromCity = "BJS", ToCity = "SYX" });
+            Assert.Equal(new[] { "P1", "P2", "P4" }, published.Select(a => a.InformationCode).OrderBy(a => a));
+            Assert.Equal("P1", products.GetOnLineDestinationInfoByCondition(new OnLineSearchQModel { ToCity = "SYX", theme = "海岛", Travelday = "5" }).Single().InformationCode);
+            Assert.Equal("P2", products.GetOnLineDestinationInfoByCondition(new OnLineSearchQModel { ToCity = "SYX", Travelday = "3" }).Single().InformationCode);
+
+            var related = products.GetRelatedProducts(new HotInformationModel { Departcity = "BJS", ArriveCity = "SYX" });
+            Assert.Equal(2500m, related.Single().StartPrice);
+        }
+
+        [Fact]
+        public void RecommendedProductsKeepTheirPlacesWhenOneIsTakenOut()
+        {
+            SeedProducts();
+            foreach (var product in new[] { "P1", "P2", "P4" })
+                Get<HotProductRecommendModuleService>().AddHotProductRecommend(new HotProductRecommendModuleModel { RecommendModuleCode = "Portfolio", ProductCode = product, LocationIndex = product == "P1" ? 1 : product == "P2" ? 2 : 3 });
+
+            var modules = Get<HotProductRecommendModuleService>();
+            Assert.True(modules.CheckExist(new HotProductRecommendModuleModel { RecommendModuleCode = "Portfolio", ProductCode = "P2" }));
+            Assert.False(modules.CheckExist(new HotProductRecommendModuleModel { RecommendModuleCode = "Free", ProductCode = "P2" }));
+            var list = modules.GetHotProductRecommend(new HotProductRecommendModuleModel { RecommendModuleCode = "Portfolio" });
+            Assert.Equal(new[] { "P4", "P2", "P1" }, list.Select(a => a.ProductCode));
+            var second = modules.GetHotProductRecommendModel(new HotProductRecommendModuleModel { RecommendModuleCode = "Portfolio", LocationIndex = 2, Departcity = "BJS" });
+            Assert.Equal("P2", second.ProductCode);
+            Assert.Equal(GlobalContext.Current.UserInfo.LoginId, modules.GetHotProductRecommendModel(second.Id).CreateBy);
+
+            // P2 leaves its place 2: the ones behind it move up
+            Get<HotProductRecommendModuleService>().DeleteHotProductRecommend(second.Id);
+            Get<HotProductRecommendModuleService>().UpdateBatchHotProductRecommend(new HotProductRecommendModuleModel { RecommendModuleCode = "Portfolio", LocationIndex = 2, Departcity = "BJS" });
+            var after = Get<HotProductRecommendModuleService>().GetHotProductRecommend(new HotProductRecommendModuleModel { RecommendModuleCode = "Portfolio" });
+            Assert.Equal(new[] { "P4:2", "P1:1" }, after.Select(a => a.ProductCode + ":" + a.LocationIndex));
         }
     }
 }

@@ -89,9 +89,9 @@ namespace BELTETRA.Biz.Vacation
                             State = p.State,
                             GoodMarket = p.Hot_Channels.Sum(b => b.Hot_Quota.Sum(c=>c.UsedQuota)),
                             StartPrice = (
-                                p.Hot_Channels.Where(d => d.ChannelsType == 1).Min(b => b.Hot_Quota.Where(d=>d.IsLock==true && d.Dates.Date >= System.DateTime.Now.Date).Min(c => c.AdultSellPrice - c.SpecialsPrice)) == null
+                                p.Hot_Channels.Where(d => d.ChannelsType == 1).Min(b => b.Hot_Quota.Where(d=>d.IsLock==true && d.Dates.Date >= DateTime.Now.Date).Min(c => c.AdultSellPrice - c.SpecialsPrice)) == null
                                     ? 0
-                                    : p.Hot_Channels.Where(d => d.ChannelsType == 1).Min(b => b.Hot_Quota.Where(d=>d.IsLock==true && d.Dates.Date >= System.DateTime.Now.Date).Min(c => c.AdultSellPrice - c.SpecialsPrice))
+                                    : p.Hot_Channels.Where(d => d.ChannelsType == 1).Min(b => b.Hot_Quota.Where(d=>d.IsLock==true && d.Dates.Date >= DateTime.Now.Date).Min(c => c.AdultSellPrice - c.SpecialsPrice))
                                 ),
                             PictureUrl = p.Hot_Information_Picture.Select(c => c.Hot_Picture.PircturePath).FirstOrDefault()
 
