@@ -43,6 +43,19 @@ namespace BELTETRA.Core
         /// <param name="prefix">前缀,如"01"会员账号</param>
         public static string GetSeqNo(string prefix)
         {
+            return prefix + NextSeqNo(prefix).ToString("00000000");
+        }
+
+        /// <summary>
+        /// 产品编码的序号部分:5位,所有产品共用一个序列(表Sys_Sequence的前缀"Product")
+        /// </summary>
+        public static string GetProductSeqNo()
+        {
+            return NextSeqNo("Product").ToString("00000");
+        }
+
+        private static long NextSeqNo(string prefix)
+        {
             using (var connection = CreateConnection("CCTDB"))
             {
                 connection.Open();
@@ -63,7 +76,7 @@ namespace BELTETRA.Core
                     command.CommandText = "SELECT [SeqNo] FROM [dbo].[Sys_Sequence] WHERE [Prefix] = @Prefix";
                     long seqNo = Convert.ToInt64(command.ExecuteScalar());
                     transaction.Commit();
-                    return prefix + seqNo.ToString("00000000");
+                    return seqNo;
                 }
             }
         }

@@ -374,7 +374,9 @@ CREATE TABLE [Hot_SubjoinProduct] (
 CREATE TABLE [Hot_Resources] (
   [ResourcesId] INTEGER PRIMARY KEY AUTOINCREMENT,
   [ResourcesCode] VARCHAR(50) NOT NULL,
-  [ReservePrice] DECIMAL(18,2) NOT NULL
+  [ReservePrice] DECIMAL(18,2) NOT NULL,
+  [ResourcesType] INT NOT NULL,
+  [ChildrenPrice] DECIMAL(18,2)
 );
 
 CREATE TABLE [Hot_Travel] (
@@ -519,7 +521,7 @@ CREATE TABLE [Hot_Channels] (
   [InformationNum] VARCHAR(50),
   [Quota] INT NOT NULL,
   [UserQuota] INT NOT NULL,
-  [ChannelsType] INT NOT NULL
+  [ChannelsType] INT
 );
 
 CREATE TABLE [Hot_Quota] (
@@ -578,4 +580,85 @@ CREATE TABLE [Hot_Product_RecommendModule] (
   [CreateDate] DATETIME NOT NULL,
   [ModifiedBy] UNIQUEIDENTIFIER,
   [ModifiedDate] DATETIME
+);
+
+CREATE TABLE [Comm_Area] (
+  [Code] VARCHAR(10) PRIMARY KEY,
+  [AreaName] NVARCHAR(50),
+  [ParentCode] VARCHAR(10)
+);
+
+CREATE TABLE [Organ] (
+  [OrganId] UNIQUEIDENTIFIER PRIMARY KEY,
+  [ParentId] UNIQUEIDENTIFIER,
+  [OrganNum] VARCHAR(50) NOT NULL,
+  [OrganName] VARCHAR(50) NOT NULL,
+  [EOrganName] VARCHAR(50),
+  [Type] BIGINT,
+  [LinkMan] UNIQUEIDENTIFIER NOT NULL,
+  [IsVailable] INT NOT NULL,
+  [AreaId] UNIQUEIDENTIFIER NOT NULL,
+  [Address] NVARCHAR(50),
+  [EAddress] NVARCHAR(50),
+  [CreatedBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] UNIQUEIDENTIFIER,
+  [ModifiedDate] DATETIME,
+  [Remark] TEXT
+);
+
+CREATE TABLE [Hot_Information_OperateHistory] (
+  [HistoryId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HistoryCode] VARCHAR(50) NOT NULL,
+  [InformationCode] VARCHAR(50) NOT NULL,
+  [Pstate] INT NOT NULL,
+  [Remarks] TEXT NOT NULL,
+  [OperatorIp] VARCHAR(50) NOT NULL,
+  [OperatorLoginCode] VARCHAR(50) NOT NULL,
+  [OperatorName] VARCHAR(50) NOT NULL,
+  [CreateDate] DATETIME NOT NULL,
+  [Type] INT NOT NULL
+);
+
+CREATE TABLE [VT_Advance_Order] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ProductCode] VARCHAR(50) NOT NULL,
+  [ProductName] VARCHAR(100) NOT NULL,
+  [MemberId] BIGINT NOT NULL,
+  [MemberName] VARCHAR(50) NOT NULL,
+  [CreateDate] DATETIME NOT NULL,
+  [OrderNo] VARCHAR(50),
+  [Sex] CHAR(1),
+  [OutDate] DATETIME
+);
+
+CREATE TABLE [Hot_Quota_Resources] (
+  [Quota_ResourceId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [Qutao_ResourceCode] VARCHAR(50) NOT NULL,
+  [QuotaNum] VARCHAR(50) NOT NULL,
+  [ResourceNum] VARCHAR(50) NOT NULL,
+  [CreateBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreateTime] DATETIME NOT NULL
+);
+
+CREATE TABLE [Hot_Information_Marketing] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [InformationCode] VARCHAR(50) NOT NULL,
+  [StartDay] INT NOT NULL,
+  [EndDay] INT NOT NULL,
+  [DiscountType] INT NOT NULL,
+  [DiscountPrice] MONEY NOT NULL,
+  [StartDate] DATETIME NOT NULL,
+  [EndDate] DATETIME NOT NULL,
+  [QuotaCode] VARCHAR(50) NOT NULL,
+  [QuotaPercent] DECIMAL(18, 2),
+  [MarketingCode] VARCHAR(50) NOT NULL,
+  [OutDate] DATETIME,
+  [IsValid] INT,
+  [MarketingSubsidies] DECIMAL(18, 2)
+);
+
+CREATE TABLE [Hot_Information_Motif] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TagName] VARCHAR(50) NOT NULL
 );

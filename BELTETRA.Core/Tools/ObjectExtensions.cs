@@ -20,5 +20,13 @@ namespace BELTETRA.Core.Tools
         {
             return Convertor.ToInt(value);
         }
+
+        /// <summary>
+        /// 转为decimal,不能转换时为0
+        /// </summary>
+        public static decimal ToDecimal(this object value)
+        {
+            return Convertor.ToDecimal(value, 0m);
+        }
     }
 }

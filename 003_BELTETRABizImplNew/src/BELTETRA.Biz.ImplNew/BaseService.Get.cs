@@ -1,5 +1,6 @@
 using System;
 using System.Linq.Expressions;
+using BELTETRA.Persistence;
 
 namespace BELTETRA.Biz
 {
@@ -11,6 +12,15 @@ namespace BELTETRA.Biz
         protected TEntity Get(Expression<Func<TEntity, bool>> predicate)
         {
             return _session.Get(predicate);
+        }
+
+        /// <summary>
+        /// 地区编码对应的地区名称,没有该地区时为空字符串
+        /// </summary>
+        protected string GetCityName(string code)
+        {
+            var area = _session.Get<Comm_Area>(a => a.Code == code);
+            return area != null ? area.AreaName : "";
         }
     }
 }

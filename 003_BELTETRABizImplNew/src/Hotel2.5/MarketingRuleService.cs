@@ -387,7 +387,7 @@ namespace BELTETRA.Biz.Vacation
                 marketList.ToList<Hot_Information_Marketing>().ToMapList(qmodel);
                 foreach (var model in qmodel.OrderByDescending(a => a.StartDay))
                 {
-                    TimeSpan timeSpan = model.OutDate - System.DateTime.Now;
+                    TimeSpan timeSpan = model.OutDate - DateTime.Now;
                     if (timeSpan.Days >= model.StartDay)
                     {
                         return model.Id;

@@ -1,6 +1,6 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Expressions;
 
 namespace BELTETRA.Persistence
 {
@@ -10,11 +10,11 @@ namespace BELTETRA.Persistence
     public static class RepositoryExtensions
     {
         /// <summary>
-        /// 按条件查询记录
+        /// 按条件筛选记录(条件在内存中求值)
         /// </summary>
-        public static IQueryable<T> GetAll<T>(this IRepository<T> repository, Expression<Func<T, bool>> predicate) where T : class
+        public static IEnumerable<T> GetAll<T>(this IRepository<T> repository, Func<T, bool> predicate) where T : class
         {
-            return repository.GetAll().Where(predicate);
+            return repository.GetAll().AsEnumerable().Where(predicate);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Web;
 using BELTETRA.Model.Other;
 using BELTETRA.Model.System;
@@ -36,6 +37,17 @@ namespace BELTETRA.Core.Web
         /// 登录用户
         /// </summary>
         public LoginModel UserInfo { get; set; }
+
+        private List<RoleModel> _loginUserRoles = new List<RoleModel>();
+
+        /// <summary>
+        /// 登录用户的角色(宿主在登录后设置;未设置时为空)
+        /// </summary>
+        public List<RoleModel> LoginUserRoles
+        {
+            get { return _loginUserRoles; }
+            set { _loginUserRoles = value ?? new List<RoleModel>(); }
+        }
 
         /// <summary>
         /// 登录的会员

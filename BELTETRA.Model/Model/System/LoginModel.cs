@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace BELTETRA.Model.System
 {
@@ -18,5 +19,21 @@ namespace BELTETRA.Model.System
         /// 密码(验证前为明文,验证后为密文)
         /// </summary>
         public string Password { get; set; }
+
+        /// <summary>
+        /// 最近登录的IP
+        /// </summary>
+        public string LastlyIP { get; set; }
+
+        private List<RoleModel> _roleList = new List<RoleModel>();
+
+        /// <summary>
+        /// 用户的角色
+        /// </summary>
+        public List<RoleModel> RoleList
+        {
+            get { return _roleList; }
+            set { _roleList = value ?? new List<RoleModel>(); }
+        }
     }
 }

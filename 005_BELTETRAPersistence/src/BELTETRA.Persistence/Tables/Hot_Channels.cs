@@ -30,7 +30,7 @@ namespace BELTETRA.Persistence
 		
 		private int _UserQuota;
 		
-		private int _ChannelsType;
+		private System.Nullable<int> _ChannelsType;
 		
 		private EntityRef<Hot_Information> _Hot_Information;
 		
@@ -161,8 +161,8 @@ namespace BELTETRA.Persistence
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ChannelsType", DbType="Int NOT NULL")]
-		public int ChannelsType
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ChannelsType", DbType="Int")]
+		public System.Nullable<int> ChannelsType
 		{
 			get
 			{

@@ -30,6 +30,10 @@ namespace BELTETRA.Persistence
 		
 		private decimal _ReservePrice;
 		
+		private int _ResourcesType;
+		
+		private System.Nullable<decimal> _ChildrenPrice;
+		
 		public Hot_Resources()
 		{
 			this._Hot_Quota_Resources = new EntitySet<Hot_Quota_Resources>(new Action<Hot_Quota_Resources>(this.attach_Hot_Quota_Resources), new Action<Hot_Quota_Resources>(this.detach_Hot_Quota_Resources));
@@ -140,6 +144,42 @@ namespace BELTETRA.Persistence
 					this.SendPropertyChanging();
 					this._ReservePrice = value;
 					this.SendPropertyChanged("ReservePrice");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ResourcesType", DbType="Int NOT NULL")]
+		public int ResourcesType
+		{
+			get
+			{
+				return this._ResourcesType;
+			}
+			set
+			{
+				if ((this._ResourcesType != value))
+				{
+					this.SendPropertyChanging();
+					this._ResourcesType = value;
+					this.SendPropertyChanged("ResourcesType");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ChildrenPrice", DbType="Decimal(18,2)")]
+		public System.Nullable<decimal> ChildrenPrice
+		{
+			get
+			{
+				return this._ChildrenPrice;
+			}
+			set
+			{
+				if ((this._ChildrenPrice != value))
+				{
+					this.SendPropertyChanging();
+					this._ChildrenPrice = value;
+					this.SendPropertyChanged("ChildrenPrice");
 				}
 			}
 		}

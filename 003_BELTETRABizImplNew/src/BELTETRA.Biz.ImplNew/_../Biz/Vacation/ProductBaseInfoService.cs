@@ -1,3 +1,4 @@
+using BELTETRA.BIZ.Proxy;
 using BELTETRA.Core;
 using BELTETRA.Core.Tools;
 using BELTETRA.Core.Web;
@@ -54,7 +55,7 @@ namespace BELTETRA.Biz.Vacation
                     if (!item.OrdersNum.HasValue)
                         item.OrdersNum = 0;
                 }
-                totalOrderNum = orderList.Sum(a => System.Convert.ToInt32(a.OrdersNum)).ToInt();
+                totalOrderNum = orderList.Sum(a => Convert.ToInt32(a.OrdersNum)).ToInt();
             }
             return totalOrderNum;
         }

@@ -6,6 +6,7 @@ using static BELTETRA.Core.AutoMapper;
 using BELTETRA.Core.Web;
 using BELTETRA.Persistence;
 using BELTETRA.Core.Aop;
+using BELTETRA.BIZ.Proxy;
 using BELTETRA.Core;
 using BELTETRA.Model.System;
 

@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 
-namespace BELTETRA.Core
+namespace BELTETRA.Core.Tools
 {
     /// <summary>
     /// 实体集合到模型集合的映射
     /// </summary>
-    public static class ModelListExtensions
+    public static class EntityToModel
     {
         /// <summary>
         /// 把每个实体映射为一个新的TModel;model参数只用来指明模型类型

@@ -1,0 +1,29 @@
+namespace BELTETRA.Model
+{
+    /// <summary>
+    /// 产品状态(Hot_Information.State)
+    /// </summary>
+    public enum ProductState
+    {
+        /// <summary>
+        /// 新录入(新增、复制的产品)
+        /// </summary>
+        Release = 1,
+
+        /// <summary>
+        /// 已上线
+        /// </summary>
+        PublishOver = 5
+    }
+
+    /// <summary>
+    /// 产品大类(Hot_Information.Type)
+    /// </summary>
+    public enum ProductType
+    {
+        /// <summary>
+        /// 机票
+        /// </summary>
+        Jipiao = 4
+    }
+}
