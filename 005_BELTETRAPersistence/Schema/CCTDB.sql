@@ -641,15 +641,17 @@ CREATE TABLE [Hot_Quota_Resources] (
   [CreateTime] DATETIME NOT NULL
 );
 
+-- Hot_Information_Marketing: EndDay, DiscountType, StartDate and EndDate are nullable in the entity
+-- (its DbType says NOT NULL, its properties are Nullable and the services leave them empty)
 CREATE TABLE [Hot_Information_Marketing] (
   [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
   [InformationCode] VARCHAR(50) NOT NULL,
   [StartDay] INT NOT NULL,
-  [EndDay] INT NOT NULL,
-  [DiscountType] INT NOT NULL,
+  [EndDay] INT,
+  [DiscountType] INT,
   [DiscountPrice] MONEY NOT NULL,
-  [StartDate] DATETIME NOT NULL,
-  [EndDate] DATETIME NOT NULL,
+  [StartDate] DATETIME,
+  [EndDate] DATETIME,
   [QuotaCode] VARCHAR(50) NOT NULL,
   [QuotaPercent] DECIMAL(18, 2),
   [MarketingCode] VARCHAR(50) NOT NULL,

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using BELTETRA.Biz;
 using BELTETRA.Biz.Vacation;
@@ -269,6 +270,137 @@ namespace BELTETRA.Tests
             Get<HotProductRecommendModuleService>().UpdateBatchHotProductRecommend(new HotProductRecommendModuleModel { RecommendModuleCode = "Portfolio", LocationIndex = 2, Departcity = "BJS" });
             var after = Get<HotProductRecommendModuleService>().GetHotProductRecommend(new HotProductRecommendModuleModel { RecommendModuleCode = "Portfolio" });
             Assert.Equal(new[] { "P4:2", "P1:1" }, after.Select(a => a.ProductCode + ":" + a.LocationIndex));
+        }
+
+        [Fact]
+        public void ProductIsEnteredAuditedCopiedAndWithdrawn()
+        {
+            Store(new Comm_Area { Code = "SYX", AreaName = "三亚" });
+            var model = new HotInformationModel { InformationName = "三亚自由行", Departcity = "BJS", ArriveCity = "SYX", Type = 1, ProductType = 2, TravelDays = 5, PaymentType = 1, Deposit = 500m };
+            Get<ProductBaseInfoService>().AddProductBaseInfo(model);
+            Assert.Equal("BJS10200001", model.InformationCode);
+            Assert.Equal(1, model.State);
+            Assert.Equal(0m, model.Deposit);
+
+            var products = Get<ProductBaseInfoService>();
+            Assert.True(products.CheckProductNameIsExists("三亚自由行 ", null));
+            Assert.False(products.CheckProductNameIsExists("三亚自由行", model.InformationCode));
+            products.SetState(new HotInformationModel { InformationCode = model.InformationCode, State = 2, IsHandled = 1 });
+            var read = Get<ProductBaseInfoService>().GetProductBaseInfoByCode(new HotInformationModel { InformationCode = model.InformationCode });
+            Assert.Equal("producer", read.CreateByName);
+            Assert.True(read.IsProductOwner);
+            Assert.True(read.IsPManager);
+            Assert.False(read.IsTestUser);
+            Assert.Equal("三亚", Get<ProductBaseInfoService>().GetInfoByCode(new HotInformationModel { InformationCode = model.InformationCode }).ArriveCity);
+
+            read.PaymentType = 2;
+            read.Deposit = 800m;
+            Get<ProductBaseInfoService>().UpdateProductBaseInfo(read);
+            Get<ProductBaseInfoService>().updateProductSpecials(model.InformationCode);
+            read = Get<ProductBaseInfoService>().GetInformationByCode(model.InformationCode);
+            Assert.Equal(800m, read.Deposit);
+            Assert.True(read.IsSpecials);
+
+            // only a product on line (or off line) is copied, as a new product with its travel days
+            Get<ProductTravelService>().AddTravel(new HotTravelModel { InformationNum = model.InformationCode, Days = 1, Title = "抵达", Traffic = "", Diet = "", Stay = "", Hotel = "", RoomType = "", Shopping = "", TravelContent = "" });
+            Get<ProductBaseInfoService>().CopyProduct(new HotInformationModel { InformationCode = model.InformationCode });
+            Assert.Single(Get<ProductBaseInfoService>().GetInfoByCondition(new HotInformationModel(), 1, 10));
+            Get<ProductBaseInfoService>().SetState(new HotInformationModel { InformationCode = model.InformationCode, State = 5 });
+            Get<ProductBaseInfoService>().CopyProduct(new HotInformationModel { InformationCode = model.InformationCode });
+            var copy = Get<ProductBaseInfoService>().GetInfoByCondition(new HotInformationModel { State = 1 }, 1, 10).Single();
+            Assert.Equal("复件（1） 三亚自由行", copy.InformationName);
+            Assert.Equal("三亚", copy.ArriveCity);
+            Assert.Equal("抵达", Get<ProductTravelService>().SearchTravels(new HotTravelModel { InformationNum = copy.InformationCode }).Single().Title);
+
+            Get<ProductBaseInfoService>().DeleteProduct(copy);
+            Assert.True(Get<ProductBaseInfoService>().CheckProductNameIsExists("三亚自由行", model.InformationCode) == false);
+            Assert.Equal(0, Get<ProductBaseInfoService>().GetInformationByCode(copy.InformationCode).IsValid);
+        }
+
+        [Fact]
+        public void TopicTagsCountProductsOnLineTheirTravellersAndSatisfaction()
+        {
+            SeedProducts();
+            Store(new Hot_Information { InformationCode = "P5", InformationName = "海岛游", TopicsTags = "海岛", State = 5, Type = 1, OrdersNum = 7, Pleased = "80" });
+            Store(new Hot_Information_Motif { TagName = "海岛" }, new Hot_Information_Motif { TagName = "冰雪" });
+            Store(new VT_Advance_Order { ProductCode = "P1", ProductName = "三亚5日游", MemberName = "张三", CreateDate = DateTime.Now },
+                  new VT_Advance_Order { ProductCode = "P1", ProductName = "三亚5日游", MemberName = "李四", CreateDate = DateTime.Now.AddDays(-3) });
+            var products = Get<ProductBaseInfoService>();
+            Assert.Equal(1, products.GetProductsByTag("海岛"));
+            Assert.Equal(7, products.GetProductOrdersNumByTag("海岛"));
+            Assert.Equal(40m, products.GetPleasedByTag("海岛"));
+            Assert.Equal(1, products.GetOneDayOrdersNumByTag("海岛"));
+
+            var motifs = Get<HotInformationMotifService>();
+            Assert.Equal(2, motifs.GetMotifModels().Count);
+            Assert.Equal(1, motifs.GetMotifModelsIsProducts().Single().TagProductsNum);
+        }
+
+        [Fact]
+        public void ChannelsAreOnePerTypeAndCarryTheirQuotaTotalsAndHistory()
+        {
+            Get<ProductBaseInfoService>().AddProductBaseInfo(new HotInformationModel { InformationName = "丽江", Departcity = "KMG", ArriveCity = "LJG", Type = 1, ProductType = 1 });
+            const string product = "KMG10100001";
+            var channels = Get<HotChannelsService>();
+            channels.AddChannels(new HotChannelsModel { InformationNum = product, ChannelsName = "网站", ChannelsType = 1 });
+            Get<HotChannelsService>().AddChannels(new HotChannelsModel { InformationNum = product, ChannelsName = "网站二", ChannelsType = 1 });
+            var web = Get<HotChannelsService>().SearchProductChannels(new HotChannelsModel { InformationNum = product }).Single();
+            Assert.Equal("网站", web.ChannelsName);
+            Assert.True(Get<HotChannelsService>().CheckChannelsTypeIsExists(new HotChannelsModel { InformationNum = product, ChannelsType = 1 }));
+            Assert.False(Get<HotChannelsService>().CheckChannelsTypeIsExists(new HotChannelsModel { InformationNum = product, ChannelsType = 1, ChannelsCode = web.ChannelsCode }));
+
+            Store(new Hot_Quota { QuotaCode = "Q1", ChannelsCode = web.ChannelsCode, Dates = DateTime.Today.AddDays(3), BasicQuota = 20, FloatingQuota = 5, UsedQuota = 4, AvailableQuota = 21, EarlyWarningQuota = 21, IsLock = true, IsSpecials = 1 });
+            Get<HotChannelsService>().ReSetQuotaValue(new HotChannelsModel { InformationNum = product });
+            var total = Get<HotTolQuotaService>().GetTolQuotaByInformationNum(new HotTolQuotaModel { InformationNum = product });
+            Assert.Equal(25, total.ToltalQuota);
+            Assert.Equal(21, total.AvailQuota);
+            Get<HotChannelsService>().UpdateChannelsQuotaByDate(product, 2, 1);
+            web = Get<HotChannelsService>().GetChannels(new HotChannelsModel { InformationNum = product, ChannelsType = 1 });
+            Assert.Equal(25, web.Quota);
+            Assert.Equal(6, web.UserQuota);
+
+            var quotas = Get<HotQuotaService>();
+            Assert.Equal(21, quotas.GetTourPerson(product, DateTime.Today.AddDays(3)));
+            Assert.Equal("Q1", quotas.GetQuotaInfo(product, DateTime.Today.AddDays(3), 1).QuotaCode);
+            Assert.Null(quotas.GetQuotaInfo(product, DateTime.Today.AddDays(4), 1));
+            Assert.True(quotas.GetAllQuota(product));
+            Assert.Equal(0, quotas.IsPrompt(product, 1, DateTime.Today.AddDays(3)));
+            Assert.Equal("Q1", quotas.GetQuotaCodeByInformationCode(new HotInformationModel { InformationCode = product }));
+
+            Get<HotChannelsService>().DeleteChannel(new HotChannelsModel { ChannelsId = web.ChannelsId, InformationNum = product, ChannelsName = "网站" });
+            Assert.Empty(Get<HotChannelsService>().SearchProductChannels(new HotChannelsModel { InformationNum = product }));
+            var history = Get<IRepository<Hot_Information_OperateHistory>>().GetAll().OrderBy(a => a.HistoryId).ToList();
+            Assert.Equal(new[] { "添加了网站渠道", "删除了网站渠道" }, history.Select(a => a.Remarks));
+            Assert.All(history, a => Assert.Equal(product, a.InformationCode));
+            Assert.Equal("producer", history[0].OperatorName);
+        }
+
+        [Fact]
+        public void MarketingRulesOfAQuotaAreAddedSwitchedAndDeletedWithHistory()
+        {
+            Get<ProductBaseInfoService>().AddProductBaseInfo(new HotInformationModel { InformationName = "桂林", Departcity = "CAN", ArriveCity = "KWL", Type = 1, ProductType = 1 });
+            Store(new Hot_Channels { ChannelsCode = "C9", InformationNum = "CAN10100001", ChannelsName = "网站", ChannelsType = 1 });
+            Store(new Hot_Quota { QuotaCode = "Q9", ChannelsCode = "C9", Dates = new DateTime(2027, 3, 1), IsLock = true });
+
+            var rules = Get<MarketingRuleService>();
+            rules.AddBatchMarketingRule(new HotInformationMarketingQModel { QuotaCode = "Q9", Models = new List<HotInformationMarketingModel> { new HotInformationMarketingModel { QuotaCode = "Q9", StartDay = 30, DiscountPrice = 10m, QuotaPercent = 20m } } });
+            var rule = Get<MarketingRuleService>().SearchQuotaMarketingRules(new HotInformationMarketingQModel { QuotaCode = "Q9" }).Single();
+            Assert.Equal("CAN10100001", rule.InformationCode);
+            Assert.Equal(1, rule.IsValid);
+            Assert.Equal(new DateTime(2027, 3, 1), rule.OutDate);
+
+            Get<MarketingRuleService>().SetMarketingRuleValid(rule);
+            Assert.Equal(0, Get<MarketingRuleService>().SearchQuotaMarketingRules(new HotInformationMarketingQModel { QuotaCode = "Q9" }).Single().IsValid);
+            Get<MarketingRuleService>().DeleteMarketingRule(rule);
+            Assert.Empty(Get<MarketingRuleService>().SearchQuotaMarketingRules(new HotInformationMarketingQModel { QuotaCode = "Q9" }));
+            var history = Get<IRepository<Hot_Information_OperateHistory>>().GetAll().OrderBy(a => a.HistoryId).Select(a => a.Remarks).ToList();
+            Assert.Equal(3, history.Count);
+            Assert.StartsWith("增加了 网站的2027-03-01的营销规则", history[0]);
+            Assert.StartsWith("关闭了网站", history[1]);
+            Assert.StartsWith("删除了网站", history[2]);
+
+            Assert.NotNull(Get<BELTETRA.Biz.Vacation.ActivitiesManager.VtSeckillService>());
+            Assert.NotNull(Get<BELTETRA.Biz.Vacation.ActivitiesManager.MarketingManagerService>());
         }
     }
 }

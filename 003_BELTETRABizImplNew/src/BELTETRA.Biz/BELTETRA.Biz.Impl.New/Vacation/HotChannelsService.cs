@@ -232,7 +232,7 @@ namespace BELTETRA.Biz.Vacation
         private void AddProductOperateHistory(HotChannelsModel channelsModel, string remarks)
         {
             HotChannelsModel hotChannelsModel = new HotChannelsService().GetChannelByCode(channelsModel);
-            HotInformationModel hotInformationModel = new ProductBaseInfoService().GetProductBaseInfoByCode(new HotInformationModel() { InformationCode = channelsModel.InformationNum });
+            HotInformationModel hotInformationModel = new ProductBaseInfoService().GetProductBaseInfoByCode(new HotInformationModel() { InformationCode = hotChannelsModel.InformationNum });
             HotInformationOperateHistoryModel historyModel = new HotInformationOperateHistoryModel();
             historyModel.InformationCode = hotInformationModel.InformationCode;
             historyModel.Pstate = hotInformationModel.State;
