@@ -402,5 +402,30 @@ namespace BELTETRA.Tests
             Assert.NotNull(Get<BELTETRA.Biz.Vacation.ActivitiesManager.VtSeckillService>());
             Assert.NotNull(Get<BELTETRA.Biz.Vacation.ActivitiesManager.MarketingManagerService>());
         }
+
+        [Fact]
+        public void BookingSearchHonoursAdvanceDaysUnlessTheUserMaySuperBook()
+        {
+            SeedProducts();
+            Store(new Comm_Area { Code = "SYX", AreaName = "三亚" });
+            Store(new Hot_Information { InformationCode = "P6", InformationName = "三亚急售", Departcity = "BJS", ArriveCity = "SYX", State = 5, Type = 1, AdvanceDays = 10, PaymentType = 2 });
+            Store(new Hot_Channels { ChannelsCode = "C6", InformationNum = "P6", ChannelsType = 1 });
+            Store(new Hot_Quota { QuotaCode = "Q6", ChannelsCode = "C6", Dates = DBTools.GetSysDate().Date.AddDays(5), IsLock = true, AdultSellPrice = 800m });
+            string xml = System.IO.Path.Combine((string)AppDomain.CurrentDomain.GetData("DataDirectory"), "Dictionary.xml");
+            System.IO.File.WriteAllText(xml, "<Dictionary><Departcity><Node Key=\"BJS\" Value=\"北京\" /></Departcity><PaymentType><Node Key=\"2\" Value=\"定金\" /></PaymentType></Dictionary>");
+
+            var found = Get<ProductBaseInfoService>().GetInfoByCondition(new HotInformationModel { Departcity = "BJS" }, 1, 10, "2", "", 1, xml);
+            Assert.Equal(new[] { "P1", "P4" }, found.Select(a => a.InformationCode).OrderBy(a => a));
+            Assert.Equal("P1", found.First().InformationCode);
+            Assert.Equal("北京", found.First().DepartcityValue.Value);
+            Assert.Equal("三亚", found.First().ArriveCityValue);
+            Assert.Equal("P1", Get<ProductBaseInfoService>().GetInfoByCondition(new HotInformationModel { KeyWords = "海滩" }, 1, 10, "", "", 1, xml).Single().InformationCode);
+
+            GlobalContext.Current.LoginUserRoles = new List<BELTETRA.Model.System.RoleModel> { new BELTETRA.Model.System.RoleModel { RoleName = "超级预订员" } };
+            var super = Get<ProductBaseInfoService>().GetInfoByCondition(new HotInformationModel { Departcity = "BJS", MinSellPrice = "500", MaxSellPrice = "1000" }, 1, 10, "", "", 1, xml);
+            GlobalContext.Current.LoginUserRoles = null;
+            Assert.Equal(new[] { "P4", "P6" }, super.Select(a => a.InformationCode).OrderBy(a => a));
+            Assert.Equal("定金", super.Single(a => a.InformationCode == "P6").PaymentTypeValue.Value);
+        }
     }
 }
