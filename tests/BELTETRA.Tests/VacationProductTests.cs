@@ -218,7 +218,7 @@ namespace BELTETRA.Tests
             Store(new Hot_Channels { ChannelsCode = "C1", InformationNum = "P1", ChannelsType = 1 },
                   new Hot_Channels { ChannelsCode = "C2", InformationNum = "P2", ChannelsType = 1 },
                   new Hot_Channels { ChannelsCode = "C4", InformationNum = "P4", ChannelsType = 1 });
-            Store(new Hot_Quota { QuotaCode = "Q1", ChannelsCode = "C1", Dates = today.AddDays(10), IsLock = true, AdultSellPrice = 3000m, SpecialsPrice = 200m, UsedQuota = 3 },
+            Store(new Hot_Quota { QuotaCode = "Q1", ChannelsCode = "C1", Dates = today.AddDays(10), IsLock = true, AdultSellPrice = 3000m, SpecialsPrice = 200m, UsedQuota = 3, IsSpecials = 1 },
                   new Hot_Quota { QuotaCode = "Q2", ChannelsCode = "C1", Dates = today.AddDays(20), IsLock = true, AdultSellPrice = 2500m, UsedQuota = 1 },
                   new Hot_Quota { QuotaCode = "Q3", ChannelsCode = "C2", Dates = today.AddDays(-1), IsLock = true, AdultSellPrice = 1500m },
                   new Hot_Quota { QuotaCode = "Q4", ChannelsCode = "C4", Dates = today.AddDays(5), IsLock = true, AdultSellPrice = 900m });
@@ -264,6 +264,13 @@ namespace BELTETRA.Tests
             var second = modules.GetHotProductRecommendModel(new HotProductRecommendModuleModel { RecommendModuleCode = "Portfolio", LocationIndex = 2, Departcity = "BJS" });
             Assert.Equal("P2", second.ProductCode);
             Assert.Equal(GlobalContext.Current.UserInfo.LoginId, modules.GetHotProductRecommendModel(second.Id).CreateBy);
+
+            // last-minute products of the module: on line, not air tickets, with a future quota; prices of specials
+            var lastMinute = Get<ProductBaseInfoService>().GetLastMinuteProducts("Portfolio", "BJS").Single();
+            Assert.Equal("P1", lastMinute.InformationCode);
+            Assert.Equal(3000m, lastMinute.StartPrice);
+            Assert.Equal(2800m, lastMinute.SpecialPrice);
+            Assert.Empty(Get<ProductBaseInfoService>().GetLastMinuteProducts("Portfolio", "SHA"));
 
             // P2 leaves its place 2: the ones behind it move up
             Get<HotProductRecommendModuleService>().DeleteHotProductRecommend(second.Id);

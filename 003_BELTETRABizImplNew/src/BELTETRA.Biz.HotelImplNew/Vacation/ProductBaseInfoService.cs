@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using BELTETRA.NewModels.Model.PlatformControl;
+using BELTETRA.NewModels.Model.ProductBaseInfo;
 using BELTETRA.Persistence;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.Core;
