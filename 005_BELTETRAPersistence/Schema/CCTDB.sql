@@ -664,3 +664,11 @@ CREATE TABLE [Hot_Information_Motif] (
   [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
   [TagName] VARCHAR(50) NOT NULL
 );
+
+CREATE TABLE [Hot_RecommendModule] (
+  [RecommendModuleId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [RecommendModuleCode] VARCHAR(50) NOT NULL,
+  [RecommendModuleName] VARCHAR(100) NOT NULL,
+  [LocationCount] INT NOT NULL,
+  [IsValid] INT NOT NULL
+);

@@ -434,5 +434,38 @@ namespace BELTETRA.Tests
             Assert.Equal(new[] { "P4", "P6" }, super.Select(a => a.InformationCode).OrderBy(a => a));
             Assert.Equal("定金", super.Single(a => a.InformationCode == "P6").PaymentTypeValue.Value);
         }
+
+        [Fact]
+        public void RecommendModulesAreManagedWithTheirProductsAndPrices()
+        {
+            SeedProducts();
+            Store(new Comm_Area { Code = "SYX", AreaName = "三亚" });
+            string xml = System.IO.Path.Combine((string)AppDomain.CurrentDomain.GetData("DataDirectory"), "Dictionary.xml");
+            System.IO.File.WriteAllText(xml, "<Dictionary><HotInfoState><Node Key=\"5\" Value=\"已上线\" /></HotInfoState></Dictionary>");
+            var manager = Get<HotRecommendManagerService>();
+            manager.AddHotRecommendModule(new HotRecommendModuleModel { RecommendModuleCode = "Portfolio", RecommendModuleName = "跟团游", LocationCount = 6, IsValid = 1 });
+            manager.AddHotRecommendModule(new HotRecommendModuleModel { RecommendModuleCode = "Free", RecommendModuleName = "自由行", LocationCount = 4, IsValid = 1 });
+            var portfolio = manager.GetHotRecommendModuleList().First();
+            portfolio.RecommendModuleName = "精选跟团游";
+            manager.UpdateHotREcommendModule(portfolio);
+            Assert.Equal("精选跟团游", manager.GetHotRecommendModule(new HotRecommendModuleModel { RecommendModuleId = portfolio.RecommendModuleId }).RecommendModuleName);
+
+            manager.AddHotProductRecommend(new HotProductRecommendModuleModel { RecommendModuleCode = "Portfolio", ProductCode = "P1", LocationIndex = 1 });
+            manager.AddHotProductRecommend(new HotProductRecommendModuleModel { RecommendModuleCode = "Portfolio", ProductCode = "P2", LocationIndex = 2 });
+            var shown = manager.GetHotProductRecommend(new HotProductRecommendModuleModel { RecommendModuleCode = "Portfolio", Departcity = "BJS" }, xml);
+            var p1 = shown.Single(a => a.ProductCode == "P1");
+            Assert.Equal("三亚5日游", p1.ProductName);
+            Assert.Equal("已上线", p1.ProductStateValue.Value);
+            Assert.Equal("2500", p1.ProductPrice);
+            Assert.Equal("三亚", p1.ArriveCity);
+            Assert.Empty(manager.GetHotProductRecommend(new HotProductRecommendModuleModel { RecommendModuleCode = "Portfolio", Departcity = "SHA" }, xml));
+            Assert.Equal(2, manager.GetHotProductRecommendCountByCount(new HotProductRecommendModuleModel { RecommendModuleCode = "Portfolio" }));
+
+            manager.DeleteHotProductRecommend(p1.Id, "Portfolio", 1, "BJS");
+            Assert.Equal("P2:1", Get<HotRecommendManagerService>().GetHotProductRecommend(new HotProductRecommendModuleModel { RecommendModuleCode = "Portfolio" }, xml).Select(a => a.ProductCode + ":" + a.LocationIndex).Single());
+            Get<HotRecommendManagerService>().DeteleHotRecommendModule(portfolio.RecommendModuleId, "Portfolio");
+            Assert.Equal("Free", Get<HotRecommendManagerService>().GetHotRecommendModuleList().Single().RecommendModuleCode);
+            Assert.Equal(0, Get<HotRecommendManagerService>().GetHotProductRecommendCountByCount(new HotProductRecommendModuleModel { RecommendModuleCode = "Portfolio" }));
+        }
     }
 }
