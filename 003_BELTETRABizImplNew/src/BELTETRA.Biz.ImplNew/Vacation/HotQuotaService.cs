@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BELTETRA.NewModels.Model.Vacation;
+using BELTETRA.BIZ.Proxy;
 using BELTETRA.Persistence;
 using BELTETRA.Core.Tools;
 using System.Collections;

@@ -1,8 +1,13 @@
+using BELTETRA.NewModels.FDto.Vacation;
 using BELTETRA.NewModels.Model.Vacation;
 using System;
 using System.Collections.Generic;
 using BELTETRA.NewModels.QModel.Vacation;
 using BELTETRA.Core.Tools;
+using BELTETRA.NewModels.CModel.Vacation;
+using BELTETRA.Core.Http;
+using BELTETRA.NewModels.OtherModel;
+using BELTETRA.Core.JsonHelper;
 using BELTETRA.Core;
 
 namespace BELTETRA.Biz.Vacation.ManagerService

@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BELTETRA.Core.Tools;
+using BELTETRA.Biz.Vacation.GroupManager;
 
 namespace BELTETRA.Biz.Vacation.ManagerService
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.Linq;
 using System.Linq;
 
+using BELTETRA.Message;
 using BELTETRA.Model.Member;
 using BELTETRA.NewModels.Model;
 using BELTETRA.NewModels.Model.Vacation;
@@ -14,6 +15,10 @@ using BELTETRA.Core;
 using BELTETRA.Core.Tools;
 
 using BELTETRA.Biz.Common;
+using BELTETRA.Biz.Member;
+using BELTETRA.Biz.Vacation.FinancialManager;
+using BELTETRA.Biz.Vacation.GroupManager;
+using BELTETRA.Biz.Vacation.OrderManager;
 namespace BELTETRA.Biz.Vacation.ManagerService
 {
     public class OnLineProductBookingManagerService

@@ -2,15 +2,20 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BELTETRA.Biz.Common;
+using BELTETRA.Biz.Member;
+using BELTETRA.Biz.Vacation.FinancialManager;
+using BELTETRA.Biz.Vacation.OrderManager;
 using BELTETRA.Core;
 using BELTETRA.Core.Tools;
 using BELTETRA.Core.Web;
+using BELTETRA.Message;
 using BELTETRA.Model.Member;
 using BELTETRA.Model.System;
 using BELTETRA.NewModels.Model.MemTravelCard;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.QModel.Vacation;
 using BELTETRA.Persistence;
+using BELTETRA.Biz.Vacation.GroupManager;
 
 namespace BELTETRA.Biz.Vacation.ManagerService
 {

@@ -6,6 +6,7 @@ using System.Linq;
 
 using System.Collections;
 
+using BELTETRA.Biz.Vacation.GroupManager;
 
 using BELTETRA.Core.Tools;
 
@@ -16,6 +17,7 @@ using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.Core.Aop.Attribute;
 
 
+using BELTETRA.BIZ.Proxy;
 
 namespace BELTETRA.Biz.Vacation.ManagerService
 {
