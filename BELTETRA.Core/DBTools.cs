@@ -96,5 +96,13 @@ namespace BELTETRA.Core
         {
             return head + GetSeqNo(prefix) + tail;
         }
+        /// <summary>
+        /// 产品编码的序号部分:5位,所有产品共用一个序列(表Sys_Sequence的前缀"Product")
+        /// </summary>
+        public static string GetProductSeqNo()
+        {
+            return NextNumber("Product").ToString("00000");
+        }
+
     }
 }

@@ -1230,3 +1230,395 @@ FROM [HotelOrderDetail] d
 JOIN [HotelOrder] o ON o.[HotelOrderNo] = d.[HotelOrderNo]
 LEFT JOIN [HotelSupplier] s ON s.[SupplierId] = d.[SupperId]
 LEFT JOIN [ReturnRecord] r ON r.[OrderDetailNo] = d.[HotelOrderDetailNo];
+
+-- N1: vacation products and online sales (visas, shop prices, browsing, subjoined products, travel, quotas, contracts, topics, channels, marketing)
+-- VISAITEM_ID is an identity column in a three-column key; SQLite numbers only a single INTEGER key,
+-- so it is the key here and the other two key columns are a unique pair
+CREATE TABLE [Visa_Item] (
+  [VISAITEM_ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [REC_NO] VARCHAR(10) NOT NULL,
+  [ITEM_ID] INT NOT NULL,
+  [OUTLINE] VARCHAR(5000),
+  [NUM] INT NOT NULL,
+  [SORT_ORDER] INT,
+  [DEL] CHAR(1),
+  [NEED] CHAR(1),
+  UNIQUE ([REC_NO], [ITEM_ID])
+);
+
+CREATE TABLE [Visa_Country] (
+  [CODE] VARCHAR(2) PRIMARY KEY,
+  [I_CODE] VARCHAR(3),
+  [CN_NAME] VARCHAR(16),
+  [EN_NAME] VARCHAR(30),
+  [CONTINENT_ID] VARCHAR(1),
+  [TRAV_KEY] CHAR(1),
+  [OP_KEY] CHAR(1),
+  [OP_USER] VARCHAR(4),
+  [OP_DATE] DATETIME
+);
+
+CREATE TABLE [Visa_Info] (
+  [COM_ID] INT NOT NULL,
+  [REC_NO] VARCHAR(10) PRIMARY KEY,
+  [COUNTRY] VARCHAR(2),
+  [CN_SUBJECT] VARCHAR(200),
+  [EN_SUBJECT] VARCHAR(200),
+  [PRICE1] DECIMAL(9,2),
+  [PRICE2] DECIMAL(9,2),
+  [COST] DECIMAL(9,2),
+  [CN_UNIT] VARCHAR(16),
+  [EN_UNIT] VARCHAR(30),
+  [S_DATE] DATETIME,
+  [E_DATE] DATETIME,
+  [NOTE] VARCHAR(5000),
+  [CAN_QUICK] INT,
+  [VISA_KIND] CHAR(1),
+  [STAY_DAYS] VARCHAR(100),
+  [TRANSACT_DAYS] VARCHAR(20),
+  [IS_OPEN] INT,
+  [NEED_EXAMINE] INT,
+  [OP_KEY] CHAR(1),
+  [OP_USER] VARCHAR(8),
+  [OP_DATE] DATETIME,
+  [FAST_ONE_PRICE] DECIMAL(7,2),
+  [FAST_TWO_PRICE] DECIMAL(7,2),
+  [VALIDITY_DAYS] VARCHAR(100),
+  [INTERVIEW_METHOD] VARCHAR(100),
+  [CUSTOMER_RANGE] VARCHAR(1000),
+  [TIPS] VARCHAR(5000)
+);
+
+CREATE TABLE [VT_ShopPrice] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ShopPriceCode] VARCHAR(50),
+  [Price] DECIMAL(18,2),
+  [OrdersCode] VARCHAR(50),
+  [AdultPrice] DECIMAL(18,2),
+  [ChildPrice] DECIMAL(18,2),
+  [OldPrice] DECIMAL(18,2)
+);
+
+CREATE TABLE [Hot_Information_Browse] (
+  [BrowseId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [InformationCode] VARCHAR(50) NOT NULL,
+  [IpLocation] VARCHAR(50),
+  [SeeDate] DATETIME,
+  [DestinationCode] VARCHAR(50)
+);
+
+CREATE TABLE [Hot_Information_SubjoinProduct] (
+  [ISId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ISCode] VARCHAR(50) NOT NULL,
+  [InfomationCode] VARCHAR(50) NOT NULL,
+  [SubjoinProductCode] VARCHAR(50) NOT NULL
+);
+
+CREATE TABLE [Hot_SubjoinProduct] (
+  [SubjoinProductId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [SubjoinProductCode] VARCHAR(50) NOT NULL,
+  [SubjoinProductName] VARCHAR(50) NOT NULL,
+  [ResourcesCode] VARCHAR(50) NOT NULL,
+  [SubjoinProductPrice] MONEY NOT NULL,
+  [Deadline] VARCHAR(50),
+  [Remark] VARCHAR(500),
+  [SubjoinProductType] INT NOT NULL,
+  [LineType] VARCHAR(50) NOT NULL
+);
+
+CREATE TABLE [Hot_Resources] (
+  [ResourcesId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ResourcesCode] VARCHAR(50) NOT NULL,
+  [ReservePrice] DECIMAL(18,2) NOT NULL,
+  [ResourcesType] INT NOT NULL,
+  [ChildrenPrice] DECIMAL(18,2)
+);
+
+CREATE TABLE [Hot_Travel] (
+  [TravelId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TravelCode] VARCHAR(50) NOT NULL,
+  [Days] INT NOT NULL,
+  [Title] TEXT NOT NULL,
+  [Traffic] TEXT NOT NULL,
+  [Diet] TEXT NOT NULL,
+  [Stay] TEXT NOT NULL,
+  [Hotel] TEXT NOT NULL,
+  [RoomType] TEXT NOT NULL,
+  [Shopping] TEXT NOT NULL,
+  [TravelContent] TEXT NOT NULL,
+  [InformationNum] VARCHAR(50) NOT NULL,
+  [CreateBy] VARCHAR(50) NOT NULL,
+  [Createtime] DATETIME NOT NULL
+);
+
+CREATE TABLE [Hot_TolQuota] (
+  [TolQuotaId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TolQuotaCode] VARCHAR(50),
+  [ToltalQuota] INT NOT NULL,
+  [UsedQuota] INT NOT NULL,
+  [AvailQuota] INT NOT NULL,
+  [Reserved] INT NOT NULL,
+  [InformationNum] VARCHAR(50),
+  [CreateBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreateDate] DATETIME NOT NULL
+);
+
+CREATE TABLE [Comm_Contract] (
+  [ContractId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [DistributorsCode] VARCHAR(50),
+  [State] INT NOT NULL,
+  [ContractCode] VARCHAR(50),
+  [ContractName] VARCHAR(200),
+  [StartDate] DATETIME NOT NULL,
+  [EndDate] DATETIME NOT NULL,
+  [SettledType] INT NOT NULL,
+  [RecDate] VARCHAR(200),
+  [RecType] INT NOT NULL,
+  [RecName] VARCHAR(200),
+  [Currency] INT NOT NULL,
+  [BankAccount] VARCHAR(200),
+  [SettledAccount] VARCHAR(200),
+  [SettledNum] VARCHAR(50),
+  [ContractType] INT NOT NULL,
+  [ContractPath] VARCHAR(200),
+  [Remark] VARCHAR(500)
+);
+
+CREATE TABLE [Crm_Supplier] (
+  [SupplierId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [SupplierCode] VARCHAR(50) NOT NULL,
+  [SupplierName] NVARCHAR(100)
+);
+
+CREATE TABLE [Hot_Topics] (
+  [TopicId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TopicCode] VARCHAR(50) NOT NULL,
+  [TopicName] VARCHAR(100) NOT NULL,
+  [RuleCode] VARCHAR(50),
+  [TopicNumber] INT NOT NULL,
+  [TopicRebate] MONEY NOT NULL,
+  [TopicExplain] TEXT NOT NULL,
+  [IsAvlid] INT NOT NULL,
+  [StartDate] DATETIME NOT NULL,
+  [EndDate] DATETIME NOT NULL,
+  [CreateDate] DATETIME NOT NULL,
+  [CreateBy] UNIQUEIDENTIFIER NOT NULL
+);
+
+CREATE TABLE [Hot_Information_Topics] (
+  [Information_TopicsId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [Information_TopicsCode] VARCHAR(50) NOT NULL,
+  [InformationCode] VARCHAR(50) NOT NULL,
+  [TopicsCode] VARCHAR(50) NOT NULL,
+  [Creadeby] UNIQUEIDENTIFIER NOT NULL,
+  [CreadeDate] DATETIME NOT NULL
+);
+
+CREATE TABLE [Hot_Information] (
+  [InformationId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [InformationCode] VARCHAR(50) NOT NULL,
+  [AdvanceDays] INT NOT NULL,
+  [ArriveCity] VARCHAR(200),
+  [Attention] VARCHAR(200),
+  [Begintime] DATETIME NOT NULL,
+  [BookingNodes] VARCHAR(200),
+  [CreateBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreateDate] DATETIME NOT NULL,
+  [Departcity] VARCHAR(200),
+  [Department] VARCHAR(200),
+  [Deposit] DECIMAL(18,2),
+  [Endtime] DATETIME NOT NULL,
+  [EntryPort] VARCHAR(200),
+  [ExitPort] VARCHAR(200),
+  [InformationName] VARCHAR(200),
+  [Insurance] VARCHAR(200),
+  [IsHandled] INT,
+  [IsHot] BIT NOT NULL,
+  [IsSpecials] BIT NOT NULL,
+  [IsValid] INT,
+  [LatestTime] DATETIME NOT NULL,
+  [ModifiedBy] UNIQUEIDENTIFIER,
+  [ModifiedDate] DATETIME,
+  [NoSellingContain] VARCHAR(200),
+  [Nodes] VARCHAR(200),
+  [OperatorInstructions] VARCHAR(200),
+  [OrdersNum] INT,
+  [PManageDate] DATETIME,
+  [PManageUser] UNIQUEIDENTIFIER,
+  [PaymentType] INT NOT NULL,
+  [Pleased] VARCHAR(200),
+  [ProductType] INT NOT NULL,
+  [RecommendLevel] INT,
+  [Schedule] VARCHAR(200),
+  [SellerQuotation] VARCHAR(200),
+  [SellingContain] VARCHAR(200),
+  [SellingPoint] VARCHAR(200),
+  [State] INT NOT NULL,
+  [Tags] VARCHAR(200),
+  [TestDate] DATETIME,
+  [TestUser] UNIQUEIDENTIFIER,
+  [ToCitys] VARCHAR(200),
+  [TopicsTags] VARCHAR(200),
+  [TravelDays] INT NOT NULL,
+  [Type] INT NOT NULL,
+  [Urgency] INT,
+  [Video] VARCHAR(200),
+  [VideoPath] VARCHAR(200),
+  [Visa] VARCHAR(200),
+  [WarmTips] VARCHAR(200),
+  [WarningEmail] VARCHAR(200)
+);
+
+CREATE TABLE [Hot_Channels] (
+  [ChannelsId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ChannelsCode] VARCHAR(50) NOT NULL,
+  [ChannelsName] VARCHAR(200),
+  [InformationNum] VARCHAR(50),
+  [Quota] INT NOT NULL,
+  [UserQuota] INT NOT NULL,
+  [ChannelsType] INT
+);
+
+CREATE TABLE [Hot_Quota] (
+  [QuotaId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [QuotaCode] VARCHAR(50) NOT NULL,
+  [Dates] DATETIME NOT NULL,
+  [BasicQuota] INT NOT NULL,
+  [FloatingQuota] INT NOT NULL,
+  [AvailableQuota] INT NOT NULL,
+  [UsedQuota] INT NOT NULL,
+  [Mininum] INT NOT NULL,
+  [StorePrice] MONEY NOT NULL,
+  [AdultCostPrice] MONEY NOT NULL,
+  [AdultSellPrice] MONEY NOT NULL,
+  [ChildCostPrice] MONEY NOT NULL,
+  [ChileSellPrice] MONEY NOT NULL,
+  [IsOccupiedQuota] INT NOT NULL,
+  [SingleRoom] MONEY NOT NULL,
+  [IsSpecials] INT NOT NULL,
+  [SpecialsPrice] MONEY NOT NULL,
+  [Tip] MONEY NOT NULL,
+  [ElderlySellPrice] MONEY NOT NULL,
+  [ElderlyCostPrice] MONEY NOT NULL,
+  [ChannelsCode] VARCHAR(50) NOT NULL,
+  [IsLock] BIT NOT NULL,
+  [EarlyWarningQuota] INT,
+  [PayTimeLimit] INT,
+  [IsLeaderQuota] INT
+);
+
+CREATE TABLE [Hot_Information_Picture] (
+  [Information_PriceId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [Information_PriceCode] VARCHAR(50) NOT NULL,
+  [InofrmationNum] VARCHAR(50) NOT NULL,
+  [PictureNum] VARCHAR(50) NOT NULL,
+  [Descriptions] TEXT,
+  [Creadeby] UNIQUEIDENTIFIER NOT NULL,
+  [CreateTime] DATETIME NOT NULL
+);
+
+CREATE TABLE [Hot_Picture] (
+  [PictureId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [PictureCode] VARCHAR(50) NOT NULL,
+  [PictureName] VARCHAR(50) NOT NULL,
+  [Type] INT NOT NULL,
+  [PircturePath] VARCHAR(500) NOT NULL
+);
+
+CREATE TABLE [Hot_Product_RecommendModule] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [RecommendModuleCode] VARCHAR(50) NOT NULL,
+  [ProductCode] VARCHAR(50) NOT NULL,
+  [LocationIndex] INT NOT NULL,
+  [IsValid] VARCHAR(50) NOT NULL,
+  [CreateBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreateDate] DATETIME NOT NULL,
+  [ModifiedBy] UNIQUEIDENTIFIER,
+  [ModifiedDate] DATETIME
+);
+
+
+CREATE TABLE [Organ] (
+  [OrganId] UNIQUEIDENTIFIER PRIMARY KEY,
+  [ParentId] UNIQUEIDENTIFIER,
+  [OrganNum] VARCHAR(50) NOT NULL,
+  [OrganName] VARCHAR(50) NOT NULL,
+  [EOrganName] VARCHAR(50),
+  [Type] BIGINT,
+  [LinkMan] UNIQUEIDENTIFIER NOT NULL,
+  [IsVailable] INT NOT NULL,
+  [AreaId] UNIQUEIDENTIFIER NOT NULL,
+  [Address] NVARCHAR(50),
+  [EAddress] NVARCHAR(50),
+  [CreatedBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] UNIQUEIDENTIFIER,
+  [ModifiedDate] DATETIME,
+  [Remark] TEXT
+);
+
+CREATE TABLE [Hot_Information_OperateHistory] (
+  [HistoryId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [HistoryCode] VARCHAR(50) NOT NULL,
+  [InformationCode] VARCHAR(50) NOT NULL,
+  [Pstate] INT NOT NULL,
+  [Remarks] TEXT NOT NULL,
+  [OperatorIp] VARCHAR(50) NOT NULL,
+  [OperatorLoginCode] VARCHAR(50) NOT NULL,
+  [OperatorName] VARCHAR(50) NOT NULL,
+  [CreateDate] DATETIME NOT NULL,
+  [Type] INT NOT NULL
+);
+
+CREATE TABLE [VT_Advance_Order] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ProductCode] VARCHAR(50) NOT NULL,
+  [ProductName] VARCHAR(100) NOT NULL,
+  [MemberId] BIGINT NOT NULL,
+  [MemberName] VARCHAR(50) NOT NULL,
+  [CreateDate] DATETIME NOT NULL,
+  [OrderNo] VARCHAR(50),
+  [Sex] CHAR(1),
+  [OutDate] DATETIME
+);
+
+CREATE TABLE [Hot_Quota_Resources] (
+  [Quota_ResourceId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [Qutao_ResourceCode] VARCHAR(50) NOT NULL,
+  [QuotaNum] VARCHAR(50) NOT NULL,
+  [ResourceNum] VARCHAR(50) NOT NULL,
+  [CreateBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreateTime] DATETIME NOT NULL
+);
+
+-- Hot_Information_Marketing: EndDay, DiscountType, StartDate and EndDate are nullable in the entity
+-- (its DbType says NOT NULL, its properties are Nullable and the services leave them empty)
+CREATE TABLE [Hot_Information_Marketing] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [InformationCode] VARCHAR(50) NOT NULL,
+  [StartDay] INT NOT NULL,
+  [EndDay] INT,
+  [DiscountType] INT,
+  [DiscountPrice] MONEY NOT NULL,
+  [StartDate] DATETIME,
+  [EndDate] DATETIME,
+  [QuotaCode] VARCHAR(50) NOT NULL,
+  [QuotaPercent] DECIMAL(18, 2),
+  [MarketingCode] VARCHAR(50) NOT NULL,
+  [OutDate] DATETIME,
+  [IsValid] INT,
+  [MarketingSubsidies] DECIMAL(18, 2)
+);
+
+CREATE TABLE [Hot_Information_Motif] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TagName] VARCHAR(50) NOT NULL
+);
+
+CREATE TABLE [Hot_RecommendModule] (
+  [RecommendModuleId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [RecommendModuleCode] VARCHAR(50) NOT NULL,
+  [RecommendModuleName] VARCHAR(100) NOT NULL,
+  [LocationCount] INT NOT NULL,
+  [IsValid] INT NOT NULL
+);

@@ -11,14 +11,10 @@ using BELTETRA.Model.System;
 using BELTETRA.Biz.Order;
  
 
-using BELTETRA.NewModels.Order;
  
 using System.Data.Linq;
 using BELTETRA.NewModels.QModel.Vacation;
-using BELTETRA.BIZ.ProxyNew;
 using BELTETRA.Core.Aop.Attribute;
-using BELTETRA.NewModels.Tools;
-using BELTETRA.Message.BLL;
 namespace BELTETRA.Biz.Vacation
 {
     public class HotQuotaService : BaseService<Hot_Quota>

@@ -7,15 +7,9 @@ using System.Linq.Expressions;
 using System.Web;
 using BELTETRA.Core;
 using BELTETRA.Core.Aop.Attribute;
-using BELTETRA.Core.Resources;
-using BELTETRA.Core.SchemaDapper;
 using BELTETRA.Core.Web;
-using BELTETRA.NewModels.Common;
-using BELTETRA.NewModels.Common.Dapper;
-using BELTETRA.NewModels.Common.Page;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.Persistence;
-using BELTETRA.Persistence.ProcedureModel;
 
 #endregion
 
@@ -238,7 +232,7 @@ namespace BELTETRA.Biz.Vacation
         private void AddProductOperateHistory(HotChannelsModel channelsModel, string remarks)
         {
             HotChannelsModel hotChannelsModel = new HotChannelsService().GetChannelByCode(channelsModel);
-            HotInformationModel hotInformationModel = new ProductBaseInfoService().GetProductBaseInfoByCode(new HotInformationModel() { InformationCode = channelsModel.InformationNum });
+            HotInformationModel hotInformationModel = new ProductBaseInfoService().GetProductBaseInfoByCode(new HotInformationModel() { InformationCode = hotChannelsModel.InformationNum });
             HotInformationOperateHistoryModel historyModel = new HotInformationOperateHistoryModel();
             historyModel.InformationCode = hotInformationModel.InformationCode;
             historyModel.Pstate = hotInformationModel.State;

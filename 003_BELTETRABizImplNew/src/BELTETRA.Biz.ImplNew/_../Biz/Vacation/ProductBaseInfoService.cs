@@ -1,19 +1,12 @@
 using BELTETRA.BIZ.Proxy;
-using BELTETRA.BIZ.Province;
-using BELTETRA.Biz.Aop.Annotation;
 using BELTETRA.Core;
-using BELTETRA.Core.EasyuiTools;
 using BELTETRA.Core.Tools;
 using BELTETRA.Core.Web;
-using BELTETRA.Message.DataModel;
-using BELTETRA.Message.NewHttpMQ;
 using BELTETRA.Model;
 using BELTETRA.Model.Common;
 using BELTETRA.NewModels.Model.Vacation;
-using BELTETRA.NewModels.QModel.Product;
 using BELTETRA.NewModels.QModel.Vacation;
 using BELTETRA.Persistence;
-using BELTETRA.RepositoryFramework.ExpandClass;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -62,7 +55,7 @@ namespace BELTETRA.Biz.Vacation
                     if (!item.OrdersNum.HasValue)
                         item.OrdersNum = 0;
                 }
-                totalOrderNum = orderList.Sum(a => System.Convert.ToInt32(a.OrdersNum)).ToInt();
+                totalOrderNum = orderList.Sum(a => Convert.ToInt32(a.OrdersNum)).ToInt();
             }
             return totalOrderNum;
         }
