@@ -46,6 +46,16 @@ namespace BELTETRA.Core
             return prefix + NextNumber(prefix).ToString("0000000");
         }
 
+        /// <summary>
+        /// 取按日期的编号:前缀 + 当天日期(yyyyMMdd) + 随机码
+        /// </summary>
+        /// <param name="header">前缀</param>
+        /// <param name="code">随机码</param>
+        public static string GetYearMDSeqNo(string header, string code)
+        {
+            return header + GetSysDate().ToString("yyyyMMdd") + code;
+        }
+
         private static long NextNumber(string prefix)
         {
             using (var connection = CreateConnection("CCTDB"))

@@ -3,9 +3,9 @@ namespace BELTETRA.Biz.Vacation
     using BELTETRA.Core;
     using BELTETRA.NewModels.Model.Vacation;
     using BELTETRA.Persistence;
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Linq;
 
     public class SellersOrdersService : BaseService<VT_Orders>
     {

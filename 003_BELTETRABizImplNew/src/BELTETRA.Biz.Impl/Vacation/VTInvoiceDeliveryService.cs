@@ -1,10 +1,9 @@
 namespace BELTETRA.Biz.Vacation
 {
-    using BELTETRA.BIZ.Vacation;
     using BELTETRA.Core;
     using BELTETRA.NewModels.Model.Vacation;
     using BELTETRA.Persistence;
-    using System.Linq;
+    using global::System.Linq;
 
     public class VTInvoiceDeliveryService : BaseService<VT_Invoice_Delivery>
     {

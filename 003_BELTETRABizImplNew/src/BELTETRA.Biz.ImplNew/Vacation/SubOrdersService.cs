@@ -3,7 +3,6 @@ using System.Linq;
 using BELTETRA.Persistence;
 using BELTETRA.NewModels.QModel.Vacation;
 using BELTETRA.Core;
-using BELTETRA.Model.Model.Vacation;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.Model;
 

@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using BELTETRA.Core;
-using BELTETRA.NewModels.Model.Enum;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.Persistence;
-using BELTETRA.NewModels.Enum;
-using BELTETRA.Core.Exceptions;
 
 namespace BELTETRA.Biz.Vacation
 {

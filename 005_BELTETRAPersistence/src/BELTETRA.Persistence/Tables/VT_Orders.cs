@@ -38,6 +38,16 @@ namespace BELTETRA.Persistence
 		
 		private EntitySet<VT_Request_Refund> _VT_Request_Refund;
 		
+		private int _OrderSource;
+		
+		private int _ProductType;
+		
+		private int _OperateState;
+		
+		private int _IsSum;
+		
+		private System.DateTime _CreateDate;
+		
 		public VT_Orders()
 		{
 			this._VT_OrdersDetail = new EntitySet<VT_OrdersDetail>(new Action<VT_OrdersDetail>(this.attach_VT_OrdersDetail), new Action<VT_OrdersDetail>(this.detach_VT_OrdersDetail));
@@ -201,6 +211,96 @@ namespace BELTETRA.Persistence
 			set
 			{
 				this._VT_Request_Refund.Assign(value);
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OrderSource", DbType="Int NOT NULL")]
+		public int OrderSource
+		{
+			get
+			{
+				return this._OrderSource;
+			}
+			set
+			{
+				if ((this._OrderSource != value))
+				{
+					this.SendPropertyChanging();
+					this._OrderSource = value;
+					this.SendPropertyChanged("OrderSource");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ProductType", DbType="Int NOT NULL")]
+		public int ProductType
+		{
+			get
+			{
+				return this._ProductType;
+			}
+			set
+			{
+				if ((this._ProductType != value))
+				{
+					this.SendPropertyChanging();
+					this._ProductType = value;
+					this.SendPropertyChanged("ProductType");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OperateState", DbType="Int NOT NULL")]
+		public int OperateState
+		{
+			get
+			{
+				return this._OperateState;
+			}
+			set
+			{
+				if ((this._OperateState != value))
+				{
+					this.SendPropertyChanging();
+					this._OperateState = value;
+					this.SendPropertyChanged("OperateState");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IsSum", DbType="Int NOT NULL")]
+		public int IsSum
+		{
+			get
+			{
+				return this._IsSum;
+			}
+			set
+			{
+				if ((this._IsSum != value))
+				{
+					this.SendPropertyChanging();
+					this._IsSum = value;
+					this.SendPropertyChanged("IsSum");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreateDate", DbType="DateTime NOT NULL")]
+		public System.DateTime CreateDate
+		{
+			get
+			{
+				return this._CreateDate;
+			}
+			set
+			{
+				if ((this._CreateDate != value))
+				{
+					this.SendPropertyChanging();
+					this._CreateDate = value;
+					this.SendPropertyChanged("CreateDate");
+				}
 			}
 		}
 		

@@ -18,6 +18,10 @@ namespace BELTETRA.Persistence
 		
 		private long _RecordId;
 		
+		private string _FileCode;
+		
+		private System.DateTime _DownLoadDate;
+		
 		public VT_Orders_File_Record()
 		{
 		}
@@ -36,6 +40,42 @@ namespace BELTETRA.Persistence
 					this.SendPropertyChanging();
 					this._RecordId = value;
 					this.SendPropertyChanged("RecordId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FileCode", DbType="VarChar(50)")]
+		public string FileCode
+		{
+			get
+			{
+				return this._FileCode;
+			}
+			set
+			{
+				if ((this._FileCode != value))
+				{
+					this.SendPropertyChanging();
+					this._FileCode = value;
+					this.SendPropertyChanged("FileCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DownLoadDate", DbType="DateTime NOT NULL")]
+		public System.DateTime DownLoadDate
+		{
+			get
+			{
+				return this._DownLoadDate;
+			}
+			set
+			{
+				if ((this._DownLoadDate != value))
+				{
+					this.SendPropertyChanging();
+					this._DownLoadDate = value;
+					this.SendPropertyChanged("DownLoadDate");
 				}
 			}
 		}

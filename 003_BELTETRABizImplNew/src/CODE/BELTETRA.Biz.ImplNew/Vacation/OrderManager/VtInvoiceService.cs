@@ -1,16 +1,13 @@
 using System;
 using System.Linq;
 using System.Linq.Expressions;
-using BELTETRA.Biz.Interface.Vacation;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.QModel.Vacation;
 using BELTETRA.NewModels.Model.Comm;
-using BELTETRA.Core.HttpHelper;
 using BELTETRA.Persistence;
 using BELTETRA.Core.Tools;
 using BELTETRA.Core;
 using BELTETRA.NewModels.Model.Vacation;
-using BELTETRA.Core.Log;
 namespace BELTETRA.Biz.Vacation.OrderManager
 {
     public class VtInvoiceService : BaseService<BELTETRA.Persistence.VT_Invoice>
@@ -74,7 +71,7 @@ namespace BELTETRA.Biz.Vacation.OrderManager
             var data = _session.GetAll(item => item.OrdersCode == _model.OrdersCode);
             var serv = new VtProceedsRefundService();
             //计算退款总额
-            _model.SumMoney=serv.GetListByOrderCode(_model.OrdersCode).Where(a => a.OpType==1).Sum(a => a.AddSum);
+            _model.SumMoney=serv.GetListByOrderCode(_model.OrdersCode).Where(a => a.OpType==1).Sum(a => a.AddSum).Value;
             BELTETRA.Persistence.VT_Invoice info= new BELTETRA.Persistence.VT_Invoice();
             if (data.Count() > 0)
             {

@@ -6,7 +6,7 @@ namespace BELTETRA.NewModels.Model.Vacation
     /// VtInvoice
     /// </summary>
     [Serializable]
-    public class VtInvoiceModel
+    public partial class VtInvoiceModel
     {
         #region begin private fields and properties
         ///<summary>

@@ -1,8 +1,6 @@
 namespace BELTETRA.Biz.Vacation.OrderManager {
-    using System;
+    using global::System;
     using BELTETRA.Biz;
-    using BELTETRA.Biz.Outsourcing;
-    using BELTETRA.Biz.Outsourcing.OrderManager;
     using BELTETRA.Model.Common;
     using BELTETRA.Persistence;
     using BELTETRA.Core;
