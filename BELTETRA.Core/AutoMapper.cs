@@ -12,7 +12,8 @@ namespace BELTETRA.Core
     public static class AutoMapper
     {
         /// <summary>
-        /// 把source的属性复制到target并返回target(target为null时新建一个);source为null时返回null
+        /// 把source的属性复制到target并返回target(target为null时新建一个);source为null时返回null;
+        /// source为查询结果时复制其第一行
         /// </summary>
         public static TTarget ToMap<TSource, TTarget>(this TSource source, TTarget target) where TTarget : class
         {
@@ -20,6 +21,13 @@ namespace BELTETRA.Core
                 return null;
             if (target == null)
                 target = (TTarget)Activator.CreateInstance(typeof(TTarget));
+            var rows = source as System.Collections.IEnumerable;
+            if (rows != null && !(source is string) && !(target is System.Collections.IEnumerable))
+            {
+                // 查询结果映射到单个模型:取第一行
+                object first = rows.Cast<object>().FirstOrDefault();
+                return first == null ? target : first.ToMap(target);
+            }
             foreach (var pair in Pairs(source.GetType(), target.GetType()))
             {
                 object value = pair.Key.GetValue(source, null);

@@ -801,3 +801,188 @@ CREATE TABLE [Tkt_Description] (
   [TicketCode] VARCHAR(20) NOT NULL,
   [Name] VARCHAR(100)
 );
+
+-- N2: vacation orders: orders and their takers, travellers' passports, organs, interior remarks, invoice delivery,
+-- file records, sub-orders and their types and departments, advance orders, cancellations, delivery, invoices,
+-- proceeds and refunds. VT_Invoice's OrdersCode, Title and Item are mapped in VT_Invoice.Columns.cs.
+CREATE TABLE [VT_Orders] (
+  [OrderId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OrdersCode] VARCHAR(50) NOT NULL,
+  [OrderSource] INT NOT NULL,
+  [ProductType] INT NOT NULL,
+  [OperateState] INT NOT NULL,
+  [IsSum] INT NOT NULL,
+  [CreateDate] DATETIME NOT NULL
+);
+
+CREATE TABLE [VT_Orders_Get] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OrdersGetCode] VARCHAR(50) NOT NULL,
+  [OrdersCode] VARCHAR(50) NOT NULL,
+  [OrdersGetEmployee] UNIQUEIDENTIFIER,
+  [OrdersGetName] VARCHAR(50),
+  [RoleId] VARCHAR(500),
+  [IpLocation] VARCHAR(50),
+  [OrdersGetState] INT,
+  [CheckInDate] DATETIME,
+  [OperatState] INT
+);
+
+CREATE TABLE [VT_Traveller_Passport] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [PassportCode] VARCHAR(50),
+  [TravellerCode] VARCHAR(50),
+  [IssueAt] NVARCHAR(100),
+  [Validity] DATETIME,
+  [Birthplace] NVARCHAR(100),
+  [IssueDate] DATETIME
+);
+
+CREATE TABLE [Organ] (
+  [OrganId] UNIQUEIDENTIFIER PRIMARY KEY,
+  [ParentId] UNIQUEIDENTIFIER,
+  [OrganNum] VARCHAR(50) NOT NULL,
+  [OrganName] VARCHAR(50) NOT NULL,
+  [EOrganName] VARCHAR(50),
+  [Type] BIGINT,
+  [LinkMan] UNIQUEIDENTIFIER NOT NULL,
+  [IsVailable] INT NOT NULL,
+  [AreaId] UNIQUEIDENTIFIER NOT NULL,
+  [Address] NVARCHAR(50),
+  [EAddress] NVARCHAR(50),
+  [CreatedBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] UNIQUEIDENTIFIER,
+  [ModifiedDate] DATETIME,
+  [Remark] TEXT
+);
+
+CREATE TABLE [VT_InteriorRemark] (
+  [InteriorRemarkId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [InteriorRemarkCode] VARCHAR(50) NOT NULL,
+  [OrdersCode] VARCHAR(50) NOT NULL,
+  [OperateMan] UNIQUEIDENTIFIER NOT NULL,
+  [OperateDate] DATETIME NOT NULL,
+  [OperateContent] VARCHAR(500) NOT NULL
+);
+
+CREATE TABLE [VT_Invoice_Delivery] (
+  [InvoiceDeliveryId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [InvoiceDeliveryCode] VARCHAR(50) NOT NULL,
+  [OrdersCode] VARCHAR(50) NOT NULL,
+  [IsDelivery] INT NOT NULL,
+  [LinkManName] VARCHAR(50),
+  [LinkManNum] VARCHAR(20),
+  [DeliveryAddress] VARCHAR(500),
+  [DeliveryDemand] VARCHAR(500),
+  [IsInvoice] INT NOT NULL,
+  [InvoiceHead] VARCHAR(100),
+  [InvoiceItem] VARCHAR(100)
+);
+
+CREATE TABLE [VT_Orders_File_Record] (
+  [RecordId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [FileCode] VARCHAR(50),
+  [DownLoadDate] DATETIME NOT NULL
+);
+
+CREATE TABLE [SubOrdersDetail] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [SubOrdersDetailCode] VARCHAR(50) NOT NULL,
+  [SubOrdersName] VARCHAR(150),
+  [Departmentcode] VARCHAR(50),
+  [Remark] VARCHAR(500),
+  [IsValid] INT,
+  [XmlKey] INT
+);
+
+CREATE TABLE [SubOrders_Relevance] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [SubOrders_RelevanceCode] VARCHAR(50) NOT NULL,
+  [SubOrdersTypeCode] VARCHAR(50),
+  [SubOrdersDetailCode] VARCHAR(50)
+);
+
+CREATE TABLE [SubOrdersType] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [SubOrdersTypeCode] VARCHAR(50) NOT NULL,
+  [SubOrdersTypeName] VARCHAR(150)
+);
+
+CREATE TABLE [Department] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [DepartmentCode] VARCHAR(50) NOT NULL,
+  [DepartmentName] VARCHAR(150)
+);
+
+CREATE TABLE [VT_Advance_Order] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ProductCode] VARCHAR(50) NOT NULL,
+  [ProductName] VARCHAR(100) NOT NULL,
+  [MemberId] BIGINT NOT NULL,
+  [MemberName] VARCHAR(50) NOT NULL,
+  [CreateDate] DATETIME NOT NULL,
+  [OrderNo] VARCHAR(50),
+  [Sex] CHAR(1),
+  [OutDate] DATETIME
+);
+
+CREATE TABLE [VT_CancelOrder] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [CancelOrderCode] VARCHAR(50) NOT NULL,
+  [OrdersCode] VARCHAR(50) NOT NULL,
+  [OrderDetailCode] VARCHAR(50) NOT NULL,
+  [CancelType] INT NOT NULL,
+  [Remark] VARCHAR(500),
+  [CancelDate] DATETIME NOT NULL,
+  [CancelClientMan] BIGINT,
+  [CancelEmployee] UNIQUEIDENTIFIER
+);
+
+CREATE TABLE [VT_Delivery] (
+  [InvoiceDeliveryId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [InvoiceDeliveryCode] VARCHAR(50) NOT NULL,
+  [OrdersCode] VARCHAR(50) NOT NULL,
+  [LinkManName] VARCHAR(50),
+  [LinkManNum] VARCHAR(20),
+  [DeliveryAddress] VARCHAR(500),
+  [DeliveryDemand] VARCHAR(500),
+  [DeliveryMan] VARCHAR(50),
+  [IsDelivery] INT
+);
+
+CREATE TABLE [VT_Invoice] (
+  [InvoiceId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [InvoiceCode] VARCHAR(50) NOT NULL,
+  [InvoiceDate] DATETIME,
+  [SumMoney] MONEY NOT NULL,
+  [CreateBy] UNIQUEIDENTIFIER,
+  [OrdersCode] VARCHAR(50),
+  [Title] NVARCHAR(200),
+  [Item] NVARCHAR(200)
+);
+
+CREATE TABLE [VT_ProceedsRefund] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ProceedsRefundCode] VARCHAR(50) NOT NULL,
+  [OrdersCode] VARCHAR(50) NOT NULL,
+  [OrdersDetailCode] VARCHAR(50) NOT NULL,
+  [OpType] INT,
+  [ChargerId] UNIQUEIDENTIFIER,
+  [ChargerName] VARCHAR(50),
+  [Type] INT,
+  [ProceedsChannel] INT,
+  [IsPay] INT,
+  [IsReceive] INT,
+  [ReceiveRefundSum] MONEY,
+  [ProceedsRefundDate] DATETIME,
+  [ProceedsRefundType] INT,
+  [AddSum] MONEY,
+  [TradeNo] VARCHAR(50),
+  [GetMoneyDate] DATETIME,
+  [CheckId] UNIQUEIDENTIFIER,
+  [CheckName] VARCHAR(50),
+  [AuditName] VARCHAR(50),
+  [AuditGuid] UNIQUEIDENTIFIER
+);
+

@@ -1,0 +1,249 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BELTETRA.Biz;
+using BELTETRA.Biz.Vacation;
+using BELTETRA.Biz.Vacation.OrderManager;
+using BELTETRA.NewModels.Model.Vacation;
+using BELTETRA.NewModels.QModel.Vacation;
+using BELTETRA.Persistence;
+using Xunit;
+
+namespace BELTETRA.Tests
+{
+    /// <summary>
+    /// The newer layer's vacation orders.
+    /// </summary>
+    public class VacationOrderTests : Host
+    {
+        private readonly BELTETRA.Model.System.LoginModel _user;
+
+        public VacationOrderTests()
+        {
+            _user = SignIn("seller");
+        }
+
+        private static void Store<T>(params T[] rows) where T : class
+        {
+            var repository = Get<IRepository<T>>();
+            foreach (var row in rows)
+                repository.Add(row);
+            repository.SubmitChanges();
+        }
+
+        private static VT_Orders Order(string code, int source, int state, int productType = 3)
+        {
+            return new VT_Orders { OrdersCode = code, OrderSource = source, OperateState = state, ProductType = productType, CreateDate = DateTime.Now };
+        }
+
+        [Fact]
+        public void OrderListsFollowSourceAndOperateState()
+        {
+            Guid taker = Guid.NewGuid();
+            Store(Order("O1", 3, 503), Order("O2", 4, 204, 2), Order("O3", 1, 503), Order("O4", 3, 201), Order("O5", 4, 204, 1));
+            Store(new VT_Orders_Get { OrdersGetCode = "G1", OrdersCode = "O4", OrdersGetEmployee = taker, OrdersGetState = 1 });
+
+            var orders = Get<VtOrdersService>();
+            Assert.Equal(new[] { "O1" }, orders.UntreatedOrderList(1, 10).Select(a => a.OrdersCode));
+            Assert.Equal(new[] { "O2" }, orders.GetToBeConfirmOrders(1, 10).Select(a => a.OrdersCode));
+            Assert.Equal(new[] { "O4" }, orders.ProcessingOrdersList(taker, 1).Select(a => a.OrdersCode));
+            Assert.Empty(orders.ProcessingOrdersList(Guid.NewGuid(), 1));
+
+            orders.UpdateOperateState("O1", 204);
+            var again = Get<VtOrdersService>();
+            Assert.Empty(again.UntreatedOrderList(1, 10));
+            Assert.Equal(new[] { "O2", "O1" }, again.GetToBeConfirmOrders(1, 10).Select(a => a.OrdersCode));
+        }
+
+        [Fact]
+        public void InvoiceIsAddedOnceAndTotalsTheProceeds()
+        {
+            var refunds = Get<VtProceedsRefundService>();
+            refunds.Insert(new VtProceedsRefundModel { ProceedsRefundCode = "R1", OrdersCode = "O1", OrdersDetailCode = "D1", OpType = 1, AddSum = 1200m });
+            refunds.Insert(new VtProceedsRefundModel { ProceedsRefundCode = "R2", OrdersCode = "O1", OrdersDetailCode = "D1", OpType = 1, AddSum = 300m });
+            refunds.Insert(new VtProceedsRefundModel { ProceedsRefundCode = "R3", OrdersCode = "O1", OrdersDetailCode = "D1", OpType = 2, AddSum = 100m });
+            Assert.Equal(2, Get<VtProceedsRefundService>().GetListByOrderCode("O1", 1).Count);
+            Assert.Equal(3, Get<VtProceedsRefundService>().GetListByOrderCode("O1").Count);
+
+            var invoices = Get<VtInvoiceService>();
+            Assert.False(invoices.IsExist("O1"));
+            long id = invoices.AddInvoice(new VtInvoiceModel { OrdersCode = "O1", Title = "某公司", Item = "旅游费" });
+            long again = Get<VtInvoiceService>().AddInvoice(new VtInvoiceModel { OrdersCode = "O1", Title = "某某公司", Item = "旅游费" });
+            Assert.Equal(id, again);
+
+            var stored = Get<VtInvoiceService>().GetModelByOrderCode("O1");
+            Assert.Equal(1500m, stored.SumMoney);
+            Assert.Equal("某某公司", stored.Title);
+            Assert.StartsWith(DateTime.Now.ToString("yyyyMMdd"), stored.InvoiceCode);
+            Assert.True(Get<VtInvoiceService>().IsExist("O1"));
+
+            Assert.Equal(1, Get<VtInvoiceService>().DeleteInvoice("O1"));
+            Assert.Equal(0, Get<VtInvoiceService>().DeleteInvoice("O1"));
+            Assert.Null(Get<VtInvoiceService>().GetModelByOrderCode("O1").InvoiceCode);
+        }
+
+        [Fact]
+        public void InvoiceInfoIsUpdatedAndDeletedByItsCode()
+        {
+            var invoices = Get<VtInvoiceService>();
+            invoices.AddInvoiceInfo(new VtInvoiceModel { OrdersCode = "O2", Title = "甲", Item = "旅游费", SumMoney = 80m });
+            var updated = Get<VtInvoiceService>().UpdateInvoiceInfo(new VtInvoiceModel { OrdersCode = "O2", Title = "乙", Item = "会务费", SumMoney = 90m });
+            Assert.Equal("乙", updated.Title);
+            Assert.Equal(90m, Get<VtInvoiceService>().GetModelByOrderCode("O2").SumMoney);
+            Assert.Equal("O2", Get<VtInvoiceService>().DeleteInvoiceInfo(updated.InvoiceCode));
+            Assert.False(Get<VtInvoiceService>().IsExist("O2"));
+        }
+
+        [Fact]
+        public void ProceedsRefundAmountIsUpdated()
+        {
+            Get<VtProceedsRefundService>().Insert(new VtProceedsRefundModel { ProceedsRefundCode = "R9", OrdersCode = "O9", OrdersDetailCode = "D9", OpType = 1, AddSum = 10m });
+            var model = Get<VtProceedsRefundService>().GetModel("R9");
+            model.AddSum = 25m;
+            Get<VtProceedsRefundService>().Update(model);
+            Assert.Equal(25m, Get<VtProceedsRefundService>().GetModel("R9").AddSum);
+        }
+
+        [Fact]
+        public void DeliveryIsAddedUpdatedAndDeleted()
+        {
+            var delivery = Get<VtDeliveryService>();
+            var added = delivery.AddModel(new VtDeliveryModel { OrdersCode = "O1", LinkManName = "张三", DeliveryAddress = "北京" });
+            Get<VtDeliveryService>().AddModel(new VtDeliveryModel { OrdersCode = "O1", LinkManName = "李四", DeliveryAddress = "上海" });
+            var stored = Get<VtDeliveryService>().GetModelByOrderCode("O1");
+            Assert.Equal(added.InvoiceDeliveryCode, stored.InvoiceDeliveryCode);
+            Assert.Equal("李四", stored.LinkManName);
+            Assert.Equal("上海", stored.DeliveryAddress);
+
+            stored.DeliveryMan = "王五";
+            stored.IsDelivery = 2;
+            Get<VtDeliveryService>().UpdateModel(stored);
+            Assert.Equal("王五", Get<VtDeliveryService>().GetModelByOrderCode("O1").DeliveryMan);
+
+            Get<VtDeliveryService>().DeleteInfoByCode(stored.InvoiceDeliveryCode);
+            Assert.Null(Get<VtDeliveryService>().GetModelByOrderCode("O1").InvoiceDeliveryCode);
+        }
+
+        [Fact]
+        public void DelivererIsAddedOnceAndDeletedOnce()
+        {
+            long id = Get<VtDeliveryService>().AddDelivery(new VtDeliveryModel { OrdersCode = "O3", DeliveryMan = "赵六" });
+            Assert.Equal(id, Get<VtDeliveryService>().AddDelivery(new VtDeliveryModel { OrdersCode = "O3", DeliveryMan = "钱七" }));
+            var stored = Get<VtDeliveryService>().GetModelByOrderCode("O3");
+            Assert.Equal("钱七", stored.DeliveryMan);
+            Assert.Equal(1, stored.IsDelivery);
+            Assert.Equal(1, Get<VtDeliveryService>().DeleteDelivery("O3"));
+            Assert.Equal(0, Get<VtDeliveryService>().DeleteDelivery("O3"));
+        }
+
+        [Fact]
+        public void CancellationIsStoredUnderANewCode()
+        {
+            var cancel = Get<VTCancelOrder>();
+            Assert.False(cancel.IsExist("O1"));
+            Assert.Null(cancel.GetModel("O1").CancelOrderCode);
+            cancel.Insert(new VtCancelOrderModel { OrdersCode = "O1", OrderDetailCode = "D1", CancelType = 2, Remark = "行程取消", CancelDate = DateTime.Now });
+
+            Assert.True(Get<VTCancelOrder>().IsExist("O1"));
+            var stored = Get<VTCancelOrder>().GetModel("O1");
+            Assert.Equal("行程取消", stored.Remark);
+            Assert.StartsWith("18", stored.CancelOrderCode);
+        }
+
+        [Fact]
+        public void InteriorRemarksNameTheirOperator()
+        {
+            Get<VTInteriorRemarkService>().AddVTInteriorRemark(new VtInteriorRemarkModel { OrdersCode = "O1", OperateContent = "客人要求靠窗" });
+            var remarks = Get<VTInteriorRemarkService>().GetProductBaseInfoByCode(new VtInteriorRemarkModel { OrdersCode = "O1" });
+            Assert.Equal("客人要求靠窗", remarks.Single().OperateContent);
+            Assert.Equal(_user.LoginId, remarks.Single().OperateMan);
+            Assert.Equal("seller", remarks.Single().OperateManName);
+            Assert.Empty(Get<VTInteriorRemarkService>().GetProductBaseInfoByCode(new VtInteriorRemarkModel { OrdersCode = "O2" }));
+        }
+
+        [Fact]
+        public void InvoiceDeliveryAndFileRecordsAreStored()
+        {
+            Get<VTInvoiceDeliveryService>().AddVTInvoiceDeliery(new VtInvoiceDeliveryModel { OrdersCode = "O1", IsInvoice = 1, InvoiceHead = "某公司", LinkManName = "张三" });
+            var delivery = Get<VTInvoiceDeliveryService>().GetModelByOrderCode("O1");
+            Assert.Equal("某公司", delivery.InvoiceHead);
+            Assert.StartsWith("11", delivery.InvoiceDeliveryCode);
+            Assert.Null(Get<VTInvoiceDeliveryService>().GetModelByOrderCode("O2"));
+
+            Get<VTOrdersFileRecord>().AddVtOrderFileRecord(new VtOrdersFileRecordModel { FileCode = "F1", DownLoadDate = DateTime.Now });
+            Get<VtOrdersFileRecordService>().InsertFileRecord("F2");
+            Assert.Equal(new[] { "F1", "F2" }, Get<IRepository<VT_Orders_File_Record>>().GetAll().OrderBy(a => a.RecordId).Select(a => a.FileCode));
+        }
+
+        [Fact]
+        public void PassportIsAddedOnceThenUpdated()
+        {
+            var passports = Get<VTTravellerPassportService>();
+            passports.Insert(new VtTravellerPassportModel { TravellerCode = "T1", Birthplace = "北京", IssueAt = "北京", IssueDate = new DateTime(2020, 1, 2) });
+            Get<VTTravellerPassportService>().Insert(new VtTravellerPassportModel { TravellerCode = "T1", Birthplace = "上海", IssueAt = "上海", Validity = new DateTime(2030, 1, 1) });
+
+            var stored = Get<IRepository<VT_Traveller_Passport>>().GetAll().Single();
+            Assert.StartsWith("19", stored.PassportCode);
+            var model = Get<VTTravellerPassportService>().GetPassportModel("T1");
+            Assert.Equal("上海", model.Birthplace);
+            Assert.Equal(new DateTime(2030, 1, 1), model.Validity);
+            Assert.Null(Get<VTTravellerPassportService>().GetPassportModel("T2"));
+        }
+
+        [Fact]
+        public void SellerSeesTheDepartmentsUnderItsOrgan()
+        {
+            Guid employeeId = Guid.NewGuid();
+            Guid sales = Guid.NewGuid();
+            Store(new Organ { OrganId = sales, OrganNum = "1200", OrganName = "销售部", CreatedDate = DateTime.Now },
+                  new Organ { OrganId = Guid.NewGuid(), OrganNum = "1210", OrganName = "销售一组", CreatedDate = DateTime.Now },
+                  new Organ { OrganId = Guid.NewGuid(), OrganNum = "1300", OrganName = "财务部", CreatedDate = DateTime.Now });
+            Store(new Organ_Employee { Organ_Employee_Id = Guid.NewGuid(), OrganId = sales, EmployeeId = employeeId, CreatedDate = DateTime.Now });
+
+            var organs = Get<SellersOrdersService>().GetSellerDepartment(employeeId);
+            Assert.Equal(new[] { "销售一组", "销售部" }, organs.Select(a => a.OrganName).OrderBy(a => a));
+        }
+
+        [Fact]
+        public void SubOrderDetailsAreAddedCheckedAndToggled()
+        {
+            Store(new SubOrdersType { SubOrdersTypeCode = "ST1", SubOrdersTypeName = "签证" });
+            Store(new Department { DepartmentCode = "DP1", DepartmentName = "服务一组" });
+            Store(new SubOrdersDetail { SubOrdersDetailCode = "S0", SubOrdersName = "出票", XmlKey = 5 });
+            var subOrders = Get<SubOrdersService>();
+            subOrders.AddSubOrdersDetail_Relevance(new SubOrdersQModel { SubOrdersName = "送签", Deparmentcode = "DP1", SubOrdersTypeCode = "ST1", Isvalid = 0 });
+            Get<SubOrdersService>().AddSubOrdersDetail_Relevance(new SubOrdersQModel { SubOrdersName = "取签", Deparmentcode = "DP1", SubOrdersTypeCode = "ST1", Isvalid = 0 });
+
+            Assert.Equal("true", Get<SubOrdersService>().CheckOrdersDetailName("送签"));
+            Assert.Equal("false", Get<SubOrdersService>().CheckOrdersDetailName("改签"));
+            Assert.Equal("签证", Get<SubOrdersService>().GetAllSubOrdersTypeList().Single().SubOrdersTypeName);
+            Assert.Equal("服务一组", Get<SubOrdersService>().GetAllDepartmentList().Single().DepartmentName);
+
+            var details = Get<IRepository<SubOrdersDetail>>().GetAll().OrderBy(a => a.Id).ToList();
+            Assert.Equal(new int?[] { 5, 6, 7 }, details.Select(a => a.XmlKey));
+            Assert.Equal(2, Get<IRepository<SubOrders_Relevance>>().GetAll().Count(a => a.SubOrdersTypeCode == "ST1"));
+            string code = details[1].SubOrdersDetailCode;
+            Assert.Equal("送签", Get<SubOrdersService>().GetSubOrdersDetail(code).SubOrdersTypeName);
+
+            Get<SubOrdersService>().UpdatIsValid(code, 0);
+            Assert.Equal(1, Get<IRepository<SubOrdersDetail>>().GetAll().Single(a => a.SubOrdersDetailCode == code).IsValid);
+            Get<SubOrdersService>().UpdatIsValid(code, 1);
+            Assert.Equal(0, Get<IRepository<SubOrdersDetail>>().GetAll().Single(a => a.SubOrdersDetailCode == code).IsValid);
+        }
+
+        [Fact]
+        public void AdvanceOrdersHideTheNameAndDropWeekOldOnes()
+        {
+            Store(new VT_Advance_Order { ProductCode = "P1", ProductName = "旧", MemberName = "x", CreateDate = DateTime.Now.AddDays(-8) });
+            var advance = Get<VTAdvanceOrderService>();
+            advance.AddAdvanceOrdder("P1", "三亚五日游", 1, "张三丰", "13800138000", "1", "O1", DateTime.Today.AddDays(30));
+            Get<VTAdvanceOrderService>().AddAdvanceOrdder("P1", "三亚五日游", 2, null, "13912345678", "0", "O2", DateTime.Today.AddDays(30));
+
+            var orders = Get<VTAdvanceOrderService>().SearchAdvanceOrders(" P1 ");
+            Assert.Equal(new[] { "1391234*", "张**" }, orders.Select(a => a.MemberName).OrderBy(a => a));
+            Assert.Equal(2, Get<VTAdvanceOrderService>().GetProductNewOrdersNum("P1"));
+            Assert.EndsWith("秒", Get<VTAdvanceOrderService>().GetProductNewOrderDate("P1"));
+            Assert.Equal("昨天", Get<VTAdvanceOrderService>().GetProductNewOrderDate("P2"));
+        }
+    }
+}
