@@ -46,6 +46,16 @@ namespace BELTETRA.Core
             return prefix + NextNumber(prefix).ToString("0000000");
         }
 
+        /// <summary>
+        /// 取带日期的编号:前缀 + 年月日(yyyyMMdd) + 后缀,如 工单+时间+0001000
+        /// </summary>
+        /// <param name="prefix">前缀</param>
+        /// <param name="suffix">后缀(如随机码)</param>
+        public static string GetYearMDSeqNo(string prefix, string suffix)
+        {
+            return prefix + GetSysDate().ToString("yyyyMMdd") + suffix;
+        }
+
         private static long NextNumber(string prefix)
         {
             using (var connection = CreateConnection("CCTDB"))

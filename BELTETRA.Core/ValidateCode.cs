@@ -24,5 +24,19 @@ namespace BELTETRA.Core
             }
             return code.ToString();
         }
+
+        /// <summary>
+        /// 生成给定位数的编码(数字和大写字母)
+        /// </summary>
+        public static string CreateCodeStringSix(int length)
+        {
+            var code = new StringBuilder();
+            lock (Random)
+            {
+                for (int i = 0; i < length; i++)
+                    code.Append(Chars[Random.Next(Chars.Length)]);
+            }
+            return code.ToString();
+        }
     }
 }

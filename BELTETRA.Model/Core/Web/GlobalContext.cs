@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Web;
 using BELTETRA.Model.Other;
 using BELTETRA.Model.System;
@@ -41,5 +42,10 @@ namespace BELTETRA.Core.Web
         /// 登录的会员
         /// </summary>
         public MemberInfo memberOnlineInfo { get; set; }
+
+        /// <summary>
+        /// 登录用户的角色
+        /// </summary>
+        public IList<RoleModel> LoginUserRoles { get; set; } = new List<RoleModel>();
     }
 }

@@ -18,5 +18,10 @@ namespace BELTETRA.Model.System
         /// 密码(验证前为明文,验证后为密文)
         /// </summary>
         public string Password { get; set; }
+
+        /// <summary>
+        /// 最近一次登录的IP
+        /// </summary>
+        public string LastlyIP { get; set; }
     }
 }

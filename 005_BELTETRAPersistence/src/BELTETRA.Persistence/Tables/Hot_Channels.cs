@@ -22,8 +22,21 @@ namespace BELTETRA.Persistence
 		
 		private EntitySet<Hot_Quota> _Hot_Quota;
 		
+		private string _ChannelsName;
+		
+		private string _InformationNum;
+		
+		private int _Quota;
+		
+		private int _UserQuota;
+		
+		private System.Nullable<int> _ChannelsType;
+		
+		private EntityRef<Hot_Information> _Hot_Information;
+		
 		public Hot_Channels()
 		{
+			this._Hot_Information = default(EntityRef<Hot_Information>);
 			this._Hot_Quota = new EntitySet<Hot_Quota>(new Action<Hot_Quota>(this.attach_Hot_Quota), new Action<Hot_Quota>(this.detach_Hot_Quota));
 		}
 		
@@ -73,6 +86,130 @@ namespace BELTETRA.Persistence
 			set
 			{
 				this._Hot_Quota.Assign(value);
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ChannelsName", DbType="VarChar(200)")]
+		public string ChannelsName
+		{
+			get
+			{
+				return this._ChannelsName;
+			}
+			set
+			{
+				if ((this._ChannelsName != value))
+				{
+					this.SendPropertyChanging();
+					this._ChannelsName = value;
+					this.SendPropertyChanged("ChannelsName");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InformationNum", DbType="VarChar(50)")]
+		public string InformationNum
+		{
+			get
+			{
+				return this._InformationNum;
+			}
+			set
+			{
+				if ((this._InformationNum != value))
+				{
+					this.SendPropertyChanging();
+					this._InformationNum = value;
+					this.SendPropertyChanged("InformationNum");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Quota", DbType="Int NOT NULL")]
+		public int Quota
+		{
+			get
+			{
+				return this._Quota;
+			}
+			set
+			{
+				if ((this._Quota != value))
+				{
+					this.SendPropertyChanging();
+					this._Quota = value;
+					this.SendPropertyChanged("Quota");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UserQuota", DbType="Int NOT NULL")]
+		public int UserQuota
+		{
+			get
+			{
+				return this._UserQuota;
+			}
+			set
+			{
+				if ((this._UserQuota != value))
+				{
+					this.SendPropertyChanging();
+					this._UserQuota = value;
+					this.SendPropertyChanged("UserQuota");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ChannelsType", DbType="Int")]
+		public System.Nullable<int> ChannelsType
+		{
+			get
+			{
+				return this._ChannelsType;
+			}
+			set
+			{
+				if ((this._ChannelsType != value))
+				{
+					this.SendPropertyChanging();
+					this._ChannelsType = value;
+					this.SendPropertyChanged("ChannelsType");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Hot_Information_Hot_Channels", Storage="_Hot_Information", ThisKey="InformationNum", OtherKey="InformationCode", IsForeignKey=true)]
+		public Hot_Information Hot_Information
+		{
+			get
+			{
+				return this._Hot_Information.Entity;
+			}
+			set
+			{
+				Hot_Information previousValue = this._Hot_Information.Entity;
+				if (((previousValue != value) 
+							|| (this._Hot_Information.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Hot_Information.Entity = null;
+						previousValue.Hot_Channels.Remove(this);
+					}
+					this._Hot_Information.Entity = value;
+					if ((value != null))
+					{
+						value.Hot_Channels.Add(this);
+						this._InformationNum = value.InformationCode;
+					}
+					else
+					{
+						this._InformationNum = default(string);
+					}
+					this.SendPropertyChanged("Hot_Information");
+				}
 			}
 		}
 		

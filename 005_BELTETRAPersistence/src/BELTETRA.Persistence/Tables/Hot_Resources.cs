@@ -28,6 +28,14 @@ namespace BELTETRA.Persistence
 		
 		private EntitySet<VT_OrdersDetail> _VT_OrdersDetail;
 		
+		private decimal _ReservePrice;
+		
+		private int _ResourcesType;
+		
+		private System.Nullable<decimal> _ChildrenPrice;
+		
+		private string _ResourcesName;
+		
 		public Hot_Resources()
 		{
 			this._Hot_Quota_Resources = new EntitySet<Hot_Quota_Resources>(new Action<Hot_Quota_Resources>(this.attach_Hot_Quota_Resources), new Action<Hot_Quota_Resources>(this.detach_Hot_Quota_Resources));
@@ -121,6 +129,78 @@ namespace BELTETRA.Persistence
 			set
 			{
 				this._VT_OrdersDetail.Assign(value);
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ReservePrice", DbType="Decimal(18,2) NOT NULL")]
+		public decimal ReservePrice
+		{
+			get
+			{
+				return this._ReservePrice;
+			}
+			set
+			{
+				if ((this._ReservePrice != value))
+				{
+					this.SendPropertyChanging();
+					this._ReservePrice = value;
+					this.SendPropertyChanged("ReservePrice");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ResourcesType", DbType="Int NOT NULL")]
+		public int ResourcesType
+		{
+			get
+			{
+				return this._ResourcesType;
+			}
+			set
+			{
+				if ((this._ResourcesType != value))
+				{
+					this.SendPropertyChanging();
+					this._ResourcesType = value;
+					this.SendPropertyChanged("ResourcesType");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ChildrenPrice", DbType="Decimal(18,2)")]
+		public System.Nullable<decimal> ChildrenPrice
+		{
+			get
+			{
+				return this._ChildrenPrice;
+			}
+			set
+			{
+				if ((this._ChildrenPrice != value))
+				{
+					this.SendPropertyChanging();
+					this._ChildrenPrice = value;
+					this.SendPropertyChanged("ChildrenPrice");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ResourcesName", DbType="NVarChar(100)")]
+		public string ResourcesName
+		{
+			get
+			{
+				return this._ResourcesName;
+			}
+			set
+			{
+				if ((this._ResourcesName != value))
+				{
+					this.SendPropertyChanging();
+					this._ResourcesName = value;
+					this.SendPropertyChanged("ResourcesName");
+				}
 			}
 		}
 		

@@ -18,6 +18,18 @@ namespace BELTETRA.Persistence
 		
 		private long _Id;
 		
+		private string _RemarkCode;
+		
+		private string _TeamCheckCode;
+		
+		private string _Remark;
+		
+		private System.Guid _CreatedBy;
+		
+		private System.DateTime _CreatedDate;
+		
+		private System.Nullable<int> _BackReasons;
+		
 		public Team_Check_Remarks()
 		{
 		}
@@ -36,6 +48,114 @@ namespace BELTETRA.Persistence
 					this.SendPropertyChanging();
 					this._Id = value;
 					this.SendPropertyChanged("Id");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RemarkCode", DbType="VarChar(50)")]
+		public string RemarkCode
+		{
+			get
+			{
+				return this._RemarkCode;
+			}
+			set
+			{
+				if ((this._RemarkCode != value))
+				{
+					this.SendPropertyChanging();
+					this._RemarkCode = value;
+					this.SendPropertyChanged("RemarkCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TeamCheckCode", DbType="VarChar(50)")]
+		public string TeamCheckCode
+		{
+			get
+			{
+				return this._TeamCheckCode;
+			}
+			set
+			{
+				if ((this._TeamCheckCode != value))
+				{
+					this.SendPropertyChanging();
+					this._TeamCheckCode = value;
+					this.SendPropertyChanged("TeamCheckCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Remark", DbType="NVarChar(500)")]
+		public string Remark
+		{
+			get
+			{
+				return this._Remark;
+			}
+			set
+			{
+				if ((this._Remark != value))
+				{
+					this.SendPropertyChanging();
+					this._Remark = value;
+					this.SendPropertyChanged("Remark");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreatedBy", DbType="UniqueIdentifier NOT NULL")]
+		public System.Guid CreatedBy
+		{
+			get
+			{
+				return this._CreatedBy;
+			}
+			set
+			{
+				if ((this._CreatedBy != value))
+				{
+					this.SendPropertyChanging();
+					this._CreatedBy = value;
+					this.SendPropertyChanged("CreatedBy");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreatedDate", DbType="DateTime NOT NULL")]
+		public System.DateTime CreatedDate
+		{
+			get
+			{
+				return this._CreatedDate;
+			}
+			set
+			{
+				if ((this._CreatedDate != value))
+				{
+					this.SendPropertyChanging();
+					this._CreatedDate = value;
+					this.SendPropertyChanged("CreatedDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BackReasons", DbType="Int")]
+		public System.Nullable<int> BackReasons
+		{
+			get
+			{
+				return this._BackReasons;
+			}
+			set
+			{
+				if ((this._BackReasons != value))
+				{
+					this.SendPropertyChanging();
+					this._BackReasons = value;
+					this.SendPropertyChanged("BackReasons");
 				}
 			}
 		}

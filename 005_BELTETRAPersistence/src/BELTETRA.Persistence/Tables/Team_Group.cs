@@ -28,6 +28,18 @@ namespace BELTETRA.Persistence
 		
 		private EntitySet<Team_Check> _Team_Check1;
 		
+		private string _ProductCode;
+		
+		private System.Nullable<int> _ApprovalStatus;
+		
+		private System.Nullable<int> _RouteType;
+		
+		private System.Nullable<System.DateTime> _ComeBackDate;
+		
+		private System.Nullable<int> _TramState;
+		
+		private System.Nullable<System.DateTime> _PrintDate;
+		
 		public Team_Group()
 		{
 			this._Team_Orders = new EntitySet<Team_Orders>(new Action<Team_Orders>(this.attach_Team_Orders), new Action<Team_Orders>(this.detach_Team_Orders));
@@ -121,6 +133,114 @@ namespace BELTETRA.Persistence
 			set
 			{
 				this._Team_Check1.Assign(value);
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ProductCode", DbType="VarChar(50)")]
+		public string ProductCode
+		{
+			get
+			{
+				return this._ProductCode;
+			}
+			set
+			{
+				if ((this._ProductCode != value))
+				{
+					this.SendPropertyChanging();
+					this._ProductCode = value;
+					this.SendPropertyChanged("ProductCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ApprovalStatus", DbType="Int")]
+		public System.Nullable<int> ApprovalStatus
+		{
+			get
+			{
+				return this._ApprovalStatus;
+			}
+			set
+			{
+				if ((this._ApprovalStatus != value))
+				{
+					this.SendPropertyChanging();
+					this._ApprovalStatus = value;
+					this.SendPropertyChanged("ApprovalStatus");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RouteType", DbType="Int")]
+		public System.Nullable<int> RouteType
+		{
+			get
+			{
+				return this._RouteType;
+			}
+			set
+			{
+				if ((this._RouteType != value))
+				{
+					this.SendPropertyChanging();
+					this._RouteType = value;
+					this.SendPropertyChanged("RouteType");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ComeBackDate", DbType="DateTime")]
+		public System.Nullable<System.DateTime> ComeBackDate
+		{
+			get
+			{
+				return this._ComeBackDate;
+			}
+			set
+			{
+				if ((this._ComeBackDate != value))
+				{
+					this.SendPropertyChanging();
+					this._ComeBackDate = value;
+					this.SendPropertyChanged("ComeBackDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TramState", DbType="Int")]
+		public System.Nullable<int> TramState
+		{
+			get
+			{
+				return this._TramState;
+			}
+			set
+			{
+				if ((this._TramState != value))
+				{
+					this.SendPropertyChanging();
+					this._TramState = value;
+					this.SendPropertyChanged("TramState");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PrintDate", DbType="DateTime")]
+		public System.Nullable<System.DateTime> PrintDate
+		{
+			get
+			{
+				return this._PrintDate;
+			}
+			set
+			{
+				if ((this._PrintDate != value))
+				{
+					this.SendPropertyChanging();
+					this._PrintDate = value;
+					this.SendPropertyChanged("PrintDate");
+				}
 			}
 		}
 		
