@@ -5,8 +5,6 @@ using System.Web;
 using BELTETRA.Core;
 using BELTETRA.Persistence;
 using BELTETRA.NewModels.Model.Vacation;
-using BELTETRA.Models;
-using BELTETRA.Models.QModel.Vacation;
 using BELTETRA.NewModels.QModel.Vacation;
 using BELTETRA.Core.DataHelpper;
 using BELTETRA.Core.Tools;

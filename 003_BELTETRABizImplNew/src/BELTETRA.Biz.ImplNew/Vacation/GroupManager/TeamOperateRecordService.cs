@@ -3,6 +3,7 @@ using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.Persistence;using BELTETRA.Core;using BELTETRA.Core.Web;
 using BELTETRA.NewModels.Model;
 using BELTETRA.Model.System;
+using EmployeeModel = BELTETRA.Model.System.EmployeeModel;
 
 namespace BELTETRA.Biz.Vacation.GroupManager
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using BELTETRA.Core;
-using BELTETRA.BIZ.Interface;
 using BELTETRA.Core.Web;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.Persistence;

@@ -1,7 +1,5 @@
 using BELTETRA.Core;
-using BELTETRA.Core.Generics;
 using BELTETRA.Core.Web;
-using BELTETRA.Interface.Vacation.GroupManager;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.Persistence;
 using System;

@@ -5,7 +5,6 @@ using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.Persistence;
 using System;
 using System.Linq;
-using BELTETRA.Models;
 
 namespace BELTETRA.Biz.Vacation.GroupManager
 {
