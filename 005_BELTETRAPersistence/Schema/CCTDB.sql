@@ -801,3 +801,161 @@ CREATE TABLE [Tkt_Description] (
   [TicketCode] VARCHAR(20) NOT NULL,
   [Name] VARCHAR(100)
 );
+
+-- N4: groups and tours (guide tours, leaders, team groups, checks and check remarks, operate records, leaders' visas)
+CREATE TABLE [GuideTours] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TeamCode] VARCHAR(50),
+  [GuideTours] NVARCHAR,
+  [IsLock] INT NOT NULL,
+  [Mdifier] UNIQUEIDENTIFIER,
+  [MdifierTime] DATETIME
+);
+
+CREATE TABLE [Hot_Leader] (
+  [LeaderId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [LeaderCode] VARCHAR(50) NOT NULL,
+  [LeaderName] VARCHAR(50) NOT NULL,
+  [Sex] INT NOT NULL,
+  [Phone] VARCHAR(50),
+  [Mobile] VARCHAR(50) NOT NULL,
+  [IsValid] INT NOT NULL,
+  [IdNumber] VARCHAR(50),
+  [Passport] VARCHAR(50),
+  [PassportPeriod] VARCHAR(50),
+  [Birthday] DATETIME,
+  [Birthplace] VARCHAR(100),
+  [Issuing_Date] DATETIME,
+  [Issuing_Address] VARCHAR(500),
+  [LeaderNum] VARCHAR(50)
+);
+
+CREATE TABLE [Team_Group] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TramNum] VARCHAR(50) NOT NULL,
+  [ProductCode] VARCHAR(50),
+  [ApprovalStatus] INT,
+  [RouteType] INT,
+  [ComeBackDate] DATETIME,
+  [TramState] INT,
+  [PrintDate] DATETIME
+);
+
+CREATE TABLE [Team_Check] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [CheckCode] VARCHAR(50) NOT NULL,
+  [TeamNum] VARCHAR(50) NOT NULL,
+  [ProductCode] VARCHAR(50),
+  [LeaveDate] DATETIME,
+  [Income] MONEY,
+  [Cost] MONEY,
+  [Profit] MONEY,
+  [PeopleNum] INT,
+  [Children] INT,
+  [OldMan] INT,
+  [Man] INT,
+  [Hairratethe] DECIMAL(18,0),
+  [MeanHairratethe] DECIMAL(18,0),
+  [CreatedDate] DATETIME,
+  [CreatedBy] UNIQUEIDENTIFIER
+);
+
+CREATE TABLE [Team_Check_Remarks] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [RemarkCode] VARCHAR(50),
+  [TeamCheckCode] VARCHAR(50),
+  [Remark] NVARCHAR(500),
+  [CreatedBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [BackReasons] INT
+);
+
+CREATE TABLE [Team_Operate_Record] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TeamORCode] VARCHAR(50),
+  [TeamNum] VARCHAR(50),
+  [OpState] INT,
+  [OperatorId] UNIQUEIDENTIFIER,
+  [OperatorRole] NVARCHAR(200),
+  [OperatorName] NVARCHAR(50),
+  [OpDate] DATETIME,
+  [OperatorContent] NVARCHAR(500),
+  [OperatorIp] VARCHAR(50)
+);
+
+-- Team_LeaderVisa maps Id as an identity (Team_LeaderVisa1 maps the same table without it)
+CREATE TABLE [Team_LeaderVisa] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [LeaderCode] VARCHAR(50) NOT NULL,
+  [ResourcesCode] VARCHAR(50) NOT NULL,
+  [ResourcesName] VARCHAR(100),
+  [VisaState] INT,
+  [IsVisa] INT,
+  [IsHurried] INT,
+  [TeamNum] VARCHAR(50)
+);
+
+-- Hot_Resources and Hot_Information are also products' tables (N1): one statement each once both are in
+CREATE TABLE [Hot_Resources] (
+  [ResourcesId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ResourcesCode] VARCHAR(50) NOT NULL,
+  [ReservePrice] DECIMAL(18,2) NOT NULL,
+  [ResourcesType] INT NOT NULL,
+  [ChildrenPrice] DECIMAL(18,2),
+  [ResourcesName] NVARCHAR(100)
+);
+
+CREATE TABLE [Hot_Information] (
+  [InformationId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [InformationCode] VARCHAR(50) NOT NULL,
+  [AdvanceDays] INT NOT NULL,
+  [ArriveCity] VARCHAR(200),
+  [Attention] VARCHAR(200),
+  [Begintime] DATETIME NOT NULL,
+  [BookingNodes] VARCHAR(200),
+  [CreateBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreateDate] DATETIME NOT NULL,
+  [Departcity] VARCHAR(200),
+  [Department] VARCHAR(200),
+  [Deposit] DECIMAL(18,2),
+  [Endtime] DATETIME NOT NULL,
+  [EntryPort] VARCHAR(200),
+  [ExitPort] VARCHAR(200),
+  [InformationName] VARCHAR(200),
+  [Insurance] VARCHAR(200),
+  [IsHandled] INT,
+  [IsHot] BIT NOT NULL,
+  [IsSpecials] BIT NOT NULL,
+  [IsValid] INT,
+  [LatestTime] DATETIME NOT NULL,
+  [ModifiedBy] UNIQUEIDENTIFIER,
+  [ModifiedDate] DATETIME,
+  [NoSellingContain] VARCHAR(200),
+  [Nodes] VARCHAR(200),
+  [OperatorInstructions] VARCHAR(200),
+  [OrdersNum] INT,
+  [PManageDate] DATETIME,
+  [PManageUser] UNIQUEIDENTIFIER,
+  [PaymentType] INT NOT NULL,
+  [Pleased] VARCHAR(200),
+  [ProductType] INT NOT NULL,
+  [RecommendLevel] INT,
+  [Schedule] VARCHAR(200),
+  [SellerQuotation] VARCHAR(200),
+  [SellingContain] VARCHAR(200),
+  [SellingPoint] VARCHAR(200),
+  [State] INT NOT NULL,
+  [Tags] VARCHAR(200),
+  [TestDate] DATETIME,
+  [TestUser] UNIQUEIDENTIFIER,
+  [ToCitys] VARCHAR(200),
+  [TopicsTags] VARCHAR(200),
+  [TravelDays] INT NOT NULL,
+  [Type] INT NOT NULL,
+  [Urgency] INT,
+  [Video] VARCHAR(200),
+  [VideoPath] VARCHAR(200),
+  [Visa] VARCHAR(200),
+  [WarmTips] VARCHAR(200),
+  [WarningEmail] VARCHAR(200)
+);

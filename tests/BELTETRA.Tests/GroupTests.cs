@@ -1,0 +1,199 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using BELTETRA.Biz.Vacation;
+using BELTETRA.Biz.Vacation.GroupManager;
+using BELTETRA.Core.Web;
+using BELTETRA.Model.System;
+using BELTETRA.NewModels.Model.Vacation;
+using BELTETRA.NewModels.QModel.Vacation;
+using BELTETRA.Persistence;
+using Xunit;
+
+namespace BELTETRA.Tests
+{
+    /// <summary>
+    /// The newer layer's groups and tours.
+    /// </summary>
+    public class GroupTests : Host
+    {
+        private readonly LoginModel _user;
+
+        public GroupTests()
+        {
+            _user = SignIn("guide");
+        }
+
+        private static void Store<T>(params T[] rows) where T : class
+        {
+            var repository = Get<IRepository<T>>();
+            foreach (var row in rows)
+                repository.Add(row);
+            repository.SubmitChanges();
+        }
+
+        private static string Dictionary(string xml)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            File.WriteAllText(path, "<Dictionary>" + xml + "</Dictionary>");
+            return path;
+        }
+
+        [Fact]
+        public void GuideToursAreLockedOnceAndUpdatedWithSiteImages()
+        {
+            var tours = Get<GuideToursService>();
+            long id = tours.AddGuideTours(new GuideToursModel { TeamCode = "T1", GuideTours = "day 1" });
+
+            var stored = Get<GuideToursService>().GetGuideToursModel(new GuideToursModel { TeamCode = "T1" });
+            Assert.Equal(id, stored.Id);
+            Assert.Equal("day 1", stored.GuideTours);
+            Assert.Equal(0, stored.IsLock);
+
+            Assert.True(Get<GuideToursService>().IsLockGuideTours(new GuideToursModel { Id = id }));
+            Assert.False(Get<GuideToursService>().IsLockGuideTours(new GuideToursModel { Id = id }));
+
+            Get<GuideToursService>().UpdateGuideTours(new GuideToursModel { Id = id, GuideTours = "<img src='../../images/a.jpg'>" });
+            var updated = Get<GuideToursService>().GetGuideToursModel(new GuideToursModel { TeamCode = "T1" });
+            Assert.Equal("<img src=\"http://www.travel-site.example/images/a.jpg\">", updated.GuideTours);
+            Assert.Equal(0, updated.IsLock);
+            Assert.Null(Get<GuideToursService>().GetGuideToursModel(new GuideToursModel { TeamCode = "T2" }));
+        }
+
+        [Fact]
+        public void LeadersAreSearchedUpdatedAndToggled()
+        {
+            var leaders = Get<LeaderService>();
+            leaders.AddLeader(new HotLeaderModel { LeaderName = "王领队", Sex = 1, Mobile = "13900000001", IsValid = 1, Passport = "E100" });
+            leaders.AddLeader(new HotLeaderModel { LeaderName = "李领队", Sex = 0, Mobile = "13900000002", IsValid = 0, Passport = "E200" });
+
+            string path = Dictionary("<IsValid><Node Key=\"1\" Value=\"有效\" /></IsValid><Sex><Node Key=\"1\" Value=\"男\" /></Sex>");
+            var found = Get<LeaderService>().QueryLeaders(new LeaderQModel { HotLeader = new HotLeaderModel { LeaderName = "王" } }, path);
+            var wang = found.Single();
+            Assert.Equal("有效", wang.IsValidName.Value);
+            Assert.Equal("男", wang.SexName.Value);
+            Assert.Equal(8 + 8, wang.LeaderCode.Length);
+            Assert.Equal(2, Get<LeaderService>().GetQueryLeaders(new LeaderQModel { HotLeader = new HotLeaderModel() }).Count);
+            Assert.Equal("李领队", Get<LeaderService>().GetLeaderList(new HotLeaderModel { IsValid = 0 }, 1, 10).Single().LeaderName);
+
+            Assert.True(Get<LeaderService>().CheckDataIsExists("13900000002", "mobile"));
+            Assert.True(Get<LeaderService>().CheckDataIsExists("E100", "passport"));
+            Assert.False(Get<LeaderService>().CheckDataIsExists("E300", "passport"));
+
+            Get<LeaderService>().ModifyLeaderValid(wang.LeaderId, 1);
+            Get<LeaderService>().UpdateLeader(new HotLeaderModel { LeaderId = wang.LeaderId, Mobile = "13900000009", LeaderNum = "L9" });
+            var changed = Get<LeaderService>().GetHotLeaderByCode(new HotLeaderModel { LeaderCode = wang.LeaderCode });
+            Assert.Equal(0, changed.IsValid);
+            Assert.Equal("13900000009", changed.Mobile);
+            Assert.Equal("王领队", changed.LeaderName);
+            Assert.Equal("L9", changed.LeaderNum);
+
+            Get<LeaderService>().DeleteLeader(wang.LeaderId);
+            Assert.Null(Get<LeaderService>().GetHotLeaderByCode(new HotLeaderModel { LeaderCode = wang.LeaderCode }));
+        }
+
+        [Fact]
+        public void TeamCheckIsAddedUpdatedAndStamped()
+        {
+            Get<TeamCheckService>().AddTeamCheck(new TeamCheckModel { TeamNum = "T1", ProductCode = "P1", Income = 1000m, Cost = 800m, Profit = 200m, PeopleNum = 3 });
+            var check = Get<TeamCheckService>().GetTeamCheck(new TeamCheckModel { TeamNum = "T1" });
+            Assert.StartsWith("18", check.CheckCode);
+            Assert.Equal(200m, check.Profit);
+            Assert.Null(check.CreatedBy);
+
+            check.Profit = 300m;
+            check.PeopleNum = 4;
+            Get<TeamCheckService>().UpdateTeamCheck(check);
+            Get<TeamCheckService>().UpdateTeamCheckByCheckCode(new TeamCheckModel { CheckCode = check.CheckCode });
+            var updated = Get<TeamCheckService>().GetTeamCheck(new TeamCheckModel { TeamNum = "T1" });
+            Assert.Equal(300m, updated.Profit);
+            Assert.Equal(4, updated.PeopleNum);
+            Assert.Equal(_user.LoginId, updated.CreatedBy);
+        }
+
+        [Fact]
+        public void TeamCheckListJoinsGroupsAndProductsAndFilters()
+        {
+            var day = new DateTime(2026, 5, 1);
+            Store(new Hot_Information { InformationCode = "P1", InformationName = "海岛五日游", Department = "D1", Type = 1, Begintime = day, Endtime = day, CreateDate = day },
+                  new Hot_Information { InformationCode = "P2", InformationName = "古城三日游", Department = "D2", Type = 2, Begintime = day, Endtime = day, CreateDate = day });
+            Store(new Team_Group { TramNum = "T1", ProductCode = "P1", ApprovalStatus = 1, RouteType = 1, ComeBackDate = day.AddDays(5) },
+                  new Team_Group { TramNum = "T2", ProductCode = "P2", ApprovalStatus = 0, RouteType = 2, ComeBackDate = day.AddDays(3), PrintDate = day });
+            Get<TeamCheckService>().AddTeamCheck(new TeamCheckModel { TeamNum = "T1", LeaveDate = day, Profit = 10m });
+            Get<TeamCheckService>().AddTeamCheck(new TeamCheckModel { TeamNum = "T2", LeaveDate = day.AddDays(10), Profit = 20m });
+            Get<TeamOperateRecordService>().Add(new TeamOperateRecordModel { TeamNum = "T2", OperatorContent = "核算" });
+
+            var checks = Get<TeamCheckService>();
+            Assert.Equal(2, checks.GetTeamCheckList(new TeamGroupModel(), 1, 10).TotalItemCount);
+            var t1 = checks.GetTeamCheckList(new TeamGroupModel { ProductName = "海岛" }, 1, 10).Single();
+            Assert.Equal("T1", t1.TeamNum);
+            Assert.Equal("D1", t1.Department);
+            Assert.Equal(1, t1.ProductType);
+            Assert.Equal("T2", checks.GetTeamCheckList(new TeamGroupModel { StateDate = day.AddDays(5), EndDate = day.AddDays(20) }, 1, 10).Single().TeamNum);
+            Assert.Equal("T2", checks.GetTeamCheckList(new TeamGroupModel { IsPrint = 2 }, 1, 10).Single().TeamNum);
+            Assert.Equal("T1", checks.GetTeamCheckList(new TeamGroupModel { IsProductManage = 1 }, 1, 10).Single().TeamNum);
+            Assert.Equal("T2", checks.GetTeamCheckList(new TeamGroupModel { ProductType = 5 }, 1, 10).Single().TeamNum);
+            Assert.Equal("T2", checks.GetTeamCheckList(new TeamGroupModel { OperatorName = "guide" }, 1, 10).Single().TeamNum);
+        }
+
+        [Fact]
+        public void CheckRemarksCarryTheWritersName()
+        {
+            Get<TeamCheckRemarkService>().AddTeamCheckRemark(new TeamCheckRemarksModel { TeamCheckCode = "C1", Remark = "成本偏高", BackReasons = 2 });
+            Get<TeamCheckRemarkService>().AddTeamCheckRemark(new TeamCheckRemarksModel { TeamCheckCode = "C2", Remark = "other" });
+
+            var remark = Get<TeamCheckRemarkService>().GetTeamCheckRemarks("C1").Single();
+            Assert.Equal("成本偏高", remark.Remark);
+            Assert.Equal(2, remark.BackReasons);
+            Assert.Equal("guide", remark.CreateByName);
+            Assert.StartsWith("19", remark.RemarkCode);
+        }
+
+        [Fact]
+        public void OperateRecordStampsTheOperatorAndRoles()
+        {
+            _user.LastlyIP = "10.0.0.8";
+            GlobalContext.Current.LoginUserRoles = new List<RoleModel> { new RoleModel { RoleName = "计调" }, new RoleModel { RoleName = "财务" } };
+            Get<TeamOperateRecordService>().Add(new TeamOperateRecordModel { TeamNum = "T1", OpState = 1, OperatorContent = "出团" });
+
+            var record = Get<IRepository<Team_Operate_Record>>().GetAll().Single();
+            Assert.Equal(_user.EmployeeId, record.OperatorId);
+            Assert.Equal("guide", record.OperatorName);
+            Assert.Equal("计调财务", record.OperatorRole);
+            Assert.Equal("10.0.0.8", record.OperatorIp);
+            Assert.StartsWith("71", record.TeamORCode);
+            Assert.Equal("出团", record.OperatorContent);
+        }
+
+        [Fact]
+        public void LeaderVisasAreListedUpdatedAndDeleted()
+        {
+            Store(new Hot_Resources { ResourcesCode = "R1", ResourcesName = "王五" }, new Hot_Resources { ResourcesCode = "R2", ResourcesName = "赵六" });
+            var visas = Get<TeamLeaderVisaService>();
+            visas.AddTeamLeaderVisaList(new List<TeamLeaderVisaModel>
+            {
+                new TeamLeaderVisaModel { LeaderCode = "L1", ResourcesCode = "R1", VisaState = 0 },
+                new TeamLeaderVisaModel { LeaderCode = "L1", ResourcesCode = "R2", VisaState = 0 }
+            });
+            Get<TeamLeaderVisaService>().AddTeamLeaderState(new TeamLeaderVisaModel { LeaderCode = "L2", ResourcesCode = "R1", VisaState = 1, IsVisa = 1 });
+
+            var list = Get<TeamLeaderVisaService>().GetTeamVisaList("L1", null);
+            Assert.Equal(new[] { "王五", "赵六" }, list.Select(a => a.ResourcesName).OrderBy(a => a).ToArray());
+            Get<TeamLeaderVisaService>().Update(list, 2);
+            Get<TeamLeaderVisaService>().Update(new TeamLeaderVisaModel { Id = list.First(a => a.ResourcesCode == "R2").Id, VisaState = 3 });
+
+            string path = Dictionary("<VisaStatus><Node Key=\"2\" Value=\"已加签\" /></VisaStatus>");
+            string info = Get<TeamLeaderVisaService>().GetVisaInfo("L1", path);
+            Assert.Contains("王五:已加签<table></table>", info);
+            Assert.Contains("赵六:<table></table>", info);
+            Assert.StartsWith("17", Get<IRepository<Team_LeaderVisa>>().GetAll().Single(a => a.LeaderCode == "L2").TeamNum);
+
+            Get<TeamLeaderVisaService>().DeleteLeaderVisa("L1", "R1");
+            Assert.Equal("R2", Get<TeamLeaderVisaService>().GetTeamVisaList("L1", null).Single().ResourcesCode);
+            Get<TeamLeaderVisaService>().DeleteLeaderVisa("L1", null);
+            Assert.Empty(Get<TeamLeaderVisaService>().GetTeamVisaList("L1", null));
+            Assert.Single(Get<TeamLeaderVisaService>().GetTeamVisaList("L2", "R1"));
+        }
+    }
+}
