@@ -838,7 +838,16 @@ CREATE TABLE [Team_Group] (
   [RouteType] INT,
   [ComeBackDate] DATETIME,
   [TramState] INT,
-  [PrintDate] DATETIME
+  [PrintDate] DATETIME,
+  [TramName] NVARCHAR(200),
+  [ProductType] INT,
+  [Departcity] VARCHAR(200),
+  [ArriveCity] VARCHAR(200),
+  [LeaveDate] DATETIME,
+  [TravelDays] INT,
+  [MinClusteringNum] INT,
+  [Number] INT,
+  [OrdersNum] INT
 );
 
 CREATE TABLE [Team_Check] (

@@ -94,6 +94,32 @@ namespace BELTETRA.Tests
         }
 
         [Fact]
+        public void TeamGroupsAreFoundByProductAndDateAndFilled()
+        {
+            var day = new DateTime(2026, 6, 1);
+            Get<TeamGroupService>().AddTeamGroup(new TeamGroupModel { TramNum = "P1_260601", ProductCode = "P1", LeaveDate = day, MinClusteringNum = 10, TramState = 0 });
+            Get<TeamGroupService>().AddTeamGroup(new TeamGroupModel { TramNum = "P1_260608", ProductCode = "P1", LeaveDate = day.AddDays(7), MinClusteringNum = 10, TramState = 1 });
+
+            var groups = Get<TeamGroupService>();
+            Assert.Equal("P1_260601", groups.GetTourInfoByProductCodeAndDate(new TeamGroupModel { ProductCode = "P1", LeaveDate = day }).TramNum);
+            Assert.Null(groups.GetTourInfoByProductCodeAndDate(new TeamGroupModel { ProductCode = "P1", LeaveDate = day.AddDays(1) }));
+            Assert.Equal(day.AddDays(7), groups.GetTeamModel(new TeamGroupModel { TramNum = "P1_260608" }).LeaveDate);
+            Assert.Equal("P1_260608", groups.GetTeamGroup(new TeamGroupModel { ProductCode = "P1", TramState = 1 }).Single().TramNum);
+
+            Assert.Equal(1, Get<TeamGroupService>().UpdateTeamGroup(12, 1, "P1_260601"));
+            Get<TeamGroupService>().UpdateGroupOrdersNum("P1_260601", 3);
+            Get<TeamGroupService>().UpdateMinClusteringNum(new TeamGroupModel { TramNum = "P1_260601", MinClusteringNum = 8 });
+            var filled = Get<TeamGroupService>().GetTourInfoByTreamNum("P1_260601");
+            Assert.Equal(12, filled.Number);
+            Assert.Equal(1, filled.TramState);
+            Assert.Equal(3, filled.OrdersNum);
+            Assert.Equal(8, filled.MinClusteringNum);
+
+            Get<TeamGroupService>().UpdateTeam("P1_260601", 0);
+            Assert.Equal(0, Get<TeamGroupService>().GetTourInfoByTreamNum("P1_260601").TramState);
+        }
+
+        [Fact]
         public void TeamCheckIsAddedUpdatedAndStamped()
         {
             Get<TeamCheckService>().AddTeamCheck(new TeamCheckModel { TeamNum = "T1", ProductCode = "P1", Income = 1000m, Cost = 800m, Profit = 200m, PeopleNum = 3 });

@@ -40,6 +40,24 @@ namespace BELTETRA.Persistence
 		
 		private System.Nullable<System.DateTime> _PrintDate;
 		
+		private string _TramName;
+		
+		private System.Nullable<int> _ProductType;
+		
+		private string _Departcity;
+		
+		private string _ArriveCity;
+		
+		private System.Nullable<System.DateTime> _LeaveDate;
+		
+		private System.Nullable<int> _TravelDays;
+		
+		private System.Nullable<int> _MinClusteringNum;
+		
+		private System.Nullable<int> _Number;
+		
+		private System.Nullable<int> _OrdersNum;
+		
 		public Team_Group()
 		{
 			this._Team_Orders = new EntitySet<Team_Orders>(new Action<Team_Orders>(this.attach_Team_Orders), new Action<Team_Orders>(this.detach_Team_Orders));
@@ -240,6 +258,168 @@ namespace BELTETRA.Persistence
 					this.SendPropertyChanging();
 					this._PrintDate = value;
 					this.SendPropertyChanged("PrintDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TramName", DbType="NVarChar(200)")]
+		public string TramName
+		{
+			get
+			{
+				return this._TramName;
+			}
+			set
+			{
+				if ((this._TramName != value))
+				{
+					this.SendPropertyChanging();
+					this._TramName = value;
+					this.SendPropertyChanged("TramName");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ProductType", DbType="Int")]
+		public System.Nullable<int> ProductType
+		{
+			get
+			{
+				return this._ProductType;
+			}
+			set
+			{
+				if ((this._ProductType != value))
+				{
+					this.SendPropertyChanging();
+					this._ProductType = value;
+					this.SendPropertyChanged("ProductType");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Departcity", DbType="VarChar(200)")]
+		public string Departcity
+		{
+			get
+			{
+				return this._Departcity;
+			}
+			set
+			{
+				if ((this._Departcity != value))
+				{
+					this.SendPropertyChanging();
+					this._Departcity = value;
+					this.SendPropertyChanged("Departcity");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ArriveCity", DbType="VarChar(200)")]
+		public string ArriveCity
+		{
+			get
+			{
+				return this._ArriveCity;
+			}
+			set
+			{
+				if ((this._ArriveCity != value))
+				{
+					this.SendPropertyChanging();
+					this._ArriveCity = value;
+					this.SendPropertyChanged("ArriveCity");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_LeaveDate", DbType="DateTime")]
+		public System.Nullable<System.DateTime> LeaveDate
+		{
+			get
+			{
+				return this._LeaveDate;
+			}
+			set
+			{
+				if ((this._LeaveDate != value))
+				{
+					this.SendPropertyChanging();
+					this._LeaveDate = value;
+					this.SendPropertyChanged("LeaveDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TravelDays", DbType="Int")]
+		public System.Nullable<int> TravelDays
+		{
+			get
+			{
+				return this._TravelDays;
+			}
+			set
+			{
+				if ((this._TravelDays != value))
+				{
+					this.SendPropertyChanging();
+					this._TravelDays = value;
+					this.SendPropertyChanged("TravelDays");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MinClusteringNum", DbType="Int")]
+		public System.Nullable<int> MinClusteringNum
+		{
+			get
+			{
+				return this._MinClusteringNum;
+			}
+			set
+			{
+				if ((this._MinClusteringNum != value))
+				{
+					this.SendPropertyChanging();
+					this._MinClusteringNum = value;
+					this.SendPropertyChanged("MinClusteringNum");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Number", DbType="Int")]
+		public System.Nullable<int> Number
+		{
+			get
+			{
+				return this._Number;
+			}
+			set
+			{
+				if ((this._Number != value))
+				{
+					this.SendPropertyChanging();
+					this._Number = value;
+					this.SendPropertyChanged("Number");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OrdersNum", DbType="Int")]
+		public System.Nullable<int> OrdersNum
+		{
+			get
+			{
+				return this._OrdersNum;
+			}
+			set
+			{
+				if ((this._OrdersNum != value))
+				{
+					this.SendPropertyChanging();
+					this._OrdersNum = value;
+					this.SendPropertyChanged("OrdersNum");
 				}
 			}
 		}
