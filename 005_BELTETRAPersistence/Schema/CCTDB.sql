@@ -968,3 +968,59 @@ CREATE TABLE [Hot_Information] (
   [WarmTips] VARCHAR(200),
   [WarningEmail] VARCHAR(200)
 );
+
+-- team orders, group details and the in/out-group notices (their services join with the orders and finance services they call)
+CREATE TABLE [Team_Orders] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TeamOrdersCode] VARCHAR(50) NOT NULL,
+  [TeamNum] VARCHAR(50) NOT NULL,
+  [ProductCode] VARCHAR(50),
+  [OrdersCode] VARCHAR(50),
+  [OrderSource] INT,
+  [TeamDate] DATETIME,
+  [PayState] INT,
+  [Number] INT,
+  [IsClusteringInform] INT,
+  [IsOutTeamInform] INT,
+  [ClusteringDate] DATETIME,
+  [OutTeamDate] DATETIME,
+  [TicketPrintState] INT,
+  [TeamState] INT
+);
+
+CREATE TABLE [Team_GroupDetail] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [GroupDetailCode] VARCHAR(50),
+  [TeamNum] VARCHAR(50),
+  [OrdersCode] VARCHAR(50),
+  [OrdersType] INT,
+  [TotalAccounts] MONEY,
+  [TotalPaid] MONEY,
+  [CreatedBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreatedDate] DATETIME,
+  [Remark] NVARCHAR(500)
+);
+
+CREATE TABLE [Team_InGroupNotice] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [InNoticeCode] VARCHAR(50),
+  [OrdersCode] VARCHAR(50),
+  [FilePath] NVARCHAR(500),
+  [FileName] NVARCHAR(200),
+  [CreateBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreateName] NVARCHAR(50),
+  [CreateDate] DATETIME NOT NULL
+);
+
+CREATE TABLE [Team_OutGroupNotice] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OutNoticeCode] VARCHAR(50),
+  [TeamNum] VARCHAR(50),
+  [FilePath] NVARCHAR(500),
+  [FileName] NVARCHAR(200),
+  [BalanceFilePath] NVARCHAR(500),
+  [BalanceFileName] NVARCHAR(200),
+  [CreateBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreateName] NVARCHAR(50),
+  [CreateDate] DATETIME NOT NULL
+);

@@ -18,6 +18,20 @@ namespace BELTETRA.Persistence
 		
 		private long _Id;
 		
+		private string _InNoticeCode;
+		
+		private string _OrdersCode;
+		
+		private string _FilePath;
+		
+		private string _FileName;
+		
+		private System.Guid _CreateBy;
+		
+		private string _CreateName;
+		
+		private System.DateTime _CreateDate;
+		
 		public Team_InGroupNotice()
 		{
 		}
@@ -36,6 +50,132 @@ namespace BELTETRA.Persistence
 					this.SendPropertyChanging();
 					this._Id = value;
 					this.SendPropertyChanged("Id");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InNoticeCode", DbType="VarChar(50)")]
+		public string InNoticeCode
+		{
+			get
+			{
+				return this._InNoticeCode;
+			}
+			set
+			{
+				if ((this._InNoticeCode != value))
+				{
+					this.SendPropertyChanging();
+					this._InNoticeCode = value;
+					this.SendPropertyChanged("InNoticeCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OrdersCode", DbType="VarChar(50)")]
+		public string OrdersCode
+		{
+			get
+			{
+				return this._OrdersCode;
+			}
+			set
+			{
+				if ((this._OrdersCode != value))
+				{
+					this.SendPropertyChanging();
+					this._OrdersCode = value;
+					this.SendPropertyChanged("OrdersCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FilePath", DbType="NVarChar(500)")]
+		public string FilePath
+		{
+			get
+			{
+				return this._FilePath;
+			}
+			set
+			{
+				if ((this._FilePath != value))
+				{
+					this.SendPropertyChanging();
+					this._FilePath = value;
+					this.SendPropertyChanged("FilePath");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FileName", DbType="NVarChar(200)")]
+		public string FileName
+		{
+			get
+			{
+				return this._FileName;
+			}
+			set
+			{
+				if ((this._FileName != value))
+				{
+					this.SendPropertyChanging();
+					this._FileName = value;
+					this.SendPropertyChanged("FileName");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreateBy", DbType="UniqueIdentifier NOT NULL")]
+		public System.Guid CreateBy
+		{
+			get
+			{
+				return this._CreateBy;
+			}
+			set
+			{
+				if ((this._CreateBy != value))
+				{
+					this.SendPropertyChanging();
+					this._CreateBy = value;
+					this.SendPropertyChanged("CreateBy");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreateName", DbType="NVarChar(50)")]
+		public string CreateName
+		{
+			get
+			{
+				return this._CreateName;
+			}
+			set
+			{
+				if ((this._CreateName != value))
+				{
+					this.SendPropertyChanging();
+					this._CreateName = value;
+					this.SendPropertyChanged("CreateName");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreateDate", DbType="DateTime NOT NULL")]
+		public System.DateTime CreateDate
+		{
+			get
+			{
+				return this._CreateDate;
+			}
+			set
+			{
+				if ((this._CreateDate != value))
+				{
+					this.SendPropertyChanging();
+					this._CreateDate = value;
+					this.SendPropertyChanged("CreateDate");
 				}
 			}
 		}

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BELTETRA.Biz.Vacation.FinancialManager;
 using BELTETRA.Core;
-using BELTETRA.BIZ.Interface;
 using BELTETRA.Core.Web;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.Persistence;

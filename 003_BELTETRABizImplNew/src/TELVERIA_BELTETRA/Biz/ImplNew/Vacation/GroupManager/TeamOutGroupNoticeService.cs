@@ -6,8 +6,9 @@ namespace BELTETRA.Biz.Vacation.GroupManager {
     using BELTETRA.Biz.Vacation.OrderManager;
     using BELTETRA.Core.Web;
     using BELTETRA.Model.System;
+    using EmployeeModel = BELTETRA.Model.System.EmployeeModel;
     using BELTETRA.Model.Common;
-    using System.Linq;
+    using global::System.Linq;
 
 
     public class TeamOutGroupNoticeService : BaseService<Team_OutGroupNotice> {
