@@ -1024,3 +1024,28 @@ CREATE TABLE [Team_OutGroupNotice] (
   [CreateName] NVARCHAR(50),
   [CreateDate] DATETIME NOT NULL
 );
+
+CREATE TABLE [Team_Leader] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TeamLeaderCode] VARCHAR(50) NOT NULL,
+  [TeamNum] VARCHAR(50),
+  [LeaderType] INT,
+  [LeaderName] VARCHAR(100),
+  [LeaderPhone] VARCHAR(50),
+  [LeaderPapersType] INT,
+  [PapersNum] VARCHAR(50),
+  [IsVisa] INT,
+  [VisaState] INT,
+  [IsHurryVisa] INT,
+  [InsuranceCode] VARCHAR(50),
+  [InsurancePrice] MONEY,
+  [InsuranceCount] INT,
+  [InsuranceSum] MONEY,
+  [InsuranceNum] VARCHAR(50),
+  [InsuranceState] INT,
+  [InsuranceDate] DATETIME,
+  [Sex] INT,
+  [Birthday] DATETIME,
+  [LeaderNum] VARCHAR(50),
+  [LeaderSpell] VARCHAR(50)
+);

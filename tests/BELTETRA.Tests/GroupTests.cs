@@ -120,6 +120,29 @@ namespace BELTETRA.Tests
         }
 
         [Fact]
+        public void TeamLeadersAreAddedListedUpdatedAndDeleted()
+        {
+            string code = Get<TeamLeaderService>().AddTeamLeader(new TeamLeaderModel { TeamLeaderCode = "08X1", TeamNum = "T1", LeaderName = "张领队", LeaderType = 1, LeaderPapersType = 2, VisaState = 0 });
+            Get<TeamLeaderService>().AddTeamLeader(new TeamLeaderModel { TeamLeaderCode = "08X2", TeamNum = "T2", LeaderName = "other" });
+            Assert.Equal("08X1", code);
+
+            string path = Dictionary("<TeamLeaderType><Node Key=\"1\" Value=\"全陪\" /></TeamLeaderType><CardType><Node Key=\"2\" Value=\"护照\" /></CardType>");
+            var leader = Get<TeamLeaderService>().GetTeamLeader(new TeamLeaderModel { TeamNum = "T1" }, path).Single();
+            Assert.Equal("全陪", leader.LearderTypeValue.Value);
+            Assert.Equal("护照", leader.LeaderPapersTypeValue.Value);
+
+            Get<TeamLeaderService>().UpdateTeamLeader(new TeamLeaderModel { TeamLeaderCode = code, LeaderName = "张三", LeaderPhone = "13900000003", IsVisa = 1 });
+            var updated = Get<TeamLeaderService>().GetTeamLeaderModel(new TeamLeaderModel { TeamLeaderCode = code });
+            Assert.Equal("张三", updated.LeaderName);
+            Assert.Equal(1, updated.IsVisa);
+            Assert.Equal(0, updated.VisaState);
+
+            Get<TeamLeaderService>().DeleteTeamLeader(code);
+            Assert.Empty(Get<TeamLeaderService>().GetTeamLeader(new TeamLeaderModel { TeamNum = "T1" }));
+            Assert.Single(Get<TeamLeaderService>().GetTeamLeader(new TeamLeaderModel { TeamNum = "T2" }));
+        }
+
+        [Fact]
         public void TeamCheckIsAddedUpdatedAndStamped()
         {
             Get<TeamCheckService>().AddTeamCheck(new TeamCheckModel { TeamNum = "T1", ProductCode = "P1", Income = 1000m, Cost = 800m, Profit = 200m, PeopleNum = 3 });
