@@ -145,10 +145,12 @@ namespace BELTETRA.Tests
         [Fact]
         public void TeamCheckIsAddedUpdatedAndStamped()
         {
-            Get<TeamCheckService>().AddTeamCheck(new TeamCheckModel { TeamNum = "T1", ProductCode = "P1", Income = 1000m, Cost = 800m, Profit = 200m, PeopleNum = 3 });
+            Get<TeamCheckService>().AddTeamCheck(new TeamCheckModel { TeamNum = "T1", ProductCode = "P1", Income = 1000m, Cost = 800m, Profit = 200m, PeopleNum = 3, Hairratethe = 20m, MeanHairratethe = 10m });
             var check = Get<TeamCheckService>().GetTeamCheck(new TeamCheckModel { TeamNum = "T1" });
             Assert.StartsWith("18", check.CheckCode);
             Assert.Equal(200m, check.Profit);
+            Assert.Equal(20m, check.Hairratethe);
+            Assert.Equal(10m, check.MeanHairratethe);
             Assert.Null(check.CreatedBy);
 
             check.Profit = 300m;

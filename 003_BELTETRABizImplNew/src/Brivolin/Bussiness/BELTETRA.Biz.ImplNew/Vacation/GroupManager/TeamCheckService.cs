@@ -32,7 +32,7 @@ namespace BELTETRA.Biz.Vacation.GroupManager
                 Id = r.Id,
                 Income = r.Income,
                 Hairratethe = r.Hairratethe,
-                MeanHairratethe = r.Hairratethe,
+                MeanHairratethe = r.MeanHairratethe,
                 Man = r.Man,
                 CreatedBy = r.CreatedBy,
 
