@@ -47,13 +47,13 @@ namespace BELTETRA.Core
         }
 
         /// <summary>
-        /// 取带日期的编号:前缀 + 年月日(yyyyMMdd) + 后缀,如 工单+时间+0001000
+        /// 取按日期的编号:前缀 + 当天日期(yyyyMMdd) + 随机码
         /// </summary>
-        /// <param name="prefix">前缀</param>
-        /// <param name="suffix">后缀(如随机码)</param>
-        public static string GetYearMDSeqNo(string prefix, string suffix)
+        /// <param name="header">前缀</param>
+        /// <param name="code">随机码</param>
+        public static string GetYearMDSeqNo(string header, string code)
         {
-            return prefix + GetSysDate().ToString("yyyyMMdd") + suffix;
+            return header + GetSysDate().ToString("yyyyMMdd") + code;
         }
 
         private static long NextNumber(string prefix)

@@ -26,7 +26,7 @@ namespace BELTETRA.Core
         }
 
         /// <summary>
-        /// 生成给定位数的编码(数字和大写字母)
+        /// 生成指定位数的编码(数字和大写字母)
         /// </summary>
         public static string CreateCodeStringSix(int length)
         {

@@ -73,7 +73,7 @@ namespace BELTETRA.Tests
             var wang = found.Single();
             Assert.Equal("有效", wang.IsValidName.Value);
             Assert.Equal("男", wang.SexName.Value);
-            Assert.Equal(8 + 8, wang.LeaderCode.Length);
+            Assert.StartsWith(DateTime.Now.ToString("yyyyMMdd"), wang.LeaderCode);
             Assert.Equal(2, Get<LeaderService>().GetQueryLeaders(new LeaderQModel { HotLeader = new HotLeaderModel() }).Count);
             Assert.Equal("李领队", Get<LeaderService>().GetLeaderList(new HotLeaderModel { IsValid = 0 }, 1, 10).Single().LeaderName);
 

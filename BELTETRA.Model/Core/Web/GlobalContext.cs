@@ -38,14 +38,20 @@ namespace BELTETRA.Core.Web
         /// </summary>
         public LoginModel UserInfo { get; set; }
 
+        private List<RoleModel> _loginUserRoles = new List<RoleModel>();
+
+        /// <summary>
+        /// 登录用户的角色(宿主在登录后设置;未设置时为空)
+        /// </summary>
+        public List<RoleModel> LoginUserRoles
+        {
+            get { return _loginUserRoles; }
+            set { _loginUserRoles = value ?? new List<RoleModel>(); }
+        }
+
         /// <summary>
         /// 登录的会员
         /// </summary>
         public MemberInfo memberOnlineInfo { get; set; }
-
-        /// <summary>
-        /// 登录用户的角色
-        /// </summary>
-        public IList<RoleModel> LoginUserRoles { get; set; } = new List<RoleModel>();
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace BELTETRA.Model.System
 {
@@ -20,8 +21,19 @@ namespace BELTETRA.Model.System
         public string Password { get; set; }
 
         /// <summary>
-        /// 最近一次登录的IP
+        /// 最近登录的IP
         /// </summary>
         public string LastlyIP { get; set; }
+
+        private List<RoleModel> _roleList = new List<RoleModel>();
+
+        /// <summary>
+        /// 用户的角色
+        /// </summary>
+        public List<RoleModel> RoleList
+        {
+            get { return _roleList; }
+            set { _roleList = value ?? new List<RoleModel>(); }
+        }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace BELTETRA.Model.System
 {
     /// <summary>
@@ -5,8 +7,10 @@ namespace BELTETRA.Model.System
     /// </summary>
     public class RoleModel
     {
+        public Guid RoleId { get; set; }
+
         /// <summary>
-        /// 角色名称
+        /// 角色名称,如"超级管理员"
         /// </summary>
         public string RoleName { get; set; }
     }

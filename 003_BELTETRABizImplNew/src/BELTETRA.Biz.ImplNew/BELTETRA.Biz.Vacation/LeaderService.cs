@@ -6,7 +6,6 @@ using BELTETRA.Core;
 using BELTETRA.Persistence;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.QModel.Vacation;
-using BELTETRA.Core.DataHelpper;
 using BELTETRA.Core.Tools;
 
 namespace BELTETRA.Biz.Vacation
