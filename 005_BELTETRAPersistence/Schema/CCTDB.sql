@@ -1322,7 +1322,8 @@ CREATE TABLE [Hot_Resources] (
   [ResourcesCode] VARCHAR(50) NOT NULL,
   [ReservePrice] DECIMAL(18,2) NOT NULL,
   [ResourcesType] INT NOT NULL,
-  [ChildrenPrice] DECIMAL(18,2)
+  [ChildrenPrice] DECIMAL(18,2),
+  [ResourcesName] NVARCHAR(100)
 );
 
 CREATE TABLE [Hot_Travel] (
@@ -1766,3 +1767,187 @@ CREATE TABLE [VT_ProceedsRefund] (
   [AuditGuid] UNIQUEIDENTIFIER
 );
 
+-- N4: groups and tours (guide tours, leaders, team groups, checks and check remarks, operate records, leaders' visas)
+CREATE TABLE [GuideTours] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TeamCode] VARCHAR(50),
+  [GuideTours] NVARCHAR,
+  [IsLock] INT NOT NULL,
+  [Mdifier] UNIQUEIDENTIFIER,
+  [MdifierTime] DATETIME
+);
+
+CREATE TABLE [Hot_Leader] (
+  [LeaderId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [LeaderCode] VARCHAR(50) NOT NULL,
+  [LeaderName] VARCHAR(50) NOT NULL,
+  [Sex] INT NOT NULL,
+  [Phone] VARCHAR(50),
+  [Mobile] VARCHAR(50) NOT NULL,
+  [IsValid] INT NOT NULL,
+  [IdNumber] VARCHAR(50),
+  [Passport] VARCHAR(50),
+  [PassportPeriod] VARCHAR(50),
+  [Birthday] DATETIME,
+  [Birthplace] VARCHAR(100),
+  [Issuing_Date] DATETIME,
+  [Issuing_Address] VARCHAR(500),
+  [LeaderNum] VARCHAR(50)
+);
+
+CREATE TABLE [Team_Group] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TramNum] VARCHAR(50) NOT NULL,
+  [ProductCode] VARCHAR(50),
+  [ApprovalStatus] INT,
+  [RouteType] INT,
+  [ComeBackDate] DATETIME,
+  [TramState] INT,
+  [PrintDate] DATETIME,
+  [TramName] NVARCHAR(200),
+  [ProductType] INT,
+  [Departcity] VARCHAR(200),
+  [ArriveCity] VARCHAR(200),
+  [LeaveDate] DATETIME,
+  [TravelDays] INT,
+  [MinClusteringNum] INT,
+  [Number] INT,
+  [OrdersNum] INT
+);
+
+CREATE TABLE [Team_Check] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [CheckCode] VARCHAR(50) NOT NULL,
+  [TeamNum] VARCHAR(50) NOT NULL,
+  [ProductCode] VARCHAR(50),
+  [LeaveDate] DATETIME,
+  [Income] MONEY,
+  [Cost] MONEY,
+  [Profit] MONEY,
+  [PeopleNum] INT,
+  [Children] INT,
+  [OldMan] INT,
+  [Man] INT,
+  [Hairratethe] DECIMAL(18,0),
+  [MeanHairratethe] DECIMAL(18,0),
+  [CreatedDate] DATETIME,
+  [CreatedBy] UNIQUEIDENTIFIER
+);
+
+CREATE TABLE [Team_Check_Remarks] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [RemarkCode] VARCHAR(50),
+  [TeamCheckCode] VARCHAR(50),
+  [Remark] NVARCHAR(500),
+  [CreatedBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [BackReasons] INT
+);
+
+CREATE TABLE [Team_Operate_Record] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TeamORCode] VARCHAR(50),
+  [TeamNum] VARCHAR(50),
+  [OpState] INT,
+  [OperatorId] UNIQUEIDENTIFIER,
+  [OperatorRole] NVARCHAR(200),
+  [OperatorName] NVARCHAR(50),
+  [OpDate] DATETIME,
+  [OperatorContent] NVARCHAR(500),
+  [OperatorIp] VARCHAR(50)
+);
+
+-- Team_LeaderVisa maps Id as an identity (Team_LeaderVisa1 maps the same table without it)
+CREATE TABLE [Team_LeaderVisa] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [LeaderCode] VARCHAR(50) NOT NULL,
+  [ResourcesCode] VARCHAR(50) NOT NULL,
+  [ResourcesName] VARCHAR(100),
+  [VisaState] INT,
+  [IsVisa] INT,
+  [IsHurried] INT,
+  [TeamNum] VARCHAR(50)
+);
+
+-- Hot_Resources and Hot_Information are also products' tables (N1): one statement each once both are in
+
+-- team orders, group details and the in/out-group notices (their services join with the orders and finance services they call)
+CREATE TABLE [Team_Orders] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TeamOrdersCode] VARCHAR(50) NOT NULL,
+  [TeamNum] VARCHAR(50) NOT NULL,
+  [ProductCode] VARCHAR(50),
+  [OrdersCode] VARCHAR(50),
+  [OrderSource] INT,
+  [TeamDate] DATETIME,
+  [PayState] INT,
+  [Number] INT,
+  [IsClusteringInform] INT,
+  [IsOutTeamInform] INT,
+  [ClusteringDate] DATETIME,
+  [OutTeamDate] DATETIME,
+  [TicketPrintState] INT,
+  [TeamState] INT
+);
+
+CREATE TABLE [Team_GroupDetail] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [GroupDetailCode] VARCHAR(50),
+  [TeamNum] VARCHAR(50),
+  [OrdersCode] VARCHAR(50),
+  [OrdersType] INT,
+  [TotalAccounts] MONEY,
+  [TotalPaid] MONEY,
+  [CreatedBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreatedDate] DATETIME,
+  [Remark] NVARCHAR(500)
+);
+
+CREATE TABLE [Team_InGroupNotice] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [InNoticeCode] VARCHAR(50),
+  [OrdersCode] VARCHAR(50),
+  [FilePath] NVARCHAR(500),
+  [FileName] NVARCHAR(200),
+  [CreateBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreateName] NVARCHAR(50),
+  [CreateDate] DATETIME NOT NULL
+);
+
+CREATE TABLE [Team_OutGroupNotice] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OutNoticeCode] VARCHAR(50),
+  [TeamNum] VARCHAR(50),
+  [FilePath] NVARCHAR(500),
+  [FileName] NVARCHAR(200),
+  [BalanceFilePath] NVARCHAR(500),
+  [BalanceFileName] NVARCHAR(200),
+  [CreateBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreateName] NVARCHAR(50),
+  [CreateDate] DATETIME NOT NULL
+);
+
+CREATE TABLE [Team_Leader] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TeamLeaderCode] VARCHAR(50) NOT NULL,
+  [TeamNum] VARCHAR(50),
+  [LeaderType] INT,
+  [LeaderName] VARCHAR(100),
+  [LeaderPhone] VARCHAR(50),
+  [LeaderPapersType] INT,
+  [PapersNum] VARCHAR(50),
+  [IsVisa] INT,
+  [VisaState] INT,
+  [IsHurryVisa] INT,
+  [InsuranceCode] VARCHAR(50),
+  [InsurancePrice] MONEY,
+  [InsuranceCount] INT,
+  [InsuranceSum] MONEY,
+  [InsuranceNum] VARCHAR(50),
+  [InsuranceState] INT,
+  [InsuranceDate] DATETIME,
+  [Sex] INT,
+  [Birthday] DATETIME,
+  [LeaderNum] VARCHAR(50),
+  [LeaderSpell] VARCHAR(50)
+);

@@ -34,6 +34,8 @@ namespace BELTETRA.Persistence
 		
 		private System.Nullable<decimal> _ChildrenPrice;
 		
+		private string _ResourcesName;
+		
 		public Hot_Resources()
 		{
 			this._Hot_Quota_Resources = new EntitySet<Hot_Quota_Resources>(new Action<Hot_Quota_Resources>(this.attach_Hot_Quota_Resources), new Action<Hot_Quota_Resources>(this.detach_Hot_Quota_Resources));
@@ -180,6 +182,24 @@ namespace BELTETRA.Persistence
 					this.SendPropertyChanging();
 					this._ChildrenPrice = value;
 					this.SendPropertyChanged("ChildrenPrice");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ResourcesName", DbType="NVarChar(100)")]
+		public string ResourcesName
+		{
+			get
+			{
+				return this._ResourcesName;
+			}
+			set
+			{
+				if ((this._ResourcesName != value))
+				{
+					this.SendPropertyChanging();
+					this._ResourcesName = value;
+					this.SendPropertyChanged("ResourcesName");
 				}
 			}
 		}

@@ -5,7 +5,6 @@ using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.Persistence;
 using System;
 using System.Linq;
-using BELTETRA.Models;
 
 namespace BELTETRA.Biz.Vacation.GroupManager
 {
@@ -33,7 +32,7 @@ namespace BELTETRA.Biz.Vacation.GroupManager
                 Id = r.Id,
                 Income = r.Income,
                 Hairratethe = r.Hairratethe,
-                MeanHairratethe = r.Hairratethe,
+                MeanHairratethe = r.MeanHairratethe,
                 Man = r.Man,
                 CreatedBy = r.CreatedBy,
 
