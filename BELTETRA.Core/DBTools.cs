@@ -86,5 +86,16 @@ namespace BELTETRA.Core
                 cards[i] = prefix + NextNumber(prefix).ToString("00000000");
             return cards;
         }
+
+        /// <summary>
+        /// 取按日流水号:前缀 + 年月日(yyyyMMdd) + 4位当日序号 + 后缀,如"JK202612100001"
+        /// </summary>
+        /// <param name="prefix">前缀,如"JK"缴款单</param>
+        /// <param name="suffix">后缀(随机数)</param>
+        public static string GetYearMDSeqNo(string prefix, string suffix)
+        {
+            string head = prefix + DateTime.Now.ToString("yyyyMMdd");
+            return head + NextNumber(head).ToString("0000") + suffix;
+        }
     }
 }

@@ -34,6 +34,15 @@ namespace BELTETRA.Core
         }
 
         /// <summary>
+        /// 转为日期时间,不能转换时为null
+        /// </summary>
+        public static DateTime? ToDateTimeOrNull(this string value)
+        {
+            DateTime result;
+            return DateTime.TryParse(value, out result) ? result : (DateTime?)null;
+        }
+
+        /// <summary>
         /// 去掉首尾空白,null仍为null(调用处以ToTrim() == null判断未填写)
         /// </summary>
         public static string ToTrim(this string value)

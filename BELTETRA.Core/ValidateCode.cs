@@ -24,5 +24,28 @@ namespace BELTETRA.Core
             }
             return code.ToString();
         }
+
+        /// <summary>
+        /// 生成6位编码(数字和大写字母)
+        /// </summary>
+        public static string CreateCodeStringSix()
+        {
+            var code = new StringBuilder();
+            lock (Random)
+            {
+                for (int i = 0; i < 6; i++)
+                    code.Append(Chars[Random.Next(Chars.Length)]);
+            }
+            return code.ToString();
+        }
+
+        /// <summary>
+        /// 由种子取7位随机数字(同一批编码以不同种子取,避免重复)
+        /// </summary>
+        /// <param name="seed">种子,如当前毫秒数</param>
+        public static string GetRandomPwd(int seed)
+        {
+            return new Random(seed).Next(0, 10000000).ToString("0000000");
+        }
     }
 }

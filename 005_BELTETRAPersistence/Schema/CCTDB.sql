@@ -801,3 +801,74 @@ CREATE TABLE [Tkt_Description] (
   [TicketCode] VARCHAR(20) NOT NULL,
   [Name] VARCHAR(100)
 );
+
+-- N3: finance: pay-ins and their order pay-ins, proceeds and refunds, invoicing requests, cost centres, resource balance details
+CREATE TABLE [VT_PayIn] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [PayInCode] VARCHAR(50) NOT NULL,
+  [PayInDate] DATETIME,
+  [PayInState] INT,
+  [PayInBy] UNIQUEIDENTIFIER,
+  [IsAvlid] INT,
+  [PayInSum] DECIMAL(18, 2),
+  [PayInType] INT,
+  [Channel] INT
+);
+
+CREATE TABLE [VT_Orders_PayIn] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OrdersPayInCode] VARCHAR(50) NOT NULL,
+  [PayInCode] VARCHAR(50),
+  [OrdersCode] VARCHAR(50),
+  [ProceedsRefundCode] VARCHAR(50),
+  [Remark] VARCHAR(500)
+);
+
+CREATE TABLE [VT_ProceedsRefund] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ProceedsRefundCode] VARCHAR(50) NOT NULL,
+  [OrdersCode] VARCHAR(50) NOT NULL,
+  [OrdersDetailCode] VARCHAR(50) NOT NULL,
+  [OpType] INT,
+  [ChargerId] UNIQUEIDENTIFIER,
+  [ChargerName] VARCHAR(50),
+  [Type] INT,
+  [ProceedsChannel] INT,
+  [IsPay] INT,
+  [IsReceive] INT,
+  [ReceiveRefundSum] MONEY,
+  [ProceedsRefundDate] DATETIME,
+  [ProceedsRefundType] INT,
+  [AddSum] MONEY,
+  [TradeNo] VARCHAR(50),
+  [GetMoneyDate] DATETIME,
+  [CheckId] UNIQUEIDENTIFIER,
+  [CheckName] VARCHAR(50),
+  [AuditName] VARCHAR(50),
+  [AuditGuid] UNIQUEIDENTIFIER
+);
+
+CREATE TABLE [Crm_CostCenter] (
+  [CostCenterId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [CostCenterCode] VARCHAR(50),
+  [DistributorsNum] VARCHAR(50),
+  [CreditTating] INT NOT NULL,
+  [CreditLimit] DECIMAL(18,2) NOT NULL
+);
+
+CREATE TABLE [VT_Fakturierung] (
+  [FakturierungId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [InvoiceCode] VARCHAR(50) NOT NULL,
+  [DetailCode] VARCHAR(50) NOT NULL,
+  [IsOpenBill] INT,
+  [FakturierungCode] VARCHAR(50),
+  [CreateDate] DATETIME,
+  [CreateBy] UNIQUEIDENTIFIER
+);
+
+CREATE TABLE [VT_ResourceBalanceDetail] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ResourceDrawCode] VARCHAR(50),
+  [ResourceCheckCode] VARCHAR(50),
+  [OrdersCode] VARCHAR(50)
+);

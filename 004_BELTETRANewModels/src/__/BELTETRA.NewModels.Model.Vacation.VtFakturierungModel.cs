@@ -8,7 +8,7 @@ namespace BELTETRA.NewModels.Model.Vacation
     /// VtFakturierungModel:实体类(属性说明自动提取数据库字段的描述信息)
     /// </summary>
     [Serializable]
-    public class VtFakturierungModel
+    public partial class VtFakturierungModel
     {
         public VtFakturierungModel()
         { }

@@ -6,7 +6,7 @@ using System.Data.Linq;
 namespace BELTETRA.Persistence
 {
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.VT_Fakturierung")]
-	public class VT_Fakturierung : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class VT_Fakturierung : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);

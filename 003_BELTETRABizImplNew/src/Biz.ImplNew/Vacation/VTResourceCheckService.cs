@@ -4,12 +4,9 @@ using System.Linq.Expressions;
 using BELTETRA.Biz.Vacation;
 using BELTETRA.Biz.Vacation.FinancialManager;
 using BELTETRA.Core;
-using BELTETRA.Core.Helper;
 using BELTETRA.Core.Tools;
-using BELTETRA.Core.Tools.AOP;
 using BELTETRA.Core.Web;
 using BELTETRA.NewModels.Model.Vacation;
-using BELTETRA.NewModels.Model.Vacation.VacationReport;
 using BELTETRA.Persistence;
 
 namespace BELTETRA.Biz.Vacation.FinancialManager

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Linq.Expressions;
 using BELTETRA.Biz.Vacation.FinancialManager;
 using BELTETRA.Core.Tools;
@@ -13,7 +13,6 @@ using BELTETRA.NewModels.QModel.Vacation;
 using BELTETRA.Persistence;
 using System.Collections;
 using BELTETRA.Core;
-using BELTETRA.Core.Extension;
 
 namespace BELTETRA.Biz.Vacation
 {

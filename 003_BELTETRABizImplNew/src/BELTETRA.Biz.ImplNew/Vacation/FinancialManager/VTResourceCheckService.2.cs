@@ -2,7 +2,6 @@ using BELTETRA.NewModels.Model;
 using BELTETRA.Persistence;
 using System.Collections.Generic;
 using System.Linq;
-using BELTETRA.NewModels.Model.Finance;
 using BELTETRA.NewModels.Model.Vacation;
 
 namespace BELTETRA.Biz.Vacation.FinancialManager

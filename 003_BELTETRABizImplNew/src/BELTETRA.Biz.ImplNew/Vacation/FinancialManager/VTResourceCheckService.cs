@@ -6,7 +6,7 @@ using System.Web;
 
 namespace BELTETRA.Biz.Vacation.FinancialManager
 {
-    public class VTResourceCheckService : BaseService<VT_ResourceCheck>
+    public partial class VTResourceCheckService : BaseService<VT_ResourceCheck>
     {
         // 根据团队编号获取资源核查表信息
         public List<VtResourceCheckModel> GetResourceCheckModelByOrder(string teamNum, int? IsValid)

@@ -1,17 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BELTETRA.BIZ.Proxy;
 using BELTETRA.Core.Tools;
-using BELTETRA.Persistence.Vac.Repository;
 using BELTETRA.Persistence;
 using BELTETRA.NewModels.Model.Vacation;
-using BELTETRA.NewModels.Enums.Vacation;
 using BELTETRA.Core;
-using BELTETRA.Core.Logs;
 using BELTETRA.NewModels.QModel.Vacation;
 using BELTETRA.Biz.Vacation.FinancialManager;
-using BELTETRA.Biz.Vacation.TouristManageM;
 
 namespace BELTETRA.Biz.Vacation
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels;
 using BELTETRA.Persistence;
-using BELTETRA.Persistence.Common;
 using BELTETRA.Biz.Vacation;
 
 

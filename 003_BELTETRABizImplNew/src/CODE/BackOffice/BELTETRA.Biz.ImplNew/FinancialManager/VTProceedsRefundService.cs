@@ -5,10 +5,10 @@ using System.Linq.Expressions;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.Persistence;
 using BELTETRA.Core;
-using BELTETRA.Biz.Vacation.HourlyWageManager;
 using BELTETRA.NewModels.Model;
 using BELTETRA.Core.Web;
 using BELTETRA.Model.System;
+using EmployeeModel = BELTETRA.Model.System.EmployeeModel;
 
 namespace BELTETRA.Biz.Vacation.FinancialManager
 {

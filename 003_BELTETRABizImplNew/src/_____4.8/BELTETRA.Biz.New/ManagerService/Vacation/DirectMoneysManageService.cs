@@ -4,7 +4,6 @@ using System.Linq;
 using BELTETRA.Biz.Vacation.FinancialManager;
 using BELTETRA.Core;
 using BELTETRA.Core.Tools;
-using BELTETRA.NewModels.Convertor.Vacation;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.QModel.Vacation;
 using BELTETRA.Persistence;

@@ -4,18 +4,17 @@ using System.Linq;
 using System.Web;
 using BELTETRA.Core;
 using BELTETRA.Core.Web;
-using BELTETRA.Core.DBFactory;
 using BELTETRA.Core.Tools;
 using BELTETRA.Persistence;
-using BELTETRA.Core.Tools.Data;
 using BELTETRA.NewModels.Model;
 using BELTETRA.Model.System;
+using EmployeeModel = BELTETRA.Model.System.EmployeeModel;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.QModel.Vacation;
 
 namespace BELTETRA.Biz.Vacation.FinancialManager
 {
-    public class VTPayInService : BaseService<VT_PayIn>
+    public partial class VTPayInService : BaseService<VT_PayIn>
     {
         /// <summary>
         /// 获取缴款单编号

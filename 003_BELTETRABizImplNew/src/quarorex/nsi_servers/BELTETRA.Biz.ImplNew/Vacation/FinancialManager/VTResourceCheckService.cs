@@ -6,7 +6,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Web;
-using BELTETRA.BIZ.Proxy;
 
 namespace BELTETRA.Biz.Vacation.FinancialManager
 {

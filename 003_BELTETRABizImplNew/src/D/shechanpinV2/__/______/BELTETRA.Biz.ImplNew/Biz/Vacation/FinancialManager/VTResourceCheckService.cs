@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using BELTETRA.Biz.Vacation.FinancialManager.IServices;
-using BELTETRA.NewModels.DTOModels.Vacation;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.Persistence;
 

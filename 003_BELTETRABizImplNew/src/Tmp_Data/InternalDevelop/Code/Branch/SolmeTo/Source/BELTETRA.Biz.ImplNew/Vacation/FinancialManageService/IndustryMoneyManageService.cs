@@ -5,19 +5,11 @@ using System.Linq.Expressions;
 using BELTETRA.Core.Web;
 using BELTETRA.Core.Aop;
 using BELTETRA.Persistence;
-using BELTETRA.Models;
-using BELTETRA.Core.Log;
 using BELTETRA.Core;
-using BELTETRA.Biz.Proxy;
-using BELTETRA.Biz.Log;
-using BELTETRA.Core.PageFilters;
-using BELTETRA.BIZ.Proxy;
 using BELTETRA.Core.Tools;
-using BELTETRA.Core.PdfTools;
 using BELTETRA.NewModels.QModel.Vacation;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.Biz.Vacation.FinancialManager;
-using BELTETRA.BIZ.Proxy.Sales.CommonManage;
 
 namespace BELTETRA.Biz.Vacation
 {

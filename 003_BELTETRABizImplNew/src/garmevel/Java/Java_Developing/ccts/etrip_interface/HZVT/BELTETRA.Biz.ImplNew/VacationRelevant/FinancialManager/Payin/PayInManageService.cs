@@ -5,7 +5,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using BELTETRA.Biz.Vacation.FinancialManager;
 using BELTETRA.Core;
-using BELTETRA.Core.Pager;
 using BELTETRA.Core.Tools;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.QModel.Vacation;

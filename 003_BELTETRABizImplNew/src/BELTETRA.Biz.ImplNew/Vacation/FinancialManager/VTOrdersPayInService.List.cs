@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using System.Linq;
+using BELTETRA.Core;
+using BELTETRA.NewModels.Model.Vacation;
+using BELTETRA.NewModels.QModel.Vacation;
+using BELTETRA.Persistence;
+
+namespace BELTETRA.Biz.Vacation.FinancialManager
+{
+    public partial class VTOrdersPayInService
+    {
+        /// <summary>
+        /// 缴款单(qModel.PayInCode)的订单收付款记录,带收退款与订单编号
+        /// </summary>
+        public List<VtOrdersPayInModel> GetOrdersPayInList(PayInQModel qModel)
+        {
+            var rows = (from o in _session.GetAll()
+                        join p in _session.GetAll<VT_ProceedsRefund>() on o.ProceedsRefundCode equals p.ProceedsRefundCode
+                        where o.PayInCode == qModel.PayInCode
+                        orderby o.Id
+                        select new { o, p }).ToList();
+            return rows.Select(r =>
+            {
+                var model = r.o.ToMap(new VtOrdersPayInModel());
+                model.ProceedsRefundModel = r.p.ToMap(new VtProceedsRefundModel());
+                model.VtOrdersModel = new VtOrdersModel { OrdersCode = r.o.OrdersCode };
+                return model;
+            }).ToList();
+        }
+    }
+}
