@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using BELTETRA.Core;
+using BELTETRA.Core.Tools;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.QModel.Vacation;
 using BELTETRA.Persistence;
@@ -10,7 +11,7 @@ namespace BELTETRA.Biz.Vacation.FinancialManager
     public partial class VTOrdersPayInService
     {
         /// <summary>
-        /// 缴款单(qModel.PayInCode)的订单收付款记录,带收退款与订单编号
+        /// 缴款单(qModel.PayInCode)的订单收付款记录,带收退款与订单编号,按录入顺序
         /// </summary>
         public List<VtOrdersPayInModel> GetOrdersPayInList(PayInQModel qModel)
         {
@@ -23,7 +24,9 @@ namespace BELTETRA.Biz.Vacation.FinancialManager
             {
                 var model = r.o.ToMap(new VtOrdersPayInModel());
                 model.ProceedsRefundModel = r.p.ToMap(new VtProceedsRefundModel());
-                model.VtOrdersModel = new VtOrdersModel { OrdersCode = r.o.OrdersCode };
+                // 名称由调用处按字典填写(ConvertListGetOrdersPayInList),此处只带键
+                model.ProceedsRefundModel.TypeValue = new SysDictionary { Key = r.p.Type.ToString() };
+                model.VtOrdersModel = new VtOrdersModel { OrdersCode = r.o.OrdersCode, OrderSourceName = new SysDictionary() };
                 return model;
             }).ToList();
         }

@@ -1,0 +1,176 @@
+using System;
+using System.IO;
+using System.Linq;
+using BELTETRA.Biz.Vacation;
+using BELTETRA.Biz.Vacation.FinancialManager;
+using BELTETRA.Biz.Vacation.FinancialManager.MangerService;
+using BELTETRA.Core;
+using BELTETRA.Model.System;
+using BELTETRA.NewModels.Model.Vacation;
+using BELTETRA.NewModels.QModel.Vacation;
+using BELTETRA.Persistence;
+using Xunit;
+
+namespace BELTETRA.Tests
+{
+    /// <summary>
+    /// The newer layer's finance: pay-ins, proceeds and refunds, invoicing, cost centres.
+    /// </summary>
+    public class VacationFinanceTests : Host
+    {
+        private readonly LoginModel _cashier;
+        private readonly string _xml;
+
+        public VacationFinanceTests()
+        {
+            _cashier = SignIn("cashier");
+            _xml = Path.Combine((string)AppDomain.CurrentDomain.GetData("DataDirectory"), "dictionary.xml");
+            File.WriteAllText(_xml, "<Dictionary><ContributionsValid><Node Key=\"1\" Value=\"有效\" /></ContributionsValid>"
+                + "<ContributionsStatus><Node Key=\"0\" Value=\"未确认\" /></ContributionsStatus></Dictionary>");
+        }
+
+        private static void Proceeds(string code, string order, decimal sum, int opType = 1, int isReceive = 0)
+        {
+            var repository = Get<IRepository<VT_ProceedsRefund>>();
+            repository.Add(new VT_ProceedsRefund { ProceedsRefundCode = code, OrdersCode = order, OrdersDetailCode = "", OpType = opType, Type = 1, IsPay = 0, IsReceive = isReceive, ReceiveRefundSum = sum, AddSum = sum + 10 });
+            repository.SubmitChanges();
+        }
+
+        private static VT_PayIn PayIn(string code)
+        {
+            return Get<IRepository<VT_PayIn>>().Get(a => a.PayInCode == code);
+        }
+
+        [Fact]
+        public void PayInGathersProceedsAndCountsOnceConfirmed()
+        {
+            Proceeds("P1", "O1", 100m);
+            Proceeds("P2", "O2", 50m);
+            var manager = Get<PayInManageService>();
+            string code = manager.AddOrdersPayIn(manager.GetOrderByProceedsRefundCode(new[] { "P1", "P2" }), "");
+
+            var stored = PayIn(code);
+            Assert.StartsWith("JK", code);
+            Assert.Equal(150m, stored.PayInSum);
+            Assert.Equal(0, stored.IsAvlid);
+            Assert.Equal(_cashier.EmployeeId, stored.PayInBy);
+            Assert.Empty(manager.QueryPayIn(new PayInQModel(), _xml));
+
+            var rows = Get<PayInManageService>().GetOrdersPayInListByPayInCode(new PayInQModel { PayInCode = code });
+            Assert.Equal(new[] { "P1", "P2" }, rows.Select(a => a.ProceedsRefundCode));
+            rows[0].Remark = "现金";
+            var confirm = new PayInQModel { TotalMoney = 150m, VtOrdersPayInModelList = new PagedList<VtOrdersPayInModel>(rows, 1, 10, 2) };
+            Assert.Equal(1, Get<PayInManageService>().UpdateOrdersPayIn(confirm));
+
+            Assert.Equal(1, PayIn(code).IsAvlid);
+            Assert.All(Get<IRepository<VT_ProceedsRefund>>().GetAll().ToList(), a => Assert.Equal(1, a.IsPay));
+            var listed = Get<PayInManageService>().QueryPayIn(new PayInQModel(), _xml).Single();
+            Assert.Equal(code, listed.PayInCode);
+            Assert.Equal("有效", listed.IsAvlidName.Value);
+            Assert.Equal("未确认", listed.PayInStateName.Value);
+            Assert.Equal("cashier", listed.OperateManName);
+
+            var excel = Get<PayInManageService>().ExcelListByPayInCode(new PayInQModel { PayInCode = code });
+            Assert.Equal(150m, excel.Total);
+            Assert.Equal("现金", excel.VtOrdersPayInList[0].Remark);
+            Assert.Equal(10m, excel.VtOrdersPayInList[1].AddSum - excel.VtOrdersPayInList[1].ReceiveRefundSum);
+
+            Get<PayInManageService>().DeleteOrdersPayInByid(rows[1].Id);
+            Assert.Single(Get<PayInManageService>().GetOrdersPayInListByPayInCode(new PayInQModel { PayInCode = code }));
+        }
+
+        [Fact]
+        public void EachPayInDeskListsOnlyItsOwnPayIns()
+        {
+            Proceeds("P1", "O1", 10m);
+            Proceeds("P2", "O2", 20m);
+            Proceeds("P3", "O3", 30m);
+            string direct = Get<DirectMoneyManageService>().AddOrdersPayIn(Get<DirectMoneyManageService>().GetOrderByProceedsRefundCode(new[] { "P1" }), "");
+            string industry = Get<IndustryMoneyManageService>().AddOrdersPayIn(Get<IndustryMoneyManageService>().GetOrderByProceedsRefundCode(new[] { "P2" }), "");
+            string single = Get<DirectSingleManageService>().AddOrdersPayIn(Get<DirectSingleManageService>().GetOrderByProceedsRefundCode(new[] { "P3" }), "");
+            Assert.Equal(direct, Get<DirectMoneyManageService>().AddOrdersPayIn(Get<DirectMoneyManageService>().GetOrderByProceedsRefundCode(new[] { "P2" }), direct));
+            Assert.Equal(2, Get<DirectMoneyManageService>().GetOrdersPayInListByPayInCode(new PayInQModel { PayInCode = direct }).Count);
+
+            foreach (var code in new[] { direct, industry, single })
+            {
+                var rows = Get<VTOrdersPayInService>().GetOrdersPayInList(new PayInQModel { PayInCode = code });
+                Get<DirectSingleManageService>().UpdateOrdersPayIn(new PayInQModel { TotalMoney = 1m, VtOrdersPayInModelList = new PagedList<VtOrdersPayInModel>(rows, 1, 10, rows.Count) });
+            }
+
+            Assert.Equal(new[] { direct }, Get<DirectMoneyManageService>().QueryPayIn(new PayInQModel(), _xml).Select(a => a.PayInCode));
+            Assert.Equal(new[] { industry }, Get<IndustryMoneyManageService>().QueryPayIn(new PayInQModel(), _xml).Select(a => a.PayInCode));
+            Assert.Equal(new[] { single }, Get<DirectSingleManageService>().QueryPayIn(new PayInQModel(), _xml).Select(a => a.PayInCode));
+            Assert.Empty(Get<DirectMoneyManageService>().QueryPayIn(new PayInQModel { PayInCode = industry }, _xml));
+        }
+
+        [Fact]
+        public void ProceedsAreRecordedReceivedAndSummed()
+        {
+            Get<VTProceedsRefundService>().AddProceedsRefund(new VtProceedsRefundModel { ProceedsRefundCode = "P1", OrdersCode = "O1", OrdersDetailCode = "", OpType = 1, ReceiveRefundSum = 80m });
+            Proceeds("P2", "O1", 20m, isReceive: 1);
+            Proceeds("P3", "O1", 5m, opType: 2, isReceive: 1);
+            var stored = Get<IRepository<VT_ProceedsRefund>>().Get(a => a.ProceedsRefundCode == "P1");
+            Assert.Equal("cashier", stored.ChargerName);
+            Assert.NotNull(stored.ProceedsRefundDate);
+            Assert.Equal(20m, Get<VTProceedsRefundService>().ReceiveRefundSum("O1"));
+
+            var withRemarks = Get<VTProceedsRefundService>().GetOrderReamrkByProceedsRefundCode(new[] { "P2", "P1" }, new[] { "二", "一" });
+            Assert.Equal("一", withRemarks.Single(a => a.ProceedsRefundCode == "P1").PayInReamrk);
+
+            string code = Get<PayInManageService>().AddOrdersPayIn(Get<VTProceedsRefundService>().GetOrderByProceedsRefundCode(new[] { "P1" }), "");
+            var ordersPayIn = Get<VTOrdersPayInService>().GetOrderPayInList(new VtOrdersPayInModel { PayInCode = code }).Single();
+            Get<VTProceedsRefundService>().UpdateIsReveice(new[] { ordersPayIn.OrdersPayInCode });
+            Assert.Equal(20m, Get<VTProceedsRefundService>().ReceiveRefundSum("O1"));
+            Assert.Equal(2, Get<IRepository<VT_ProceedsRefund>>().Get(a => a.ProceedsRefundCode == "P1").IsReceive);
+
+            var links = Get<IRepository<VT_Orders_PayIn>>();
+            links.Add(new VT_Orders_PayIn { OrdersPayInCode = "X1", PayInCode = code, OrdersCode = "O1", ProceedsRefundCode = "P2" });
+            links.SubmitChanges();
+            Get<VTPayInService>().UpdatePayInSum(code);
+            Assert.Equal(100m, PayIn(code).PayInSum);
+            Get<VTOrdersPayInService>().DeleteForProceedsRefundCode(new[] { "P1", "P2" });
+            Get<VTPayInService>().UpdatePayInSum(code);
+            Assert.Equal(0m, PayIn(code).PayInSum);
+
+            Get<VTPayInService>().UpdatePaymentStatu(new VtPayInModel { PayInCode = code, PayInState = 1 });
+            Assert.Equal(1, Get<VTPayInService>().GetPayInModel(code).PayInState);
+            Assert.Null(Get<VTPayInService>().GetPayInModel("JK0"));
+        }
+
+        [Fact]
+        public void CostCentreGetsACodeAndItsCreditChanges()
+        {
+            var centres = Get<CostCenterService>();
+            Assert.Equal(3, centres.AddCostCenter(new CostCenterModel { DistributorsNum = "D1", CreditTating = 3, CreditLimit = 5000m }));
+
+            var read = Get<CostCenterService>().GetCostByCode(new CostCenterModel { DistributorsNum = "D1" });
+            Assert.Equal(6, read.CostCenterCode.Length);
+            read.CreditTating = 5;
+            read.CreditLimit = 8000m;
+            Assert.Equal(5, Get<CostCenterService>().Update(read));
+            Assert.Equal(8000m, Get<CostCenterService>().GetCostByCode(new CostCenterModel { DistributorsNum = "D1" }).CreditLimit);
+            Assert.Null(Get<CostCenterService>().GetCostByCode(new CostCenterModel { DistributorsNum = "D9" }));
+        }
+
+        [Fact]
+        public void InvoiceRequestIsStoredForListedProceeds()
+        {
+            Proceeds("P1", "O1", 100m);
+            Proceeds("P2", "O2", 60m);
+            var invoices = Get<InvoiceManageService>();
+            Assert.Equal("P2", invoices.QueryInvoice(new InvoiceQModel { OrderCode = "O2" }, _xml).Single().ProceedsRefundCode);
+            Assert.Equal(2, invoices.QueryInvoice(new InvoiceQModel(), _xml).TotalItemCount);
+
+            Assert.Equal(1, invoices.UpdateFakturierung(new InvoiceQModel { Fakturierungmodel = new VtFakturierungModel { InvoiceCode = "I1", DetailCode = "P2" } }));
+            var stored = Get<IRepository<VT_Fakturierung>>().GetAll().Single();
+            Assert.StartsWith("FP", stored.FakturierungCode);
+            Assert.Equal("P2", stored.DetailCode);
+            Assert.Equal(_cashier.EmployeeId, stored.CreateBy);
+
+            var details = Get<VTResourceBalanceDetailService>();
+            details.Insert(new VtResourceBalanceDetailModel { ResourceDrawCode = "R1", ResourceCheckCode = "C1", OrdersCode = "O1" });
+            Assert.Equal("C1", Get<VTResourceBalanceDetailService>().GetList("R1").Single().ResourceCheckCode);
+            Assert.Empty(Get<VTResourceBalanceDetailService>().GetList("R2"));
+        }
+    }
+}
