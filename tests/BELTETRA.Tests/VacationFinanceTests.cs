@@ -26,7 +26,8 @@ namespace BELTETRA.Tests
             _cashier = SignIn("cashier");
             _xml = Path.Combine((string)AppDomain.CurrentDomain.GetData("DataDirectory"), "dictionary.xml");
             File.WriteAllText(_xml, "<Dictionary><ContributionsValid><Node Key=\"1\" Value=\"有效\" /></ContributionsValid>"
-                + "<ContributionsStatus><Node Key=\"0\" Value=\"未确认\" /></ContributionsStatus></Dictionary>");
+                + "<ContributionsStatus><Node Key=\"0\" Value=\"未确认\" /></ContributionsStatus>"
+                + "<FinanceInOutMode><Node Key=\"1\" Value=\"团款\" /></FinanceInOutMode><OrderSource><Node Key=\"0\" Value=\"门店\" /></OrderSource></Dictionary>");
         }
 
         private static void Proceeds(string code, string order, decimal sum, int opType = 1, int isReceive = 0)
@@ -101,6 +102,31 @@ namespace BELTETRA.Tests
             Assert.Equal(new[] { industry }, Get<IndustryMoneyManageService>().QueryPayIn(new PayInQModel(), _xml).Select(a => a.PayInCode));
             Assert.Equal(new[] { single }, Get<DirectSingleManageService>().QueryPayIn(new PayInQModel(), _xml).Select(a => a.PayInCode));
             Assert.Empty(Get<DirectMoneyManageService>().QueryPayIn(new PayInQModel { PayInCode = industry }, _xml));
+        }
+
+        [Fact]
+        public void ProceedsLeaveTheOfferedListOnceTheirPayInIsConfirmed()
+        {
+            Proceeds("P1", "O1", 100m);
+            Proceeds("P2", "O2", 60m);
+            var desk = Get<DirectMoneysManageService>();
+            var offered = desk.GetOrderByProceedsRefundPageList(new PayInQModel(), _xml);
+            Assert.Equal(new[] { "P2", "P1" }, offered.Select(a => a.ProceedsRefundCode));
+            Assert.Equal("团款", offered[0].TypeValue.Value);
+            Assert.Equal(10m, offered[0].jiakuan);
+            Assert.Equal("P1", desk.GetOrderByProceedsRefundPageList(new PayInQModel { OrdersCode = "O1" }, _xml).Single().ProceedsRefundCode);
+
+            string code = desk.AddOrdersPayIn(desk.GetOrderByProceedsRefundCode(new[] { "P1", "P2" }, new[] { "甲", "乙" }), "");
+            var rows = Get<DirectMoneysManageService>().GetOrdersPayInPageList(new PayInQModel { PayInCode = code }, _xml);
+            Assert.Equal(new[] { "甲", "乙" }, rows.Select(a => a.Remark));
+            Assert.Equal("", rows[0].SellersManName);
+            Assert.Equal(1, Get<DirectMoneysManageService>().UpdateOrdersPayIn(new PayInQModel { VtOrdersPayInList = rows.ToList() }));
+            Assert.Equal(160m, PayIn(code).PayInSum);
+            Assert.Empty(Get<DirectMoneysManageService>().GetOrderByProceedsRefundPageList(new PayInQModel(), _xml));
+
+            var excel = Get<IndustryMoneysManageService>().ExcelListByPayInCode(new PayInQModel { PayInCode = code }, _xml);
+            Assert.Equal(160m, excel.Total);
+            Assert.Equal("团款", excel.VtOrdersPayInList[0].TypeName);
         }
 
         [Fact]

@@ -40,7 +40,7 @@ namespace BELTETRA.Biz.Vacation
                 PayInCode = payInService.AddPayIn(1, 1);
             }
 
-            int num = System.DateTime.Now.Millisecond;
+            int num = DateTime.Now.Millisecond;
             //插入关联关系
             foreach (VtProceedsRefundModel temp in ProceedsList)
             {

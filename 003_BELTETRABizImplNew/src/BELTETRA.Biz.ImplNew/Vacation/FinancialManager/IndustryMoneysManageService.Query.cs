@@ -1,0 +1,37 @@
+using System.Linq;
+using BELTETRA.Biz.Vacation.FinancialManager;
+using BELTETRA.Core;
+using BELTETRA.NewModels.Model.Vacation;
+using BELTETRA.NewModels.QModel.Vacation;
+using BELTETRA.Persistence;
+
+namespace BELTETRA.Biz.Vacation
+{
+    public partial class IndustryMoneysManageService
+    {
+        /// <summary>
+        /// 尚未加入收款单(IsPay不为1)的收款/退款,可按订单编号、交易号筛选,按录入时间倒序分页
+        /// </summary>
+        public PagedList<VtProceedsRefundModel> QueryOrderByProceedsRefund(PayInQModel qModel)
+        {
+            var query = _session.GetAll<VT_ProceedsRefund>().Where(a => a.IsPay != 1);
+            if (!qModel.OrdersCode.IsNullOrEmpty())
+                query = query.Where(a => a.OrdersCode == qModel.OrdersCode.ToTrim());
+            if (!qModel.TradeNo.IsNullOrEmpty())
+                query = query.Where(a => a.TradeNo == qModel.TradeNo.ToTrim());
+            var page = query.OrderByDescending(a => a.Id).ToPagedList(qModel.PagedSetting.PagedIndex, qModel.PagedSetting.PagedSize);
+            var list = page.ToMapList(new PagedList<VtProceedsRefundModel>());
+            foreach (var model in list)
+                model.VtOrdersModel = new VtOrdersModel { OrdersCode = model.OrdersCode };
+            return list;
+        }
+
+        /// <summary>
+        /// 收款单(qModel.PayInCode)的订单收付款记录分页
+        /// </summary>
+        public PagedList<VtOrdersPayInModel> GetOrdersPayInList(PayInQModel qModel)
+        {
+            return new VTOrdersPayInService().GetOrdersPayInList(qModel).ToPagedList(qModel.PagedSetting.PagedIndex, qModel.PagedSetting.PagedSize);
+        }
+    }
+}
