@@ -802,7 +802,7 @@ CREATE TABLE [Tkt_Description] (
   [Name] VARCHAR(100)
 );
 
--- N3: finance: pay-ins and their order pay-ins, proceeds and refunds, invoicing requests, cost centres, resource balance details
+-- N3: finance: pay-ins and their order pay-ins, proceeds and refunds, invoicing requests, cost centres, resource checks and balance details
 CREATE TABLE [VT_PayIn] (
   [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
   [PayInCode] VARCHAR(50) NOT NULL,
@@ -871,4 +871,40 @@ CREATE TABLE [VT_ResourceBalanceDetail] (
   [ResourceDrawCode] VARCHAR(50),
   [ResourceCheckCode] VARCHAR(50),
   [OrdersCode] VARCHAR(50)
+);
+
+CREATE TABLE [VT_ResourceCheck] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ResourceCheckCode] VARCHAR(50) NOT NULL,
+  [OrdersCode] VARCHAR(50),
+  [OrdersDetailCode] VARCHAR(50),
+  [OrderSource] INT,
+  [TeamNum] VARCHAR(50),
+  [ProductType] INT,
+  [ProductCode] VARCHAR(50),
+  [LeaveDate] DATETIME,
+  [ResourcesType] INT,
+  [ResourcesCode] VARCHAR(50),
+  [ResourcesName] VARCHAR(100),
+  [Number] INT,
+  [SupplierName] VARCHAR(100),
+  [TotalPayable] MONEY,
+  [TotalPocket] MONEY,
+  [BalanceState] INT,
+  [ServiceCharge] MONEY,
+  [OrdersType] INT,
+  [SupplierCode] VARCHAR(50),
+  [AdultManNum] INT,
+  [AdultManPrice] MONEY,
+  [OldManNum] INT,
+  [OldManPrice] MONEY,
+  [ChildNum] INT,
+  [ChildPrice] MONEY,
+  [IsValid] INT,
+  [LastClearingDate] DATETIME,
+  [Remark] NVARCHAR(500),
+  [AdultAdjustPrice] MONEY,
+  [ChildAdjustPrice] MONEY,
+  [OldAdjustPrice] MONEY,
+  [IsGetMoney] INT
 );

@@ -164,6 +164,26 @@ namespace BELTETRA.Tests
         }
 
         [Fact]
+        public void ResourceChecksAreReadByCodeOrLeaderAndDeletedPerOrder()
+        {
+            var repository = Get<IRepository<VT_ResourceCheck>>();
+            repository.Add(new VT_ResourceCheck { ResourceCheckCode = "C1", OrdersCode = "O1", ResourcesType = 4, SupplierName = "酒店甲", TotalPayable = 900m });
+            repository.Add(new VT_ResourceCheck { ResourceCheckCode = "C2", OrdersCode = "O1", ResourcesType = 6 });
+            repository.Add(new VT_ResourceCheck { ResourceCheckCode = "C3", OrdersCode = "L1", ResourcesType = (int)OrderCheckedType.资源领导 });
+            repository.Add(new VT_ResourceCheck { ResourceCheckCode = "C4", OrdersCode = "L1", ResourcesType = 4 });
+            repository.SubmitChanges();
+
+            var checks = Get<VTResourceCheckService>();
+            Assert.Equal(900m, checks.GetResourceCheckList("C1").Single().TotalPayable);
+            Assert.Equal("C3", checks.GetResourceByLeaderCode("L1").Single().ResourceCheckCode);
+
+            checks.DeleteResourceCheck("O1", 6);
+            Assert.Equal(new[] { "C1" }, Get<IRepository<VT_ResourceCheck>>().GetAll().Where(a => a.OrdersCode == "O1").Select(a => a.ResourceCheckCode));
+            Get<VTResourceCheckService>().DeleteResourceCheck("L1", null);
+            Assert.Single(Get<IRepository<VT_ResourceCheck>>().GetAll());
+        }
+
+        [Fact]
         public void CostCentreGetsACodeAndItsCreditChanges()
         {
             var centres = Get<CostCenterService>();
