@@ -27,7 +27,8 @@ namespace BELTETRA.Tests
             _xml = Path.Combine((string)AppDomain.CurrentDomain.GetData("DataDirectory"), "dictionary.xml");
             File.WriteAllText(_xml, "<Dictionary><ContributionsValid><Node Key=\"1\" Value=\"有效\" /></ContributionsValid>"
                 + "<ContributionsStatus><Node Key=\"0\" Value=\"未确认\" /></ContributionsStatus>"
-                + "<FinanceInOutMode><Node Key=\"1\" Value=\"团款\" /></FinanceInOutMode><OrderSource><Node Key=\"0\" Value=\"门店\" /></OrderSource></Dictionary>");
+                + "<FinanceInOutMode><Node Key=\"1\" Value=\"团款\" /></FinanceInOutMode><OrderSource><Node Key=\"0\" Value=\"门店\" /></OrderSource>"
+                + "<ResourcesType><Node Key=\"4\" Value=\"酒店\" /></ResourcesType></Dictionary>");
         }
 
         private static void Proceeds(string code, string order, decimal sum, int opType = 1, int isReceive = 0)
@@ -164,11 +165,11 @@ namespace BELTETRA.Tests
         }
 
         [Fact]
-        public void ResourceChecksAreReadByCodeOrLeaderAndDeletedPerOrder()
+        public void ResourceChecksAreReadByCodeLeaderOrSettlementAndDeletedPerOrder()
         {
             var repository = Get<IRepository<VT_ResourceCheck>>();
-            repository.Add(new VT_ResourceCheck { ResourceCheckCode = "C1", OrdersCode = "O1", ResourcesType = 4, SupplierName = "酒店甲", TotalPayable = 900m });
-            repository.Add(new VT_ResourceCheck { ResourceCheckCode = "C2", OrdersCode = "O1", ResourcesType = 6 });
+            repository.Add(new VT_ResourceCheck { ResourceCheckCode = "C1", OrdersCode = "O1", OrdersType = 1, ResourcesCode = "R1", ResourcesType = 4, SupplierName = "酒店甲", TotalPayable = 900m });
+            repository.Add(new VT_ResourceCheck { ResourceCheckCode = "C2", OrdersCode = "O1", OrdersType = 2, ResourcesCode = "R1", ResourcesType = 6 });
             repository.Add(new VT_ResourceCheck { ResourceCheckCode = "C3", OrdersCode = "L1", ResourcesType = (int)OrderCheckedType.资源领导 });
             repository.Add(new VT_ResourceCheck { ResourceCheckCode = "C4", OrdersCode = "L1", ResourcesType = 4 });
             repository.SubmitChanges();
@@ -176,6 +177,9 @@ namespace BELTETRA.Tests
             var checks = Get<VTResourceCheckService>();
             Assert.Equal(900m, checks.GetResourceCheckList("C1").Single().TotalPayable);
             Assert.Equal("C3", checks.GetResourceByLeaderCode("L1").Single().ResourceCheckCode);
+            var settled = Get<BELTETRA.Biz.Vacation.Supplier.SettlementService>().GetTeamResourceFixList("O1", "R1", _xml).Single();
+            Assert.Equal("C1", settled.ResourceCheckCode);
+            Assert.Equal("酒店", settled.ResourcesTypeValue.Value);
 
             checks.DeleteResourceCheck("O1", 6);
             Assert.Equal(new[] { "C1" }, Get<IRepository<VT_ResourceCheck>>().GetAll().Where(a => a.OrdersCode == "O1").Select(a => a.ResourceCheckCode));
