@@ -908,3 +908,11 @@ CREATE TABLE [VT_ResourceCheck] (
   [OldAdjustPrice] MONEY,
   [IsGetMoney] INT
 );
+
+-- VT_Orders: the order's receivable total and receipt state that the pay-in jobs read and set
+CREATE TABLE [VT_Orders] (
+  [OrderId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OrdersCode] VARCHAR(50) NOT NULL,
+  [TotalAccounts] DECIMAL(18,2) NOT NULL,
+  [ReceiptState] INT
+);

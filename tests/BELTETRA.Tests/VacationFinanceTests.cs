@@ -131,6 +131,40 @@ namespace BELTETRA.Tests
         }
 
         [Fact]
+        public void SinglePayInIsCheckedProceedByProceedAndSetsTheOrdersReceiptState()
+        {
+            var orders = Get<IRepository<VT_Orders>>();
+            orders.Add(new VT_Orders { OrdersCode = "O1", TotalAccounts = 100m });
+            orders.Add(new VT_Orders { OrdersCode = "O2", TotalAccounts = 80m });
+            orders.SubmitChanges();
+            Proceeds("P1", "O1", 100m);
+            Proceeds("P2", "O2", 50m);
+            var single = Get<DirectSingleManageService>();
+            string code = single.AddOrdersPayIn(single.GetOrderByProceedsRefundCode(new[] { "P1", "P2" }), "");
+            var rows = Get<VTOrdersPayInService>().GetOrdersPayInList(new PayInQModel { PayInCode = code });
+            Get<DirectSingleManageService>().UpdateOrdersPayIn(new PayInQModel { TotalMoney = 150m, VtOrdersPayInModelList = new PagedList<VtOrdersPayInModel>(rows, 1, 10, 2) });
+
+            var desk = Get<SinglePayInManageService>();
+            Assert.Equal(code, desk.QueryPayIn(new PayInQModel(), _xml, 0).Single().PayInCode);
+            Assert.Equal(1, desk.UpdateSureCollection(new PayInQModel { PayInCode = code, VtOrdersPayInList = rows.Take(1).ToList() }));
+            Assert.Equal(0, PayIn(code).PayInState);
+            Assert.Equal(2, Get<VTOrdersService>().GetOrdersByCode("O1").ReceiptState);
+
+            Get<SinglePayInManageService>().UpdateSureCollection(new PayInQModel { PayInCode = code, VtOrdersPayInList = rows.Skip(1).ToList() });
+            Assert.Equal(1, PayIn(code).PayInState);
+            Assert.Equal(3, Get<VTOrdersService>().GetOrdersByCode("O2").ReceiptState);
+            Assert.Empty(Get<SinglePayInManageService>().QueryPayIn(new PayInQModel(), _xml, 0));
+            Assert.Single(Get<SinglePayInManageService>().QueryPayIn(new PayInQModel(), _xml, 9));
+
+            Get<SinglePayInManageService>().UpdateNoOrdersPayIn(new PayInQModel { VtOrdersPayInList = rows.Skip(1).ToList() });
+            Assert.Equal(0, Get<IRepository<VT_ProceedsRefund>>().Get(a => a.ProceedsRefundCode == "P2").IsPay);
+            Assert.Equal(new[] { "P1" }, Get<SinglePayInManageService>().GetOrdersPayInListByPayInCode(new PayInQModel { PayInCode = code }).Select(a => a.ProceedsRefundCode));
+            Get<SinglePayInManageService>().UpdateYesOrdersPayIn(new PayInQModel { VtOrdersPayInList = rows.Take(1).ToList() });
+            Assert.Equal(2, PayIn(code).PayInState);
+            Assert.Equal(1, Get<VTOrdersService>().GetOrdersByCode("O1").ReceiptState);
+        }
+
+        [Fact]
         public void ProceedsAreRecordedReceivedAndSummed()
         {
             Get<VTProceedsRefundService>().AddProceedsRefund(new VtProceedsRefundModel { ProceedsRefundCode = "P1", OrdersCode = "O1", OrdersDetailCode = "", OpType = 1, ReceiveRefundSum = 80m });
