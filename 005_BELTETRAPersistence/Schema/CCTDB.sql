@@ -909,10 +909,29 @@ CREATE TABLE [VT_ResourceCheck] (
   [IsGetMoney] INT
 );
 
--- VT_Orders: the order's receivable total and receipt state that the pay-in jobs read and set
+CREATE TABLE [Team_Orders] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TeamOrdersCode] VARCHAR(50) NOT NULL,
+  [TeamNum] VARCHAR(50) NOT NULL,
+  [ProductCode] VARCHAR(50),
+  [OrdersCode] VARCHAR(50),
+  [OrderSource] INT,
+  [TeamDate] DATETIME,
+  [PayState] INT,
+  [Number] INT,
+  [IsClusteringInform] INT,
+  [IsOutTeamInform] INT,
+  [ClusteringDate] DATETIME,
+  [OutTeamDate] DATETIME,
+  [TicketPrintState] INT,
+  [TeamState] INT
+);
+
+-- VT_Orders: the order's receivable and paid totals and receipt state that the finance jobs read and set
 CREATE TABLE [VT_Orders] (
   [OrderId] INTEGER PRIMARY KEY AUTOINCREMENT,
   [OrdersCode] VARCHAR(50) NOT NULL,
   [TotalAccounts] DECIMAL(18,2) NOT NULL,
-  [ReceiptState] INT
+  [ReceiptState] INT,
+  [TotalPaid] DECIMAL(18,2)
 );

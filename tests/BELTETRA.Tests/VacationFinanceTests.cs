@@ -222,6 +222,35 @@ namespace BELTETRA.Tests
         }
 
         [Fact]
+        public void ResourceChecksAreAddedUpdatedClearedAndTheTeamsPaidTotalSummed()
+        {
+            var checks = Get<VTResourceCheckService>();
+            string code = checks.AddTeamResource(new VtResourceCheckModel { OrdersCode = "O1", ResourcesCode = "R1", TotalPayable = 100m });
+            Assert.StartsWith("17", code);
+            checks.AddVtResource(new[] { new VtResourceCheckModel { ResourceCheckCode = "C9", OrdersCode = "O1", IsValid = 1 } }.ToList());
+            Get<VTResourceCheckService>().Update(new VtResourceCheckModel { ResourceCheckCode = code, TotalPocket = 20m, TotalPayable = 120m });
+            var stored = Get<VTResourceCheckService>().GetResourceCheckListByOrderCode("O1");
+            Assert.Equal(2, stored.Count);
+            Assert.Equal(120m, stored.Single(a => a.ResourceCheckCode == code).TotalPayable);
+
+            Get<VTResourceCheckService>().ClearOrderResourceState("O1");
+            Assert.Empty(Get<VTResourceCheckService>().GetResourceCheckListByOrderCode("O1"));
+            Get<VTResourceCheckService>().DeleteTeamResource(code);
+            Get<VTResourceCheckService>().Delete(stored.Single(a => a.ResourceCheckCode == "C9").Id);
+            Assert.Empty(Get<IRepository<VT_ResourceCheck>>().GetAll());
+
+            var orders = Get<IRepository<VT_Orders>>();
+            orders.Add(new VT_Orders { OrdersCode = "O1", TotalPaid = 30m });
+            orders.Add(new VT_Orders { OrdersCode = "O2" });
+            orders.SubmitChanges();
+            var teamOrders = Get<IRepository<Team_Orders>>();
+            teamOrders.Add(new Team_Orders { TeamOrdersCode = "TO1", TeamNum = "T1", OrdersCode = "O1" });
+            teamOrders.Add(new Team_Orders { TeamOrdersCode = "TO2", TeamNum = "T1", OrdersCode = "O2" });
+            teamOrders.SubmitChanges();
+            Assert.Equal(30m, Get<VTResourceCheckService>().TotalOrderPaid("T1"));
+        }
+
+        [Fact]
         public void CostCentreGetsACodeAndItsCreditChanges()
         {
             var centres = Get<CostCenterService>();
