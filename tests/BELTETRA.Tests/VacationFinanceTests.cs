@@ -124,6 +124,8 @@ namespace BELTETRA.Tests
             Assert.Equal(1, Get<DirectMoneysManageService>().UpdateOrdersPayIn(new PayInQModel { VtOrdersPayInList = rows.ToList() }));
             Assert.Equal(160m, PayIn(code).PayInSum);
             Assert.Empty(Get<DirectMoneysManageService>().GetOrderByProceedsRefundPageList(new PayInQModel(), _xml));
+            Get<VTProceedsRefundService>().AddProceedsRefund(new VtProceedsRefundModel { ProceedsRefundCode = "P3", OrdersCode = "O3", OrdersDetailCode = "", Type = 1, ReceiveRefundSum = 5m, AddSum = 5m });
+            Assert.Equal("P3", Get<DirectMoneysManageService>().GetOrderByProceedsRefundPageList(new PayInQModel(), _xml).Single().ProceedsRefundCode);
 
             var excel = Get<IndustryMoneysManageService>().ExcelListByPayInCode(new PayInQModel { PayInCode = code }, _xml);
             Assert.Equal(160m, excel.Total);

@@ -10,11 +10,11 @@ namespace BELTETRA.Biz.Vacation
     public partial class DirectMoneysManageService
     {
         /// <summary>
-        /// 尚未加入收款单(IsPay不为1)的收款/退款,可按订单编号、交易号筛选,按录入时间倒序分页
+        /// 尚未加入收款单(IsPay不为1)的收款/退款,可按订单编号、交易号筛选,按录入先后倒序分页
         /// </summary>
         public PagedList<VtProceedsRefundModel> QueryOrderByProceedsRefund(PayInQModel qModel)
         {
-            var query = _session.GetAll<VT_ProceedsRefund>().Where(a => a.IsPay != 1);
+            var query = _session.GetAll<VT_ProceedsRefund>().Where(a => a.IsPay == null || a.IsPay != 1);
             if (!qModel.OrdersCode.IsNullOrEmpty())
                 query = query.Where(a => a.OrdersCode == qModel.OrdersCode.ToTrim());
             if (!qModel.TradeNo.IsNullOrEmpty())
