@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using BELTETRA.Model.Hotel;
 using System;
 
 namespace BELTETRA.Model.MenPiao
@@ -74,5 +76,30 @@ namespace BELTETRA.Model.MenPiao
         /// 门票名称
         /// </summary>
         public string Name { get; set; }
+        /// <summary>
+        /// 张数
+        /// </summary>
+        public int? PageCount { get; set; }
+        /// <summary>
+        /// 1主项
+        /// </summary>
+        public int? IsParent { get; set; }
+        /// <summary>
+        /// 取票方式
+        /// </summary>
+        public int? ReceiveMode { get; set; }
+        public int? ReceiveWay { get; set; }
+        /// <summary>
+        /// 主订单
+        /// </summary>
+        public OrdersModel OrdersModel { get; set; } = new OrdersModel();
+        /// <summary>
+        /// 门票
+        /// </summary>
+        public DescriptionModel ProductModel { get; set; }
+        /// <summary>
+        /// 订单明细
+        /// </summary>
+        public List<Tkt_OrderDetailModel> tktOrderDetailModels { get; set; } = new List<Tkt_OrderDetailModel>();
     }
 }

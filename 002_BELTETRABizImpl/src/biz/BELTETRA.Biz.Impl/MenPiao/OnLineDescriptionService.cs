@@ -1,24 +1,23 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Text;
 using BELTETRA.Biz;
 using BELTETRA.Model.MenPiao;
 using BELTETRA.Persistence;
-using BELTETRA.Core.Ioc;
 using BELTETRA.Persistence.Ticket;
 using BELTETRA.Core.Tools;
 using BELTETRA.QModel.MenPiao;
 using BELTETRA.Model.DestGuides;
+using DescriptionModel = BELTETRA.Model.MenPiao.DescriptionModel;
 using BELTETRA.Persistence.Dest;
 using BELTETRA.Core.Web;
 using BELTETRA.Core;
 using BELTETRA.Model.Common;
-using BELTETRA.Core.SingleSignOn;
 
 namespace BELTETRA.Biz.MenPiao{
-    public class OnLineDescriptionService:BaseService<DescriptionModel,Tkt_Description,int>,IOnLineDescriptionService
+    public partial class OnLineDescriptionService:BaseService<DescriptionModel,Tkt_Description,int>,IOnLineDescriptionService
     {
         public OnLineDescriptionService(IRepository<Tkt_Description> session) : base(session)
         { 
