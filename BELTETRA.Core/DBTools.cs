@@ -46,16 +46,6 @@ namespace BELTETRA.Core
             return prefix + NextNumber(prefix).ToString("0000000");
         }
 
-        /// <summary>
-        /// 取按日期的编号:前缀 + 当天日期(yyyyMMdd) + 随机码
-        /// </summary>
-        /// <param name="header">前缀</param>
-        /// <param name="code">随机码</param>
-        public static string GetYearMDSeqNo(string header, string code)
-        {
-            return header + GetSysDate().ToString("yyyyMMdd") + code;
-        }
-
         private static long NextNumber(string prefix)
         {
             using (var connection = CreateConnection("CCTDB"))
@@ -114,5 +104,15 @@ namespace BELTETRA.Core
             return NextNumber("Product").ToString("00000");
         }
 
+        /// <summary>
+        /// 取按日流水号:前缀 + 年月日(yyyyMMdd) + 4位当日序号 + 后缀,如"JK202612100001"
+        /// </summary>
+        /// <param name="prefix">前缀,如"JK"缴款单</param>
+        /// <param name="suffix">后缀(随机数)</param>
+        public static string GetYearMDSeqNo(string prefix, string suffix)
+        {
+            string head = prefix + DateTime.Now.ToString("yyyyMMdd");
+            return head + NextNumber(head).ToString("0000") + suffix;
+        }
     }
 }

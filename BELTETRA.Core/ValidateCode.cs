@@ -51,5 +51,13 @@ namespace BELTETRA.Core
             }
             return code.ToString();
         }
+        /// <summary>
+        /// 由种子取7位随机数字(同一批编码以不同种子取,避免重复)
+        /// </summary>
+        /// <param name="seed">种子,如当前毫秒数</param>
+        public static string GetRandomPwd(int seed)
+        {
+            return new Random(seed).Next(0, 10000000).ToString("0000000");
+        }
     }
 }

@@ -1624,7 +1624,10 @@ CREATE TABLE [VT_Orders] (
   [ProductType] INT NOT NULL,
   [OperateState] INT NOT NULL,
   [IsSum] INT NOT NULL,
-  [CreateDate] DATETIME NOT NULL
+  [CreateDate] DATETIME NOT NULL,
+  [TotalAccounts] DECIMAL(18,2) NOT NULL,
+  [ReceiptState] INT,
+  [TotalPaid] DECIMAL(18,2)
 );
 
 CREATE TABLE [VT_Orders_Get] (
@@ -1951,3 +1954,88 @@ CREATE TABLE [Team_Leader] (
   [LeaderNum] VARCHAR(50),
   [LeaderSpell] VARCHAR(50)
 );
+
+-- N3: finance: pay-ins and their order pay-ins, proceeds and refunds, invoicing requests, cost centres, resource checks and balance details
+CREATE TABLE [VT_PayIn] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [PayInCode] VARCHAR(50) NOT NULL,
+  [PayInDate] DATETIME,
+  [PayInState] INT,
+  [PayInBy] UNIQUEIDENTIFIER,
+  [IsAvlid] INT,
+  [PayInSum] DECIMAL(18, 2),
+  [PayInType] INT,
+  [Channel] INT
+);
+
+CREATE TABLE [VT_Orders_PayIn] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OrdersPayInCode] VARCHAR(50) NOT NULL,
+  [PayInCode] VARCHAR(50),
+  [OrdersCode] VARCHAR(50),
+  [ProceedsRefundCode] VARCHAR(50),
+  [Remark] VARCHAR(500)
+);
+
+CREATE TABLE [Crm_CostCenter] (
+  [CostCenterId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [CostCenterCode] VARCHAR(50),
+  [DistributorsNum] VARCHAR(50),
+  [CreditTating] INT NOT NULL,
+  [CreditLimit] DECIMAL(18,2) NOT NULL
+);
+
+CREATE TABLE [VT_Fakturierung] (
+  [FakturierungId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [InvoiceCode] VARCHAR(50) NOT NULL,
+  [DetailCode] VARCHAR(50) NOT NULL,
+  [IsOpenBill] INT,
+  [FakturierungCode] VARCHAR(50),
+  [CreateDate] DATETIME,
+  [CreateBy] UNIQUEIDENTIFIER
+);
+
+CREATE TABLE [VT_ResourceBalanceDetail] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ResourceDrawCode] VARCHAR(50),
+  [ResourceCheckCode] VARCHAR(50),
+  [OrdersCode] VARCHAR(50)
+);
+
+CREATE TABLE [VT_ResourceCheck] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ResourceCheckCode] VARCHAR(50) NOT NULL,
+  [OrdersCode] VARCHAR(50),
+  [OrdersDetailCode] VARCHAR(50),
+  [OrderSource] INT,
+  [TeamNum] VARCHAR(50),
+  [ProductType] INT,
+  [ProductCode] VARCHAR(50),
+  [LeaveDate] DATETIME,
+  [ResourcesType] INT,
+  [ResourcesCode] VARCHAR(50),
+  [ResourcesName] VARCHAR(100),
+  [Number] INT,
+  [SupplierName] VARCHAR(100),
+  [TotalPayable] MONEY,
+  [TotalPocket] MONEY,
+  [BalanceState] INT,
+  [ServiceCharge] MONEY,
+  [OrdersType] INT,
+  [SupplierCode] VARCHAR(50),
+  [AdultManNum] INT,
+  [AdultManPrice] MONEY,
+  [OldManNum] INT,
+  [OldManPrice] MONEY,
+  [ChildNum] INT,
+  [ChildPrice] MONEY,
+  [IsValid] INT,
+  [LastClearingDate] DATETIME,
+  [Remark] NVARCHAR(500),
+  [AdultAdjustPrice] MONEY,
+  [ChildAdjustPrice] MONEY,
+  [OldAdjustPrice] MONEY,
+  [IsGetMoney] INT
+);
+
+-- VT_Orders: the order's receivable and paid totals and receipt state that the finance jobs read and set

@@ -4,7 +4,6 @@ using System.Linq;
 using BELTETRA.Biz.Vacation.FinancialManager;
 using BELTETRA.Core;
 using BELTETRA.Core.Tools;
-using BELTETRA.NewModels.Convertor.Vacation;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.QModel.Vacation;
 using BELTETRA.Persistence;
@@ -41,7 +40,7 @@ namespace BELTETRA.Biz.Vacation
                 PayInCode = payInService.AddPayIn(1, 1);
             }
 
-            int num = System.DateTime.Now.Millisecond;
+            int num = DateTime.Now.Millisecond;
             //插入关联关系
             foreach (VtProceedsRefundModel temp in ProceedsList)
             {

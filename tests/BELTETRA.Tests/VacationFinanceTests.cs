@@ -1,0 +1,291 @@
+using System;
+using System.IO;
+using System.Linq;
+using BELTETRA.Biz.Vacation;
+using BELTETRA.Biz.Vacation.FinancialManager;
+using BELTETRA.Biz.Vacation.FinancialManager.MangerService;
+using BELTETRA.Core;
+using BELTETRA.Model.System;
+using BELTETRA.NewModels.Model.Vacation;
+using BELTETRA.NewModels.QModel.Vacation;
+using BELTETRA.Persistence;
+using Xunit;
+
+namespace BELTETRA.Tests
+{
+    /// <summary>
+    /// The newer layer's finance: pay-ins, proceeds and refunds, invoicing, cost centres.
+    /// </summary>
+    public class VacationFinanceTests : Host
+    {
+        private readonly LoginModel _cashier;
+        private readonly string _xml;
+
+        public VacationFinanceTests()
+        {
+            _cashier = SignIn("cashier");
+            _xml = Path.Combine((string)AppDomain.CurrentDomain.GetData("DataDirectory"), "dictionary.xml");
+            File.WriteAllText(_xml, "<Dictionary><ContributionsValid><Node Key=\"1\" Value=\"有效\" /></ContributionsValid>"
+                + "<ContributionsStatus><Node Key=\"0\" Value=\"未确认\" /></ContributionsStatus>"
+                + "<FinanceInOutMode><Node Key=\"1\" Value=\"团款\" /></FinanceInOutMode><OrderSource><Node Key=\"0\" Value=\"门店\" /></OrderSource>"
+                + "<ResourcesType><Node Key=\"4\" Value=\"酒店\" /></ResourcesType></Dictionary>");
+        }
+
+        private static void Proceeds(string code, string order, decimal sum, int opType = 1, int isReceive = 0)
+        {
+            var repository = Get<IRepository<VT_ProceedsRefund>>();
+            repository.Add(new VT_ProceedsRefund { ProceedsRefundCode = code, OrdersCode = order, OrdersDetailCode = "", OpType = opType, Type = 1, IsPay = 0, IsReceive = isReceive, ReceiveRefundSum = sum, AddSum = sum + 10 });
+            repository.SubmitChanges();
+        }
+
+        private static VT_PayIn PayIn(string code)
+        {
+            return Get<IRepository<VT_PayIn>>().Get(a => a.PayInCode == code);
+        }
+
+        [Fact]
+        public void PayInGathersProceedsAndCountsOnceConfirmed()
+        {
+            Proceeds("P1", "O1", 100m);
+            Proceeds("P2", "O2", 50m);
+            var manager = Get<PayInManageService>();
+            string code = manager.AddOrdersPayIn(manager.GetOrderByProceedsRefundCode(new[] { "P1", "P2" }), "");
+
+            var stored = PayIn(code);
+            Assert.StartsWith("JK", code);
+            Assert.Equal(150m, stored.PayInSum);
+            Assert.Equal(0, stored.IsAvlid);
+            Assert.Equal(_cashier.EmployeeId, stored.PayInBy);
+            Assert.Empty(manager.QueryPayIn(new PayInQModel(), _xml));
+
+            var rows = Get<PayInManageService>().GetOrdersPayInListByPayInCode(new PayInQModel { PayInCode = code });
+            Assert.Equal(new[] { "P1", "P2" }, rows.Select(a => a.ProceedsRefundCode));
+            rows[0].Remark = "现金";
+            var confirm = new PayInQModel { TotalMoney = 150m, VtOrdersPayInModelList = new PagedList<VtOrdersPayInModel>(rows, 1, 10, 2) };
+            Assert.Equal(1, Get<PayInManageService>().UpdateOrdersPayIn(confirm));
+
+            Assert.Equal(1, PayIn(code).IsAvlid);
+            Assert.All(Get<IRepository<VT_ProceedsRefund>>().GetAll().ToList(), a => Assert.Equal(1, a.IsPay));
+            var listed = Get<PayInManageService>().QueryPayIn(new PayInQModel(), _xml).Single();
+            Assert.Equal(code, listed.PayInCode);
+            Assert.Equal("有效", listed.IsAvlidName.Value);
+            Assert.Equal("未确认", listed.PayInStateName.Value);
+            Assert.Equal("cashier", listed.OperateManName);
+
+            var excel = Get<PayInManageService>().ExcelListByPayInCode(new PayInQModel { PayInCode = code });
+            Assert.Equal(150m, excel.Total);
+            Assert.Equal("现金", excel.VtOrdersPayInList[0].Remark);
+            Assert.Equal(10m, excel.VtOrdersPayInList[1].AddSum - excel.VtOrdersPayInList[1].ReceiveRefundSum);
+
+            Get<PayInManageService>().DeleteOrdersPayInByid(rows[1].Id);
+            Assert.Single(Get<PayInManageService>().GetOrdersPayInListByPayInCode(new PayInQModel { PayInCode = code }));
+        }
+
+        [Fact]
+        public void EachPayInDeskListsOnlyItsOwnPayIns()
+        {
+            Proceeds("P1", "O1", 10m);
+            Proceeds("P2", "O2", 20m);
+            Proceeds("P3", "O3", 30m);
+            string direct = Get<DirectMoneyManageService>().AddOrdersPayIn(Get<DirectMoneyManageService>().GetOrderByProceedsRefundCode(new[] { "P1" }), "");
+            string industry = Get<IndustryMoneyManageService>().AddOrdersPayIn(Get<IndustryMoneyManageService>().GetOrderByProceedsRefundCode(new[] { "P2" }), "");
+            string single = Get<DirectSingleManageService>().AddOrdersPayIn(Get<DirectSingleManageService>().GetOrderByProceedsRefundCode(new[] { "P3" }), "");
+            Assert.Equal(direct, Get<DirectMoneyManageService>().AddOrdersPayIn(Get<DirectMoneyManageService>().GetOrderByProceedsRefundCode(new[] { "P2" }), direct));
+            Assert.Equal(2, Get<DirectMoneyManageService>().GetOrdersPayInListByPayInCode(new PayInQModel { PayInCode = direct }).Count);
+
+            foreach (var code in new[] { direct, industry, single })
+            {
+                var rows = Get<VTOrdersPayInService>().GetOrdersPayInList(new PayInQModel { PayInCode = code });
+                Get<DirectSingleManageService>().UpdateOrdersPayIn(new PayInQModel { TotalMoney = 1m, VtOrdersPayInModelList = new PagedList<VtOrdersPayInModel>(rows, 1, 10, rows.Count) });
+            }
+
+            Assert.Equal(new[] { direct }, Get<DirectMoneyManageService>().QueryPayIn(new PayInQModel(), _xml).Select(a => a.PayInCode));
+            Assert.Equal(new[] { industry }, Get<IndustryMoneyManageService>().QueryPayIn(new PayInQModel(), _xml).Select(a => a.PayInCode));
+            Assert.Equal(new[] { single }, Get<DirectSingleManageService>().QueryPayIn(new PayInQModel(), _xml).Select(a => a.PayInCode));
+            Assert.Empty(Get<DirectMoneyManageService>().QueryPayIn(new PayInQModel { PayInCode = industry }, _xml));
+        }
+
+        [Fact]
+        public void ProceedsLeaveTheOfferedListOnceTheirPayInIsConfirmed()
+        {
+            Proceeds("P1", "O1", 100m);
+            Proceeds("P2", "O2", 60m);
+            var desk = Get<DirectMoneysManageService>();
+            var offered = desk.GetOrderByProceedsRefundPageList(new PayInQModel(), _xml);
+            Assert.Equal(new[] { "P2", "P1" }, offered.Select(a => a.ProceedsRefundCode));
+            Assert.Equal("团款", offered[0].TypeValue.Value);
+            Assert.Equal(10m, offered[0].jiakuan);
+            Assert.Equal("P1", desk.GetOrderByProceedsRefundPageList(new PayInQModel { OrdersCode = "O1" }, _xml).Single().ProceedsRefundCode);
+
+            string code = desk.AddOrdersPayIn(desk.GetOrderByProceedsRefundCode(new[] { "P1", "P2" }, new[] { "甲", "乙" }), "");
+            var rows = Get<DirectMoneysManageService>().GetOrdersPayInPageList(new PayInQModel { PayInCode = code }, _xml);
+            Assert.Equal(new[] { "甲", "乙" }, rows.Select(a => a.Remark));
+            Assert.Equal("", rows[0].SellersManName);
+            Assert.Equal(1, Get<DirectMoneysManageService>().UpdateOrdersPayIn(new PayInQModel { VtOrdersPayInList = rows.ToList() }));
+            Assert.Equal(160m, PayIn(code).PayInSum);
+            Assert.Empty(Get<DirectMoneysManageService>().GetOrderByProceedsRefundPageList(new PayInQModel(), _xml));
+            Get<VTProceedsRefundService>().AddProceedsRefund(new VtProceedsRefundModel { ProceedsRefundCode = "P3", OrdersCode = "O3", OrdersDetailCode = "", Type = 1, ReceiveRefundSum = 5m, AddSum = 5m });
+            Assert.Equal("P3", Get<DirectMoneysManageService>().GetOrderByProceedsRefundPageList(new PayInQModel(), _xml).Single().ProceedsRefundCode);
+
+            var excel = Get<IndustryMoneysManageService>().ExcelListByPayInCode(new PayInQModel { PayInCode = code }, _xml);
+            Assert.Equal(160m, excel.Total);
+            Assert.Equal("团款", excel.VtOrdersPayInList[0].TypeName);
+        }
+
+        [Fact]
+        public void SinglePayInIsCheckedProceedByProceedAndSetsTheOrdersReceiptState()
+        {
+            var orders = Get<IRepository<VT_Orders>>();
+            orders.Add(new VT_Orders { OrdersCode = "O1", TotalAccounts = 100m });
+            orders.Add(new VT_Orders { OrdersCode = "O2", TotalAccounts = 80m });
+            orders.SubmitChanges();
+            Proceeds("P1", "O1", 100m);
+            Proceeds("P2", "O2", 50m);
+            var single = Get<DirectSingleManageService>();
+            string code = single.AddOrdersPayIn(single.GetOrderByProceedsRefundCode(new[] { "P1", "P2" }), "");
+            var rows = Get<VTOrdersPayInService>().GetOrdersPayInList(new PayInQModel { PayInCode = code });
+            Get<DirectSingleManageService>().UpdateOrdersPayIn(new PayInQModel { TotalMoney = 150m, VtOrdersPayInModelList = new PagedList<VtOrdersPayInModel>(rows, 1, 10, 2) });
+
+            var desk = Get<SinglePayInManageService>();
+            Assert.Equal(code, desk.QueryPayIn(new PayInQModel(), _xml, 0).Single().PayInCode);
+            Assert.Equal(1, desk.UpdateSureCollection(new PayInQModel { PayInCode = code, VtOrdersPayInList = rows.Take(1).ToList() }));
+            Assert.Equal(0, PayIn(code).PayInState);
+            Assert.Equal(2, Get<VTOrdersService>().GetOrdersByCode("O1").ReceiptState);
+
+            Get<SinglePayInManageService>().UpdateSureCollection(new PayInQModel { PayInCode = code, VtOrdersPayInList = rows.Skip(1).ToList() });
+            Assert.Equal(1, PayIn(code).PayInState);
+            Assert.Equal(3, Get<VTOrdersService>().GetOrdersByCode("O2").ReceiptState);
+            Assert.Empty(Get<SinglePayInManageService>().QueryPayIn(new PayInQModel(), _xml, 0));
+            Assert.Single(Get<SinglePayInManageService>().QueryPayIn(new PayInQModel(), _xml, 9));
+
+            Get<SinglePayInManageService>().UpdateNoOrdersPayIn(new PayInQModel { VtOrdersPayInList = rows.Skip(1).ToList() });
+            Assert.Equal(0, Get<IRepository<VT_ProceedsRefund>>().Get(a => a.ProceedsRefundCode == "P2").IsPay);
+            Assert.Equal(new[] { "P1" }, Get<SinglePayInManageService>().GetOrdersPayInListByPayInCode(new PayInQModel { PayInCode = code }).Select(a => a.ProceedsRefundCode));
+            Get<SinglePayInManageService>().UpdateYesOrdersPayIn(new PayInQModel { VtOrdersPayInList = rows.Take(1).ToList() });
+            Assert.Equal(2, PayIn(code).PayInState);
+            Assert.Equal(1, Get<VTOrdersService>().GetOrdersByCode("O1").ReceiptState);
+        }
+
+        [Fact]
+        public void ProceedsAreRecordedReceivedAndSummed()
+        {
+            Get<VTProceedsRefundService>().AddProceedsRefund(new VtProceedsRefundModel { ProceedsRefundCode = "P1", OrdersCode = "O1", OrdersDetailCode = "", OpType = 1, ReceiveRefundSum = 80m });
+            Proceeds("P2", "O1", 20m, isReceive: 1);
+            Proceeds("P3", "O1", 5m, opType: 2, isReceive: 1);
+            var stored = Get<IRepository<VT_ProceedsRefund>>().Get(a => a.ProceedsRefundCode == "P1");
+            Assert.Equal("cashier", stored.ChargerName);
+            Assert.NotNull(stored.ProceedsRefundDate);
+            Assert.Equal(20m, Get<VTProceedsRefundService>().ReceiveRefundSum("O1"));
+
+            var withRemarks = Get<VTProceedsRefundService>().GetOrderReamrkByProceedsRefundCode(new[] { "P2", "P1" }, new[] { "二", "一" });
+            Assert.Equal("一", withRemarks.Single(a => a.ProceedsRefundCode == "P1").PayInReamrk);
+
+            string code = Get<PayInManageService>().AddOrdersPayIn(Get<VTProceedsRefundService>().GetOrderByProceedsRefundCode(new[] { "P1" }), "");
+            var ordersPayIn = Get<VTOrdersPayInService>().GetOrderPayInList(new VtOrdersPayInModel { PayInCode = code }).Single();
+            Get<VTProceedsRefundService>().UpdateIsReveice(new[] { ordersPayIn.OrdersPayInCode });
+            Assert.Equal(20m, Get<VTProceedsRefundService>().ReceiveRefundSum("O1"));
+            Assert.Equal(2, Get<IRepository<VT_ProceedsRefund>>().Get(a => a.ProceedsRefundCode == "P1").IsReceive);
+
+            var links = Get<IRepository<VT_Orders_PayIn>>();
+            links.Add(new VT_Orders_PayIn { OrdersPayInCode = "X1", PayInCode = code, OrdersCode = "O1", ProceedsRefundCode = "P2" });
+            links.SubmitChanges();
+            Get<VTPayInService>().UpdatePayInSum(code);
+            Assert.Equal(100m, PayIn(code).PayInSum);
+            Get<VTOrdersPayInService>().DeleteForProceedsRefundCode(new[] { "P1", "P2" });
+            Get<VTPayInService>().UpdatePayInSum(code);
+            Assert.Equal(0m, PayIn(code).PayInSum);
+
+            Get<VTPayInService>().UpdatePaymentStatu(new VtPayInModel { PayInCode = code, PayInState = 1 });
+            Assert.Equal(1, Get<VTPayInService>().GetPayInModel(code).PayInState);
+            Assert.Null(Get<VTPayInService>().GetPayInModel("JK0"));
+        }
+
+        [Fact]
+        public void ResourceChecksAreReadByCodeLeaderOrSettlementAndDeletedPerOrder()
+        {
+            var repository = Get<IRepository<VT_ResourceCheck>>();
+            repository.Add(new VT_ResourceCheck { ResourceCheckCode = "C1", OrdersCode = "O1", OrdersType = 1, ResourcesCode = "R1", ResourcesType = 4, SupplierName = "酒店甲", TotalPayable = 900m });
+            repository.Add(new VT_ResourceCheck { ResourceCheckCode = "C2", OrdersCode = "O1", OrdersType = 2, ResourcesCode = "R1", ResourcesType = 6 });
+            repository.Add(new VT_ResourceCheck { ResourceCheckCode = "C3", OrdersCode = "L1", ResourcesType = (int)OrderCheckedType.资源领导 });
+            repository.Add(new VT_ResourceCheck { ResourceCheckCode = "C4", OrdersCode = "L1", ResourcesType = 4 });
+            repository.SubmitChanges();
+
+            var checks = Get<VTResourceCheckService>();
+            Assert.Equal(900m, checks.GetResourceCheckList("C1").Single().TotalPayable);
+            Assert.Equal("C3", checks.GetResourceByLeaderCode("L1").Single().ResourceCheckCode);
+            var settled = Get<BELTETRA.Biz.Vacation.Supplier.SettlementService>().GetTeamResourceFixList("O1", "R1", _xml).Single();
+            Assert.Equal("C1", settled.ResourceCheckCode);
+            Assert.Equal("酒店", settled.ResourcesTypeValue.Value);
+
+            checks.DeleteResourceCheck("O1", 6);
+            Assert.Equal(new[] { "C1" }, Get<IRepository<VT_ResourceCheck>>().GetAll().Where(a => a.OrdersCode == "O1").Select(a => a.ResourceCheckCode));
+            Get<VTResourceCheckService>().DeleteResourceCheck("L1", null);
+            Assert.Single(Get<IRepository<VT_ResourceCheck>>().GetAll());
+        }
+
+        [Fact]
+        public void ResourceChecksAreAddedUpdatedClearedAndTheTeamsPaidTotalSummed()
+        {
+            var checks = Get<VTResourceCheckService>();
+            string code = checks.AddTeamResource(new VtResourceCheckModel { OrdersCode = "O1", ResourcesCode = "R1", TotalPayable = 100m });
+            Assert.StartsWith("17", code);
+            checks.AddVtResource(new[] { new VtResourceCheckModel { ResourceCheckCode = "C9", OrdersCode = "O1", IsValid = 1 } }.ToList());
+            Get<VTResourceCheckService>().Update(new VtResourceCheckModel { ResourceCheckCode = code, TotalPocket = 20m, TotalPayable = 120m });
+            var stored = Get<VTResourceCheckService>().GetResourceCheckListByOrderCode("O1");
+            Assert.Equal(2, stored.Count);
+            Assert.Equal(120m, stored.Single(a => a.ResourceCheckCode == code).TotalPayable);
+
+            Get<VTResourceCheckService>().ClearOrderResourceState("O1");
+            Assert.Empty(Get<VTResourceCheckService>().GetResourceCheckListByOrderCode("O1"));
+            Get<VTResourceCheckService>().DeleteTeamResource(code);
+            Get<VTResourceCheckService>().Delete(stored.Single(a => a.ResourceCheckCode == "C9").Id);
+            Assert.Empty(Get<IRepository<VT_ResourceCheck>>().GetAll());
+
+            var orders = Get<IRepository<VT_Orders>>();
+            orders.Add(new VT_Orders { OrdersCode = "O1", TotalPaid = 30m });
+            orders.Add(new VT_Orders { OrdersCode = "O2" });
+            orders.SubmitChanges();
+            var teamOrders = Get<IRepository<Team_Orders>>();
+            teamOrders.Add(new Team_Orders { TeamOrdersCode = "TO1", TeamNum = "T1", OrdersCode = "O1" });
+            teamOrders.Add(new Team_Orders { TeamOrdersCode = "TO2", TeamNum = "T1", OrdersCode = "O2" });
+            teamOrders.SubmitChanges();
+            Assert.Equal(30m, Get<VTResourceCheckService>().TotalOrderPaid("T1"));
+        }
+
+        [Fact]
+        public void CostCentreGetsACodeAndItsCreditChanges()
+        {
+            var centres = Get<CostCenterService>();
+            Assert.Equal(3, centres.AddCostCenter(new CostCenterModel { DistributorsNum = "D1", CreditTating = 3, CreditLimit = 5000m }));
+
+            var read = Get<CostCenterService>().GetCostByCode(new CostCenterModel { DistributorsNum = "D1" });
+            Assert.Equal(6, read.CostCenterCode.Length);
+            read.CreditTating = 5;
+            read.CreditLimit = 8000m;
+            Assert.Equal(5, Get<CostCenterService>().Update(read));
+            Assert.Equal(8000m, Get<CostCenterService>().GetCostByCode(new CostCenterModel { DistributorsNum = "D1" }).CreditLimit);
+            Assert.Null(Get<CostCenterService>().GetCostByCode(new CostCenterModel { DistributorsNum = "D9" }));
+        }
+
+        [Fact]
+        public void InvoiceRequestIsStoredForListedProceeds()
+        {
+            Proceeds("P1", "O1", 100m);
+            Proceeds("P2", "O2", 60m);
+            var invoices = Get<InvoiceManageService>();
+            Assert.Equal("P2", invoices.QueryInvoice(new InvoiceQModel { OrderCode = "O2" }, _xml).Single().ProceedsRefundCode);
+            Assert.Equal(2, invoices.QueryInvoice(new InvoiceQModel(), _xml).TotalItemCount);
+
+            Assert.Equal(1, invoices.UpdateFakturierung(new InvoiceQModel { Fakturierungmodel = new VtFakturierungModel { InvoiceCode = "I1", DetailCode = "P2" } }));
+            var stored = Get<IRepository<VT_Fakturierung>>().GetAll().Single();
+            Assert.StartsWith("FP", stored.FakturierungCode);
+            Assert.Equal("P2", stored.DetailCode);
+            Assert.Equal(_cashier.EmployeeId, stored.CreateBy);
+
+            var details = Get<VTResourceBalanceDetailService>();
+            details.Insert(new VtResourceBalanceDetailModel { ResourceDrawCode = "R1", ResourceCheckCode = "C1", OrdersCode = "O1" });
+            Assert.Equal("C1", Get<VTResourceBalanceDetailService>().GetList("R1").Single().ResourceCheckCode);
+            Assert.Empty(Get<VTResourceBalanceDetailService>().GetList("R2"));
+        }
+    }
+}
