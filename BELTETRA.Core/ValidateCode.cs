@@ -24,5 +24,19 @@ namespace BELTETRA.Core
             }
             return code.ToString();
         }
+
+        /// <summary>
+        /// 生成6位编码(数字和大写字母)
+        /// </summary>
+        public static string CreateCodeStringSix()
+        {
+            var code = new StringBuilder();
+            lock (Random)
+            {
+                for (int i = 0; i < 6; i++)
+                    code.Append(Chars[Random.Next(Chars.Length)]);
+            }
+            return code.ToString();
+        }
     }
 }

@@ -23,5 +23,13 @@ namespace BELTETRA.Core.Tools
         {
             return value.ToDateTimeEx();
         }
+
+        /// <summary>
+        /// 日期格式化为yyyy-MM-dd,空时为空字符串
+        /// </summary>
+        public static string ToDateFormat(this DateTime? value)
+        {
+            return value.HasValue ? value.Value.ToString("yyyy-MM-dd") : "";
+        }
     }
 }

@@ -1,11 +1,6 @@
 using System;
 using System.Linq;
-using BELTETRA.Biz.Vacation.ServiceProxy;
 using BELTETRA.Core;
-using BELTETRA.Core.Utils.Logging;
-using BELTETRA.Core.Utils;
-using BELTETRA.NewModels.Model.Common;
-using BELTETRA.NewModels.Model.Emp;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.Persistence;
 namespace BELTETRA.Biz.Vacation

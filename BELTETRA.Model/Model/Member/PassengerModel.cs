@@ -34,6 +34,14 @@ namespace BELTETRA.Model.Member
         /// 证件号码
         /// </summary>
         public string CertifyNo { get; set; }
+        /// <summary>
+        /// 身份证号
+        /// </summary>
+        public string IDCard { get; set; }
+        /// <summary>
+        /// 护照号
+        /// </summary>
+        public string HuZhaoCard { get; set; }
         public string CreatedBy { get; set; }
         public DateTime CreatedDate { get; set; }
         public string ModifiedBy { get; set; }

@@ -10,5 +10,12 @@ namespace BELTETRA.Model.Other
         public long memberId { get; set; }
         public string CnName { get; set; }
         public string Sex { get; set; }
+        public string LevelName { get; set; }
+        public string imgUrl { get; set; }
+
+        /// <summary>
+        /// 记住我(Cookie保存一个月)
+        /// </summary>
+        public bool isRemember { get; set; }
     }
 }

@@ -8,5 +8,10 @@ namespace BELTETRA.Model.System
     public class OrganModel
     {
         public Guid OrganId { get; set; }
+
+        /// <summary>
+        /// 机构名称
+        /// </summary>
+        public string OrganName { get; set; }
     }
 }

@@ -1,11 +1,10 @@
 namespace BELTETRA.Biz.CrmMember
 {
-    using BELTETRA.BIZ.CrmMember;
     using BELTETRA.Core;
     using BELTETRA.NewModels.Model.CrmMember;
     using BELTETRA.Persistence;
-    using System;
-    using System.Linq;
+    using global::System;
+    using global::System.Linq;
 
     public class CrmMemberIntegralDetailService : BaseService<Crm_Member_IntegralDetail>
     {

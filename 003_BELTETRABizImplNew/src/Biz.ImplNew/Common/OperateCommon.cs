@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Web;
 using System.Configuration;
 using BELTETRA.Model.Other;
+using BELTETRA.Core;
 using BELTETRA.Core.Tools;
 
 namespace BELTETRA.Biz.Common

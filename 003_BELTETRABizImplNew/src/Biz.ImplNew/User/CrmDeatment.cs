@@ -1,7 +1,5 @@
-using BELTETRA.BIZ.Vacation.Interface;
 using BELTETRA.Core;
 using BELTETRA.Persistence;
-using BELTETRA.Models;
 using BELTETRA.Core.Web;
 
 

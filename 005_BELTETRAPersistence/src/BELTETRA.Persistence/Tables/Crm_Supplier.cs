@@ -22,6 +22,8 @@ namespace BELTETRA.Persistence
 		
 		private EntitySet<Crm_SupplierLinkMan> _Crm_SupplierLinkMan;
 		
+		private string _SupplierName;
+		
 		public Crm_Supplier()
 		{
 			this._Crm_SupplierLinkMan = new EntitySet<Crm_SupplierLinkMan>(new Action<Crm_SupplierLinkMan>(this.attach_Crm_SupplierLinkMan), new Action<Crm_SupplierLinkMan>(this.detach_Crm_SupplierLinkMan));
@@ -73,6 +75,24 @@ namespace BELTETRA.Persistence
 			set
 			{
 				this._Crm_SupplierLinkMan.Assign(value);
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SupplierName", DbType="NVarChar(100)")]
+		public string SupplierName
+		{
+			get
+			{
+				return this._SupplierName;
+			}
+			set
+			{
+				if ((this._SupplierName != value))
+				{
+					this.SendPropertyChanging();
+					this._SupplierName = value;
+					this.SendPropertyChanged("SupplierName");
+				}
 			}
 		}
 		

@@ -1,11 +1,7 @@
 using BELTETRA.Core;
-using BELTETRA.BIZ.Proxy;
 using BELTETRA.Core.Tools;
-using BELTETRA.Persistence.Vac.Repository;
 using BELTETRA.Persistence;
 using BELTETRA.NewModels.Model.Vacation;
-using BELTETRA.Core.Query;
-using BELTETRA.NewModels.Enums.Vacation;
 using BELTETRA.NewModels.QModel.Vacation;
 
 namespace BELTETRA.Biz.Vacation

@@ -1,8 +1,6 @@
 using System;
-using BELTETRA.BIZ.Vacation.Interface;
 using BELTETRA.Core;
 using BELTETRA.Persistence;
-using BELTETRA.Models;
 using BELTETRA.Core.Web;
 
 

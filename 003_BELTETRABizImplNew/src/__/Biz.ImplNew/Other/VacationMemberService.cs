@@ -9,7 +9,6 @@ using BELTETRA.Persistence;
 using BELTETRA.Model.Member;
 using BELTETRA.Model;
 using System.Transactions;
-using BELTETRA.Model.Finance;
 using BELTETRA.Model.Common;
 using BELTETRA.NewModels.Model.Vacation;
 

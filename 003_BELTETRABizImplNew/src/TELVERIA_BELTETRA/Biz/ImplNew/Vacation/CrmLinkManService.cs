@@ -1,6 +1,5 @@
 namespace BELTETRA.Biz.Vacation {
     using BELTETRA.Biz;
-    using BELTETRA.Biz.Outsourcing;
     using BELTETRA.NewModels.Model.Vacation;  
     using BELTETRA.Persistence;
 
