@@ -801,3 +801,207 @@ CREATE TABLE [Tkt_Description] (
   [TicketCode] VARCHAR(20) NOT NULL,
   [Name] VARCHAR(100)
 );
+
+-- N5: CRM, call centre and organisation: member integral details, levels and login records, shipping addresses,
+-- travel card expend history, heavy buyers, distributors, suppliers, organs, call centre agents (and the
+-- CTI agent and recording tables of the Renmelor database), IP sub-numbers, leaving reports, phone summaries
+CREATE TABLE [Crm_Member_IntegralDetail] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [IntegralDetailCode] VARCHAR(50),
+  [MemIntegralCode] VARCHAR(50),
+  [IntegralType] INT NOT NULL,
+  [IntegralCount] INT NOT NULL,
+  [ProductCode] VARCHAR(50),
+  [CreateDate] DATETIME NOT NULL,
+  [IntegralRule] NVARCHAR(200)
+);
+
+CREATE TABLE [Crm_Member_LoginRecord] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [MemCode] VARCHAR(50),
+  [LoginDate] DATETIME NOT NULL,
+  [LoginIp] VARCHAR(50)
+);
+
+CREATE TABLE [Crm_MemberLevel] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [LevelCode] VARCHAR(50),
+  [LevelName] NVARCHAR(50),
+  [ExpenditureMax] DECIMAL(18,2) NOT NULL,
+  [ExpenditureMin] DECIMAL(18,2) NOT NULL,
+  [CreateDate] DATETIME NOT NULL
+);
+
+CREATE TABLE [CC_LeavingReport] (
+  [LeaveingId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [LeavingCode] VARCHAR(50),
+  [StaffNo] VARCHAR(50),
+  [StaffName] NVARCHAR(50),
+  [LeavingSubject] NVARCHAR(100),
+  [LeavingDate] DATETIME
+);
+
+CREATE TABLE [CC_IPSubNumber] (
+  [IPSubNumber_Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [IP] VARCHAR(50),
+  [SubNumber] VARCHAR(50),
+  [CreatedBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] UNIQUEIDENTIFIER NOT NULL,
+  [ModifiedDate] DATETIME NOT NULL
+);
+
+CREATE TABLE [Crm_PhoneSummany] (
+  [SummanyId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [SummanyCode] VARCHAR(50),
+  [LordsCall] VARCHAR(50),
+  [CustomerNum] VARCHAR(50),
+  [CustomerName] NVARCHAR(50),
+  [Request] NVARCHAR(500),
+  [StartTime] DATETIME NOT NULL,
+  [TalkTime] VARCHAR(50),
+  [BusinessType] INT NOT NULL,
+  [ProductTtype] INT NOT NULL,
+  [RecordingPath] VARCHAR(200),
+  [StaffCode] VARCHAR(50),
+  [StaffName] NVARCHAR(50),
+  [CalledNumber] VARCHAR(50),
+  [Type] VARCHAR(20),
+  [InternationLine] INT,
+  [InlandLine] INT,
+  [FreeWalker] INT,
+  [InforSource] INT
+);
+
+CREATE TABLE [RECORD_T_RECORDINGS] (
+  [internalid] BIGINT NOT NULL,
+  [channelid] INT NOT NULL,
+  [calltype] INT NOT NULL,
+  [channelnumber] VARCHAR(50),
+  [caller] VARCHAR(50),
+  [called] VARCHAR(50),
+  [starttime] DATETIME,
+  [connecttime] DATETIME,
+  [endtime] DATETIME,
+  [filename] VARCHAR(512) NOT NULL,
+  [ctitasknumber] VARCHAR(50),
+  [agentid] VARCHAR(50)
+);
+
+CREATE TABLE [CC_Agent] (
+  [AgentId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [AgentCode] VARCHAR(50) NOT NULL,
+  [EmployeeCode] VARCHAR(50) NOT NULL
+);
+
+CREATE TABLE [CTI_T_AGENT] (
+  [AGENTID] VARCHAR(6) PRIMARY KEY,
+  [AGENT] VARCHAR(16) NOT NULL,
+  [NAME] VARCHAR(32) NOT NULL,
+  [PASSWORD] VARCHAR(16) NOT NULL,
+  [ISMONITOR] BIT NOT NULL,
+  [CATEGORY] TINYINT NOT NULL
+);
+
+CREATE TABLE [CTI_T_AGENTINGROUP] (
+  [GROUPID] VARCHAR(6) NOT NULL,
+  [AGENTID] VARCHAR(6) NOT NULL,
+  [AGENTLEVEL] INT
+);
+
+CREATE TABLE [Crm_Member_ShippingAddress] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [MemCode] VARCHAR(50) NOT NULL,
+  [ShippingAddress] VARCHAR(500) NOT NULL,
+  [PostNum] VARCHAR(10) NOT NULL,
+  [LinkMan] VARCHAR(50) NOT NULL,
+  [IsDefult] INT NOT NULL
+);
+
+CREATE TABLE [Mem_TravelCardExpendHistory] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [ProductType] INT NOT NULL,
+  [UsedCardPrice] MONEY NOT NULL,
+  [ExpendDate] DATETIME NOT NULL,
+  [Remark] VARCHAR,
+  [AccountId] VARCHAR(20) NOT NULL,
+  [OperateBy] UNIQUEIDENTIFIER,
+  [OperateDate] DATETIME,
+  [AccountBalance] MONEY,
+  [OrdersCode] VARCHAR(50),
+  [CardNum] VARCHAR(50),
+  [DeductNo] VARCHAR(500)
+);
+
+CREATE TABLE [Crm_HeavyBuyerNum] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [CardNum] VARCHAR(50) NOT NULL,
+  [OrganId] UNIQUEIDENTIFIER,
+  [CreateDate] DATETIME NOT NULL,
+  [Remark] VARCHAR(200),
+  [SourceCode] VARCHAR(50)
+);
+
+CREATE TABLE [Crm_Distributors] (
+  [DistributorsId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [DistributorsCode] VARCHAR(50) NOT NULL,
+  [OrganId] UNIQUEIDENTIFIER NOT NULL,
+  [Nature] INT,
+  [Channel] INT NOT NULL,
+  [IndustryNature] INT,
+  [ChargerName] VARCHAR(50) NOT NULL,
+  [ChargerMobilePhone] VARCHAR(20) NOT NULL,
+  [ClientName] VARCHAR(50),
+  [ClientMobilePhone] VARCHAR(20),
+  [IsAvlid] INT NOT NULL,
+  [PayType] INT NOT NULL,
+  [PayDay] INT,
+  [InlandCredit] INT,
+  [ForeignCredit] INT,
+  [AllowExcessPercent] INT,
+  [AreaCode] VARCHAR(50) NOT NULL,
+  [ProvinceCode] VARCHAR(50) NOT NULL,
+  [CityCode] VARCHAR(50) NOT NULL,
+  [CountyCode] VARCHAR(50),
+  [State] INT NOT NULL,
+  [IsBlacklist] INT NOT NULL,
+  [ContractPath] VARCHAR(500),
+  [Remark] VARCHAR(500),
+  [ClientSource] INT,
+  [Filiale] INT
+);
+
+CREATE TABLE [Crm_Supplier] (
+  [SupplierId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [SupplierCode] VARCHAR(50) NOT NULL,
+  [SupplierName] NVARCHAR(100),
+  [SupplierEName] NVARCHAR(100),
+  [SupplierType] INT,
+  [ChargerName] NVARCHAR(50),
+  [Phone] VARCHAR(50),
+  [MobilePhone] VARCHAR(50),
+  [Fax] VARCHAR(50),
+  [Address] NVARCHAR(200),
+  [IsAvlid] INT NOT NULL,
+  [CreateBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreateTime] DATETIME NOT NULL
+);
+
+CREATE TABLE [Organ] (
+  [OrganId] UNIQUEIDENTIFIER PRIMARY KEY,
+  [ParentId] UNIQUEIDENTIFIER,
+  [OrganNum] VARCHAR(50) NOT NULL,
+  [OrganName] VARCHAR(50) NOT NULL,
+  [EOrganName] VARCHAR(50),
+  [Type] BIGINT,
+  [LinkMan] UNIQUEIDENTIFIER NOT NULL,
+  [IsVailable] INT NOT NULL,
+  [AreaId] UNIQUEIDENTIFIER NOT NULL,
+  [Address] NVARCHAR(50),
+  [EAddress] NVARCHAR(50),
+  [CreatedBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [ModifiedBy] UNIQUEIDENTIFIER,
+  [ModifiedDate] DATETIME,
+  [Remark] TEXT
+);

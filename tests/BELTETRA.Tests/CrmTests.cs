@@ -1,0 +1,316 @@
+using System;
+using System.Data.Linq;
+using System.IO;
+using System.Linq;
+using BELTETRA.Biz.Common;
+using BELTETRA.Biz.CrmMember;
+using BELTETRA.Biz.Member;
+using BELTETRA.Biz.Vacation;
+using BELTETRA.Core;
+using BELTETRA.NewModels.Model.CrmMember;
+using BELTETRA.NewModels.Model.MemTravelCard;
+using BELTETRA.NewModels.Model.Vacation;
+using BELTETRA.NewModels.QModel.Vacation;
+using BELTETRA.Persistence;
+using Xunit;
+
+namespace BELTETRA.Tests
+{
+    /// <summary>
+    /// The newer layer's CRM, call centre, organisation and login services.
+    /// </summary>
+    public class CrmTests : Host
+    {
+        private static void Store<T>(params T[] rows) where T : class
+        {
+            var repository = Get<IRepository<T>>();
+            foreach (var row in rows)
+                repository.Add(row);
+            repository.SubmitChanges();
+        }
+
+        [Fact]
+        public void MemberIntegralDetailsAreAddedSearchedUpdatedAndDeleted()
+        {
+            var details = Get<CrmMemberIntegralDetailService>();
+            details.AddCrmMemberIntegralDetail(new CrmMemberIntegralDetailModel { IntegralDetailCode = "D1", MemIntegralCode = "I1", IntegralType = 1, IntegralCount = 1500, CreateDate = new DateTime(2026, 1, 2) });
+            details.AddCrmMemberIntegralDetail(new CrmMemberIntegralDetailModel { IntegralDetailCode = "D2", MemIntegralCode = "I1", IntegralType = 2, IntegralCount = 300, CreateDate = new DateTime(2026, 1, 3) });
+
+            var spent = Get<CrmMemberIntegralDetailService>().GetByCondition(new CrmMemberIntegralDetailModel { MemIntegralCode = "I1", IntegralType = 2 }, 1, 10);
+            Assert.Equal("D2", spent.Single().IntegralDetailCode);
+
+            var first = details.GetByCondition(new CrmMemberIntegralDetailModel { IntegralDetailCode = "D1" }, 1, 10).Single();
+            first.IntegralCount = 1600;
+            details.UpdateCrmMemberIntegralDetail(first.Id, first);
+            Assert.Equal(1600, Get<CrmMemberIntegralDetailService>().GetCrmMemberIntegralDetailById(first.Id).IntegralCount);
+
+            details.DeleteCrmMemberIntegralDetailById(first.Id);
+            Assert.Equal(1, Get<CrmMemberIntegralDetailService>().GetByCondition(new CrmMemberIntegralDetailModel(), 1, 10).TotalItemCount);
+        }
+
+        [Fact]
+        public void MemberLevelsLoginRecordsAndShippingAddressesAreKeptAndSearched()
+        {
+            var levels = Get<CrmMemberLevelService>();
+            levels.AddCrmMemberLevel(new CrmMemberLevelModel { LevelCode = "L1", LevelName = "学员", ExpenditureMin = 0m, ExpenditureMax = 999m, CreateDate = DateTime.Today });
+            levels.AddCrmMemberLevel(new CrmMemberLevelModel { LevelCode = "L2", LevelName = "代表", ExpenditureMin = 1000m, ExpenditureMax = 9999m, CreateDate = DateTime.Today });
+            var l2 = Get<CrmMemberLevelService>().GetByCondition(new CrmMemberLevelModel { LevelName = "代表" }, 1, 10).Single();
+            Assert.Equal(1000m, l2.ExpenditureMin);
+            l2.LevelName = "总代理";
+            levels.UpdateCrmMemberLevel(l2.Id, l2);
+            Assert.Equal("总代理", Get<CrmMemberLevelService>().GetCrmMemberLevelById(l2.Id).LevelName);
+            levels.DeleteCrmMemberLevelById(l2.Id);
+            Assert.Equal("L1", Get<CrmMemberLevelService>().GetByCondition(new CrmMemberLevelModel(), 1, 10).Single().LevelCode);
+
+            var records = Get<CrmMemberLoginRecordService>();
+            records.AddCrmMemberLoginRecord(new CrmMemberLoginRecordModel { MemCode = "M1", LoginDate = new DateTime(2026, 3, 1, 8, 0, 0), LoginIp = "10.0.0.1" });
+            records.AddCrmMemberLoginRecord(new CrmMemberLoginRecordModel { MemCode = "M2", LoginDate = new DateTime(2026, 3, 1, 9, 0, 0), LoginIp = "10.0.0.2" });
+            var m2 = Get<CrmMemberLoginRecordService>().GetByCondition(new CrmMemberLoginRecordModel { MemCode = "M2" }, 1, 10).Single();
+            Assert.Equal("10.0.0.2", m2.LoginIp);
+            m2.LoginIp = "10.0.0.9";
+            records.UpdateCrmMemberLoginRecord(m2.Id, m2);
+            Assert.Equal("10.0.0.9", Get<CrmMemberLoginRecordService>().GetCrmMemberLoginRecordById(m2.Id).LoginIp);
+            records.DeleteCrmMemberLoginRecordById(m2.Id);
+            Assert.Equal("M1", Get<CrmMemberLoginRecordService>().GetByCondition(new CrmMemberLoginRecordModel(), 1, 10).Single().MemCode);
+
+            var addresses = Get<CrmMemberShippingAddressService>();
+            addresses.AddCrmMemberShippingAddress(new CrmMemberShippingAddressModel { MemCode = "M1", ShippingAddress = "成都市人民南路1号", PostNum = "610000", LinkMan = "张三", IsDefult = 1 });
+            addresses.AddCrmMemberShippingAddress(new CrmMemberShippingAddressModel { MemCode = "M2", ShippingAddress = "上海市南京路2号", PostNum = "200000", LinkMan = "李四" });
+            var a1 = Get<CrmMemberShippingAddressService>().GetByCondition(new CrmMemberShippingAddressModel { MemCode = "M1" }, 1, 10).Single();
+            a1.PostNum = "610041";
+            addresses.UpdateCrmMemberShippingAddress(a1.Id, a1);
+            Assert.Equal("610041", Get<CrmMemberShippingAddressService>().GetCrmMemberShippingAddressById(a1.Id).PostNum);
+            addresses.DeleteCrmMemberShippingAddressById(a1.Id);
+            Assert.Equal("李四", Get<CrmMemberShippingAddressService>().GetByCondition(new CrmMemberShippingAddressModel(), 1, 10).Single().LinkMan);
+        }
+
+        [Fact]
+        public void TravelCardExpendAndHeavyBuyerNumbersAreRecorded()
+        {
+            Get<MemTravelCardExpendHistoryService>().AddTravelCardExpendHistory(new MemTravelCardExpendHistoryModel { AccountId = "A1", CardNum = "C1", UsedCardPrice = 200m, ExpendDate = new DateTime(2026, 2, 1), OrdersCode = "O1", ProductType = 1 });
+            var expend = Get<IRepository<Mem_TravelCardExpendHistory>>().GetAll().Single();
+            Assert.Equal(200m, expend.UsedCardPrice);
+            Assert.Equal("O1", expend.OrdersCode);
+
+            Get<CrmHeavyBuyerNumService>().AddHeavyBuyerNum(new CrmHeavyBuyerNumModel { CardNum = "H1", Remark = "大客户" });
+            var heavy = Get<IRepository<Crm_HeavyBuyerNum>>().GetAll().Single();
+            Assert.Equal("H1", heavy.CardNum);
+            Assert.True(heavy.CreateDate > DateTime.Now.AddMinutes(-5));
+        }
+
+        [Fact]
+        public void AgentsAreAddedWithTrimmedCodesFoundAndChecked()
+        {
+            var agents = Get<CCAgentService>();
+            int id = agents.AddAgent(new CCAgentModel { AgentCode = " 8001 ", EmployeeCode = "E1" });
+            Assert.True(agents.CheckAgentcode("8001"));
+            Assert.False(agents.CheckAgentcode("8002"));
+            Assert.Equal(id, Get<CCAgentService>().GetAgentByEmplyed("E1").AgentId);
+            Assert.Equal("E1", Get<CCAgentService>().GetAgentByCostId("8001 ").EmployeeCode);
+
+            agents.Update(new CCAgentModel { AgentId = id, AgentCode = "8002" });
+            Assert.Null(Get<CCAgentService>().GetAgentByCostId("8001"));
+
+            using (var cti = new DataContext(DBTools.CreateConnection("CCTDB_Renmelor")))
+            {
+                cti.ExecuteCommand("INSERT INTO CTI_T_AGENT (AGENTID, AGENT, NAME, PASSWORD, ISMONITOR, CATEGORY) VALUES ({0}, {0}, {1}, 'p', 0, 2)", "8002", "王五");
+                cti.ExecuteCommand("INSERT INTO CTI_T_AGENTINGROUP (GROUPID, AGENTID) VALUES ('G1', '8002')");
+            }
+            var tagent = Get<CCAgentService>().GetCtiTagent("8002");
+            Assert.Equal("王五", tagent.Name);
+            Assert.Equal("G1", tagent.GroupId);
+        }
+
+        [Fact]
+        public void IPSubNumbersAreInsertedSearchedUpdatedAndDeleted()
+        {
+            var numbers = Get<CCIPSubNumberService>();
+            int id = numbers.Insert(new CCIPSubNumberModel { IP = "192.168.1.10", SubNumber = "801" });
+            numbers.Insert(new CCIPSubNumberModel { IP = "192.168.1.11", SubNumber = "802" });
+
+            var page = Get<CCIPSubNumberService>().GetPageList(new CCIPSubNumberModel { IP = "192.168.1." }, 1, 10);
+            Assert.Equal(new[] { "802", "801" }, page.Select(a => a.SubNumber).ToArray());
+
+            numbers.Update(new CCIPSubNumberModel { IPSubNumber_Id = id, IP = "192.168.2.10", SubNumber = "901" });
+            Assert.Equal("901", Get<CCIPSubNumberService>().Get(new CCIPSubNumberModel { IPSubNumber_Id = id }).SubNumber);
+
+            numbers.Delete(id);
+            Assert.Equal("802", Get<CCIPSubNumberService>().GetPageList(null, 1, 10).Single().SubNumber);
+        }
+
+        [Fact]
+        public void LeavingReportsGetCodesAndAreSearchedByStaffAndDay()
+        {
+            var reports = Get<LeavingReportService>();
+            reports.AddLeavingReport(new CcLeavingReportModel { StaffNo = "S1", StaffName = "张三", LeavingSubject = "事假", LeavingDate = new DateTime(2026, 4, 1, 9, 0, 0) });
+            reports.AddLeavingReport(new CcLeavingReportModel { StaffNo = "S2", StaffName = "张四", LeavingSubject = "病假", LeavingDate = new DateTime(2026, 4, 2, 9, 0, 0) });
+
+            var day = Get<LeavingReportService>().SelectLeaving(new CallCenterQModel { LeavingReportModel = new CcLeavingReportModel { StaffName = "张", LeavingDate = new DateTime(2026, 4, 2) } });
+            Assert.Equal("S2", day.Single().StaffNo);
+            Assert.Equal(6, day.Single().LeavingCode.Length);
+
+            var range = Get<LeavingReportService>().GetListForExcel(new CallCenterQModel { LeavingReportModel = new CcLeavingReportModel { LeavingDateBeginTime = new DateTime(2026, 4, 1), LeavingDateEndTime = new DateTime(2026, 4, 1) } });
+            Assert.Equal("事假", range.Single().LeavingSubject);
+        }
+
+        [Fact]
+        public void PhoneSummariesTakeTheLatestRecordingOfTheCallerAndAreListedWithDictionaryNames()
+        {
+            var start = new DateTime(2026, 5, 1, 10, 0, 0);
+            using (var recordings = new DataContext(DBTools.CreateConnection("CCTDB_Renmelor")))
+            {
+                recordings.ExecuteCommand("INSERT INTO RECORD_T_RECORDINGS (internalid, channelid, calltype, caller, called, starttime, endtime, filename) VALUES (1, 1, 1, '02888886666', '8001', {0}, {1}, 'r1.wav')", start, start.AddMinutes(3));
+            }
+            Store(new CC_Agent { AgentCode = "8001", EmployeeCode = "E1" });
+
+            var summaries = Get<PhoneSummanyService>();
+            // a long-distance caller is given with its 0 stripped; the recording of 0 + number is taken
+            summaries.AddPhoneSummany(new CrmPhoneSummanyModel { LongDistance = "0", LordsCall = "2888886666", StaffCode = "E1", StaffName = "张三", CustomerName = "客户甲", BusinessType = 1, ProductTtype = 2, Type = "1" });
+            // no recording: the call is stored as given
+            summaries.AddPhoneSummany(new CrmPhoneSummanyModel { LordsCall = "13900001111", CalledNumber = "8002", StaffCode = "E2", StaffName = "李四", CustomerName = "客户乙", BusinessType = 2, ProductTtype = 2, Type = "2" });
+
+            var all = Get<PhoneSummanyService>().GetPhoneSummanyLsit(new CallCenterQModel { CrmPhoneSummany = new CrmPhoneSummanyModel() });
+            Assert.Equal(2, all.TotalItemCount);
+            var recorded = all.Single(a => a.StaffCode == "E1");
+            Assert.Equal("2888886666", recorded.LordsCall);
+            Assert.Equal("r1.wav", recorded.RecordingPath);
+            Assert.Equal("00:03:00", recorded.TalkTime);
+            Assert.Equal("8001", recorded.CalledNumber);
+            Assert.Equal("", all.Single(a => a.StaffCode == "E2").RecordingPath);
+
+            string xml = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            File.WriteAllText(xml, "<Dictionary><ProductTypeCall><Node Key=\"2\" Value=\"邮轮\" /></ProductTypeCall><BusinessTypeCall><Node Key=\"1\" Value=\"咨询\" /></BusinessTypeCall><CustomerType><Node Key=\"1\" Value=\"散客\" /></CustomerType></Dictionary>");
+            try
+            {
+                var byAgent = Get<PhoneSummanyService>().GetPagePhoneSummany(new PhoneSummanyQModel { PhoneSummany = new CrmPhoneSummanyModel { AgentCode = "8001", ProductTtype = -1, BusinessType = -1 } }, xml).Single();
+                Assert.Equal("客户甲", byAgent.CustomerName);
+                Assert.Equal("邮轮", byAgent.ProductTypeName.Value);
+                Assert.Equal("咨询", byAgent.BusinessTypeName.Value);
+                Assert.Equal("散客", byAgent.CustomerTypeName.Value);
+            }
+            finally
+            {
+                File.Delete(xml);
+            }
+
+            summaries.ModifyPhoneSummanyByCode(new CrmPhoneSummanyModel { SummanyCode = recorded.SummanyCode, CustomerName = "客户丙", BusinessType = 3, ProductTtype = 1, Type = "2", Request = "报价" });
+            var modified = Get<PhoneSummanyService>().GetPhoneSummanyBySummanyCode(recorded.SummanyCode);
+            Assert.Equal("客户丙", modified.CustomerName);
+            Assert.Equal("报价", modified.Request);
+            Assert.Equal("r1.wav", modified.RecordingPath);
+        }
+
+        [Fact]
+        public void DistributorsAreAddedWithTheirOrganAndTheirStatesChange()
+        {
+            var login = SignIn("seller");
+            var distributors = Get<CrmDistributorsService>();
+            distributors.AddDistributors(new CrmDistributorsModel
+            {
+                ChargerName = "赵六", ChargerMobilePhone = "13800000001", ClientMobilePhone = "13800000002", Channel = 2, CreateBy = login.LoginId, AreaCode = "510100", ProvinceCode = "510000", CityCode = "510100",
+                OrganModel = new VacationOrganModel { OrganName = "成都旅行社", Address = "成都市" }
+            }, 1);
+            Assert.True(distributors.IsRepeat("成都旅行社"));
+            Assert.False(distributors.IsRepeat("重庆旅行社"));
+
+            var found = Get<CrmDistributorsService>().GetModelByPhone(new CrmDistributorsModel { ClientMobilePhone = "13800000002" });
+            Assert.Equal(1, found.State);
+            Assert.Equal(1, found.IsBlacklist);
+            Assert.Null(Get<CrmDistributorsService>().GetModelByPhone(new CrmDistributorsModel { DistributorsCode = found.DistributorsCode }));
+            Assert.Equal(found.DistributorsCode, Get<CrmDistributorsService>().QueryName("成都").Single().Key);
+
+            var organ = Get<OrganService>().GetModelById(found.OrganId);
+            Assert.Equal("成都旅行社", organ.OrganName);
+            Assert.Equal(login.LoginId, organ.LinkMan);
+            Get<OrganService>().Update(new VacationOrganModel { OrganId = found.OrganId, Address = "成都市高新区", Remark = "已签约" });
+            Assert.Equal("成都市高新区", Get<OrganService>().GetModelById(found.OrganId).Address);
+
+            distributors.SetState(found.DistributorsCode, "资料不全", 2);
+            distributors.SetBlacklist(found.DistributorsCode, 0);
+            distributors.SetIsAvlid(found.DistributorsCode, 1);
+            var changed = Get<CrmDistributorsService>().GetModelByOrganId(found.OrganId);
+            Assert.Equal(2, changed.State);
+            Assert.Equal("资料不全", changed.Remark);
+            Assert.Equal(0, changed.IsBlacklist);
+            Assert.Equal(1, changed.IsAvlid);
+        }
+
+        [Fact]
+        public void DepartmentsFormATreeAndEmployeesBelongToOrgans()
+        {
+            Guid root = Guid.NewGuid(), sales = Guid.NewGuid(), stopped = Guid.NewGuid();
+            Store(new Organ { OrganId = root, OrganName = "总公司", OrganNum = "70001", AreaId = Guid.NewGuid(), CreatedDate = DateTime.Now },
+                  new Organ { OrganId = sales, ParentId = root, OrganName = "销售部", OrganNum = "70002", AreaId = Guid.NewGuid(), CreatedDate = DateTime.Now },
+                  new Organ { OrganId = stopped, ParentId = root, OrganName = "旧部门", OrganNum = "70003", IsVailable = 1, AreaId = Guid.NewGuid(), CreatedDate = DateTime.Now });
+
+            var tree = Get<DepartMentService>().SearchDepartments().Single();
+            Assert.Equal("总公司", tree.name);
+            Assert.Equal("销售部", tree.nodes.Single().name);
+            Assert.Equal(root, tree.nodes.Single().pid);
+
+            var login = SignIn("clerk");
+            Guid employeeId = Get<LoginService>().GetModelById(login.LoginId).Value;
+            Get<EmployeeOrganService>().AddModel(employeeId, sales, login.LoginId);
+            Assert.Equal(sales, Get<OrganEmployeeService>().GetOrganIdByEmployeeId(employeeId));
+            Assert.Equal("销售部", Get<OrganEmployeeService>().GetOrganNameByEmployeeId(employeeId).OrganName);
+
+            Get<EmployeeOrganService>().DeleteById(sales, employeeId);
+            Assert.Equal(default(Guid), Get<OrganEmployeeService>().GetOrganIdByEmployeeId(employeeId));
+            Assert.Null(Get<OrganEmployeeService>().GetOrganNameByEmployeeId(employeeId));
+        }
+
+        [Fact]
+        public void UsersAreNamedByTheirLogin()
+        {
+            var login = SignIn("operator");
+            Assert.Equal(login.EmployeeId, Get<LoginService>().GetModel(login.LoginId).EmployeeId);
+            Assert.Equal("operator", Get<UsersService>().GetNameById(login.LoginId));
+            Assert.Equal("operator", Get<UsersService>().GetNameById((Guid?)login.LoginId));
+            Assert.Equal("", Get<UsersService>().GetNameById((Guid?)null));
+            Assert.Equal("", Get<UsersService>().GetNameById((Guid?)Guid.NewGuid()));
+        }
+
+        [Fact]
+        public void SuppliersGetCodesAndAreUpdatedSearchedAndStopped()
+        {
+            var suppliers = Get<CrmSupplierService>();
+            string code = suppliers.AddSupplier(new CrmSupplierModel { SupplierName = "四川航空", SupplierEName = "Sichuan Airlines", ChargerName = "钱七", Phone = "028-1", SupplierType = 1 });
+            suppliers.AddSupplier(new CrmSupplierModel { SupplierName = "成都酒店", ChargerName = "孙八" });
+            Assert.Equal(6, code.Length);
+
+            // an empty name or charger keeps the stored one
+            suppliers.UpdateSupplier(new CrmSupplierModel { SupplierCode = code, SupplierName = "", ChargerName = null, Address = "成都双流", Fax = "028-2" });
+            var stored = Get<IRepository<Crm_Supplier>>().Get(a => a.SupplierCode == code);
+            Assert.Equal("四川航空", stored.SupplierName);
+            Assert.Equal("钱七", stored.ChargerName);
+            Assert.Equal("成都双流", stored.Address);
+            Assert.Null(stored.SupplierEName);
+
+            Assert.Equal(code, Get<CrmSupplierService>().QuerySupplierList("航空").Single().SupplierCode);
+            suppliers.UpdareAvlid(code, 1);
+            Assert.Equal(1, Get<IRepository<Crm_Supplier>>().Get(a => a.SupplierCode == code).IsAvlid);
+        }
+
+        [Fact]
+        public void VacationMembersKeepTheirPassengersPointsAndTravelCardBalance()
+        {
+            Store(new Mem_Account { AccountId = "A1", MemberId = 11, LoginName = "a1", LoginMobile = "13700000001", LoginEmail = "", Password = "", CreatedByIp = "", Points = 1000, TravelCardBalance = 500m, CreatedBy = "sys", ModifiedBy = "sys", CreatedDate = DateTime.Now });
+            var members = Get<VacationMemberService>();
+            int id = members.IsPassengerExist(new VtTravellerModel { TravellerName = "周九", TravellerSex = 1, CardType = 1, CardNum = "510101", TravellerMobile = "13600000001" }, "A1");
+            Assert.Equal(id, members.IsPassengerExist(new VtTravellerModel { TravellerName = "周九", TravellerSex = 2, CardType = 2, CardNum = "G123" }, "A1"));
+            var passenger = Get<VacationMemberService>().GetMemberPassengers(new BELTETRA.Model.Member.PassengerModel { AccountId = "A1" }).Single();
+            Assert.Equal("M", passenger.Sex);
+            Assert.Equal("G123", passenger.CertifyNo);
+
+            members.UpdateAccountIntegral("A1", 300);
+            Get<VacationMemberService>().UpdateAccountIntegralCancel(11, 100);
+            Get<VacationMemberService>().UpdateAccountTravelCard("A1", 120m);
+            var account = Get<IRepository<Mem_Account>>().Get(a => a.AccountId == "A1");
+            Assert.Equal(800, account.Points);
+            Assert.Equal(200, account.ConsumePoints);
+            Assert.Equal(380m, account.TravelCardBalance);
+            Assert.Equal("A1", Get<VacationMemberService>().GetMemberAccountByPhoneNumber("13700000001").AccountId);
+            Assert.Equal("A1", Get<VacationMemberService>().GetMemberAccount(11).AccountId);
+        }
+    }
+}
