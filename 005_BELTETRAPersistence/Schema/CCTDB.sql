@@ -803,7 +803,7 @@ CREATE TABLE [Tkt_Description] (
 );
 
 -- N5: CRM, call centre and organisation: member integral details, levels and login records, shipping addresses,
--- travel card expend history, heavy buyers, distributors, suppliers, organs, call centre agents (and the
+-- travel card expend history, heavy buyers, distributors and their cost centres, suppliers, organs, call centre agents (and the
 -- CTI agent and recording tables of the Renmelor database), IP sub-numbers, leaving reports, phone summaries
 CREATE TABLE [Crm_Member_IntegralDetail] (
   [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1004,4 +1004,12 @@ CREATE TABLE [Organ] (
   [ModifiedBy] UNIQUEIDENTIFIER,
   [ModifiedDate] DATETIME,
   [Remark] TEXT
+);
+
+CREATE TABLE [Crm_CostCenter] (
+  [CostCenterId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [CostCenterCode] VARCHAR(50),
+  [DistributorsNum] VARCHAR(50),
+  [CreditTating] INT NOT NULL,
+  [CreditLimit] DECIMAL(18,2) NOT NULL
 );

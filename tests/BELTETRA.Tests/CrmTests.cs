@@ -6,6 +6,7 @@ using BELTETRA.Biz.Common;
 using BELTETRA.Biz.CrmMember;
 using BELTETRA.Biz.Member;
 using BELTETRA.Biz.Vacation;
+using BELTETRA.Biz.Vacation.ManagerService;
 using BELTETRA.Core;
 using BELTETRA.NewModels.Model.CrmMember;
 using BELTETRA.NewModels.Model.MemTravelCard;
@@ -27,6 +28,16 @@ namespace BELTETRA.Tests
             foreach (var row in rows)
                 repository.Add(row);
             repository.SubmitChanges();
+        }
+
+        /// <summary>
+        /// A dictionary file (XMLTools) in the test's data folder.
+        /// </summary>
+        private static string DictionaryFile(string types)
+        {
+            string path = Path.Combine((string)AppDomain.CurrentDomain.GetData("DataDirectory"), "Dictionary.xml");
+            File.WriteAllText(path, "<Dictionary>" + types + "</Dictionary>");
+            return path;
         }
 
         [Fact]
@@ -178,20 +189,12 @@ namespace BELTETRA.Tests
             Assert.Equal("8001", recorded.CalledNumber);
             Assert.Equal("", all.Single(a => a.StaffCode == "E2").RecordingPath);
 
-            string xml = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
-            File.WriteAllText(xml, "<Dictionary><ProductTypeCall><Node Key=\"2\" Value=\"邮轮\" /></ProductTypeCall><BusinessTypeCall><Node Key=\"1\" Value=\"咨询\" /></BusinessTypeCall><CustomerType><Node Key=\"1\" Value=\"散客\" /></CustomerType></Dictionary>");
-            try
-            {
-                var byAgent = Get<PhoneSummanyService>().GetPagePhoneSummany(new PhoneSummanyQModel { PhoneSummany = new CrmPhoneSummanyModel { AgentCode = "8001", ProductTtype = -1, BusinessType = -1 } }, xml).Single();
-                Assert.Equal("客户甲", byAgent.CustomerName);
-                Assert.Equal("邮轮", byAgent.ProductTypeName.Value);
-                Assert.Equal("咨询", byAgent.BusinessTypeName.Value);
-                Assert.Equal("散客", byAgent.CustomerTypeName.Value);
-            }
-            finally
-            {
-                File.Delete(xml);
-            }
+            string xml = DictionaryFile("<ProductTypeCall><Node Key=\"2\" Value=\"邮轮\" /></ProductTypeCall><BusinessTypeCall><Node Key=\"1\" Value=\"咨询\" /></BusinessTypeCall><CustomerType><Node Key=\"1\" Value=\"散客\" /></CustomerType>");
+            var byAgent = Get<PhoneSummanyService>().GetPagePhoneSummany(new PhoneSummanyQModel { PhoneSummany = new CrmPhoneSummanyModel { AgentCode = "8001", ProductTtype = -1, BusinessType = -1 } }, xml).Single();
+            Assert.Equal("客户甲", byAgent.CustomerName);
+            Assert.Equal("邮轮", byAgent.ProductTypeName.Value);
+            Assert.Equal("咨询", byAgent.BusinessTypeName.Value);
+            Assert.Equal("散客", byAgent.CustomerTypeName.Value);
 
             summaries.ModifyPhoneSummanyByCode(new CrmPhoneSummanyModel { SummanyCode = recorded.SummanyCode, CustomerName = "客户丙", BusinessType = 3, ProductTtype = 1, Type = "2", Request = "报价" });
             var modified = Get<PhoneSummanyService>().GetPhoneSummanyBySummanyCode(recorded.SummanyCode);
@@ -311,6 +314,21 @@ namespace BELTETRA.Tests
             Assert.Equal(380m, account.TravelCardBalance);
             Assert.Equal("A1", Get<VacationMemberService>().GetMemberAccountByPhoneNumber("13700000001").AccountId);
             Assert.Equal("A1", Get<VacationMemberService>().GetMemberAccount(11).AccountId);
+        }
+
+        [Fact]
+        public void CostCentresGetACodeAndTheirCreditRatingIsNamed()
+        {
+            string xml = DictionaryFile("<CreditCost><Node Key=\"2\" Value=\"B级\" /><Node Key=\"3\" Value=\"A级\" /></CreditCost>");
+            var centre = Get<CrmCenterMangerService>();
+            Assert.Equal("A级", centre.AddCostCenter(new CostCenterModel { DistributorsNum = "700001", CreditTating = 3, CreditLimit = 5000m }, xml));
+            var stored = Get<CostCenterService>().GetCostByCode(new CostCenterModel { DistributorsNum = "700001" });
+            Assert.Equal(6, stored.CostCenterCode.Length);
+
+            stored.CreditTating = 2;
+            stored.CreditLimit = 8000m;
+            Assert.Equal("B级", centre.UpdateCostCenter(stored, xml));
+            Assert.Equal(8000m, Get<CostCenterService>().GetCostByCode(new CostCenterModel { DistributorsNum = "700001" }).CreditLimit);
         }
     }
 }

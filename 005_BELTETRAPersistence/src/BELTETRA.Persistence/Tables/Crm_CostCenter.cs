@@ -18,6 +18,14 @@ namespace BELTETRA.Persistence
 		
 		private int _CostCenterId;
 		
+		private string _CostCenterCode;
+		
+		private string _DistributorsNum;
+		
+		private int _CreditTating;
+		
+		private decimal _CreditLimit;
+		
 		public Crm_CostCenter()
 		{
 		}
@@ -36,6 +44,78 @@ namespace BELTETRA.Persistence
 					this.SendPropertyChanging();
 					this._CostCenterId = value;
 					this.SendPropertyChanged("CostCenterId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CostCenterCode", DbType="VarChar(50)")]
+		public string CostCenterCode
+		{
+			get
+			{
+				return this._CostCenterCode;
+			}
+			set
+			{
+				if ((this._CostCenterCode != value))
+				{
+					this.SendPropertyChanging();
+					this._CostCenterCode = value;
+					this.SendPropertyChanged("CostCenterCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DistributorsNum", DbType="VarChar(50)")]
+		public string DistributorsNum
+		{
+			get
+			{
+				return this._DistributorsNum;
+			}
+			set
+			{
+				if ((this._DistributorsNum != value))
+				{
+					this.SendPropertyChanging();
+					this._DistributorsNum = value;
+					this.SendPropertyChanged("DistributorsNum");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreditTating", DbType="Int NOT NULL")]
+		public int CreditTating
+		{
+			get
+			{
+				return this._CreditTating;
+			}
+			set
+			{
+				if ((this._CreditTating != value))
+				{
+					this.SendPropertyChanging();
+					this._CreditTating = value;
+					this.SendPropertyChanged("CreditTating");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreditLimit", DbType="Decimal(18,2) NOT NULL")]
+		public decimal CreditLimit
+		{
+			get
+			{
+				return this._CreditLimit;
+			}
+			set
+			{
+				if ((this._CreditLimit != value))
+				{
+					this.SendPropertyChanging();
+					this._CreditLimit = value;
+					this.SendPropertyChanged("CreditLimit");
 				}
 			}
 		}
