@@ -802,7 +802,7 @@ CREATE TABLE [Tkt_Description] (
   [Name] VARCHAR(100)
 );
 
--- N5: CRM, call centre and organisation: member integral details, levels and login records, shipping addresses,
+-- N5: CRM, call centre and organisation: CRM members, their integral and its details, levels and login records, shipping addresses,
 -- travel card expend history, heavy buyers, distributors and their cost centres, suppliers, organs, call centre agents (and the
 -- CTI agent and recording tables of the Renmelor database), IP sub-numbers, leaving reports, phone summaries
 CREATE TABLE [Crm_Member_IntegralDetail] (
@@ -1012,4 +1012,37 @@ CREATE TABLE [Crm_CostCenter] (
   [DistributorsNum] VARCHAR(50),
   [CreditTating] INT NOT NULL,
   [CreditLimit] DECIMAL(18,2) NOT NULL
+);
+
+CREATE TABLE [Crm_Member] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [MemCode] VARCHAR(50) NOT NULL,
+  [EmployeeId] UNIQUEIDENTIFIER NOT NULL,
+  [Birthday] DATETIME NOT NULL,
+  [HomeAddress] VARCHAR(500),
+  [HomePostCode] VARCHAR(10),
+  [FaxNum] VARCHAR(50),
+  [LoginCode] VARCHAR(50) NOT NULL,
+  [Password] VARCHAR(100) NOT NULL,
+  [LevelCode] VARCHAR(50) NOT NULL,
+  [IsValid] INT NOT NULL,
+  [State] INT NOT NULL,
+  [MemSource] INT NOT NULL,
+  [IsFirstLogin] INT NOT NULL
+);
+
+CREATE TABLE [Crm_Member_Integral] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [MemIntegralCode] VARCHAR(50) NOT NULL,
+  [MemCode] VARCHAR(50) NOT NULL,
+  [TotalIntegral] INT NOT NULL,
+  [TotalExpenseIntegral] INT NOT NULL,
+  [ResidueIntegral] INT NOT NULL,
+  [RecentConsumptionDate] DATETIME,
+  [RecentConsumptionIntegral] INT,
+  [RecentlyEarnedDate] DATETIME,
+  [RecentlyEarnedIntegral] INT,
+  [IsValid] INT NOT NULL,
+  [ValidStartDate] DATETIME NOT NULL,
+  [ValidEndDate] DATETIME
 );

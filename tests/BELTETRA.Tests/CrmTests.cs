@@ -41,6 +41,45 @@ namespace BELTETRA.Tests
         }
 
         [Fact]
+        public void CrmMembersAreRegisteredWithWelcomeIntegralAuditedAndStopped()
+        {
+            var login = SignIn("member");
+            Get<CrmMemberService>().AddCrmMember(new CrmMemberModel { EmployeeId = login.EmployeeId, LoginCode = "13500000001", Password = "abc123", LevelCode = "L1", IsValid = 1, MemSource = 2, Birthday = new DateTime(1990, 6, 1) });
+
+            var member = Get<IRepository<Crm_Member>>().GetAll().Single();
+            Assert.StartsWith("81", member.MemCode);
+            Assert.Equal("abc123", member.Password.ToDecrypt());
+            var integral = Get<IRepository<Crm_Member_Integral>>().GetAll().Single();
+            Assert.Equal(member.MemCode, integral.MemCode);
+            Assert.Equal(1500, integral.ResidueIntegral);
+            var detail = Get<CrmMemberIntegralDetailService>().GetByCondition(new CrmMemberIntegralDetailModel { MemIntegralCode = integral.MemIntegralCode }, 1, 10).Single();
+            Assert.Equal("首次注册送积分", detail.IntegralRule);
+            Assert.Equal(1500, detail.IntegralCount);
+
+            var found = Get<CrmMemberService>().GetCrmMemberByMemberCode(member.MemCode);
+            Assert.Equal("member", found.CrmMemberName);
+            Assert.Equal("13500000001", found.LoginCode);
+
+            // a new password is stored encrypted; the stored (encrypted) one is kept as it is
+            var edited = Get<CrmMemberService>().GetCrmMemberById(member.Id);
+            edited.Password = "xyz789";
+            edited.LoginCode = "13500000002";
+            Get<CrmMemberService>().UpdateCrmMember(member.Id, edited);
+            Get<CrmMemberService>().AuditCrmMemberById(member.MemCode, 1);
+            Get<CrmMemberService>().StopCrmMemberById(login.EmployeeId, 0);
+            var changed = Get<CrmMemberService>().GetCrmMemberById(member.Id);
+            Assert.Equal("13500000002", changed.LoginCode);
+            Assert.Equal("xyz789", changed.Password.ToDecrypt());
+            Get<CrmMemberService>().UpdateCrmMember(member.Id, changed);
+            Assert.Equal("xyz789", Get<CrmMemberService>().GetCrmMemberById(member.Id).Password.ToDecrypt());
+            Assert.Equal(1, changed.State);
+            Assert.Equal(0, changed.IsValid);
+
+            Get<CrmMemberService>().DeleteCrmMemberById(member.Id);
+            Assert.Empty(Get<IRepository<Crm_Member>>().GetAll());
+        }
+
+        [Fact]
         public void MemberIntegralDetailsAreAddedSearchedUpdatedAndDeleted()
         {
             var details = Get<CrmMemberIntegralDetailService>();
@@ -308,6 +347,8 @@ namespace BELTETRA.Tests
             members.UpdateAccountIntegral("A1", 300);
             Get<VacationMemberService>().UpdateAccountIntegralCancel(11, 100);
             Get<VacationMemberService>().UpdateAccountTravelCard("A1", 120m);
+            Assert.True(Get<BELTETRA.Biz.Vacation.MemberService>().IsMobilePhoneExists("13700000001"));
+            Assert.False(Get<BELTETRA.Biz.Vacation.MemberService>().IsMobilePhoneExists("13700000009"));
             var account = Get<IRepository<Mem_Account>>().Get(a => a.AccountId == "A1");
             Assert.Equal(800, account.Points);
             Assert.Equal(200, account.ConsumePoints);
