@@ -267,14 +267,26 @@ namespace BELTETRA.Tests
             Get<OrganService>().Update(new VacationOrganModel { OrganId = found.OrganId, Address = "成都市高新区", Remark = "已签约" });
             Assert.Equal("成都市高新区", Get<OrganService>().GetModelById(found.OrganId).Address);
 
-            distributors.SetState(found.DistributorsCode, "资料不全", 2);
-            distributors.SetBlacklist(found.DistributorsCode, 0);
+            // a parent distributor is a valid, audited, listed channel-2 one
+            Assert.Empty(Get<CrmDistributorsService>().GetParentDistributroByInfo("成都"));
             distributors.SetIsAvlid(found.DistributorsCode, 1);
+            distributors.AuditDistributors(new CrmDistributorsModel { DistributorsCode = found.DistributorsCode, State = 2 });
+            Assert.Equal(found.OrganId, Get<CrmDistributorsService>().GetParentDistributroByInfo("成都").Single().OrganId);
+
+            distributors.SetState(found.DistributorsCode, "资料不全", 3);
+            distributors.SetBlacklist(found.DistributorsCode, 0);
             var changed = Get<CrmDistributorsService>().GetModelByOrganId(found.OrganId);
-            Assert.Equal(2, changed.State);
+            Assert.Equal(3, changed.State);
             Assert.Equal("资料不全", changed.Remark);
             Assert.Equal(0, changed.IsBlacklist);
-            Assert.Equal(1, changed.IsAvlid);
+
+            // an update takes the distributor back to state 1 and renames its organ
+            Get<CrmDistributorsService>().Update(new CrmDistributorsModel { DistributorsCode = found.DistributorsCode, OrganId = found.OrganId, ChargerName = " 赵七 ", OrganModel = new VacationOrganModel { OrganName = "成都国旅" } });
+            var updated = Get<CrmDistributorsService>().GetModelByOrganId(found.OrganId);
+            Assert.Equal(1, updated.State);
+            Assert.Equal("", updated.Remark);
+            Assert.Equal("赵七", updated.ChargerName);
+            Assert.Equal("成都国旅", Get<OrganService>().GetModelById(found.OrganId).OrganName);
         }
 
         [Fact]
@@ -322,15 +334,18 @@ namespace BELTETRA.Tests
 
             // an empty name or charger keeps the stored one
             suppliers.UpdateSupplier(new CrmSupplierModel { SupplierCode = code, SupplierName = "", ChargerName = null, Address = "成都双流", Fax = "028-2" });
-            var stored = Get<IRepository<Crm_Supplier>>().Get(a => a.SupplierCode == code);
+            var stored = Get<CrmSupplierService>().GetModelByCode(code);
             Assert.Equal("四川航空", stored.SupplierName);
             Assert.Equal("钱七", stored.ChargerName);
             Assert.Equal("成都双流", stored.Address);
             Assert.Null(stored.SupplierEName);
 
+            Assert.True(Get<CrmSupplierService>().IsSupplierNameExists("四川航空"));
+            Assert.False(Get<CrmSupplierService>().IsSupplierNameExists("四川"));
             Assert.Equal(code, Get<CrmSupplierService>().QuerySupplierList("航空").Single().SupplierCode);
+            Assert.Equal(code, Get<CrmSupplierService>().QuerySupplierName("航空").Single().Key);
             suppliers.UpdareAvlid(code, 1);
-            Assert.Equal(1, Get<IRepository<Crm_Supplier>>().Get(a => a.SupplierCode == code).IsAvlid);
+            Assert.Equal(1, Get<CrmSupplierService>().GetModelByCode(code).IsAvlid);
         }
 
         [Fact]
