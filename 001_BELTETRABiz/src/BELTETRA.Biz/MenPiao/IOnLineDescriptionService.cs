@@ -3,6 +3,7 @@ using BELTETRA.Core;
 using BELTETRA.Model.MenPiao;
 using BELTETRA.QModel.MenPiao;
 using BELTETRA.Model.DestGuides;
+using DescriptionModel = BELTETRA.Model.MenPiao.DescriptionModel;
 using BELTETRA.Model.Common;
 
 namespace BELTETRA.Biz.MenPiao
