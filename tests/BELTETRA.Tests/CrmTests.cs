@@ -2,12 +2,14 @@ using System;
 using System.Data.Linq;
 using System.IO;
 using System.Linq;
+using System.Web;
 using BELTETRA.Biz.Common;
 using BELTETRA.Biz.CrmMember;
 using BELTETRA.Biz.Member;
 using BELTETRA.Biz.Vacation;
 using BELTETRA.Biz.Vacation.ManagerService;
 using BELTETRA.Core;
+using BELTETRA.Model.Other;
 using BELTETRA.NewModels.Model.CrmMember;
 using BELTETRA.NewModels.Model.MemTravelCard;
 using BELTETRA.NewModels.Model.Vacation;
@@ -385,6 +387,39 @@ namespace BELTETRA.Tests
             stored.CreditLimit = 8000m;
             Assert.Equal("B级", centre.UpdateCostCenter(stored, xml));
             Assert.Equal(8000m, Get<CostCenterService>().GetCostByCode(new CostCenterModel { DistributorsNum = "700001" }).CreditLimit);
+        }
+
+        [Fact]
+        public void SignedInMembersAreKeptInACookie()
+        {
+            // the web host's part: System.Web reads the web application's configuration when a cookie is made
+            var setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+            var web = AppDomain.CreateDomain("web", null, setup);
+            try
+            {
+                web.SetData(".appPath", AppDomain.CurrentDomain.GetData("DataDirectory"));
+                web.SetData(".appVPath", "/");
+                var cookie = ((WebHost)web.CreateInstanceAndUnwrap(typeof(WebHost).Assembly.FullName, typeof(WebHost).FullName)).SetCookies();
+                Assert.Equal(new[] { "11", "a1", "True" }, cookie);
+            }
+            finally
+            {
+                AppDomain.Unload(web);
+            }
+        }
+
+        public class WebHost : MarshalByRefObject
+        {
+            /// <summary>
+            /// Signs a remembered member in on a plain HttpContext: member id (decrypted), login name, kept a month.
+            /// </summary>
+            public string[] SetCookies()
+            {
+                HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(new StringWriter()));
+                OperateCommon.setCookies(new MemberInfo { memberId = 11, AccountId = "A1", LoginName = "a1", CnName = "周九", isRemember = true }, OperateCommon.cookieName);
+                var cookie = HttpContext.Current.Response.Cookies[OperateCommon.cookieName];
+                return new[] { cookie.Values["memberId"].ToDecrypt(), cookie.Values["LoginName"], (cookie.Expires > DateTime.Now.AddDays(27)).ToString() };
+            }
         }
     }
 }
