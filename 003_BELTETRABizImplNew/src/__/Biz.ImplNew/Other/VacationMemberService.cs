@@ -14,7 +14,7 @@ using BELTETRA.NewModels.Model.Vacation;
 
 namespace BELTETRA.Biz.Common
 {
-    public class VacationMemberService : BELTETRA.Core.BaseService<Mem_Passenger>
+    public class VacationMemberService : BaseService<Mem_Passenger>
     {
         /// <summary>
         /// type:Dal
