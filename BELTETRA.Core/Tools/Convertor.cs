@@ -91,5 +91,12 @@ namespace BELTETRA.Core.Tools
         {
             return ToWeekCN(date.DayOfWeek);
         }
+        /// <summary>
+        /// 日期格式化为yyyy-MM-dd,空时为空字符串
+        /// </summary>
+        public static string ToDateFormat(this DateTime? value)
+        {
+            return value.HasValue ? value.Value.ToString("yyyy-MM-dd") : "";
+        }
     }
 }

@@ -9,13 +9,12 @@ using BELTETRA.Persistence;
 using BELTETRA.Model.Member;
 using BELTETRA.Model;
 using System.Transactions;
-using BELTETRA.Model.Finance;
 using BELTETRA.Model.Common;
 using BELTETRA.NewModels.Model.Vacation;
 
 namespace BELTETRA.Biz.Common
 {
-    public class VacationMemberService : BELTETRA.Core.BaseService<Mem_Passenger>
+    public class VacationMemberService : BaseService<Mem_Passenger>
     {
         /// <summary>
         /// type:Dal

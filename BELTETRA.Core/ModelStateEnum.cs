@@ -1,10 +1,19 @@
 namespace BELTETRA.Core
 {
     /// <summary>
-    /// 收付款单的状态值(付款单管理)
+    /// 记录状态
     /// </summary>
-    public static partial class ModelStateEnum
+    public static class ModelStateEnum
     {
+        /// <summary>
+        /// 是否停用(0 否:有效,1 是:停用)
+        /// </summary>
+        public enum HasSupp
+        {
+            No = 0,
+            Yes = 1
+        }
+
         /// <summary>
         /// 缴款单是否生效(VT_PayIn.IsAvlid);新缴款单的缴款类型(PayInType)也记为1
         /// </summary>
