@@ -76,7 +76,9 @@ namespace SqlServerStandIn
             var builder = new DbConnectionStringBuilder { ConnectionString = _connectionString };
             string file = DataSource;
             bool created = !File.Exists(file);
-            _inner = new SqliteConnection("Data Source=" + file + ";Version=3;DateTimeFormat=Ticks;Pooling=False");
+            //Journal Mode=WAL: SQL Server lets a job write on one connection while a query of another still
+            //reads rows; SQLite's rollback journal locks the file for that reader, its write-ahead log does not.
+            _inner = new SqliteConnection("Data Source=" + file + ";Version=3;DateTimeFormat=Ticks;Pooling=False;Journal Mode=WAL");
             _inner.Open();
             object schema;
             if (created && builder.TryGetValue("Schema", out schema))
