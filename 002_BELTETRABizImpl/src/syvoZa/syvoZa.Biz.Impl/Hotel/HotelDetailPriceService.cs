@@ -162,7 +162,7 @@ namespace BELTETRA.Biz.Hotel
 
         public IList<HotelDetailPriceModel> GetDetailPriceByConndictionary(DateTime? startdate, DateTime? enddate, int? roomtypeid)
         {
-            return _session.GetAll<HotelDetailPrice>().Where(a => a.StartDate < startdate && a.EndDate > enddate && a.RoomId == roomtypeid).Select(temp => new HotelDetailPriceModel() { IncreaseType = temp.IncreaseType, Increase = temp.Increase }).ToList();
+            return _session.GetAll<HotelDetailPrice>().Where(a => a.StartDate <= startdate && a.EndDate >= enddate && a.RoomId == roomtypeid).Select(temp => new HotelDetailPriceModel() { IncreaseType = temp.IncreaseType, Increase = temp.Increase }).ToList();
         }
     }
 }
