@@ -965,9 +965,11 @@ CREATE TABLE [Tkt_InvoiceBind] (
 
 
 
+-- Tkt_OrderPay.BillNo: the online payment job (OnLineMenPiaoOrderManagerService) writes its pay rows without a bill number,
+-- so the column takes NULL here, although the mapping says NOT NULL.
 CREATE TABLE [Tkt_OrderPay] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
-  [BillNo] VARCHAR(20) NOT NULL,
+  [BillNo] VARCHAR(20),
   [OrderNo] VARCHAR(20) NOT NULL,
   [PayMode] INT,
   [PayType] INT,

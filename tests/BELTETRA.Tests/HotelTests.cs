@@ -4,6 +4,9 @@ using System.Linq;
 using BELTETRA.Biz.Hotel;
 using BELTETRA.Biz.Hotel.FinanceManager;
 using BELTETRA.Biz.Hotel.HotelManager;
+using BELTETRA.Biz.ManagerService;
+using BELTETRA.Biz.Order;
+using BELTETRA.Biz.Order.HotelOrders;
 using BELTETRA.Core.Web;
 using BELTETRA.Model.Hotel;
 using BELTETRA.Persistence;
@@ -276,6 +279,42 @@ namespace BELTETRA.Tests
             Assert.Empty(revenue.GetListByCondition(new V_Hotel_Revenue_ExpenditureQModel { State = "0" }));
             Assert.Equal("北山酒店", revenue.GetModelByID(row.HotelOrderDetailId, 0).SupplierName);
             Assert.Equal(800m, revenue.GetModelByHotelOrderNo("HD1").Single().TotalReceivable);
+        }
+
+        [Fact]
+        public void SupplierIsSettledThroughTheRevenueManagerFromABankAccount()
+        {
+            int supplierId = Get<IHotelSupplierService>().AddSupplier(new HotelSupplierModel { SupplierName = "南屏酒店", Loginid = GlobalContext.Current.UserInfo.LoginId });
+            var orders = Get<IRepository<HotelOrder>>();
+            orders.Add(new HotelOrder { HotelOrderNo = "HO2", OrderNo = "O2", CreationTime = DateTime.Now, PayState = 0, TotalReceivable = 500, RealIncome = 500 });
+            orders.Add<HotelOrderDetail>(new HotelOrderDetail { HotelOrderNo = "HO2", HotelOrderDetailNo = "HD2", SupperId = supplierId, SellingPrice = "500", CorporateRate = "450", Profit = 50, TotalPayable = 450 });
+            orders.SubmitChanges();
+            Get<IBankAccountService>().Add(new BankAccountModel { AccountTitle = "建行", AccountName = "旅行社", AccountNumber = "6227", Sum = 1000 });
+            Get<IReturnRecordService>().AddReturnRecord(new ReturnRecordModel { HotelOrderDetailNo = "HD2", OriginalCharge = 500 }, new BELTETRA.Core.FinancesInfo { CashPay = true });
+
+            var manager = Get<IV_Hotel_Revenue_ExpenditureManagerService>();
+            Assert.Empty(manager.GetListByCondition(new V_Hotel_Revenue_ExpenditureQModel()));
+            var row = manager.GetListByCondition(new V_Hotel_Revenue_ExpenditureQModel { State = "0", SupplierName = "南屏" }).Single();
+            int bankId = manager.GetSelectListItems().Keys.Cast<int>().Single();
+            manager.EarningAnddefray(bankId, manager.GetModelById(bankId).Sum.Value - 450);
+            manager.UpdatePayState("HO2", 1);
+            var detail = manager.GetModelByDetailId(row.HotelOrderDetailId);
+            detail.TotalPaid = 450;
+            manager.UpdateDetailTotalPocketAndTotalPaid(detail);
+            var record = manager.GetReturnRecordById("HD2").Single();
+            record.OperatorMan = GlobalContext.Current.UserInfo.LoginId;
+            record.OriginalCharge = 480;
+            manager.UpdateReturnRecord(record);
+            Assert.True(manager.AddOrderOperatorLog(new OrderOperatorLogModel { OrderNo = "HO2", OrderState = 7, OperatorBy = GlobalContext.Current.UserInfo.LoginId }) > 0);
+
+            manager = Get<IV_Hotel_Revenue_ExpenditureManagerService>();
+            Assert.Equal(550m, manager.GetModelById(bankId).Sum);
+            Assert.Equal("HD2", manager.GetListByCondition(new V_Hotel_Revenue_ExpenditureQModel()).Single().HotelOrderDetailNo);
+            Assert.Equal(1, manager.GetModelByHotelOrderNo("HD2").Single().PayState);
+            Assert.Equal("南屏酒店", manager.GetModelByID(row.HotelOrderDetailId, record.ReturnRecordId).SupplierName);
+            Assert.Equal(450m, manager.GetModelByDetailId(row.HotelOrderDetailId).TotalPaid);
+            Assert.Equal(480m, manager.GetReturnRecordListByDetailOrderNo("HD2").Single().OriginalCharge);
+            Assert.Equal(7, Get<IOrderOperatorLogService>().GetOPLogByHotelOrderNo("HO2").Single().OrderState);
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.Linq;
 using BELTETRA.Biz.Common;
 using BELTETRA.Biz.Hotel.MenPiao;
 using BELTETRA.Biz.MenPiao;
+using BELTETRA.Biz.Order.TicketOrders;
 using BELTETRA.Biz.System;
 using BELTETRA.Core;
 using BELTETRA.Core.Tools;
@@ -304,6 +305,41 @@ namespace BELTETRA.Tests
             Assert.Equal(3, read.OrdersModel.State);
             Assert.Equal("已付", read.Remarks);
             Assert.Empty(Get<IOrderService>().SearchPagedAgentOrders(new TicketOrderQModel { State = "2" }));
+        }
+
+        [Fact]
+        public void OnlineOrderIsPaidFromTheQuotaWithPointsAndFoundByTheCustomer()
+        {
+            DateTime day = DateTime.Today.AddDays(2);
+            string code = Product("八达岭门票", 1, day);
+            Get<BELTETRA.Biz.Member.ILevelService>().Add(new BELTETRA.Model.Member.LevelRuleModel { LevelName = "普通", IsValid = 1, CreatedBy = "admin", CreatedDate = DateTime.Now });
+            Get<BELTETRA.Biz.Member.IMemberService>().AddMember(new BELTETRA.Model.Member.MemberModel { CnName = "周", LoginName = "zhou", Password = "pw", Mobile = "13700000000", Email = "zhou@example.com", Sex = "M", LevelId = Get<BELTETRA.Biz.Member.ILevelService>().GetAll().Single().Id });
+            var accounts = Get<IRepository<BELTETRA.Persistence.Mem_Account>>();
+            string account = accounts.GetAll().Single().AccountId;
+            var manager = Get<IOnLineMenPiaoOrderManagerService>();
+            Assert.Equal(1, manager.AddPiaoOrder(new TicketOrderQModel
+            {
+                ordersModel = new OrdersModel { OrderNo = "W1", TolRe = 200, TolDue = 120, LinkManName = "周", LinkNum = "137", LinkType = 1, State = 1, CreateTime = DateTime.Now },
+                TktOrderModelList = new List<Tkt_OrderModel> { new Tkt_OrderModel { TicketOrderNo = "WT1", OrderNo = "W1", TicketCode = code, ParentTicketCode = code, Name = "八达岭门票", AccountId = account, PageCount = 2, Amount = 200, Cost = 120, IsParent = 1, Rebate = 10, Award = 20, UseDate = day, FromType = 1, ReceiveMode = 1 } },
+                TktOrderDetailModels = new List<Tkt_OrderDetailModel> { new Tkt_OrderDetailModel { OrderDetailCode = "WD1", OrderNo = "W1", PersonType = "成人", PageCount = 2, Price = 100, Amount = 200, Cost = 60, TotalCost = 120 } }
+            }));
+            var info = manager.GetOrderInformation("W1");
+            Assert.Equal(new object[] { "八达岭门票", 2, "周" }, new object[] { info.Name, info.PageCount, info.OrdersModel.LinkManName });
+            Assert.Null(manager.GetOrderInformation("W2"));
+            typeof(BELTETRA.Biz.Proxy.MemberProxy).GetField("_memberProxy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            int points = accounts.GetAll().Single().Points;
+            Assert.Equal(1, manager.UpdateOrderInformationByPay(info, 2, account));
+
+            var quota = Get<IRepository<Tkt_Quota>>().Get(a => a.TicketCode == code && a.Chanel == 1);
+            Assert.Equal(new int?[] { 28, 2 }, new[] { quota.Amount, quota.UsedAmount });
+            Assert.Equal(points + 10, Get<IRepository<BELTETRA.Persistence.Mem_Account>>().GetAll().Single().Points);
+            Assert.Equal(new decimal?[] { 10, 190 }, Get<IRepository<Tkt_OrderPay>>().GetAll().Select(a => a.Amount).OrderBy(a => a).ToArray());
+            var customer = Get<ITicketOrderService>();
+            var found = customer.SearchCustomerOrder(new TicketOrderQModel { OrderNo = "W1", State = "2" }).Single();
+            Assert.Equal(new object[] { "八达岭门票", 2, 190m, 1 }, new object[] { found.Name, found.OrdersModel.State, Get<IRepository<Tkt_Order>>().GetById(found.ID).Receive, found.ReceiveStatus });
+            Assert.Empty(customer.SearchCustomerOrder(new TicketOrderQModel { State = "1" }));
+            Assert.Equal(1, customer.ConfirmUsedOrder(found.ID, "W1"));
+            Assert.Equal(1, Get<ITicketOrderService>().SearchCustomerOrder(new TicketOrderQModel()).Single().IsUsed);
         }
 
         [Fact]

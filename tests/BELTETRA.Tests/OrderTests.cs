@@ -98,6 +98,49 @@ namespace BELTETRA.Tests
         }
 
         [Fact]
+        public void ManagedBookingIsPaidShownWithItsHotelAndCancelled()
+        {
+            DateTime move = new DateTime(2030, 6, 10);
+            int hotelId = Get<BELTETRA.Biz.Hotel.IHotelService>().AddHotel(new HotelModel { HotelName = "长安饭店", CityId = "110100", Address = "长安街1号", Telephone = "010-1", IsValid = 1, IsCheck = 1, LowPrice = 300, HighPrice = 800 });
+            int roomId = Get<BELTETRA.Biz.Hotel.IHotelDetailService>().AddHotelDetail(new HotelDetailModel { HotelId = hotelId, RoomName = "标准间", RoomCode = "R1", RoomFloor = "3", IsValide = 2, IsBreakfast = 1 });
+            Get<BELTETRA.Biz.Hotel.IHotelDetailPriceService>().AddHotelDetailPrice(new HotelDetailPriceModel { RoomId = roomId, StartDate = move, EndDate = move.AddDays(5), DisplayPrice = 500, SalePrice = 300, SettlePrice = 250, IncreaseType = 0, Increase = 20 });
+            Get<BELTETRA.Biz.Hotel.IHotelQuotaService>().AddQuota(new BELTETRA.Model.Hotel.QuotaModel { RoomId = roomId, StartDate = move, EndDate = move.AddDays(5), Quota1 = "5", QuotaFloat = 1 });
+            var passengers = Get<IRepository<Mem_Passenger>>();
+            passengers.Add(new Mem_Passenger { AccountId = "A1", Name = "张三", Mobile = "13800000000", CreatedBy = "sysuser", CreatedDate = DateTime.Now });
+            passengers.SubmitChanges();
+            var booking = Get<IDomesticHotelOrderBookManagerService>();
+            Assert.Equal(1, booking.AddHotelOrder(new DomesticHotelOrderBookModel
+            {
+                Blanketorder = new OrdersModel { OrderNo = "O9", TolRe = 600, TolDue = 500, LinkMan = passengers.Get(a => a.Name == "张三").Id, LinkManName = "张三", LinkNum = "13800000000", State = 1, CreateTime = DateTime.Now },
+                HotelOrderList = new List<HotelOrderModel> { new HotelOrderModel { HotelOrderNo = "HO9", AccountId = "A1", TotalReceivable = 600, TotalDue = 500, HotelOrderState = 1, PayMentType = 2, CreationTime = DateTime.Now } },
+                HotelOrderDetailList = new List<HotelOrderDetailModel> { new HotelOrderDetailModel { HotelOrderDetailNo = "DO9", HotelOrderNo = "HO9", HotelId = hotelId, HotelName = "长安饭店", RoomID = roomId, RoomName = "标准间", MoveDate = move, LeaveDate = move.AddDays(2), MoveCount = 1, PayWay = 2, SellingPrice = "300", CorporateRate = "250", CheckNights = 2, TotalAccounts = 600, TotalPayable = 500, Supperid = 5 } },
+                LinkManList = new List<HOrder_LinkManModel> { new HOrder_LinkManModel { HotelOrderNo = "HO9", AccountId = "A1", CheckInName = "李四", CheckInId = -1 } }
+            }));
+            var pay = booking.GetPayOrderInformation("O9");
+            Assert.Equal(new object[] { "长安饭店", 600m, "张三" }, new object[] { pay.VHotelName, pay.TolRe, pay.linkManName });
+            Assert.Equal(1, booking.UpdateOrderInformationByPay("O9", 2, 9));
+
+            var manager = Get<IHotelOrderManagerService>();
+            Assert.Equal(200, manager.GetHotelHonourModelByHotelId(hotelId).HotelScores);
+            var order = manager.GetHotelOrderListByOrderNo("HO9");
+            Assert.Equal(10, order.HotelOrderState);
+            Assert.Equal(600m, order.HotelOrderDetails.Single().TotalPaid);
+            Assert.Equal("李四", order.CheckOne.Single().CheckInName);
+            Assert.Equal("13800000000", manager.GetHotelOrderDetailByDetailNo("DO9").ContactMan.Mobile);
+            var shown = manager.GetHotelOrdersByOrderNo("HO9");
+            Assert.Equal(new object[] { hotelId, "标准间", 6, 20m }, new object[] { shown.Hotel.HotelId, shown.HotelDetail.RoomName, shown.LimitAquto, shown.Increase });
+            Assert.Equal(0, shown.OrderOperator.Single().OrderState);
+            Assert.Equal(1, manager.GetOrderCount("A1", 1));
+
+            manager.CancelOrder("O9", 1);
+            Assert.Equal(6, Get<IHotelOrderService>().GetModelByOrderNo("HO9").HotelOrderState);
+            Assert.Equal(new[] { 600m, -600m }, Get<IHotelOrderDetailService>().GetModelsByOrderNo("O9").Select(a => a.TotalPaid.Value).ToArray());
+            Assert.Equal(600m, Get<IReturnRecordService>().GetReturnRecordListByHotelOrderDetailNo("DO9", 0).OriginalCharge);
+            Assert.Equal(new[] { 0, 6 }, Get<IOrderOperatorLogService>().GetOPLogByHotelOrderNo("HO9").Select(a => a.OrderState.Value).OrderBy(a => a).ToArray());
+            Assert.Equal(3, Get<IOrderService>().GetOrderById(Get<IOrderService>().GetModelByOrderNo("O9").OrderId).OrderState);
+        }
+
+        [Fact]
         public void HotelOrderStatesCountsLocksAndSearches()
         {
             Book("O3", "A1", 5, DateTime.Today.AddDays(3));

@@ -90,5 +90,9 @@ namespace BELTETRA.Model.Hotel
         /// 供应商编号
         /// </summary>
         public int Supperid { get; set; }
+        /// <summary>
+        /// 明细类型(0预订,1退房/取消的冲账明细)
+        /// </summary>
+        public int OrderDetailType { get; set; }
     }
 }

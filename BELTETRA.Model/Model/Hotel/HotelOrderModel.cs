@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace BELTETRA.Model.Hotel
 {
@@ -86,5 +87,29 @@ namespace BELTETRA.Model.Hotel
         /// 付款状态
         /// </summary>
         public int PayState { get; set; }
+        /// <summary>
+        /// 订单明细
+        /// </summary>
+        public IList<HotelOrderDetailModel> HotelOrderDetails { get; set; }
+        /// <summary>
+        /// 单条订单明细(按明细编号查询时)
+        /// </summary>
+        public HotelOrderDetailModel HotelOrderDetail { get; set; }
+        /// <summary>
+        /// 入住人
+        /// </summary>
+        public IList<HOrder_LinkManModel> CheckOne { get; set; }
+        /// <summary>
+        /// 总单
+        /// </summary>
+        public OrdersModel Orders { get; set; }
+        /// <summary>
+        /// 总单联系人
+        /// </summary>
+        public Mem_PassengerModel ContactMan { get; set; }
+        /// <summary>
+        /// 退款记录
+        /// </summary>
+        public ReturnRecordModel ReturnRecord { get; set; }
     }
 }

@@ -1,5 +1,8 @@
 using BELTETRA.Core;
+using BELTETRA.Model.Hotel;
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace BELTETRA.QModel.Order
 {
@@ -36,5 +39,33 @@ namespace BELTETRA.QModel.Order
         /// 结果
         /// </summary>
         public PagedList<HotelOrderDetailQModel> List { get; set; }
+        public int HotelId { get; set; }
+        /// <summary>
+        /// 总单下的酒店订单明细
+        /// </summary>
+        public IList<HotelOrderDetailModel> OrderDetailList { get; set; }
+        /// <summary>
+        /// 总单下的酒店订单
+        /// </summary>
+        public IList<HotelOrderModel> HotelOrderModelList { get; set; }
+        /// <summary>
+        /// 总单下的(第一个)酒店订单
+        /// </summary>
+        public HotelOrderModel OrderModel
+        {
+            get { return HotelOrderModelList == null ? null : HotelOrderModelList.FirstOrDefault(); }
+        }
+        /// <summary>
+        /// 总单
+        /// </summary>
+        public OrdersModel Orders { get; set; }
+        /// <summary>
+        /// 总单联系人
+        /// </summary>
+        public Mem_PassengerModel LinkMan { get; set; }
+        /// <summary>
+        /// 入住人
+        /// </summary>
+        public IList<HOrder_LinkManModel> HOrder_LinkManList { get; set; }
     }
 }

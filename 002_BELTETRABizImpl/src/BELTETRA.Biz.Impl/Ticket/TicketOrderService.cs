@@ -13,7 +13,7 @@ using BELTETRA.Model.System;
 
 namespace BELTETRA.Biz.TicketOrders
 {
-    public class TicketOrderService : BaseService<Tkt_OrderModel, Tkt_Order, int>, ITicketOrderService
+    public partial class TicketOrderService : BaseService<Tkt_OrderModel, Tkt_Order, int>, ITicketOrderService
     {
         public TicketOrderService(IRepository<Tkt_Order> session) : base(session)
         {

@@ -11,7 +11,7 @@ namespace BELTETRA.Biz.ManagerService
     /// <summary>
     /// 酒店收支 业务操作逻辑的 接口定义
     /// </summary>
-    public interface IV_Hotel_Revenue_ExpenditureManagerService : IBaseService<V_Hotel_Revenue_Expenditure, int>
+    public interface IV_Hotel_Revenue_ExpenditureManagerService : IBaseService<V_Hotel_Revenue_ExpenditureModel, int>
     {
         /// <summary>
         /// 按条件获取数据列表

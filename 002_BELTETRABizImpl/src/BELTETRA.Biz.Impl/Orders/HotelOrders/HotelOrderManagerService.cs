@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BELTETRA.Core.Web;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using BELTETRA.Persistence;
 using BELTETRA.QModel.Order;
 using BELTETRA.Model.Hotel;
@@ -12,9 +12,7 @@ using BELTETRA.Biz.Order;
 using BELTETRA.Biz.Order.HotelOrders;
 using System.Linq.Expressions;
 using System.Transactions;
-using Common;
 using BELTETRA.QModel.Hotel;
-using BELTETRA.Core.DataCacheManager;
 using BELTETRA.Core.Aop.Attribute;
 
 namespace BELTETRA.Biz.Order.HotelOrderManager

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Collections;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using BELTETRA.Biz.Hotel.FinanceManager;
 using BELTETRA.Biz.Order;
 using BELTETRA.Biz.Order.HotelOrders;
@@ -11,7 +11,7 @@ using BELTETRA.Persistence;
 
 namespace BELTETRA.Biz.ManagerService
 {
-    public class V_Hotel_Revenue_ExpenditureManagerService : BaseService<V_Hotel_Revenue_ExpenditureModel, V_Hotel_Revenue_Expenditure, int>,  Biz.IV_Hotel_Revenue_ExpenditureManagerService
+    public class V_Hotel_Revenue_ExpenditureManagerService : BaseService<V_Hotel_Revenue_ExpenditureModel, V_Hotel_Revenue_Expenditure, int>,  IV_Hotel_Revenue_ExpenditureManagerService
     {
         #region 私有变量
         private  IV_Hotel_Revenue_ExpenditureService view_service;

@@ -8,16 +8,13 @@ using BELTETRA.QModel.MenPiao;
 using BELTETRA.Core.Cache;
 using BELTETRA.Core.Aop.Attribute;
 using BELTETRA.Model.MenPiao;
-using BELTETRA.Core.Aop.Interception;
-using BELTETRA.Core.Aop.Exception;
 using BELTETRA.Biz.Proxy;
 using BELTETRA.Model.Hotel;
 using BELTETRA.Persistence.Ticket;
-using BELTETRA.Model.Ticket;
 
 namespace BELTETRA.Biz.MenPiao
 {
-    public class OnLineMenPiaoOrderManagerService : BaseService<OrdersModel, Orders, int>, IOnLineMenPiaoOrderManagerService
+    public partial class OnLineMenPiaoOrderManagerService : BaseService<OrdersModel, Orders, int>, IOnLineMenPiaoOrderManagerService
     {
         public OnLineMenPiaoOrderManagerService(IRepository<Orders> session)
             : base(session)

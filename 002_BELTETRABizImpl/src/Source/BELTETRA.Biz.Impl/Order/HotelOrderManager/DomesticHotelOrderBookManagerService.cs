@@ -2,15 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BELTETRA.Biz.Order;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using BELTETRA.QModel.Order;
 using BELTETRA.Core;
 using BELTETRA.Core.Tools;
 using BELTETRA.Model.Hotel;
 using BELTETRA.Core.Aop.Attribute;
-using BELTETRA.Persistence.HandlerEntity;
+using BELTETRA.Persistence.Ticket;
 using BELTETRA.Persistence;
-using BELTETRA.Core.Utils;
 
 namespace BELTETRA.Biz.Order.HotelOrderManager
 {
