@@ -1325,7 +1325,10 @@ CREATE TABLE [Hot_Resources] (
   [ReservePrice] DECIMAL(18,2) NOT NULL,
   [ResourcesType] INT NOT NULL,
   [ChildrenPrice] DECIMAL(18,2),
-  [ResourcesName] NVARCHAR(100)
+  [ResourcesName] NVARCHAR(100),
+  [Supplier] VARCHAR(50),
+  [Currency] INT,
+  [Exchange_rate] DECIMAL(18,4)
 );
 
 CREATE TABLE [Hot_Travel] (
@@ -2253,4 +2256,12 @@ CREATE TABLE [Crm_Member_Integral] (
   [IsValid] INT NOT NULL,
   [ValidStartDate] DATETIME NOT NULL,
   [ValidEndDate] DATETIME
+);
+
+-- wave3: the resource balance (draws) that a team group detail sums as its payouts
+CREATE TABLE [VT_ResourceBalance] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OrdersDetailCode] VARCHAR(50) NOT NULL,
+  [TeamNum] VARCHAR(50),
+  [DrawMoney] MONEY
 );

@@ -36,6 +36,12 @@ namespace BELTETRA.Persistence
 		
 		private string _ResourcesName;
 		
+		private string _Supplier;
+		
+		private System.Nullable<int> _Currency;
+		
+		private System.Nullable<decimal> _Exchange_rate;
+		
 		public Hot_Resources()
 		{
 			this._Hot_Quota_Resources = new EntitySet<Hot_Quota_Resources>(new Action<Hot_Quota_Resources>(this.attach_Hot_Quota_Resources), new Action<Hot_Quota_Resources>(this.detach_Hot_Quota_Resources));
@@ -200,6 +206,60 @@ namespace BELTETRA.Persistence
 					this.SendPropertyChanging();
 					this._ResourcesName = value;
 					this.SendPropertyChanged("ResourcesName");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Supplier", DbType="VarChar(50)")]
+		public string Supplier
+		{
+			get
+			{
+				return this._Supplier;
+			}
+			set
+			{
+				if ((this._Supplier != value))
+				{
+					this.SendPropertyChanging();
+					this._Supplier = value;
+					this.SendPropertyChanged("Supplier");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Currency", DbType="Int")]
+		public System.Nullable<int> Currency
+		{
+			get
+			{
+				return this._Currency;
+			}
+			set
+			{
+				if ((this._Currency != value))
+				{
+					this.SendPropertyChanging();
+					this._Currency = value;
+					this.SendPropertyChanged("Currency");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Exchange_rate", DbType="Decimal(18,4)")]
+		public System.Nullable<decimal> Exchange_rate
+		{
+			get
+			{
+				return this._Exchange_rate;
+			}
+			set
+			{
+				if ((this._Exchange_rate != value))
+				{
+					this.SendPropertyChanging();
+					this._Exchange_rate = value;
+					this.SendPropertyChanged("Exchange_rate");
 				}
 			}
 		}

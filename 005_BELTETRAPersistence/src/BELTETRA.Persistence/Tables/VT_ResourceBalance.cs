@@ -22,6 +22,10 @@ namespace BELTETRA.Persistence
 		
 		private EntityRef<VT_OrdersDetail> _VT_OrdersDetail;
 		
+		private string _TeamNum;
+		
+		private System.Nullable<decimal> _DrawMoney;
+		
 		public VT_ResourceBalance()
 		{
 			this._VT_OrdersDetail = default(EntityRef<VT_OrdersDetail>);
@@ -97,6 +101,42 @@ namespace BELTETRA.Persistence
 						this._OrdersDetailCode = default(string);
 					}
 					this.SendPropertyChanged("VT_OrdersDetail");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TeamNum", DbType="VarChar(50)")]
+		public string TeamNum
+		{
+			get
+			{
+				return this._TeamNum;
+			}
+			set
+			{
+				if ((this._TeamNum != value))
+				{
+					this.SendPropertyChanging();
+					this._TeamNum = value;
+					this.SendPropertyChanged("TeamNum");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DrawMoney", DbType="Money")]
+		public System.Nullable<decimal> DrawMoney
+		{
+			get
+			{
+				return this._DrawMoney;
+			}
+			set
+			{
+				if ((this._DrawMoney != value))
+				{
+					this.SendPropertyChanging();
+					this._DrawMoney = value;
+					this.SendPropertyChanged("DrawMoney");
 				}
 			}
 		}

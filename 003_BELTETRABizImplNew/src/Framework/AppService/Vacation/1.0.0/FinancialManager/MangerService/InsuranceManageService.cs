@@ -15,8 +15,8 @@ namespace BELTETRA.Biz.Vacation.FinancialManager.MangerService
         /// </summary>
         public void UpdateDaoZhangStatu(VtPayInModel model)
         {
-            var _VTOrdersPayInService = new BELTETRA.Biz.Vacation.VTOrdersPayInService();
-            var _vtpr = new BELTETRA.Biz.Vacation.VTProceedsRefundService();
+            var _VTOrdersPayInService = new VTOrdersPayInService();
+            var _vtpr = new VTProceedsRefundService();
             var _VTOrdersService = new BELTETRA.Biz.Vacation.VTOrdersService();
 
             var _payInService = new BELTETRA.Biz.Vacation.FinancialManager.VTPayInService();
