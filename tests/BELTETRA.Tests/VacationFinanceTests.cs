@@ -287,5 +287,116 @@ namespace BELTETRA.Tests
             Assert.Equal("C1", Get<VTResourceBalanceDetailService>().GetList("R1").Single().ResourceCheckCode);
             Assert.Empty(Get<VTResourceBalanceDetailService>().GetList("R2"));
         }
+
+        private static void Add<T>(params T[] rows) where T : class
+        {
+            var repository = Get<IRepository<T>>();
+            foreach (var row in rows)
+                repository.Add(row);
+            repository.SubmitChanges();
+        }
+
+        private static string TwoOrdersInOnePayIn()
+        {
+            Add(new VT_Orders { OrdersCode = "O1", TotalAccounts = 100m, TotalPaid = 60m }, new VT_Orders { OrdersCode = "O2", TotalAccounts = 80m });
+            Proceeds("P1", "O1", 100m);
+            Proceeds("P2", "O2", 50m);
+            var single = Get<DirectSingleManageService>();
+            return single.AddOrdersPayIn(single.GetOrderByProceedsRefundCode(new[] { "P1", "P2" }), "");
+        }
+
+        [Fact]
+        public void TeamResourceChecksAddTheLeadersChecksAndTheTeamsTotals()
+        {
+            Add(new VT_Orders { OrdersCode = "O1", TotalAccounts = 500m, TotalPaid = 300m }, new VT_Orders { OrdersCode = "O2", TotalAccounts = 200m });
+            Add(new Team_Orders { TeamOrdersCode = "TO1", TeamNum = "T1", OrdersCode = "O1" }, new Team_Orders { TeamOrdersCode = "TO2", TeamNum = "T1", OrdersCode = "O2" });
+            Add(new Team_Leader { TeamLeaderCode = "L1", TeamNum = "T1" });
+            Add(new Hot_Resources { ResourcesCode = "R1", ResourcesType = 4, Supplier = "S1", Currency = 2, Exchange_rate = 6.5m });
+            Add(new Crm_Supplier { SupplierCode = "S1", CreateTime = DateTime.Now });
+            Add(new Comm_Contract { DistributorsCode = "S1", State = 0, SettledType = 3, StartDate = DateTime.Now, EndDate = DateTime.Now });
+            Add(new VT_ResourceCheck { ResourceCheckCode = "C1", OrdersCode = "O1", TeamNum = "T1", OrdersType = 1, ResourcesCode = "R1", IsValid = 1, AdultManNum = 2, TotalPayable = 300m },
+                new VT_ResourceCheck { ResourceCheckCode = "C2", OrdersCode = "O2", TeamNum = "T1", OrdersType = 1, ResourcesCode = "R1", IsValid = 0, AdultManNum = 1, TotalPayable = 150m },
+                new VT_ResourceCheck { ResourceCheckCode = "C3", OrdersCode = "L1", TeamNum = "T1", ResourcesCode = "R1", AdultManNum = 1, TotalPayable = 40m },
+                new VT_ResourceCheck { ResourceCheckCode = "C4", OrdersCode = "T1", TeamNum = "T1", OrdersType = 2, ResourcesCode = "R2", TotalPayable = 70m });
+            new BELTETRA.Biz.Vacation.GroupManager.TeamGroupDetailService().AddTeamGroupDetail(new TeamGroupDetailModel { TeamNum = "T1", TotalAccounts = 100m });
+
+            var checks = new VTResourceCheckService();
+            var all = checks.GetResourceCheckModelByOrder("T1", null).Single();
+            Assert.Equal(new object[] { 4, 490m, 2, 6.5m, 3 }, new object[] { all.AdultManNum, all.TotalPrice, all.Currency, all.ExchangeRate, all.AccountsType });
+            Assert.Equal(340m, checks.GetResourceCheckModelByOrder("T1", 1).Single().TotalPrice);
+            var open = Get<VTResourceCheckService>().GetResourceCheckModelByOrderCan("T1").Single();
+            Assert.Equal(new object[] { 1, 150m, 3 }, new object[] { open.AdultManNum, open.TotalPrice, open.AccountsType });
+            var withTeam = Get<VTResourceCheckService>().GetResourceCheckModel("T1");
+            Assert.Equal(new[] { 490m, 70m }, withTeam.Select(a => a.TotalPrice.Value));
+            Assert.Null(withTeam[1].Currency);
+
+            Assert.Equal(700m, checks.TotalOrderRevenue("T1"));
+            Assert.Equal(800m, checks.TotalRevenue("T1"));
+            Assert.Equal(400m, checks.TotalPaid("T1"));
+            Assert.Equal(560m, checks.Totalcost("T1"));
+            Assert.Equal(0m, checks.TotalRevenue("T9"));
+        }
+
+        [Fact]
+        public void TeamGroupDetailIsAddedReadWithItsPayoutsAndDeleted()
+        {
+            var details = Get<BELTETRA.Biz.Vacation.GroupManager.TeamGroupDetailService>();
+            details.AddTeamGroupDetail(new TeamGroupDetailModel { TeamNum = "T1", OrdersType = 2, TotalAccounts = 120m, Remark = "加床" });
+            Add(new VT_ResourceBalance { OrdersDetailCode = "", TeamNum = "T1", DrawMoney = 30m }, new VT_ResourceBalance { OrdersDetailCode = "", TeamNum = "T1", DrawMoney = 20m },
+                new VT_ResourceBalance { OrdersDetailCode = "", TeamNum = "T2", DrawMoney = 99m });
+
+            var stored = details.GetResourceCheckModel("T1").Single();
+            Assert.Equal(new object[] { 120m, 120m, "加床", _cashier.LoginId }, new object[] { stored.TotalAccounts, stored.TotalPaid, stored.Remark, stored.CreatedBy });
+            Assert.Equal("T1", Get<BELTETRA.Biz.Vacation.GroupManager.TeamGroupDetailService>().GetTeamGroupDetailModel(stored.GroupDetailCode).TeamNum);
+            var withPayouts = Get<BELTETRA.Biz.Vacation.GroupManager.TeamGroupDetailService>().GetTeamGroupDetail("T1");
+            Assert.Equal(new object[] { 50m, 120m }, new object[] { withPayouts.TotalPocket, withPayouts.TotalAccounts });
+            Assert.Equal(new[] { 30m, 20m }, Get<VTResourceBalanceService>().GetPayoutListTeam("T1").Select(a => a.DrawMoney.Value));
+            Assert.Null(Get<BELTETRA.Biz.Vacation.GroupManager.TeamGroupDetailService>().GetTeamGroupDetail("T9").TeamNum);
+
+            Get<BELTETRA.Biz.Vacation.GroupManager.TeamGroupDetailService>().DeleteTeamGroupDetail(stored.GroupDetailCode);
+            Assert.Empty(Get<BELTETRA.Biz.Vacation.GroupManager.TeamGroupDetailService>().GetResourceCheckModel("T1"));
+        }
+
+        [Fact]
+        public void SinglePayInsDeskListsAPayInsProceedsWithOrderAndTeamAndConfirmsThem()
+        {
+            string code = TwoOrdersInOnePayIn();
+            Add(new Team_Orders { TeamOrdersCode = "TO1", TeamNum = "T1", OrdersCode = "O1" });
+            Add(new Team_Group { TramNum = "T1", PrintDate = new DateTime(2026, 5, 1) });
+
+            var desk = new SinglePayInsManageService();
+            var rows = desk.ConvertQueryOrderByProceedsRefund(new PayInQModel { PayInCode = code }, _xml);
+            Assert.Equal(new[] { "P1", "P2" }, rows.Select(a => a.ProceedsRefundCode));
+            Assert.Equal(new object[] { "团款", "门店", "T1", new DateTime(2026, 5, 1) }, new object[] { rows[0].TypeValue.Value, rows[0].VtOrdersModel.OrderSourceName.Value, rows[0].VtOrdersModel.TeamNum, rows[0].isPrint });
+            Assert.Null(rows[1].isPrint);
+            Assert.Equal(2, desk.NewExcelListByPayInCode(new PayInQModel { PayInCode = code }, _xml).Count);
+            Assert.Empty(desk.QueryOrderByProceedsRefund(new PayInQModel { PayInCode = "JK0" }));
+            Assert.Empty(desk.QueryPayIn(new PayInQModel(), _xml, 9));
+            var links = Get<VTOrdersPayInService>().GetOrdersPayInList(new PayInQModel { PayInCode = code });
+            Get<DirectSingleManageService>().UpdateOrdersPayIn(new PayInQModel { TotalMoney = 150m, VtOrdersPayInModelList = new PagedList<VtOrdersPayInModel>(links, 1, 10, 2) });
+            Assert.Equal("cashier", Get<SinglePayInsManageService>().QueryPayIn(new PayInQModel(), _xml, 9).Single().OperateManName);
+            Assert.Empty(Get<SinglePayInsManageService>().QueryPayIn(new PayInQModel(), _xml, 2));
+
+            Assert.Equal(1, Get<SinglePayInsManageService>().UpdateAdditionMoney(new[] { "P1", "P2" }));
+            var received = Get<IRepository<VT_ProceedsRefund>>().GetAll().ToList();
+            Assert.All(received, a => Assert.Equal(new object[] { 1, "cashier" }, new object[] { a.IsReceive, a.CheckName }));
+            Assert.Equal(new int?[] { 2, 3 }, new[] { "O1", "O2" }.Select(o => Get<VTOrdersService>().GetOrdersByCode(o).ReceiptState));
+
+            Assert.Equal(1, Get<SinglePayInsManageService>().UpdateYesOrdersPayIn(new PayInQModel { VtOrdersPayInList = links.Take(1).ToList() }));
+            Assert.Equal(2, PayIn(code).PayInState);
+            Assert.Equal(1, Get<VTOrdersService>().GetOrdersByCode("O1").ReceiptState);
+        }
+
+        [Fact]
+        public void ConfirmingAPayInReceivesItsProceedsAndSetsEachOrdersReceiptState()
+        {
+            string code = TwoOrdersInOnePayIn();
+            new InsuranceManageService().UpdateDaoZhangStatu(new VtPayInModel { PayInCode = code });
+
+            Assert.Equal(1, PayIn(code).PayInState);
+            Assert.All(Get<IRepository<VT_ProceedsRefund>>().GetAll().ToList(), a => Assert.Equal(1, a.IsReceive));
+            Assert.Equal(2, Get<VTOrdersService>().GetOrdersByCode("O1").ReceiptState);
+            Assert.Equal(3, Get<VTOrdersService>().GetOrdersByCode("O2").ReceiptState);
+        }
     }
 }
