@@ -2254,3 +2254,47 @@ CREATE TABLE [Crm_Member_Integral] (
   [ValidStartDate] DATETIME NOT NULL,
   [ValidEndDate] DATETIME
 );
+
+-- wave1: order managers: online payments and their pay details, travellers' visas, refund requests
+CREATE TABLE [PayNewOrderNo] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OrderNo] NVARCHAR(50),
+  [NewOrderNo] NVARCHAR(50),
+  [trade_no] NVARCHAR(64)
+);
+
+CREATE TABLE [PayDetails] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OrderNo] NVARCHAR(50),
+  [PayChannel] NVARCHAR(20),
+  [Total] NVARCHAR(20),
+  [PayDate] DATETIME,
+  [SuccessPayment] TINYINT NOT NULL
+);
+
+CREATE TABLE [VT_Traveller_Visa] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TravellerVisaCode] VARCHAR(50) NOT NULL,
+  [TravellerCode] VARCHAR(50) NOT NULL,
+  [OrdersCode] VARCHAR(50) NOT NULL,
+  [ResourcesCode] VARCHAR(50) NOT NULL,
+  [ResourcesName] VARCHAR(50),
+  [VisaState] INT,
+  [IsVisa] INT,
+  [IsFast] INT
+);
+
+CREATE TABLE [VT_Request_Refund] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [RequestRefundCode] VARCHAR(50),
+  [OrdersCode] VARCHAR(50),
+  [OrderDetailCode] VARCHAR(50),
+  [Payout] MONEY,
+  [PayoutState] INT,
+  [CreateBy] UNIQUEIDENTIFIER,
+  [CreateTime] DATETIME,
+  [Type] INT,
+  [IsAvlid] INT,
+  [ProcedureFee] MONEY,
+  [Remark] VARCHAR(500)
+);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BELTETRA.Biz;
+using BELTETRA.Core;
 using BELTETRA.Biz.Vacation;
 using BELTETRA.Biz.Vacation.OrderManager;
 using BELTETRA.NewModels.Model.Vacation;
@@ -244,6 +245,79 @@ namespace BELTETRA.Tests
             Assert.Equal(2, Get<VTAdvanceOrderService>().GetProductNewOrdersNum("P1"));
             Assert.EndsWith("秒", Get<VTAdvanceOrderService>().GetProductNewOrderDate("P1"));
             Assert.Equal("昨天", Get<VTAdvanceOrderService>().GetProductNewOrderDate("P2"));
+        }
+
+        private static string Dictionary(string xml)
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            System.IO.File.WriteAllText(path, "<Dictionary>" + xml + "</Dictionary>");
+            return path;
+        }
+
+        [Fact]
+        public void TravellerVisasAreAddedListedAndUpdated()
+        {
+            Store(new Hot_Resources { ResourcesCode = "R1", ResourcesName = "日本签证", ResourcesType = 4, ReservePrice = 300m });
+            var visas = Get<VTTravellerVisaService>();
+            visas.AddVTTravellerVisas(new List<VtTravellerVisaModel> {
+                new VtTravellerVisaModel { TravellerVisaCode = "V1", TravellerCode = "T1", OrdersCode = "O1", ResourcesCode = "R1", ResourcesName = "日本签证", VisaState = 1 },
+                new VtTravellerVisaModel { TravellerVisaCode = "V2", TravellerCode = "T2", OrdersCode = "O1", ResourcesCode = "R2", VisaState = 1 } });
+            long id = visas.GetVisaList("T1").Single().Id;
+            visas.Update(new VtTravellerVisaModel { Id = id, VisaState = 2 });
+
+            var again = Get<VTTravellerVisaService>();
+            Assert.Equal(2, again.Get(id).VisaState);
+            Assert.Equal("V1", again.GetVisaList("T1", "R1").TravellerVisaCode);
+            Assert.Null(again.GetVisaList("T2", "R2"));
+            string xml = Dictionary("<VisaStatus><Node Key=\"2\" Value=\"已出签\" /></VisaStatus>");
+            Assert.Equal("日本签证:已出签<table></table>", again.GetVisaInfo("T1", xml));
+        }
+
+        [Fact]
+        public void OnlinePaymentsAreListedAndTheirArrivalSetsTheReceiptState()
+        {
+            var order = Order("O1", 3, 503);
+            order.TotalAccounts = 1000m;
+            Store(order);
+            Store(new VT_ProceedsRefund { ProceedsRefundCode = "P1", OrdersCode = "O1", OrdersDetailCode = "", OpType = 1, IsReceive = 0, ReceiveRefundSum = 600m, TradeNo = "T1" },
+                  new VT_ProceedsRefund { ProceedsRefundCode = "P2", OrdersCode = "O1", OrdersDetailCode = "", OpType = 1, IsReceive = 0, ReceiveRefundSum = 400m, TradeNo = "T2" });
+            Store(new PayNewOrderNo { OrderNo = "O1", NewOrderNo = "N1", trade_no = "T1" }, new PayNewOrderNo { OrderNo = "O1", NewOrderNo = "N2", trade_no = "T2" });
+            Store(new PayDetails { OrderNo = "N1", PayChannel = "1", Total = "600", PayDate = DateTime.Today.AddDays(-1), SuccessPayment = 1 },
+                  new PayDetails { OrderNo = "N2", PayChannel = "2", Total = "400", PayDate = DateTime.Today, SuccessPayment = 1 });
+            string xml = Dictionary("<PayChannel><Node Key=\"1\" Value=\"支付宝\" /></PayChannel><onlineIsArrive><Node Key=\"1\" Value=\"已到账\" /></onlineIsArrive>");
+
+            var pays = new OnlinePayManageService();
+            Assert.Equal(new[] { "N2", "N1" }, pays.QueryOnlinePay(new OnlinePayQModel(), xml, 0).Select(a => a.NewOrderNo));
+            Assert.Equal("支付宝", pays.QueryOnlinePay(new OnlinePayQModel { PayChannel = "1" }, xml, 0).Single().PayChannelName.Value);
+            Assert.Empty(pays.QueryOnlinePay(new OnlinePayQModel { PayDateStart = DateTime.Today.AddDays(1).ToString("yyyy-MM-dd") }, xml, 0));
+
+            pays.UpdateDaoZhangStatu(new PayNewOrderNoModel { trade_no = "T1" });
+            var arrived = new OnlinePayManageService().QueryOnlinePay(new OnlinePayQModel(), xml, 1).Single();
+            Assert.Equal("N1", arrived.NewOrderNo);
+            Assert.Equal(3, arrived.ReceiptState);
+            Assert.Equal("已到账", arrived.IsReceiptName.Value);
+            Assert.Equal("seller", Get<IRepository<VT_ProceedsRefund>>().Get(a => a.ProceedsRefundCode == "P1").CheckName);
+
+            new OnlinePayManageService().UpdateDaoZhangStatuAll(new[] { "T2" });
+            Assert.Equal(2, new VTOrdersService().GetOrdersByCode("O1").ReceiptState);
+        }
+
+        [Fact]
+        public void RefundRequestsAreQueriedByStateAndOrderAndTheirStateIsUpdated()
+        {
+            Guid by = _user.EmployeeId;
+            Store(new VT_Request_Refund { RequestRefundCode = "Q1", OrdersCode = "O1", PayoutState = 1, IsAvlid = 1, CreateBy = by, CreateTime = DateTime.Now.AddDays(-1), Payout = 100m },
+                  new VT_Request_Refund { RequestRefundCode = "Q2", OrdersCode = "O2", PayoutState = 3, IsAvlid = 1, CreateBy = by, CreateTime = DateTime.Now },
+                  new VT_Request_Refund { RequestRefundCode = "Q3", OrdersCode = "O1", PayoutState = 1, IsAvlid = 0, CreateBy = by, CreateTime = DateTime.Now });
+            var requests = new VTRequestRefundService();
+            Assert.Equal(new[] { "Q2", "Q1" }, requests.GetQueryRefundRequests(new RefundRequestQModel(), -1).Select(a => a.RequestRefundCode));
+            Assert.Equal(new[] { "Q1" }, requests.GetQueryRefundRequests(new RefundRequestQModel(), 1).Select(a => a.RequestRefundCode));
+            Assert.Equal("Q2", requests.GetQueryRefundRequests(new RefundRequestQModel { OrderCode = " O2 " }, -1).Single().RequestRefundCode);
+            Assert.Empty(requests.GetQueryRefundRequests(new RefundRequestQModel { DateStart = DateTime.Today.AddDays(1) }, -1));
+            Assert.Equal(100m, requests.GetRequestRefundByOrdersCode(new VtRequestRefundModel { OrdersCode = "O1" }).Payout);
+
+            requests.UpdatePayoutState(new VtRequestRefundModel { RequestRefundCode = "Q1", PayoutState = 4 });
+            Assert.Equal("Q1", new VTRequestRefundService().GetQueryRefundRequests(new RefundRequestQModel(), 4).ToPagedList(1, 10).Single().RequestRefundCode);
         }
     }
 }

@@ -5,9 +5,7 @@ using BELTETRA.Persistence;
 using BELTETRA.NewModels.QModel.Vacation;
 using System.Data.Linq.SqlClient;
 using System.Data.Linq;
-using BELTETRA.Core.Extensions;
 using BELTETRA.NewModels.Model.Vacation;
-using BELTETRA.Core.ORM;
 using BELTETRA.Core.Tools;
 using BELTETRA.Biz.Vacation.FinancialManager;
 

@@ -18,6 +18,16 @@ namespace BELTETRA.Persistence
 		
 		private int _Id;
 		
+		private string _OrderNo;
+		
+		private string _PayChannel;
+		
+		private string _Total;
+		
+		private System.Nullable<System.DateTime> _PayDate;
+		
+		private byte _SuccessPayment;
+		
 		public PayDetails()
 		{
 		}
@@ -36,6 +46,96 @@ namespace BELTETRA.Persistence
 					this.SendPropertyChanging();
 					this._Id = value;
 					this.SendPropertyChanged("Id");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OrderNo", DbType="NVarChar(50)")]
+		public string OrderNo
+		{
+			get
+			{
+				return this._OrderNo;
+			}
+			set
+			{
+				if ((this._OrderNo != value))
+				{
+					this.SendPropertyChanging();
+					this._OrderNo = value;
+					this.SendPropertyChanged("OrderNo");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PayChannel", DbType="NVarChar(20)")]
+		public string PayChannel
+		{
+			get
+			{
+				return this._PayChannel;
+			}
+			set
+			{
+				if ((this._PayChannel != value))
+				{
+					this.SendPropertyChanging();
+					this._PayChannel = value;
+					this.SendPropertyChanged("PayChannel");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Total", DbType="NVarChar(20)")]
+		public string Total
+		{
+			get
+			{
+				return this._Total;
+			}
+			set
+			{
+				if ((this._Total != value))
+				{
+					this.SendPropertyChanging();
+					this._Total = value;
+					this.SendPropertyChanged("Total");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PayDate", DbType="DateTime")]
+		public System.Nullable<System.DateTime> PayDate
+		{
+			get
+			{
+				return this._PayDate;
+			}
+			set
+			{
+				if ((this._PayDate != value))
+				{
+					this.SendPropertyChanging();
+					this._PayDate = value;
+					this.SendPropertyChanged("PayDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SuccessPayment", DbType="TinyInt NOT NULL")]
+		public byte SuccessPayment
+		{
+			get
+			{
+				return this._SuccessPayment;
+			}
+			set
+			{
+				if ((this._SuccessPayment != value))
+				{
+					this.SendPropertyChanging();
+					this._SuccessPayment = value;
+					this.SendPropertyChanged("SuccessPayment");
 				}
 			}
 		}

@@ -18,6 +18,12 @@ namespace BELTETRA.Persistence
 		
 		private int _Id;
 		
+		private string _OrderNo;
+		
+		private string _NewOrderNo;
+		
+		private string _trade_no;
+		
 		public PayNewOrderNo()
 		{
 		}
@@ -36,6 +42,60 @@ namespace BELTETRA.Persistence
 					this.SendPropertyChanging();
 					this._Id = value;
 					this.SendPropertyChanged("Id");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OrderNo", DbType="NVarChar(50)")]
+		public string OrderNo
+		{
+			get
+			{
+				return this._OrderNo;
+			}
+			set
+			{
+				if ((this._OrderNo != value))
+				{
+					this.SendPropertyChanging();
+					this._OrderNo = value;
+					this.SendPropertyChanged("OrderNo");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NewOrderNo", DbType="NVarChar(50)")]
+		public string NewOrderNo
+		{
+			get
+			{
+				return this._NewOrderNo;
+			}
+			set
+			{
+				if ((this._NewOrderNo != value))
+				{
+					this.SendPropertyChanging();
+					this._NewOrderNo = value;
+					this.SendPropertyChanged("NewOrderNo");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_trade_no", DbType="NVarChar(64)")]
+		public string trade_no
+		{
+			get
+			{
+				return this._trade_no;
+			}
+			set
+			{
+				if ((this._trade_no != value))
+				{
+					this.SendPropertyChanging();
+					this._trade_no = value;
+					this.SendPropertyChanged("trade_no");
 				}
 			}
 		}

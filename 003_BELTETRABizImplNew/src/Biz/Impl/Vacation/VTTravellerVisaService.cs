@@ -3,8 +3,6 @@ using System.Linq;
 using BELTETRA.Persistence;
 using BELTETRA.Core.Tools;
 using BELTETRA.Core;
-using BELTETRA.Models;
-using BELTETRA.Models.Vacation;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.Model;
 
