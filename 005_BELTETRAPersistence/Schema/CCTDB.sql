@@ -2255,7 +2255,8 @@ CREATE TABLE [Crm_Member_Integral] (
   [ValidEndDate] DATETIME
 );
 
--- wave1: order managers: online payments and their pay details, travellers' visas, refund requests
+-- wave1: order managers: online payments and their pay details, travellers' visas, refund requests,
+-- order details, travellers, order records
 CREATE TABLE [PayNewOrderNo] (
   [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
   [OrderNo] NVARCHAR(50),
@@ -2297,4 +2298,74 @@ CREATE TABLE [VT_Request_Refund] (
   [IsAvlid] INT,
   [ProcedureFee] MONEY,
   [Remark] VARCHAR(500)
+);
+
+CREATE TABLE [VT_OrdersDetail] (
+  [OrderDetailId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OrderDetailCode] VARCHAR(50) NOT NULL,
+  [OrdersCode] VARCHAR(50) NOT NULL,
+  [ProductCode] VARCHAR(50),
+  [ResourcesCode] VARCHAR(50),
+  [TravellerCode] VARCHAR(50),
+  [TeamCode] VARCHAR(50),
+  [ProductRuleCode] VARCHAR(50),
+  [OrderDetailLevel] INT NOT NULL,
+  [OrderDetailType] INT NOT NULL,
+  [ChildrenNum] INT,
+  [AdultNum] INT,
+  [OldNum] INT,
+  [Headcount] INT,
+  [TotalAccounts] DECIMAL(18,2) NOT NULL,
+  [TotalPayable] DECIMAL(18,2) NOT NULL,
+  [TotalPaid] DECIMAL(18,2),
+  [TotalPocket] DECIMAL(18,2),
+  [Profit] DECIMAL(18,2),
+  [ServiceCharge] DECIMAL(18,2),
+  [CreateDate] DATETIME NOT NULL,
+  [ModifiedDate] DATETIME,
+  [IsAvlid] INT NOT NULL,
+  [LeaveDate] DATETIME NOT NULL,
+  [AdultSellPrice] MONEY,
+  [AdultCostPrice] MONEY,
+  [ChildrenSellPrice] MONEY,
+  [ChildrenCostPrice] MONEY,
+  [OldSellPrice] MONEY,
+  [OldCostPrice] MONEY,
+  [Remark] VARCHAR(500),
+  [Departmentcode] VARCHAR(50),
+  [SubOrdersDetailCode] VARCHAR(50),
+  [IsNormalProcess] INT,
+  [FightRoom] INT
+);
+
+CREATE TABLE [VT_Traveller] (
+  [TravellerId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TravellerCode] VARCHAR(50) NOT NULL,
+  [OrdersCode] VARCHAR(50) NOT NULL,
+  [TravellerName] VARCHAR(50),
+  [TravellerBirthday] DATETIME,
+  [TravellerSex] INT,
+  [TravellerMobile] VARCHAR(20),
+  [CardType] INT,
+  [CardNum] VARCHAR(50),
+  [IsOneRoom] INT,
+  [IsAvlid] INT,
+  [VisaType] INT,
+  [PassengerId] INT,
+  [TravellerType] INT,
+  [CreatedDate] DATETIME,
+  [ModifiedDate] DATETIME,
+  [PinYin] VARCHAR(100)
+);
+
+CREATE TABLE [VT_Orders_Record] (
+  [RecordId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [RecordCode] VARCHAR(50) NOT NULL,
+  [OrdersCode] VARCHAR(50) NOT NULL,
+  [OperateType] INT,
+  [OperateIp] VARCHAR(50),
+  [OperateId] UNIQUEIDENTIFIER,
+  [Role] VARCHAR(200),
+  [OperateDate] DATETIME,
+  [OperateContent] TEXT
 );

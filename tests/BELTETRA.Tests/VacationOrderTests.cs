@@ -319,5 +319,53 @@ namespace BELTETRA.Tests
             requests.UpdatePayoutState(new VtRequestRefundModel { RequestRefundCode = "Q1", PayoutState = 4 });
             Assert.Equal("Q1", new VTRequestRefundService().GetQueryRefundRequests(new RefundRequestQModel(), 4).ToPagedList(1, 10).Single().RequestRefundCode);
         }
+
+        private static VT_OrdersDetail Detail(string code, int level, int type, int valid = 1)
+        {
+            return new VT_OrdersDetail { OrderDetailCode = code, OrdersCode = "O1", ProductCode = "P" + code, OrderDetailLevel = level, OrderDetailType = type, IsAvlid = valid, CreateDate = DateTime.Now, LeaveDate = DateTime.Today, TotalAccounts = 10m * level };
+        }
+
+        [Fact]
+        public void OrderDetailsAreReadByLevelAndType()
+        {
+            Store(Detail("D2", 2, 1), Detail("D1", 1, 0), Detail("D3", 2, 15), Detail("D4", 1, 0, 0));
+            var details = new VTOrdersDetailService();
+            Assert.Equal("PD1", details.GetVtOrdersDetailByOrderCode("O1").ProductCode);
+            Assert.Equal(new[] { "D1", "D2", "D3" }, details.GetListByOrdersCode("O1").Select(a => a.OrderDetailCode));
+            Assert.Equal("D3", details.GetVtOrdersDetailByOrderDetailByOrderDetailType(15, "O1").OrderDetailCode);
+            Assert.Null(details.GetVtOrdersDetailByOrderDetailByOrderDetailType(7, "O1"));
+            Assert.Null(details.GetVtOrdersDetailByOrderCode("O2"));
+        }
+
+        [Fact]
+        public void TravellersArePagedAndUpdated()
+        {
+            for (int i = 1; i <= 12; i++)
+                Store(new VT_Traveller { TravellerCode = "T" + i, OrdersCode = "O1", TravellerName = "N" + i, IsAvlid = i == 12 ? 0 : 1, IsOneRoom = 0 });
+            var travellers = new VTTravellerService();
+            Assert.Equal(11, travellers.GetListByOrderCode("O1").Count);
+            var second = travellers.GetTravellerListByOrderCode("O1", 2);
+            Assert.Equal(new[] { "T11" }, second.Select(a => a.TravellerCode));
+            Assert.Equal(11, second.TotalItemCount);
+
+            var one = travellers.QueryTraveller("T3");
+            one.IsOneRoom = 1;
+            travellers.UpdateVTTraveller(one);
+            var stored = new VTTravellerService().QueryTraveller("T3");
+            Assert.Equal(1, stored.IsOneRoom);
+            Assert.Equal("N3", stored.TravellerName);
+            Assert.NotNull(stored.ModifiedDate);
+        }
+
+        [Fact]
+        public void OrderRecordsArePagedLatestFirst()
+        {
+            for (int i = 1; i <= 11; i++)
+                Store(new VT_Orders_Record { RecordCode = "L" + i, OrdersCode = "O1", OperateType = 1, OperateId = _user.EmployeeId, OperateDate = DateTime.Today.AddHours(i) });
+            Store(new VT_Orders_Record { RecordCode = "X", OrdersCode = "O2", OperateDate = DateTime.Now });
+            var records = new VtOrdersRecordService();
+            Assert.Equal("L11", records.GetListByOrderCode("O1", 1).First().RecordCode);
+            Assert.Equal(new[] { "L1" }, records.GetListByOrderCode("O1", 2).Select(a => a.RecordCode));
+        }
     }
 }
