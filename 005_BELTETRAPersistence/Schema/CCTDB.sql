@@ -2256,7 +2256,7 @@ CREATE TABLE [Crm_Member_Integral] (
 );
 
 -- wave1: order managers: online payments and their pay details, travellers' visas, refund requests,
--- order details, travellers, order records
+-- order details, travellers, order records, order files, travellers' insurances
 CREATE TABLE [PayNewOrderNo] (
   [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
   [OrderNo] NVARCHAR(50),
@@ -2368,4 +2368,33 @@ CREATE TABLE [VT_Orders_Record] (
   [Role] VARCHAR(200),
   [OperateDate] DATETIME,
   [OperateContent] TEXT
+);
+
+CREATE TABLE [VT_Orders_File] (
+  [FileId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [FileCode] VARCHAR(50) NOT NULL,
+  [OrdersCode] VARCHAR(50) NOT NULL,
+  [FileName] NVARCHAR(200),
+  [FileUrl] NVARCHAR(500),
+  [FileType] INT,
+  [IsVisa] INT NOT NULL,
+  [DownCount] INT,
+  [NewDownLoadDate] DATETIME,
+  [CreateDate] DATETIME NOT NULL
+);
+
+CREATE TABLE [VT_Traveller_Insurance] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [TravellerCode] VARCHAR(50) NOT NULL,
+  [TravellerInsuranceCode] VARCHAR(50) NOT NULL,
+  [OrdersCode] VARCHAR(50) NOT NULL,
+  [SubjoinProductCode] VARCHAR(50),
+  [Price] MONEY,
+  [Number] INT,
+  [Amount] MONEY,
+  [State] INT,
+  [InsuranceNum] VARCHAR(50),
+  [BuyDate] DATETIME,
+  [CreatedDate] DATETIME,
+  [ModifiedDate] DATETIME
 );

@@ -367,5 +367,23 @@ namespace BELTETRA.Tests
             Assert.Equal("L11", records.GetListByOrderCode("O1", 1).First().RecordCode);
             Assert.Equal(new[] { "L1" }, records.GetListByOrderCode("O1", 2).Select(a => a.RecordCode));
         }
+
+        [Fact]
+        public void OrderFilesInsurancesAndTakersAreStoredAndRead()
+        {
+            var files = new VTOrdersFileService();
+            files.AddVTOrdersFile(new VtOrdersFileModel { FileCode = "O101", OrdersCode = "O1", FileName = "O11", FileUrl = "/upload/pdf/O11.pdf", FileType = 1, CreateDate = DateTime.Now });
+            files.AddVTOrdersFile(new VtOrdersFileModel { FileCode = "O103", OrdersCode = "O1", FileName = "O13", FileType = 3, CreateDate = DateTime.Now });
+            Assert.Equal(new[] { "O101", "O103" }, new VTOrdersFileService().GetVtOrdersFileInfo("O1").Select(a => a.FileCode));
+            Assert.Empty(files.GetVtOrdersFileInfo("O2"));
+
+            new VTTravellerInsuranceService().Insert(new VtTravellerInsuranceModel { TravellerInsuranceCode = "I1", TravellerCode = "T1", OrdersCode = "O1", SubjoinProductCode = "S1", Price = 20m, Number = 2, Amount = 40m, State = 1 });
+            Assert.Equal(40m, Get<IRepository<VT_Traveller_Insurance>>().Get(a => a.TravellerInsuranceCode == "I1").Amount);
+
+            Store(new VT_Orders_Get { OrdersGetCode = "G1", OrdersCode = "O1", OrdersGetState = 0, OperatState = 503 },
+                  new VT_Orders_Get { OrdersGetCode = "G2", OrdersCode = "O1", OrdersGetState = 1, OperatState = 504 },
+                  new VT_Orders_Get { OrdersGetCode = "G3", OrdersCode = "O1", OrdersGetState = 2, OperatState = 505 });
+            Assert.Equal(new[] { 503, 504 }, new VtOrdersGetService().GetList("O1", new[] { 0, 1 }).Select(a => a.OperatState.Value));
+        }
     }
 }

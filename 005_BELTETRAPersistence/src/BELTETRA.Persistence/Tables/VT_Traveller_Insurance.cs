@@ -22,6 +22,28 @@ namespace BELTETRA.Persistence
 		
 		private EntityRef<VT_Traveller> _VT_Traveller;
 		
+		private string _TravellerInsuranceCode;
+		
+		private string _OrdersCode;
+		
+		private string _SubjoinProductCode;
+		
+		private System.Nullable<decimal> _Price;
+		
+		private System.Nullable<int> _Number;
+		
+		private System.Nullable<decimal> _Amount;
+		
+		private System.Nullable<int> _State;
+		
+		private string _InsuranceNum;
+		
+		private System.Nullable<System.DateTime> _BuyDate;
+		
+		private System.Nullable<System.DateTime> _CreatedDate;
+		
+		private System.Nullable<System.DateTime> _ModifiedDate;
+		
 		public VT_Traveller_Insurance()
 		{
 			this._VT_Traveller = default(EntityRef<VT_Traveller>);
@@ -97,6 +119,204 @@ namespace BELTETRA.Persistence
 						this._TravellerCode = default(string);
 					}
 					this.SendPropertyChanged("VT_Traveller");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TravellerInsuranceCode", DbType="VarChar(50) NOT NULL", CanBeNull=false)]
+		public string TravellerInsuranceCode
+		{
+			get
+			{
+				return this._TravellerInsuranceCode;
+			}
+			set
+			{
+				if ((this._TravellerInsuranceCode != value))
+				{
+					this.SendPropertyChanging();
+					this._TravellerInsuranceCode = value;
+					this.SendPropertyChanged("TravellerInsuranceCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OrdersCode", DbType="VarChar(50) NOT NULL", CanBeNull=false)]
+		public string OrdersCode
+		{
+			get
+			{
+				return this._OrdersCode;
+			}
+			set
+			{
+				if ((this._OrdersCode != value))
+				{
+					this.SendPropertyChanging();
+					this._OrdersCode = value;
+					this.SendPropertyChanged("OrdersCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SubjoinProductCode", DbType="VarChar(50)")]
+		public string SubjoinProductCode
+		{
+			get
+			{
+				return this._SubjoinProductCode;
+			}
+			set
+			{
+				if ((this._SubjoinProductCode != value))
+				{
+					this.SendPropertyChanging();
+					this._SubjoinProductCode = value;
+					this.SendPropertyChanged("SubjoinProductCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Price", DbType="Money")]
+		public System.Nullable<decimal> Price
+		{
+			get
+			{
+				return this._Price;
+			}
+			set
+			{
+				if ((this._Price != value))
+				{
+					this.SendPropertyChanging();
+					this._Price = value;
+					this.SendPropertyChanged("Price");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Number", DbType="Int")]
+		public System.Nullable<int> Number
+		{
+			get
+			{
+				return this._Number;
+			}
+			set
+			{
+				if ((this._Number != value))
+				{
+					this.SendPropertyChanging();
+					this._Number = value;
+					this.SendPropertyChanged("Number");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Amount", DbType="Money")]
+		public System.Nullable<decimal> Amount
+		{
+			get
+			{
+				return this._Amount;
+			}
+			set
+			{
+				if ((this._Amount != value))
+				{
+					this.SendPropertyChanging();
+					this._Amount = value;
+					this.SendPropertyChanged("Amount");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_State", DbType="Int")]
+		public System.Nullable<int> State
+		{
+			get
+			{
+				return this._State;
+			}
+			set
+			{
+				if ((this._State != value))
+				{
+					this.SendPropertyChanging();
+					this._State = value;
+					this.SendPropertyChanged("State");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InsuranceNum", DbType="VarChar(50)")]
+		public string InsuranceNum
+		{
+			get
+			{
+				return this._InsuranceNum;
+			}
+			set
+			{
+				if ((this._InsuranceNum != value))
+				{
+					this.SendPropertyChanging();
+					this._InsuranceNum = value;
+					this.SendPropertyChanged("InsuranceNum");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BuyDate", DbType="DateTime")]
+		public System.Nullable<System.DateTime> BuyDate
+		{
+			get
+			{
+				return this._BuyDate;
+			}
+			set
+			{
+				if ((this._BuyDate != value))
+				{
+					this.SendPropertyChanging();
+					this._BuyDate = value;
+					this.SendPropertyChanged("BuyDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreatedDate", DbType="DateTime")]
+		public System.Nullable<System.DateTime> CreatedDate
+		{
+			get
+			{
+				return this._CreatedDate;
+			}
+			set
+			{
+				if ((this._CreatedDate != value))
+				{
+					this.SendPropertyChanging();
+					this._CreatedDate = value;
+					this.SendPropertyChanged("CreatedDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ModifiedDate", DbType="DateTime")]
+		public System.Nullable<System.DateTime> ModifiedDate
+		{
+			get
+			{
+				return this._ModifiedDate;
+			}
+			set
+			{
+				if ((this._ModifiedDate != value))
+				{
+					this.SendPropertyChanging();
+					this._ModifiedDate = value;
+					this.SendPropertyChanged("ModifiedDate");
 				}
 			}
 		}
