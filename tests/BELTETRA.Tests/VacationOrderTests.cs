@@ -333,7 +333,9 @@ namespace BELTETRA.Tests
             Assert.Equal("PD1", details.GetVtOrdersDetailByOrderCode("O1").ProductCode);
             Assert.Equal(new[] { "D1", "D2", "D3" }, details.GetListByOrdersCode("O1").Select(a => a.OrderDetailCode));
             Assert.Equal("D3", details.GetVtOrdersDetailByOrderDetailByOrderDetailType(15, "O1").OrderDetailCode);
-            Assert.Null(details.GetVtOrdersDetailByOrderDetailByOrderDetailType(7, "O1"));
+            var none = details.GetVtOrdersDetailByOrderDetailByOrderDetailType(7, "O1");
+            Assert.Null(none.ResourcesCode);
+            Assert.Equal(0m, none.TotalAccounts);
             Assert.Null(details.GetVtOrdersDetailByOrderCode("O2"));
         }
 

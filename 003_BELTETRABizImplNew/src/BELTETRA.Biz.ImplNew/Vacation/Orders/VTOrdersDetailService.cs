@@ -31,12 +31,13 @@ namespace BELTETRA.Biz.Vacation
         }
 
         /// <summary>
-        /// 订单中某一类型(OrderDetailType)的有效详情,没有时为null
+        /// 订单中某一类型(OrderDetailType)的有效详情;没有时为空的详情(金额为0,资源编号为null),
+        /// 调用方据此判断订单有无该项(积分、旅游卡、保险)
         /// </summary>
         public VtOrdersDetailModel GetVtOrdersDetailByOrderDetailByOrderDetailType(int type, string code)
         {
-            var detail = _session.Get(a => a.OrdersCode == code && a.OrderDetailType == type && a.IsAvlid == 1);
-            return detail.ToMap(new VtOrdersDetailModel());
+            var details = _session.GetAll().Where(a => a.OrdersCode == code && a.OrderDetailType == type && a.IsAvlid == 1);
+            return details.ToMap(new VtOrdersDetailModel());
         }
     }
 }
