@@ -427,7 +427,9 @@ CREATE TABLE [Comm_Area] (
   [Code] VARCHAR(10) PRIMARY KEY,
   [ParentCode] VARCHAR(10),
   [AreaName] NVARCHAR(50),
-  [Type] INT NOT NULL
+  [Type] INT NOT NULL,
+  [PinYin] VARCHAR(50),
+  [DistrictCode] VARCHAR(10)
 );
 
 CREATE TABLE [Comm_Theme] (

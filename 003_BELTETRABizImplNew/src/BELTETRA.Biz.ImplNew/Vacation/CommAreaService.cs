@@ -8,7 +8,7 @@ namespace BELTETRA.Biz.Vacation
     /// <summary>
     /// 地区
     /// </summary>
-    public class CommAreaService : BaseService<Comm_Area>
+    public partial class CommAreaService : BaseService<Comm_Area>
     {
         /// <summary>
         /// 按编码取地区:Key为编码,Value为地区名称(没有该地区时为空字符串)

@@ -26,6 +26,10 @@ namespace BELTETRA.Persistence.Dest
 		
 		private int _Type;
 		
+		private string _PinYin;
+		
+		private string _DistrictCode;
+		
 		public Comm_Area()
 		{
 			this._Map_DestSight = new EntitySet<Map_DestSight>(new Action<Map_DestSight>(this.attach_Map_DestSight), new Action<Map_DestSight>(this.detach_Map_DestSight));
@@ -112,6 +116,42 @@ namespace BELTETRA.Persistence.Dest
 					this.SendPropertyChanging();
 					this._Type = value;
 					this.SendPropertyChanged("Type");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PinYin", DbType="VarChar(50)")]
+		public string PinYin
+		{
+			get
+			{
+				return this._PinYin;
+			}
+			set
+			{
+				if ((this._PinYin != value))
+				{
+					this.SendPropertyChanging();
+					this._PinYin = value;
+					this.SendPropertyChanged("PinYin");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DistrictCode", DbType="VarChar(10)")]
+		public string DistrictCode
+		{
+			get
+			{
+				return this._DistrictCode;
+			}
+			set
+			{
+				if ((this._DistrictCode != value))
+				{
+					this.SendPropertyChanging();
+					this._DistrictCode = value;
+					this.SendPropertyChanged("DistrictCode");
 				}
 			}
 		}

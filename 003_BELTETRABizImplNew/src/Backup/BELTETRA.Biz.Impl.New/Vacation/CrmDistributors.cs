@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace BELTETRA.Biz.Vacation
 {
-    public class CrmDistributorsService : BaseService<Crm_Distributors>
+    public partial class CrmDistributorsService : BaseService<Crm_Distributors>
     {
         /// <summary>
         /// 通过organid获取经销商实体
