@@ -291,6 +291,106 @@ namespace BELTETRA.Tests
             Assert.Equal("成都国旅", Get<OrganService>().GetModelById(found.OrganId).OrganName);
         }
 
+        private static void Areas()
+        {
+            Store(new BELTETRA.Persistence.Dest.Comm_Area { Code = "12", AreaName = "中国", PinYin = "zhongguo", Type = 1 },
+                  new BELTETRA.Persistence.Dest.Comm_Area { Code = "510000", ParentCode = "12", AreaName = "四川", PinYin = "sichuan", Type = 2 },
+                  new BELTETRA.Persistence.Dest.Comm_Area { Code = "510100", ParentCode = "510000", AreaName = "成都", PinYin = "chengdu", Type = 3, DistrictCode = "XN" },
+                  new BELTETRA.Persistence.Dest.Comm_Area { Code = "510700", ParentCode = "510000", AreaName = "绵阳", PinYin = "mianyang", Type = 3 },
+                  new BELTETRA.Persistence.Dest.Comm_Area { Code = "500000", ParentCode = "12", AreaName = "重庆", PinYin = "chongqing", Type = 2 });
+        }
+
+        private static CrmDistributorsModel Distributor(string name, Guid createBy, int channel, int source, Guid? parent = null)
+        {
+            return new CrmDistributorsModel { ChargerName = "负责人", ChargerMobilePhone = "13800000001", Channel = channel, ClientSource = source, CreateBy = createBy, AreaCode = "510100", ProvinceCode = "510000", CityCode = "510100",
+                OrganModel = new VacationOrganModel { OrganName = name, ParentId = parent ?? Guid.Empty, Address = "成都市" } };
+        }
+
+        [Fact]
+        public void DistributorsManagerListsDistributorsWithTheirSellerAndAreaNames()
+        {
+            Areas();
+            var seller = SignIn("seller");
+            var manager = new DistributorsManagerService();
+            manager.AddDistributors(Distributor("成都旅行社", seller.LoginId, 2, 1), 1);
+            var parent = Get<CrmDistributorsService>().QueryName("成都旅行社").Single();
+            var parentOrgan = Get<CrmDistributorsService>().GetModelByCode(parent.Key).OrganId;
+            manager.AddDistributors(Distributor("绵阳门店", SignIn("agent").LoginId, 1, 2, parentOrgan), 2);
+            manager.AddDistributors(Distributor("散客门店", Guid.NewGuid(), 1, 2), 1);
+
+            var own = manager.QueryListByCondition(new CrmDistributorsModel(), seller.LoginId, 1, 10).Single();
+            Assert.Equal(new[] { "成都旅行社", "seller", "成都", "四川" }, new[] { own.OrganName, own.SelesName, own.CityName, own.ProvinceName });
+            var all = manager.QueryAllListByCondition(new CrmDistributorsModel { ProvinceCode = "510000" }, 1, 10);
+            Assert.Equal(new[] { "散客门店=", "绵阳门店=agent", "成都旅行社=seller" }, all.Select(a => a.OrganName + "=" + a.SelesName));
+            Assert.Equal("成都旅行社", manager.QueryListByCondition(new DistributorsQModel { Distributor = new CrmDistributorsModel { OrganName = "旅行" } }, 1, 10).Single().OrganName);
+            Assert.Equal("成都旅行社", manager.QueryAllListByCondition(new CrmDistributorsModel { Channel = 2 }, 1, 10).Single().OrganName);
+
+            var found = manager.GetModelByCode(parent.Key);
+            Assert.Equal(new[] { "成都", "四川", "成都", "seller" }, new[] { found.AreaName, found.ProvinceName, found.CityName, found.CreateByName });
+            Assert.Equal(found.DistributorsCode, new DistributorsOrdersService().GetDistributorsByCode(parent.Key).DistributorsCode);
+            Assert.Null(new DistributorsOrdersService().GetDistributorsByCode("700000"));
+            Assert.Equal("绵阳门店", manager.GetCrmDistributorsModelList(parentOrgan, 1, 10).Single().OrganName);
+            Assert.Equal(parent.Key, manager.GetParentCode(parentOrgan));
+            Assert.Equal("成都旅行社", manager.TestQuery(seller.LoginId, 1, new DistributorsQModel(), 1).Single().OrganName);
+            Assert.Empty(manager.TestQuery(seller.LoginId, 2, new DistributorsQModel(), 1));
+        }
+
+        [Fact]
+        public void DistributorEmployeesFindTheirChannelAndOrgan()
+        {
+            var seller = SignIn("seller");
+            var manager = new DistributorsManagerService();
+            manager.AddDistributors(Distributor("成都旅行社", seller.LoginId, 2, 1), 1);
+            manager.AddDistributors(Distributor("绵阳门店", seller.LoginId, 1, 1), 2);
+            var list = manager.QueryAllListByCondition(new CrmDistributorsModel(), 1, 10);
+            Guid channel2 = list.Single(a => a.Channel == 2).OrganId, channel1 = list.Single(a => a.Channel == 1).OrganId;
+            Guid clerk = Get<LoginService>().GetModelById(SignIn("clerk").LoginId).Value, other = Get<LoginService>().GetModelById(SignIn("other").LoginId).Value;
+            Get<EmployeeOrganService>().AddModel(clerk, channel2, seller.LoginId);
+            Get<EmployeeOrganService>().AddModel(other, channel1, seller.LoginId);
+
+            Assert.Equal(new[] { clerk.ToString() + "=clerk" }, manager.GetKeyValueByOrganId(channel2).Select(a => a.Key + "=" + a.Value));
+            Assert.Equal(channel2, manager.GetParentDistributroByParentId(clerk).OrganId);
+            Assert.Null(manager.GetParentDistributroByParentId(other));
+            Assert.Equal(channel1, manager.GetOrganIdByEmployeeId(other));
+            Assert.Equal("绵阳门店", manager.GetOrganNameByEmployeeId(other).OrganName);
+            Assert.Equal("成都旅行社", manager.GetOrgenModelById(channel2).OrganName);
+            Assert.True(manager.IsRepeat("绵阳门店"));
+            Assert.Equal("seller", manager.GetNameByEmployeeId(seller.LoginId));
+
+            string code = list.Single(a => a.Channel == 1).DistributorsCode;
+            manager.SetIsAvlid(code, 1);
+            manager.SetState(code, "待补资料", 4);
+            manager.SetBlacklist(code, 0);
+            var changed = manager.QueryAllListByCondition(new CrmDistributorsModel { State = 4 }, 1, 10).Single();
+            Assert.Equal(new[] { 1, 0 }, new[] { changed.IsAvlid, changed.IsBlacklist });
+            Assert.Equal("待补资料", changed.Remark);
+            Assert.Equal(code, manager.QueryName("绵阳").Single().Key);
+        }
+
+        [Fact]
+        public void AreaScriptsListNationsProvincesCitiesAndProductDestinations()
+        {
+            Areas();
+            Store(new Hot_Information { InformationCode = "P1", InformationName = "成都三日游", ArriveCity = "510100", IsValid = 1, CreateDate = DateTime.Now },
+                  new Hot_Information { InformationCode = "P2", InformationName = "重庆两日游", ArriveCity = "500000", IsValid = 0, CreateDate = DateTime.Now });
+            string dir = (string)AppDomain.CurrentDomain.GetData("DataDirectory");
+            var scripts = new JavaScriptService();
+
+            scripts.CreateAreaJsData(dir);
+            string area = File.ReadAllText(dir + "\\AreaData.js");
+            Assert.Contains("var nation = \n\t[\n\t\t{ code: '12', parentcode: '', areaname: '中国', pinyin: 'zhongguo' }\n\t];", area);
+            Assert.Contains("{ code: '500000', parentcode: '12', areaname: '重庆', pinyin: 'chongqing'},\n\t\t{ code: '510000'", area);
+            Assert.Contains("{ code: '510700', parentcode: '510000', areaname: '绵阳', pinyin: 'mianyang'}\n\t];", area);
+
+            scripts.CreateBackDestinationJsData(dir);
+            var codes = System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(dir + "\\Destination.js"), "\\{ code: '(\\d+)'").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value);
+            Assert.Equal(new[] { "500000", "510000", "510100", "510700" }, codes);
+
+            scripts.CreateWebDestinationJs(dir);
+            string web = File.ReadAllText(dir + "\\Destination.js");
+            Assert.Contains("var destination = \n\t[\n\t\t{ code: '510100', parentcode: '510000', areaname: '成都', pinyin: 'chengdu', type: '3', DistrictCode: 'XN' }\n\t];", web);
+        }
+
         [Fact]
         public void DepartmentsFormATreeAndEmployeesBelongToOrgans()
         {
