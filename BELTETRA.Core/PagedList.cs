@@ -34,5 +34,15 @@ namespace BELTETRA.Core
         /// 总条数
         /// </summary>
         public int TotalItemCount { get; set; }
+
+        /// <summary>
+        /// 当前页码(CurrentPageIndex)
+        /// </summary>
+        public int PageIndex { get { return CurrentPageIndex; } }
+
+        /// <summary>
+        /// 总条数(TotalItemCount)
+        /// </summary>
+        public int TotalCount { get { return TotalItemCount; } }
     }
 }

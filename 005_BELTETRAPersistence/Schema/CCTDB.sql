@@ -2254,3 +2254,42 @@ CREATE TABLE [Crm_Member_Integral] (
   [ValidStartDate] DATETIME NOT NULL,
   [ValidEndDate] DATETIME
 );
+
+-- wave2: vacation products online: order details (the product an order is for)
+CREATE TABLE [VT_OrdersDetail] (
+  [OrderDetailId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [OrderDetailCode] VARCHAR(50) NOT NULL,
+  [OrdersCode] VARCHAR(50) NOT NULL,
+  [ProductCode] VARCHAR(50),
+  [ResourcesCode] VARCHAR(50),
+  [TravellerCode] VARCHAR(50),
+  [TeamCode] VARCHAR(50),
+  [ProductRuleCode] VARCHAR(50),
+  [OrderDetailLevel] INT NOT NULL,
+  [OrderDetailType] INT NOT NULL,
+  [ChildrenNum] INT,
+  [AdultNum] INT,
+  [OldNum] INT,
+  [Headcount] INT,
+  [TotalAccounts] DECIMAL(18,2) NOT NULL,
+  [TotalPayable] DECIMAL(18,2) NOT NULL,
+  [TotalPaid] DECIMAL(18,2),
+  [TotalPocket] DECIMAL(18,2),
+  [Profit] DECIMAL(18,2),
+  [ServiceCharge] DECIMAL(18,2),
+  [CreateDate] DATETIME NOT NULL,
+  [ModifiedDate] DATETIME,
+  [IsAvlid] INT NOT NULL,
+  [LeaveDate] DATETIME NOT NULL,
+  [AdultSellPrice] MONEY,
+  [AdultCostPrice] MONEY,
+  [ChildrenSellPrice] MONEY,
+  [ChildrenCostPrice] MONEY,
+  [OldSellPrice] MONEY,
+  [OldCostPrice] MONEY,
+  [Remark] VARCHAR(500),
+  [Departmentcode] VARCHAR(50),
+  [SubOrdersDetailCode] VARCHAR(50),
+  [IsNormalProcess] INT,
+  [FightRoom] INT
+);

@@ -98,5 +98,16 @@ namespace BELTETRA.Core.Tools
         {
             return value.HasValue ? value.Value.ToString("yyyy-MM-dd") : "";
         }
+        /// <summary>
+        /// 去掉HTML:脚本、样式与标签去掉,常用字符实体还原,空白合为一个空格;null时为空字符串
+        /// </summary>
+        public static string NoHTML(string html)
+        {
+            if (html == null) return "";
+            string text = global::System.Text.RegularExpressions.Regex.Replace(html, @"<(script|style)[^>]*>.*?</\1\s*>", "", global::System.Text.RegularExpressions.RegexOptions.IgnoreCase | global::System.Text.RegularExpressions.RegexOptions.Singleline);
+            text = global::System.Text.RegularExpressions.Regex.Replace(text, @"<[^>]*>", "");
+            text = text.Replace("&nbsp;", " ").Replace("&lt;", "<").Replace("&gt;", ">").Replace("&quot;", "\"").Replace("&amp;", "&");
+            return global::System.Text.RegularExpressions.Regex.Replace(text, @"\s+", " ").Trim();
+        }
     }
 }

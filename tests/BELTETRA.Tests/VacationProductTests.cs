@@ -468,5 +468,41 @@ namespace BELTETRA.Tests
             Assert.Equal("Free", Get<HotRecommendManagerService>().GetHotRecommendModuleList().Single().RecommendModuleCode);
             Assert.Equal(0, Get<HotRecommendManagerService>().GetHotProductRecommendCountByCount(new HotProductRecommendModuleModel { RecommendModuleCode = "Portfolio" }));
         }
+
+        private static void StoreOrder(string code, string product, DateTime created)
+        {
+            Store(new VT_Orders { OrdersCode = code, CreateDate = created });
+            Store(new VT_OrdersDetail { OrderDetailCode = code + "-1", OrdersCode = code, ProductCode = product, CreateDate = created, LeaveDate = created.AddDays(10) });
+        }
+
+        [Fact]
+        public void OnLineProductSearchPagesProductsWithTheirQuotasAndOrdersThisMonth()
+        {
+            SeedProducts();
+            var rows = Get<IRepository<Hot_Information>>();
+            rows.Get(a => a.InformationCode == "P1").SellingPoint = "<p>椰林&nbsp;<b>海滩</b></p>";
+            rows.SubmitChanges();
+            var monthStart = new DateTime(DBTools.GetSysDate().Year, DBTools.GetSysDate().Month, 1);
+            StoreOrder("O1", "P1", DBTools.GetSysDate());
+            StoreOrder("O2", "P1", monthStart.AddDays(-1));
+            StoreOrder("O3", "P2", DBTools.GetSysDate());
+
+            var search = new OnLineProductSearchManagerService();
+            var found = search.GetProducts(new OnLineSearchQModel { keyword = "三亚", PriceSort = "", daySort = "", pageIndex = 1, PageSize = 10 });
+            var p1 = found.InformationModels.Single();
+            Assert.Equal(new[] { 1, 1, 1 }, new[] { found.TotalCount, found.PageCount, found.pageIndex });
+            Assert.Equal("椰林 海滩", p1.Tese);
+            Assert.Equal("国内游", p1.ProductTypeErea);
+            Assert.Equal(new[] { "Q1", "Q2" }, p1.QuotaModels.Select(a => a.QuotaCode));
+            Assert.Equal(1, p1.ProductOrdersNum);
+            Assert.Empty(found.MotifModels);
+
+            var destination = search.GetDestinationProducts(new OnLineSearchQModel { ToCity = "SYX", Travelday = "3" });
+            Assert.Equal("国内游", destination.InformationModels.Single().ProductTypeErea);
+            Assert.Equal(2500m, search.GetOneTour(DBTools.GetSysDate().AddDays(20).ToString("yyyy-MM-dd"), "P1", 1).AdultSellPrice);
+            Assert.Null(search.GetOneTour(DBTools.GetSysDate().ToString("yyyy-MM-dd"), "P3", 1).ChannelsCode);
+            Store(new Comm_Area { Code = "SYX", AreaName = "三亚" });
+            Assert.Equal("三亚", search.GetAreaName(new CommAreaModel { Code = "SYX" }));
+        }
     }
 }

@@ -7,7 +7,7 @@ namespace BELTETRA.Biz.Vacation
     /// <summary>
     /// 订单(财务收款读取与更新订单的收款状态)
     /// </summary>
-    public class VTOrdersService : BaseService<VT_Orders>
+    public partial class VTOrdersService : BaseService<VT_Orders>
     {
         /// <summary>
         /// 按订单编号取订单,没有时为null

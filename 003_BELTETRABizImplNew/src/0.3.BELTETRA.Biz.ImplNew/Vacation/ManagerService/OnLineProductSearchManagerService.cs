@@ -1,13 +1,8 @@
-using BELTETRA.NewModels.FDto.Vacation;
 using BELTETRA.NewModels.Model.Vacation;
 using System;
 using System.Collections.Generic;
 using BELTETRA.NewModels.QModel.Vacation;
 using BELTETRA.Core.Tools;
-using BELTETRA.NewModels.CModel.Vacation;
-using BELTETRA.Core.Http;
-using BELTETRA.NewModels.OtherModel;
-using BELTETRA.Core.JsonHelper;
 using BELTETRA.Core;
 
 namespace BELTETRA.Biz.Vacation.ManagerService
@@ -31,13 +26,13 @@ namespace BELTETRA.Biz.Vacation.ManagerService
                HotChannelsModel hcmodel = new HotChannelsModel();
                hcmodel.InformationNum = item.InformationCode;
                hcmodel.ChannelsType = 1;
-               hcmodel = new Vacation.ManagerService.HotChannelsService().GetChannels(hcmodel);
+               hcmodel = new HotChannelsService().GetChannels(hcmodel);
                if (hcmodel != null)
                {
                    HotQuotaModel quotaModel = new HotQuotaModel();
                    quotaModel.ChannelsCode = hcmodel.ChannelsCode;
                    quotaModel.Dates = DBTools.GetSysDate();
-                   item.QuotaModels = new Vacation.ManagerService.HotQuotaService().GetInformationQuotaList(quotaModel);
+                   item.QuotaModels = new HotQuotaService().GetInformationQuotaList(quotaModel);
                }
                item.ProductOrdersNum = new VTOrdersService().GetOrdersByProductCode(item.InformationCode);
 

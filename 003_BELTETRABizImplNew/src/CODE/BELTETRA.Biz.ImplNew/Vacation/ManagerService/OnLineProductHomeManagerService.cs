@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BELTETRA.Biz.Interface.Vacation;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.QModel.Vacation;
-using BELTETRA.Core.HttpHelper;
 using BELTETRA.Persistence;
 using BELTETRA.Core.Tools;
 using BELTETRA.Core;

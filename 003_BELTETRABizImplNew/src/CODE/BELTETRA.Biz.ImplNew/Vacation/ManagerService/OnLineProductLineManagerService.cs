@@ -1,9 +1,7 @@
 using System.Collections.Generic;
-using BELTETRA.Biz.Interface.Vacation;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.QModel.Vacation;
 using BELTETRA.NewModels.Model;
-using BELTETRA.Core.HttpHelper;
 using BELTETRA.Persistence;
 using BELTETRA.Core.Tools;
 using BELTETRA.Core;
