@@ -16,5 +16,21 @@ namespace BELTETRA.Core.Tools
         /// 当天的价格
         /// </summary>
         public decimal? Price { get; set; }
+        /// <summary>
+        /// 当天是否特价(1特价)
+        /// </summary>
+        public int IsSpecials { get; set; }
+        /// <summary>
+        /// 当天使用的提前购(早订)营销规则Id,0为没有
+        /// </summary>
+        public long IsEarlySale { get; set; }
+        /// <summary>
+        /// 当天提前购的名额
+        /// </summary>
+        public int EarlySaleNum { get; set; }
+        /// <summary>
+        /// 当天提前购的价格
+        /// </summary>
+        public decimal EarlySalePrice { get; set; }
     }
 }

@@ -5,7 +5,9 @@ using BELTETRA.Biz;
 using BELTETRA.Biz.Vacation;
 using BELTETRA.Biz.Vacation.ManagerService;
 using BELTETRA.Core;
+using BELTETRA.Core.Tools;
 using BELTETRA.Core.Web;
+using BELTETRA.NewModels.Model.Comm;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.QModel.Vacation;
 using BELTETRA.Persistence;
@@ -503,6 +505,41 @@ namespace BELTETRA.Tests
             Assert.Null(search.GetOneTour(DBTools.GetSysDate().ToString("yyyy-MM-dd"), "P3", 1).ChannelsCode);
             Store(new Comm_Area { Code = "SYX", AreaName = "三亚" });
             Assert.Equal("三亚", search.GetAreaName(new CommAreaModel { Code = "SYX" }));
+        }
+
+        [Fact]
+        public void OnLineProductLineShowsTheProductItsPricesPicturesAndEarlyBookingDays()
+        {
+            SeedProducts();
+            var today = DBTools.GetSysDate().Date;
+            var quotas = Get<IRepository<Hot_Quota>>();
+            quotas.Get(a => a.QuotaCode == "Q2").BasicQuota = 10;
+            quotas.SubmitChanges();
+            Store(new Hot_Information_Marketing { InformationCode = "P1", QuotaCode = "Q2", MarketingCode = "M1", StartDay = 5, OutDate = today.AddDays(20), DiscountPrice = 10m, QuotaPercent = 50m, IsValid = 1 });
+            StoreOrder("O1", "P1", DBTools.GetSysDate());
+
+            var line = new OnLineProductLineManagerService();
+            var page = line.GetHotInformationByCode(new OnLineLineQModel { HotInformationCode = "P1" });
+            Assert.Equal("三亚5日游", page.HotInformationModel.InformationName);
+            Assert.Equal(1, page.HotInformationModel.ProductOrdersNum);
+            Assert.Equal("/img/p1.jpg", page.HotPictureModes.Single().PircturePath);
+            var early = page.QuotaModels.Single(a => a.QuotaCode == "Q2");
+            Assert.Equal(new[] { 2250m, 5m }, new[] { early.EarlySalePrice, early.EarlySaleNum });
+            Assert.Equal(0, page.QuotaModels.Single(a => a.QuotaCode == "Q1").IsEarlySale);
+
+            var days = new[] { -1, 10, 20 }.Select(a => new OneDayInformation { date = today.AddDays(a) }).ToList();
+            var calendar = line.GetPriceByDate(new List<NewDateCollection> { new NewDateCollection { list = days } }, 1, "P1");
+            Assert.Equal("P1", calendar.Single().Code);
+            Assert.Null(days[0].Price);
+            Assert.Equal(new decimal?[] { 2800m, 2250m }, new[] { days[1].Price, days[2].Price });
+            Assert.Equal(new long[] { 0, early.IsEarlySale }, new[] { days[1].IsEarlySale, days[2].IsEarlySale });
+            Assert.Equal(1, days[1].IsSpecials);
+
+            line.updateProductAttention("P1", "10.0.0.1", "SYX");
+            line.updateProductAttention("P1", "10.0.0.1", "SYX");
+            Assert.Equal("2", Get<IRepository<Hot_Information>>().Get(a => a.InformationCode == "P1").Attention);
+            Assert.Null(Get<ProductBaseInfoService>().GetOnLineProductBaseInfoByCode(new HotInformationModel { InformationCode = "P9" }));
+            Assert.Null(Get<ProductPictureService>().SearchProductPicture("P2").PircturePath);
         }
     }
 }
