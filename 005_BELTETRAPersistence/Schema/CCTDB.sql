@@ -1640,7 +1640,8 @@ CREATE TABLE [VT_Orders] (
   [DistributorCode] VARCHAR(50),
   [TotalAccounts] DECIMAL(18,2) NOT NULL,
   [ReceiptState] INT,
-  [TotalPaid] DECIMAL(18,2)
+  [TotalPaid] DECIMAL(18,2),
+  [MemberId] BIGINT
 );
 
 CREATE TABLE [VT_Orders_Get] (

@@ -541,5 +541,39 @@ namespace BELTETRA.Tests
             Assert.Null(Get<ProductBaseInfoService>().GetOnLineProductBaseInfoByCode(new HotInformationModel { InformationCode = "P9" }));
             Assert.Null(Get<ProductPictureService>().SearchProductPicture("P2").PircturePath);
         }
+
+        [Fact]
+        public void BookingProductSearchSumsTheTrafficQuotaAndFindsMembersOrdersAndEmployees()
+        {
+            SeedProducts();
+            var today = DBTools.GetSysDate().Date;
+            Store(new Comm_Area { Code = "SYX", AreaName = "三亚" });
+            Store(new Hot_Channels { ChannelsCode = "T1", InformationNum = "P1", ChannelsType = 2 });
+            Store(new Hot_Quota { QuotaCode = "QT1", ChannelsCode = "T1", Dates = today.AddDays(10), BasicQuota = 4, AvailableQuota = 3, IsLock = true });
+            string xml = System.IO.Path.Combine((string)AppDomain.CurrentDomain.GetData("DataDirectory"), "Dictionary.xml");
+            System.IO.File.WriteAllText(xml, "<Dictionary><Departcity><Node Key=\"BJS\" Value=\"北京\" /></Departcity></Dictionary>");
+
+            var search = new ProductSearchManagerService();
+            var p1 = search.GetInfoByCondition(new HotInformationModel { Departcity = "BJS" }, 1, 10, "", "", 1, xml).Single(a => a.InformationCode == "P1");
+            Assert.Equal(2500m, p1.StartPrice);
+            Assert.Equal("北京", p1.DepartcityValue.Value);
+            var withTraffic = p1.QuotaModels.Single(a => a.QuotaCode == "Q1");
+            Assert.Equal(new[] { 4, 3 }, new[] { withTraffic.TotalQuota, withTraffic.TotalCanUseQuota });
+            Assert.Equal(0, p1.QuotaModels.Single(a => a.QuotaCode == "Q2").TotalQuota);
+            Assert.Equal(2800m, search.GetPriceByDate(new List<NewDateCollection> { new NewDateCollection { list = new List<OneDayInformation> { new OneDayInformation { date = today.AddDays(10) } } } }, 1, "P1").Single().list.Single().Price);
+
+            Store(new VT_Orders { OrdersCode = "O1", MemberId = 7, CreateDate = DateTime.Now.AddDays(-1) }, new VT_Orders { OrdersCode = "O2", MemberId = 7, CreateDate = DateTime.Now }, new VT_Orders { OrdersCode = "O3", MemberId = 8, CreateDate = DateTime.Now });
+            Assert.Equal(new[] { "O2", "O1" }, search.GetMemberOrderByMemberId(new VtOrdersModel { MemberId = 7 }).Select(a => a.OrdersCode));
+
+            Guid organ = Guid.NewGuid();
+            foreach (var name in new[] { "王五", "王二", "赵六" })
+            {
+                var employee = new Employee { EmployeeId = Guid.NewGuid(), Code = name, Name = name, Sex = "M", CertifyNum = "1", Mobile = "139" + name.Length, Address = "1" };
+                Store(employee);
+                Store(new Organ_Employee { Organ_Employee_Id = Guid.NewGuid(), OrganId = name == "赵六" ? Guid.NewGuid() : organ, EmployeeId = employee.EmployeeId, CreatedDate = DateTime.Now });
+            }
+            Assert.Equal(new[] { "王二", "王五" }, search.GetEmployees("王", organ.ToString()).Select(a => a.Name));
+            Assert.Equal(2, search.GetEmployees("", organ.ToString()).Count);
+        }
     }
 }

@@ -8,7 +8,7 @@ namespace BELTETRA.Biz.Vacation
     /// <summary>
     /// 员工(新业务层读取旧业务层的员工)
     /// </summary>
-    public class EmployeeService : BaseService<Employee>
+    public partial class EmployeeService : BaseService<Employee>
     {
         /// <summary>
         /// 按员工Id取员工,没有时为null
