@@ -575,5 +575,34 @@ namespace BELTETRA.Tests
             Assert.Equal(new[] { "王二", "王五" }, search.GetEmployees("王", organ.ToString()).Select(a => a.Name));
             Assert.Equal(2, search.GetEmployees("", organ.ToString()).Count);
         }
+
+        [Fact]
+        public void OnLineHomeListsLastMinuteSpecialsProductsOfATypeAndDestinationsWithProducts()
+        {
+            SeedProducts();
+            var rows = Get<IRepository<Hot_Information>>();
+            rows.Get(a => a.InformationCode == "P1").SellingPoint = "<b>海景房</b>";
+            rows.SubmitChanges();
+            foreach (var product in new[] { "P1", "P2" })
+                Get<HotProductRecommendModuleService>().AddHotProductRecommend(new HotProductRecommendModuleModel { RecommendModuleCode = "Specials", ProductCode = product, LocationIndex = 1 });
+            Store(new Comm_Area { Code = "HI", AreaName = "海南", Type = 2 }, new Comm_Area { Code = "SYX", AreaName = "三亚", ParentCode = "HI", Type = 3 });
+            Store(new Hot_Information_Motif { TagName = "海岛" }, new Hot_Information_Motif { TagName = "冰雪" });
+
+            var home = new OnLineProductHomeManagerService();
+            var lastMinute = home.GetLastMinuteProducts("Specials", "BJS").Single();
+            Assert.Equal("海景房", lastMinute.SellingPoint);
+            Assert.Equal("Q1", lastMinute.QuotaModels.Single().QuotaCode);
+
+            Assert.Equal("P1", home.GetProductsByType("2", "BJS").Single().InformationCode);
+            Assert.Empty(home.GetProductsByType("3", "BJS"));
+            var sanya = home.GetProductAreas("BJS", 3, 2).Single();
+            Assert.Equal(new object[] { "SYX", 1 }, new object[] { sanya.Code, sanya.ProductNum });
+            Assert.Same(home.GetProductAreas("BJS", 3, 2), home.GetProductAreas("BJS", 3, 2));
+            var hainan = home.GetProductAreas1("BJS", 3, 2).Single();
+            Assert.Equal(new[] { "HI", "海南", "SYX" }, new[] { hainan.ParentCode, hainan.AreaName, hainan.AreaModels.Single().Code });
+            Assert.Empty(home.GetProductAreas1("SHA", 3, 2));
+            Assert.Equal("海岛", home.GetMotifModelsIndex().Single().TagName);
+            Assert.Equal(2, home.GetMotifModels().Count);
+        }
     }
 }
