@@ -2294,3 +2294,37 @@ CREATE TABLE [VT_OrdersDetail] (
   [IsNormalProcess] INT,
   [FightRoom] INT
 );
+
+-- wave2: marketing activities and their seckill quotas (online marketing)
+CREATE TABLE [VT_Marketing] (
+  [MarketId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [MarketCode] VARCHAR(50) NOT NULL,
+  [OutCity] VARCHAR(50),
+  [MarketName] NVARCHAR(100),
+  [MarketExplain] NVARCHAR(500),
+  [MarketType] INT NOT NULL,
+  [OrderDetailType] INT NOT NULL,
+  [MarkeLead] VARCHAR(50),
+  [IsOpen] INT NOT NULL,
+  [IsLook] INT NOT NULL,
+  [CreateBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreateDate] DATETIME NOT NULL
+);
+
+CREATE TABLE [VT_Seckill_Quota] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [Scode] VARCHAR(50),
+  [MarketCode] VARCHAR(50),
+  [QuotCode] VARCHAR(50),
+  [OutDate] DATETIME NOT NULL,
+  [InformationCode] VARCHAR(50),
+  [KillPrice] DECIMAL(18,2) NOT NULL,
+  [PersonNum] INT NOT NULL,
+  [VBuyPersonNum] INT,
+  [IsOpen] INT NOT NULL,
+  [StartTime] DATETIME NOT NULL,
+  [EndTime] DATETIME NOT NULL,
+  [CreateDate] DATETIME NOT NULL,
+  [CreateBy] UNIQUEIDENTIFIER NOT NULL,
+  [Remark] NVARCHAR(500)
+);

@@ -604,5 +604,45 @@ namespace BELTETRA.Tests
             Assert.Equal("海岛", home.GetMotifModelsIndex().Single().TagName);
             Assert.Equal(2, home.GetMotifModels().Count);
         }
+
+        [Fact]
+        public void OnLineMarketingListsEarlyBookingProductsActivitiesAndSeckillQuotas()
+        {
+            SeedProducts();
+            var today = DBTools.GetSysDate().Date;
+            var rows = Get<IRepository<Hot_Information>>();
+            rows.Get(a => a.InformationCode == "P1").IsValid = 1;
+            rows.SubmitChanges();
+            var quotas = Get<IRepository<Hot_Quota>>();
+            quotas.Get(a => a.QuotaCode == "Q2").BasicQuota = 10;
+            quotas.SubmitChanges();
+            Store(new Hot_Information_Marketing { InformationCode = "P1", QuotaCode = "Q2", MarketingCode = "M1", StartDay = 5, OutDate = today.AddDays(20), DiscountPrice = 10m, QuotaPercent = 50m, IsValid = 1 },
+                  new Hot_Information_Marketing { InformationCode = "P1", QuotaCode = "Q1", MarketingCode = "M2", StartDay = 15, OutDate = today.AddDays(10), DiscountPrice = 10m, QuotaPercent = 50m, IsValid = 1 });
+
+            var marketing = new BELTETRA.Biz.Vacation.ActivitiesManager.OnLineMarketingManagerService();
+            var p1 = marketing.GetEarlyBookingMarketInformations("2").Single();
+            Assert.Equal(new[] { "P1", "国内游", "/img/p1.jpg" }, new[] { p1.InformationCode, p1.ProductTypeErea, p1.PictureUrl });
+            var early = p1.MarketModels.Single();
+            Assert.Equal(new[] { 2250m, 5m, 0m }, new[] { early.EarlyBookingPrice, early.SurplusNum, early.BookingPersonNum });
+            Assert.Equal(today.AddDays(15), early.EndTime);
+            Assert.Empty(marketing.GetEarlyBookingMarketInformations("3"));
+            Assert.Equal(2250m, marketing.GetEarlyBookingDatesById((int)early.Id).EarlyBookingPrice);
+
+            Store(new VT_Marketing { MarketCode = "M1", MarketType = 1, OutCity = "BJS", IsOpen = 1, CreateDate = DateTime.Now.AddDays(-1) },
+                  new VT_Marketing { MarketCode = "M0", MarketType = 1, OutCity = "BJS", IsOpen = 0, CreateDate = DateTime.Now });
+            Assert.Equal("M1", marketing.GetMarketing(1, "BJS").MarketCode);
+            Assert.Null(marketing.GetMarketing(2, "BJS"));
+
+            var now = DBTools.GetSysDate();
+            Store(new VT_Seckill_Quota { Scode = "S1", MarketCode = "M1", InformationCode = "P1", IsOpen = 0, StartTime = now.AddDays(-3), EndTime = now.AddDays(-2) },
+                  new VT_Seckill_Quota { Scode = "S1", MarketCode = "M1", InformationCode = "P1", IsOpen = 1, StartTime = now.AddDays(-1), EndTime = now.AddDays(1) },
+                  new VT_Seckill_Quota { Scode = "S1", MarketCode = "M1", InformationCode = "P1", IsOpen = 1, StartTime = now.AddDays(1), EndTime = now.AddDays(2) });
+            var seckills = marketing.GetSeckillQuotaModels("S1", "M1", null);
+            Assert.Equal(new[] { 2, 1, 0 }, seckills.Select(a => a.MiaoShaState));
+            Assert.Equal("三亚5日游", seckills.First().InformationName);
+            Assert.Equal(2, marketing.GetSeckillQuotaModels("S1", "M1", 1).Count);
+            Assert.Equal(2, marketing.IsHaveSeckill("P1"));
+            Assert.Equal(0, marketing.IsHaveSeckill("P2"));
+        }
     }
 }

@@ -10,7 +10,7 @@ using BELTETRA.NewModels.QModel.Vacation;
 namespace BELTETRA.Biz.Vacation
 {
     /// <summary> 营销规则服务类 </summary>
-    public class MarketingRuleService : BaseService<Hot_Information_Marketing>
+    public partial class MarketingRuleService : BaseService<Hot_Information_Marketing>
     {
         /// <summary> 按产品配额获取营销规则列表 </summary>
         /// <param name="qModel">参数对象</param>
