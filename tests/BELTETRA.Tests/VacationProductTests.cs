@@ -5,7 +5,9 @@ using BELTETRA.Biz;
 using BELTETRA.Biz.Vacation;
 using BELTETRA.Biz.Vacation.ManagerService;
 using BELTETRA.Core;
+using BELTETRA.Core.Tools;
 using BELTETRA.Core.Web;
+using BELTETRA.NewModels.Model.Comm;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.QModel.Vacation;
 using BELTETRA.Persistence;
@@ -467,6 +469,180 @@ namespace BELTETRA.Tests
             Get<HotRecommendManagerService>().DeteleHotRecommendModule(portfolio.RecommendModuleId, "Portfolio");
             Assert.Equal("Free", Get<HotRecommendManagerService>().GetHotRecommendModuleList().Single().RecommendModuleCode);
             Assert.Equal(0, Get<HotRecommendManagerService>().GetHotProductRecommendCountByCount(new HotProductRecommendModuleModel { RecommendModuleCode = "Portfolio" }));
+        }
+
+        private static void StoreOrder(string code, string product, DateTime created)
+        {
+            Store(new VT_Orders { OrdersCode = code, CreateDate = created });
+            Store(new VT_OrdersDetail { OrderDetailCode = code + "-1", OrdersCode = code, ProductCode = product, CreateDate = created, LeaveDate = created.AddDays(10) });
+        }
+
+        [Fact]
+        public void OnLineProductSearchPagesProductsWithTheirQuotasAndOrdersThisMonth()
+        {
+            SeedProducts();
+            var rows = Get<IRepository<Hot_Information>>();
+            rows.Get(a => a.InformationCode == "P1").SellingPoint = "<p>椰林&nbsp;<b>海滩</b></p>";
+            rows.SubmitChanges();
+            var monthStart = new DateTime(DBTools.GetSysDate().Year, DBTools.GetSysDate().Month, 1);
+            StoreOrder("O1", "P1", DBTools.GetSysDate());
+            StoreOrder("O2", "P1", monthStart.AddDays(-1));
+            StoreOrder("O3", "P2", DBTools.GetSysDate());
+
+            var search = new OnLineProductSearchManagerService();
+            var found = search.GetProducts(new OnLineSearchQModel { keyword = "三亚", PriceSort = "", daySort = "", pageIndex = 1, PageSize = 10 });
+            var p1 = found.InformationModels.Single();
+            Assert.Equal(new[] { 1, 1, 1 }, new[] { found.TotalCount, found.PageCount, found.pageIndex });
+            Assert.Equal("椰林 海滩", p1.Tese);
+            Assert.Equal("国内游", p1.ProductTypeErea);
+            Assert.Equal(new[] { "Q1", "Q2" }, p1.QuotaModels.Select(a => a.QuotaCode));
+            Assert.Equal(1, p1.ProductOrdersNum);
+            Assert.Empty(found.MotifModels);
+
+            var destination = search.GetDestinationProducts(new OnLineSearchQModel { ToCity = "SYX", Travelday = "3" });
+            Assert.Equal("国内游", destination.InformationModels.Single().ProductTypeErea);
+            Assert.Equal(2500m, search.GetOneTour(DBTools.GetSysDate().AddDays(20).ToString("yyyy-MM-dd"), "P1", 1).AdultSellPrice);
+            Assert.Null(search.GetOneTour(DBTools.GetSysDate().ToString("yyyy-MM-dd"), "P3", 1).ChannelsCode);
+            Store(new Comm_Area { Code = "SYX", AreaName = "三亚" });
+            Assert.Equal("三亚", search.GetAreaName(new CommAreaModel { Code = "SYX" }));
+        }
+
+        [Fact]
+        public void OnLineProductLineShowsTheProductItsPricesPicturesAndEarlyBookingDays()
+        {
+            SeedProducts();
+            var today = DBTools.GetSysDate().Date;
+            var quotas = Get<IRepository<Hot_Quota>>();
+            quotas.Get(a => a.QuotaCode == "Q2").BasicQuota = 10;
+            quotas.SubmitChanges();
+            Store(new Hot_Information_Marketing { InformationCode = "P1", QuotaCode = "Q2", MarketingCode = "M1", StartDay = 5, OutDate = today.AddDays(20), DiscountPrice = 10m, QuotaPercent = 50m, IsValid = 1 });
+            StoreOrder("O1", "P1", DBTools.GetSysDate());
+
+            var line = new OnLineProductLineManagerService();
+            var page = line.GetHotInformationByCode(new OnLineLineQModel { HotInformationCode = "P1" });
+            Assert.Equal("三亚5日游", page.HotInformationModel.InformationName);
+            Assert.Equal(1, page.HotInformationModel.ProductOrdersNum);
+            Assert.Equal("/img/p1.jpg", page.HotPictureModes.Single().PircturePath);
+            var early = page.QuotaModels.Single(a => a.QuotaCode == "Q2");
+            Assert.Equal(new[] { 2250m, 5m }, new[] { early.EarlySalePrice, early.EarlySaleNum });
+            Assert.Equal(0, page.QuotaModels.Single(a => a.QuotaCode == "Q1").IsEarlySale);
+
+            var days = new[] { -1, 10, 20 }.Select(a => new OneDayInformation { date = today.AddDays(a) }).ToList();
+            var calendar = line.GetPriceByDate(new List<NewDateCollection> { new NewDateCollection { list = days } }, 1, "P1");
+            Assert.Equal("P1", calendar.Single().Code);
+            Assert.Null(days[0].Price);
+            Assert.Equal(new decimal?[] { 2800m, 2250m }, new[] { days[1].Price, days[2].Price });
+            Assert.Equal(new long[] { 0, early.IsEarlySale }, new[] { days[1].IsEarlySale, days[2].IsEarlySale });
+            Assert.Equal(1, days[1].IsSpecials);
+
+            line.updateProductAttention("P1", "10.0.0.1", "SYX");
+            line.updateProductAttention("P1", "10.0.0.1", "SYX");
+            Assert.Equal("2", Get<IRepository<Hot_Information>>().Get(a => a.InformationCode == "P1").Attention);
+            Assert.Null(Get<ProductBaseInfoService>().GetOnLineProductBaseInfoByCode(new HotInformationModel { InformationCode = "P9" }));
+            Assert.Null(Get<ProductPictureService>().SearchProductPicture("P2").PircturePath);
+        }
+
+        [Fact]
+        public void BookingProductSearchSumsTheTrafficQuotaAndFindsMembersOrdersAndEmployees()
+        {
+            SeedProducts();
+            var today = DBTools.GetSysDate().Date;
+            Store(new Comm_Area { Code = "SYX", AreaName = "三亚" });
+            Store(new Hot_Channels { ChannelsCode = "T1", InformationNum = "P1", ChannelsType = 2 });
+            Store(new Hot_Quota { QuotaCode = "QT1", ChannelsCode = "T1", Dates = today.AddDays(10), BasicQuota = 4, AvailableQuota = 3, IsLock = true });
+            string xml = System.IO.Path.Combine((string)AppDomain.CurrentDomain.GetData("DataDirectory"), "Dictionary.xml");
+            System.IO.File.WriteAllText(xml, "<Dictionary><Departcity><Node Key=\"BJS\" Value=\"北京\" /></Departcity></Dictionary>");
+
+            var search = new ProductSearchManagerService();
+            var p1 = search.GetInfoByCondition(new HotInformationModel { Departcity = "BJS" }, 1, 10, "", "", 1, xml).Single(a => a.InformationCode == "P1");
+            Assert.Equal(2500m, p1.StartPrice);
+            Assert.Equal("北京", p1.DepartcityValue.Value);
+            var withTraffic = p1.QuotaModels.Single(a => a.QuotaCode == "Q1");
+            Assert.Equal(new[] { 4, 3 }, new[] { withTraffic.TotalQuota, withTraffic.TotalCanUseQuota });
+            Assert.Equal(0, p1.QuotaModels.Single(a => a.QuotaCode == "Q2").TotalQuota);
+            Assert.Equal(2800m, search.GetPriceByDate(new List<NewDateCollection> { new NewDateCollection { list = new List<OneDayInformation> { new OneDayInformation { date = today.AddDays(10) } } } }, 1, "P1").Single().list.Single().Price);
+
+            Store(new VT_Orders { OrdersCode = "O1", MemberId = 7, CreateDate = DateTime.Now.AddDays(-1) }, new VT_Orders { OrdersCode = "O2", MemberId = 7, CreateDate = DateTime.Now }, new VT_Orders { OrdersCode = "O3", MemberId = 8, CreateDate = DateTime.Now });
+            Assert.Equal(new[] { "O2", "O1" }, search.GetMemberOrderByMemberId(new VtOrdersModel { MemberId = 7 }).Select(a => a.OrdersCode));
+
+            Guid organ = Guid.NewGuid();
+            foreach (var name in new[] { "王五", "王二", "赵六" })
+            {
+                var employee = new Employee { EmployeeId = Guid.NewGuid(), Code = name, Name = name, Sex = "M", CertifyNum = "1", Mobile = "139" + name.Length, Address = "1" };
+                Store(employee);
+                Store(new Organ_Employee { Organ_Employee_Id = Guid.NewGuid(), OrganId = name == "赵六" ? Guid.NewGuid() : organ, EmployeeId = employee.EmployeeId, CreatedDate = DateTime.Now });
+            }
+            Assert.Equal(new[] { "王二", "王五" }, search.GetEmployees("王", organ.ToString()).Select(a => a.Name));
+            Assert.Equal(2, search.GetEmployees("", organ.ToString()).Count);
+        }
+
+        [Fact]
+        public void OnLineHomeListsLastMinuteSpecialsProductsOfATypeAndDestinationsWithProducts()
+        {
+            SeedProducts();
+            var rows = Get<IRepository<Hot_Information>>();
+            rows.Get(a => a.InformationCode == "P1").SellingPoint = "<b>海景房</b>";
+            rows.SubmitChanges();
+            foreach (var product in new[] { "P1", "P2" })
+                Get<HotProductRecommendModuleService>().AddHotProductRecommend(new HotProductRecommendModuleModel { RecommendModuleCode = "Specials", ProductCode = product, LocationIndex = 1 });
+            Store(new Comm_Area { Code = "HI", AreaName = "海南", Type = 2 }, new Comm_Area { Code = "SYX", AreaName = "三亚", ParentCode = "HI", Type = 3 });
+            Store(new Hot_Information_Motif { TagName = "海岛" }, new Hot_Information_Motif { TagName = "冰雪" });
+
+            var home = new OnLineProductHomeManagerService();
+            var lastMinute = home.GetLastMinuteProducts("Specials", "BJS").Single();
+            Assert.Equal("海景房", lastMinute.SellingPoint);
+            Assert.Equal("Q1", lastMinute.QuotaModels.Single().QuotaCode);
+
+            Assert.Equal("P1", home.GetProductsByType("2", "BJS").Single().InformationCode);
+            Assert.Empty(home.GetProductsByType("3", "BJS"));
+            var sanya = home.GetProductAreas("BJS", 3, 2).Single();
+            Assert.Equal(new object[] { "SYX", 1 }, new object[] { sanya.Code, sanya.ProductNum });
+            Assert.Same(home.GetProductAreas("BJS", 3, 2), home.GetProductAreas("BJS", 3, 2));
+            var hainan = home.GetProductAreas1("BJS", 3, 2).Single();
+            Assert.Equal(new[] { "HI", "海南", "SYX" }, new[] { hainan.ParentCode, hainan.AreaName, hainan.AreaModels.Single().Code });
+            Assert.Empty(home.GetProductAreas1("SHA", 3, 2));
+            Assert.Equal("海岛", home.GetMotifModelsIndex().Single().TagName);
+            Assert.Equal(2, home.GetMotifModels().Count);
+        }
+
+        [Fact]
+        public void OnLineMarketingListsEarlyBookingProductsActivitiesAndSeckillQuotas()
+        {
+            SeedProducts();
+            var today = DBTools.GetSysDate().Date;
+            var rows = Get<IRepository<Hot_Information>>();
+            rows.Get(a => a.InformationCode == "P1").IsValid = 1;
+            rows.SubmitChanges();
+            var quotas = Get<IRepository<Hot_Quota>>();
+            quotas.Get(a => a.QuotaCode == "Q2").BasicQuota = 10;
+            quotas.SubmitChanges();
+            Store(new Hot_Information_Marketing { InformationCode = "P1", QuotaCode = "Q2", MarketingCode = "M1", StartDay = 5, OutDate = today.AddDays(20), DiscountPrice = 10m, QuotaPercent = 50m, IsValid = 1 },
+                  new Hot_Information_Marketing { InformationCode = "P1", QuotaCode = "Q1", MarketingCode = "M2", StartDay = 15, OutDate = today.AddDays(10), DiscountPrice = 10m, QuotaPercent = 50m, IsValid = 1 });
+
+            var marketing = new BELTETRA.Biz.Vacation.ActivitiesManager.OnLineMarketingManagerService();
+            var p1 = marketing.GetEarlyBookingMarketInformations("2").Single();
+            Assert.Equal(new[] { "P1", "国内游", "/img/p1.jpg" }, new[] { p1.InformationCode, p1.ProductTypeErea, p1.PictureUrl });
+            var early = p1.MarketModels.Single();
+            Assert.Equal(new[] { 2250m, 5m, 0m }, new[] { early.EarlyBookingPrice, early.SurplusNum, early.BookingPersonNum });
+            Assert.Equal(today.AddDays(15), early.EndTime);
+            Assert.Empty(marketing.GetEarlyBookingMarketInformations("3"));
+            Assert.Equal(2250m, marketing.GetEarlyBookingDatesById((int)early.Id).EarlyBookingPrice);
+
+            Store(new VT_Marketing { MarketCode = "M1", MarketType = 1, OutCity = "BJS", IsOpen = 1, CreateDate = DateTime.Now.AddDays(-1) },
+                  new VT_Marketing { MarketCode = "M0", MarketType = 1, OutCity = "BJS", IsOpen = 0, CreateDate = DateTime.Now });
+            Assert.Equal("M1", marketing.GetMarketing(1, "BJS").MarketCode);
+            Assert.Null(marketing.GetMarketing(2, "BJS"));
+
+            var now = DBTools.GetSysDate();
+            Store(new VT_Seckill_Quota { Scode = "S1", MarketCode = "M1", InformationCode = "P1", IsOpen = 0, StartTime = now.AddDays(-3), EndTime = now.AddDays(-2) },
+                  new VT_Seckill_Quota { Scode = "S1", MarketCode = "M1", InformationCode = "P1", IsOpen = 1, StartTime = now.AddDays(-1), EndTime = now.AddDays(1) },
+                  new VT_Seckill_Quota { Scode = "S1", MarketCode = "M1", InformationCode = "P1", IsOpen = 1, StartTime = now.AddDays(1), EndTime = now.AddDays(2) });
+            var seckills = marketing.GetSeckillQuotaModels("S1", "M1", null);
+            Assert.Equal(new[] { 2, 1, 0 }, seckills.Select(a => a.MiaoShaState));
+            Assert.Equal("三亚5日游", seckills.First().InformationName);
+            Assert.Equal(2, marketing.GetSeckillQuotaModels("S1", "M1", 1).Count);
+            Assert.Equal(2, marketing.IsHaveSeckill("P1"));
+            Assert.Equal(0, marketing.IsHaveSeckill("P2"));
         }
     }
 }
