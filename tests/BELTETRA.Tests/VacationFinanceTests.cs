@@ -398,5 +398,33 @@ namespace BELTETRA.Tests
             Assert.Equal(2, Get<VTOrdersService>().GetOrdersByCode("O1").ReceiptState);
             Assert.Equal(3, Get<VTOrdersService>().GetOrdersByCode("O2").ReceiptState);
         }
+
+        [Fact]
+        public void HotelOrderDetailGathersOrderProductTravellersAndRemarks()
+        {
+            string xml = Path.Combine((string)AppDomain.CurrentDomain.GetData("DataDirectory"), "order.xml");
+            File.WriteAllText(xml, "<Dictionary><OperateState><Node Key=\"2\" Value=\"已确认\" /></OperateState><ProductType><Node Key=\"1\" Value=\"国内\" /></ProductType>"
+                + "<OrderDetailType><Node Key=\"2\" Value=\"税\" /></OrderDetailType><CardType><Node Key=\"1\" Value=\"身份证\" /></CardType><Sex><Node Key=\"0\" Value=\"女\" /></Sex></Dictionary>");
+            Add(new VT_Orders { OrdersCode = "O1", OperateState = 2, CreateDate = DateTime.Now });
+            Add(new Hot_Information { InformationCode = "P1", InformationName = "海岛五日游", Type = 1, Departcity = "BJS", CreateBy = _cashier.LoginId, CreateDate = DateTime.Now });
+            Func<string, int, int, int, VT_OrdersDetail> detail = (code, level, type, valid) => new VT_OrdersDetail { OrderDetailCode = code, OrdersCode = "O1", ProductCode = "P1", OrderDetailLevel = level, OrderDetailType = type, IsAvlid = valid, CreateDate = DateTime.Now, LeaveDate = DateTime.Today };
+            Add(detail("D1", 1, 0, 1), detail("D2", 2, 2, 1), detail("D3", 2, 1, 0), detail("D4", 1, 0, 0));
+            Add(new VT_Traveller { TravellerCode = "T1", OrdersCode = "O1", TravellerName = "张三", CardType = 1, TravellerSex = 0, IsAvlid = 1 },
+                new VT_Traveller { TravellerCode = "T2", OrdersCode = "O1", TravellerName = "李四", IsAvlid = 0 });
+
+            var service = new HotOrderManagerService();
+            var remarks = service.AddInteriorRemarks(new VtInteriorRemarkModel { OrdersCode = "O1", OperateContent = "加床" });
+            Assert.Equal("cashier", remarks.Single().OperateManName);
+
+            var read = service.GetOrderDetail("O1", xml);
+            Assert.Equal("D1", read.OrderDetailCode);
+            Assert.Equal("已确认", read.VtOrdersModel.OperateStateName.Value);
+            Assert.Null(read.VtOrdersModel.PayStateName.Value);
+            Assert.Equal(new[] { "海岛五日游", "国内", "cashier" }, new[] { read.ProductModel.InformationName, read.ProductModel.TypeValue.Value, read.ProductModel.CreateByName });
+            Assert.Equal("加床", read.interRemarkList.Single().OperateContent);
+            Assert.Equal(new[] { "张三:身份证:女" }, read.travellerList.Select(a => a.TravellerName + ":" + a.CardTypeName.Value + ":" + a.TravellersexValue.Value));
+            Assert.Equal(new[] { "D2:税" }, read.LevelOrderDetailList.Select(a => a.OrderDetailCode + ":" + a.OrderDetailTypeName.Value));
+            Assert.Null(service.GetOrderDetail("O2", xml));
+        }
     }
 }

@@ -9,7 +9,7 @@ namespace BELTETRA.Biz.Vacation
     /// <summary>
     /// 订单详情(一级为产品,二级为保险、单房差等附加项)
     /// </summary>
-    public class VTOrdersDetailService : BaseService<VT_OrdersDetail>
+    public partial class VTOrdersDetailService : BaseService<VT_OrdersDetail>
     {
         /// <summary>
         /// 订单的一级(产品)有效详情,没有时为null

@@ -9,7 +9,7 @@ namespace BELTETRA.Biz.Vacation
     /// <summary>
     /// 订单的出行人(游客)
     /// </summary>
-    public class VTTravellerService : BaseService<VT_Traveller>
+    public partial class VTTravellerService : BaseService<VT_Traveller>
     {
         private IQueryable<VT_Traveller> ValidTravellers(string ordersCode)
         {
