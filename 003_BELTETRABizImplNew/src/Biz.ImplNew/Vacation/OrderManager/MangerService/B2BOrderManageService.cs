@@ -6,8 +6,6 @@ using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.Core;
 using BELTETRA.Core.Tools;
 using BELTETRA.Core.Web;
-using BELTETRA.BIZ.Interface;
-using BELTETRA.NewModels.Model.Vacation.Enum;
 
 namespace BELTETRA.Biz.Vacation.OrderManager.MangerService
 {
