@@ -1642,6 +1642,7 @@ CREATE TABLE [VT_Orders] (
   [OperateState] INT NOT NULL,
   [IsSum] INT NOT NULL,
   [CreateDate] DATETIME NOT NULL,
+  [Sellers] UNIQUEIDENTIFIER,
   [DistributorCode] VARCHAR(50),
   [TotalAccounts] DECIMAL(18,2) NOT NULL,
   [ReceiptState] INT,

@@ -387,5 +387,67 @@ namespace BELTETRA.Tests
                   new VT_Orders_Get { OrdersGetCode = "G3", OrdersCode = "O1", OrdersGetState = 2, OperatState = 505 });
             Assert.Equal(new[] { 503, 504 }, new VtOrdersGetService().GetList("O1", new[] { 0, 1 }).Select(a => a.OperatState.Value));
         }
+
+        [Fact]
+        public void OutsourcedResourceCheckIsFoundByOrder()
+        {
+            Store(new VT_ResourceCheck { ResourceCheckCode = "C1", OrdersCode = "O1", ResourcesType = 4, TotalPayable = 900m },
+                  new VT_ResourceCheck { ResourceCheckCode = "C2", OrdersCode = "O1", ResourcesType = (int)BELTETRA.NewModels.Model.Enum.VtOrderEnums.ResourcesType.外采资源, TotalPayable = 300m },
+                  new VT_ResourceCheck { ResourceCheckCode = "C3", OrdersCode = "O2", ResourcesType = 4 });
+            var found = new VtResourceCheckService().GetOutsourcingModelByOrderCode("O1");
+            Assert.Equal("C2", found.ResourceCheckCode);
+            Assert.Equal(300m, found.TotalPayable);
+            Assert.Null(new VtResourceCheckService().GetOutsourcingModelByOrderCode("O2"));
+        }
+
+        [Fact]
+        public void B2BOrderPageGathersOrderSellerProductTravellersAndRecords()
+        {
+            string xml = System.IO.Path.Combine((string)AppDomain.CurrentDomain.GetData("DataDirectory"), "b2b.xml");
+            System.IO.File.WriteAllText(xml, "<Dictionary><PayState><Node Key=\"0\" Value=\"未付款\" /></PayState><ProductType><Node Key=\"1\" Value=\"跟团游\" /></ProductType></Dictionary>");
+            var order = Order("O1", 2, 101);
+            order.Sellers = _user.LoginId;
+            Store(order);
+            Store(new VT_OrdersDetail { OrderDetailCode = "D1", OrdersCode = "O1", ProductCode = "P1", OrderDetailLevel = 1, OrderDetailType = 0, IsAvlid = 1, CreateDate = DateTime.Now, LeaveDate = DateTime.Today, TotalAccounts = 2000m });
+            Store(new Hot_Information { InformationCode = "P1", InformationName = "海岛五日游", Department = "D1", Type = 1, Begintime = DateTime.Today, Endtime = DateTime.Today, CreateDate = DateTime.Today });
+            Store(new VT_Traveller { TravellerCode = "T1", OrdersCode = "O1", TravellerName = "张三", IsAvlid = 1, IsOneRoom = 0 });
+            Store(new VT_Orders_Record { RecordCode = "L1", OrdersCode = "O1", OperateType = 1, OperateId = _user.EmployeeId, OperateDate = DateTime.Now });
+
+            var page = new BELTETRA.Biz.Vacation.OrderManager.MangerService.B2BOrderManageService().InitData("O1", xml);
+            Assert.Equal("未付款", page.OrderModel.PayStateName.Value);
+            Assert.Equal("seller", page.Employee.Name);
+            Assert.Equal("海岛五日游", page.ProductModel.InformationName);
+            Assert.Equal("跟团游", page.ProductModel.TypeValue.Value);
+            Assert.Equal("产品", page.OrderDetailList.Single().OrderDetailTypeName.Value);
+            Assert.Equal(new[] { "T1" }, page.TravellerList.Select(a => a.TravellerCode));
+            Assert.Equal("seller", page.OrdersRecordList.Single().OperateName);
+            Assert.Null(page.DistributorsModel);
+        }
+
+        [Fact]
+        public void B2BOrderPageAddsRemarksInvoicesAndDeliveries()
+        {
+            Store(Order("O1", 2, 101));
+            var b2b = new BELTETRA.Biz.Vacation.OrderManager.MangerService.B2BOrderManageService();
+            Assert.Equal("已出票", b2b.AddVtInteriorRemark(new VtInteriorRemarkModel { OrdersCode = "O1", OperateContent = "已出票" }).Single().OperateContent);
+
+            var invoice = b2b.AddInvoiceInfo(new VtInvoiceModel { OrdersCode = "O1", Title = "甲", Item = "旅游费", SumMoney = 80m });
+            Assert.Equal("O1", invoice.OrderModel.OrdersCode);
+            var updated = b2b.UpdateInvoiceInfo(new VtInvoiceModel { OrdersCode = "O1", Title = "乙", Item = "旅游费", SumMoney = 90m });
+            Assert.Equal("乙", updated.InvoiceModel.Title);
+            Assert.Equal("O1", b2b.DeleteInvoiceInfo(updated.InvoiceModel.InvoiceCode).OrderModel.OrdersCode);
+            Assert.False(Get<VtInvoiceService>().IsExist("O1"));
+
+            var delivery = b2b.AddDeliveryInfo(new VtDeliveryModel { OrdersCode = "O1", LinkManName = "张三", DeliveryAddress = "北京" });
+            Assert.Equal("O1", delivery.OrderModel.OrdersCode);
+            delivery.DeliveryModel.DeliveryAddress = "上海";
+            b2b.UpdateDeliveryInfo(delivery.DeliveryModel);
+            Assert.Equal("上海", Get<VtDeliveryService>().GetModelByOrderCode("O1").DeliveryAddress);
+            b2b.DeleteDeliveryInfo(delivery.DeliveryModel);
+            Assert.Null(Get<VtDeliveryService>().GetModelByOrderCode("O1").InvoiceDeliveryCode);
+
+            Store(new VT_Traveller { TravellerCode = "T1", OrdersCode = "O1", TravellerName = "N1", IsAvlid = 1, IsOneRoom = 0 });
+            Assert.Equal(new[] { "T1" }, b2b.GetTravellerListByPageIndex("O1", 1).Select(a => a.TravellerCode));
+        }
     }
 }

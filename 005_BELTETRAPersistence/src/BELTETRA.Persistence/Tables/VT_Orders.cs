@@ -48,6 +48,8 @@ namespace BELTETRA.Persistence
 		
 		private System.DateTime _CreateDate;
 		
+		private System.Nullable<System.Guid> _Sellers;
+		
 		public VT_Orders()
 		{
 			this._VT_OrdersDetail = new EntitySet<VT_OrdersDetail>(new Action<VT_OrdersDetail>(this.attach_VT_OrdersDetail), new Action<VT_OrdersDetail>(this.detach_VT_OrdersDetail));
@@ -300,6 +302,24 @@ namespace BELTETRA.Persistence
 					this.SendPropertyChanging();
 					this._CreateDate = value;
 					this.SendPropertyChanged("CreateDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Sellers", DbType="UniqueIdentifier")]
+		public System.Nullable<System.Guid> Sellers
+		{
+			get
+			{
+				return this._Sellers;
+			}
+			set
+			{
+				if ((this._Sellers != value))
+				{
+					this.SendPropertyChanging();
+					this._Sellers = value;
+					this.SendPropertyChanged("Sellers");
 				}
 			}
 		}
