@@ -43,5 +43,13 @@ namespace BELTETRA.Core
         {
             _items[key] = new Entry { Value = value, AbsoluteExpiration = absoluteExpiration, SlidingExpiration = slidingExpiration, LastAccess = DateTime.Now };
         }
+
+        /// <summary>
+        /// 缓存对象(同键覆盖),不过期
+        /// </summary>
+        public static void SetCache(string key, object value)
+        {
+            SetCache(key, value, DateTime.MaxValue, TimeSpan.Zero);
+        }
     }
 }

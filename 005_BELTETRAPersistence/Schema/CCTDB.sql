@@ -1643,6 +1643,7 @@ CREATE TABLE [VT_Orders] (
   [IsSum] INT NOT NULL,
   [CreateDate] DATETIME NOT NULL,
   [Sellers] UNIQUEIDENTIFIER,
+  [OrderState] INT NOT NULL,
   [DistributorCode] VARCHAR(50),
   [TotalAccounts] DECIMAL(18,2) NOT NULL,
   [ReceiptState] INT,

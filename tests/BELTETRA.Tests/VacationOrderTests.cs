@@ -449,5 +449,69 @@ namespace BELTETRA.Tests
             Store(new VT_Traveller { TravellerCode = "T1", OrdersCode = "O1", TravellerName = "N1", IsAvlid = 1, IsOneRoom = 0 });
             Assert.Equal(new[] { "T1" }, b2b.GetTravellerListByPageIndex("O1", 1).Select(a => a.TravellerCode));
         }
+
+        private static void Booked(string code, int source, int state, int productType, int day, int orderState = 0)
+        {
+            var order = Order(code, source, state, productType);
+            order.CreateDate = DateTime.Today.AddDays(day);
+            order.OrderState = orderState;
+            Store(order);
+            Store(new VT_OrdersDetail { OrderDetailCode = code + "-1", OrdersCode = code, ProductCode = "P" + code, OrderDetailLevel = 1, OrderDetailType = 0, IsAvlid = 1, CreateDate = DateTime.Now, LeaveDate = DateTime.Today, TotalAccounts = 100m });
+            Store(new Hot_Information { InformationCode = "P" + code, InformationName = "线路" + code, Department = "D1", Type = 1, Begintime = DateTime.Today, Endtime = DateTime.Today, CreateDate = DateTime.Today });
+        }
+
+        [Fact]
+        public void B2COrderListsFollowSourceStateAndProduct()
+        {
+            Booked("O1", 1, 503, 2, 1);
+            Booked("O2", 2, 0, 1, 2);
+            Booked("O3", 3, 503, 2, 3);
+            Booked("O4", 1, 201, 2, 4);
+            Booked("O5", 5, 0, 2, 5, 2);
+            Store(Order("O6", 1, 102, 2));
+            var b2c = Get<Vt_B2C_OrderService>();
+            var processing = b2c.GetProcessingOrdersList(1, 10);
+            Assert.Equal(new[] { "O2", "O1" }, processing.Select(a => a.OrdersCode));
+            Assert.Equal("线路O2", processing.First().ProduceName);
+            Assert.Equal(new[] { "O5" }, b2c.GetProcessingResourceOrdersList(1, 10).Select(a => a.OrdersCode));
+            Assert.Equal(new[] { "O5", "O4", "O2", "O1" }, b2c.GetOrderQueryList().Select(a => a.OrdersCode));
+            Assert.Equal(new[] { "O6", "O4", "O2", "O1" }, b2c.GetOrderQueryList2().Select(a => a.OrdersCode).OrderByDescending(a => a));
+        }
+
+        [Fact]
+        public void B2COrdersTakenByAnEmployeeAreListedByStateAndCached()
+        {
+            Booked("O1", 1, 101, 1, 1);
+            Booked("O2", 2, 101, 1, 2);
+            Booked("O3", 3, 101, 1, 3);
+            Store(new VT_Orders_Get { OrdersGetCode = "G1", OrdersCode = "O1", OrdersGetEmployee = _user.EmployeeId, OrdersGetState = 1, OperatState = 101 },
+                  new VT_Orders_Get { OrdersGetCode = "G2", OrdersCode = "O3", OrdersGetEmployee = _user.EmployeeId, OrdersGetState = 1, OperatState = 101 },
+                  new VT_Orders_Get { OrdersGetCode = "G3", OrdersCode = "O2", OrdersGetEmployee = _user.EmployeeId, OrdersGetState = 0, OperatState = 103 });
+            var b2c = new Vt_B2C_OrderService();
+            Guid employee = _user.EmployeeId;
+            Assert.Equal(new[] { "O1" }, b2c.GetDisposalOrdersList(1, 10, employee).Select(a => a.OrdersCode));
+            Assert.Equal(new[] { "O2" }, b2c.GetCompleteOrdersList(1, 10, employee).Select(a => a.OrdersCode));
+            Assert.Empty(b2c.GetDisposalOrdersList(1, 10, Guid.NewGuid()));
+
+            Store(new VT_Orders_Get { OrdersGetCode = "G4", OrdersCode = "O2", OrdersGetEmployee = _user.EmployeeId, OrdersGetState = 1, OperatState = 101 });
+            Assert.Equal(new[] { "O1" }, new Vt_B2C_OrderService().GetDisposalOrdersList(1, 10, employee).Select(a => a.OrdersCode));
+            Assert.Equal(2, new Vt_B2C_OrderService().GetDisposalOrdersList(1, 5, employee).Count);
+        }
+
+        [Fact]
+        public void B2COrdersAreQueriedByFieldsAndTravellerName()
+        {
+            Booked("O1", 1, 104, 1, 1);
+            Booked("O2", 2, 104, 2, 2);
+            Store(new VT_Traveller { TravellerCode = "T1", OrdersCode = "O2", TravellerName = "张三", IsAvlid = 1, IsOneRoom = 0 });
+            var b2c = new Vt_B2C_OrderService();
+            var byType = b2c.QueryList(new[] { new System.Web.UI.WebControls.Parameter("ProductType", System.Data.DbType.Int32, "2"), new System.Web.UI.WebControls.Parameter("OrderSource", System.Data.DbType.Int32, "-1") }, new[] { 1, 2 }, null);
+            Assert.Equal(new[] { "O2" }, byType.Select(a => a.OrdersCode));
+            Assert.Equal(new[] { "O2" }, b2c.QueryList(new System.Web.UI.WebControls.Parameter[0], new[] { 1, 2 }, new VtOrdersModel { TravellerName = "张三" }).Select(a => a.OrdersCode));
+            Assert.Equal(new[] { "O1" }, b2c.GetProcessingOPOrdersList(1, 10).Select(a => a.OrdersCode));
+            Assert.Contains("未配送", Vt_B2C_OrderService.GetDeliveryState(1));
+            Assert.Contains("已配送", Vt_B2C_OrderService.GetDeliveryState(2));
+            Assert.Contains("无配送", Vt_B2C_OrderService.GetDeliveryState(null));
+        }
     }
 }

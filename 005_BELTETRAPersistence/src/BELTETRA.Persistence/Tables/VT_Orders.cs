@@ -50,6 +50,8 @@ namespace BELTETRA.Persistence
 		
 		private System.Nullable<System.Guid> _Sellers;
 		
+		private int _OrderState;
+		
 		public VT_Orders()
 		{
 			this._VT_OrdersDetail = new EntitySet<VT_OrdersDetail>(new Action<VT_OrdersDetail>(this.attach_VT_OrdersDetail), new Action<VT_OrdersDetail>(this.detach_VT_OrdersDetail));
@@ -320,6 +322,24 @@ namespace BELTETRA.Persistence
 					this.SendPropertyChanging();
 					this._Sellers = value;
 					this.SendPropertyChanged("Sellers");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OrderState", DbType="Int NOT NULL")]
+		public int OrderState
+		{
+			get
+			{
+				return this._OrderState;
+			}
+			set
+			{
+				if ((this._OrderState != value))
+				{
+					this.SendPropertyChanging();
+					this._OrderState = value;
+					this.SendPropertyChanged("OrderState");
 				}
 			}
 		}
