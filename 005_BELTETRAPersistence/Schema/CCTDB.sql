@@ -2448,3 +2448,14 @@ CREATE TABLE [VT_Seckill_Quota] (
   [CreateBy] UNIQUEIDENTIFIER NOT NULL,
   [Remark] NVARCHAR(500)
 );
+
+-- round3c: product management: remarks of a product (reasons given at review, test and withdrawal)
+CREATE TABLE [Hot_Information_Remarks] (
+  [RemarksId] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [RemarksCode] VARCHAR(50) NOT NULL,
+  [InformationCode] VARCHAR(50) NOT NULL,
+  [Remarks] TEXT NOT NULL,
+  [CreatedBy] UNIQUEIDENTIFIER NOT NULL,
+  [CreatedDate] DATETIME NOT NULL,
+  [State] INT NOT NULL
+);

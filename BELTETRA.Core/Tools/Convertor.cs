@@ -72,7 +72,7 @@ namespace BELTETRA.Core.Tools
         /// <summary>
         /// 日期格式 yyyy-MM-dd
         /// </summary>
-        public static string ToDateFormat(DateTime date)
+        public static string ToDateFormat(this DateTime date)
         {
             return date.ToString("yyyy-MM-dd");
         }

@@ -9,7 +9,7 @@ namespace BELTETRA.BIZ.Proxy
     /// <summary>
     /// 新业务层读取旧业务层(员工、机构)的代理
     /// </summary>
-    public class BELTETRAProxy
+    public partial class BELTETRAProxy
     {
         /// <summary>
         /// 登录账号对应的员工:Key为登录Id,Value为员工姓名;没有时为null

@@ -8,7 +8,7 @@ namespace BELTETRA.Biz.Vacation
     /// <summary>
     /// 产品操作历史
     /// </summary>
-    public class HotInformationOperateHistoryService : BaseService<Hot_Information_OperateHistory>
+    public partial class HotInformationOperateHistoryService : BaseService<Hot_Information_OperateHistory>
     {
         /// <summary>
         /// 记一条操作历史:操作人为当前登录用户,时间为数据库时间

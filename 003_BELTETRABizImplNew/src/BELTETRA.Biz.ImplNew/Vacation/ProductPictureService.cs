@@ -9,7 +9,7 @@ namespace BELTETRA.Biz.Vacation
     /// <summary>
     /// 产品图片(经产品图片关联Hot_Information_Picture挂在产品上的图片)
     /// </summary>
-    public class ProductPictureService : BaseService<Hot_Picture>
+    public partial class ProductPictureService : BaseService<Hot_Picture>
     {
         /// <summary>
         /// 产品的全部图片,按关联的先后
