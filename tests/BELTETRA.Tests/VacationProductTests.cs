@@ -644,5 +644,129 @@ namespace BELTETRA.Tests
             Assert.Equal(2, marketing.IsHaveSeckill("P1"));
             Assert.Equal(0, marketing.IsHaveSeckill("P2"));
         }
+            private static string ProductDictionary()
+        {
+            string path = System.IO.Path.Combine((string)AppDomain.CurrentDomain.GetData("DataDirectory"), "Dictionary.xml");
+            System.IO.File.WriteAllText(path, "<Dictionary><HotInfoState><Node Key=\"1\" Value=\"新建\" /><Node Key=\"5\" Value=\"已上线\" /><Node Key=\"12\" Value=\"待审核\" /></HotInfoState>"
+                + "<Departcity><Node Key=\"BJS\" Value=\"北京\" /></Departcity><ResourcesType><Node Key=\"2\" Value=\"酒店\" /></ResourcesType><Currency><Node Key=\"1\" Value=\"人民币\" /></Currency></Dictionary>");
+            return path;
+        }
+
+        [Fact]
+        public void ProductManagementListsProductsByStateAndRightsAndPutsAProductOnLineWithItsGroups()
+        {
+            string xml = ProductDictionary();
+            var manager = new ProductManagementService();
+            var model = new HotInformationModel { InformationName = "三亚自由行", Departcity = "BJS", ArriveCity = "SYX", Type = 1, ProductType = 2, TravelDays = 5, PaymentType = 1, VideoPath = "/video/p.mp4", Video = "三亚",
+                PictureModels = new List<HotPictureModel> { new HotPictureModel { PictureName = "海滩", PircturePath = "/img/a.jpg", Type = 1 }, new HotPictureModel { PictureName = "", PircturePath = "/img/b.jpg" } } };
+            manager.AddProductBaseInfo(model);
+            string code = model.InformationCode;
+            Assert.Equal(new[] { "/img/a.jpg:1", "/video/p.mp4:2" }, manager.SearchProductPictures(code).Select(a => a.PircturePath + ":" + a.Type));
+            Store(new Hot_Information { InformationCode = "X1", InformationName = "别人的", Departcity = "BJS", State = 12, Type = 1, IsValid = 1, CreateBy = Guid.NewGuid(), CreateDate = DateTime.Now },
+                  new Hot_Information { InformationCode = "X2", InformationName = "已删除", Departcity = "BJS", State = 12, Type = 1, IsValid = 0, CreateBy = Guid.NewGuid(), CreateDate = DateTime.Now });
+
+            // tab 0: the products the user may see (own ones); a state tab: every valid product in that state
+            var mine = manager.GetInfoByCondition(new HotInformationQModel { Info = new HotInformationModel() }, 1, 10, xml).InfoList.Single();
+            Assert.Equal(code, mine.InformationCode);
+            Assert.Equal("新建", mine.StateValue.Value);
+            Assert.Equal("北京", mine.DepartcityValue.Value);
+            Assert.Equal("X1", manager.GetInfoByCondition(new HotInformationQModel { CurrentProductState = 12, Info = new HotInformationModel() }, 1, 10, xml).InfoList.Single().InformationCode);
+            Assert.Empty(manager.GetInfoByCondition(new HotInformationQModel { CurrentProductState = 12, Info = new HotInformationModel { InformationName = "三亚" } }, 1, 10, xml).InfoList);
+
+            // on line: one group per departure date of the quotas, each channel's quota of that date takes the group's minimum
+            var day = DBTools.GetSysDate().Date.AddDays(10);
+            Store(new Hot_Channels { ChannelsCode = "C1", InformationNum = code, ChannelsType = 1 }, new Hot_Channels { ChannelsCode = "C2", InformationNum = code, ChannelsType = 2 });
+            Store(new Hot_Quota { QuotaCode = "Q1", ChannelsCode = "C1", Dates = day, Mininum = 8 }, new Hot_Quota { QuotaCode = "Q2", ChannelsCode = "C1", Dates = day.AddDays(7), Mininum = 6 },
+                  new Hot_Quota { QuotaCode = "Q3", ChannelsCode = "C2", Dates = day, Mininum = 2 });
+            new ProductManagementService().SetState(new HotInformationModel { InformationCode = code, State = 5, IsHandled = 1 });
+            var groups = Get<IRepository<Team_Group>>().GetAll().OrderBy(a => a.LeaveDate).ToList();
+            Assert.Equal(new[] { code + "_" + day.ToString("yyMMdd"), code + "_" + day.AddDays(7).ToString("yyMMdd") }, groups.Select(a => a.TramNum));
+            Assert.Equal("MD" + day.ToString("yyMMdd") + "三亚自由行", groups[0].TramName);
+            Assert.Equal(day.AddDays(4), groups[0].ComeBackDate);
+            int minimum = groups[0].MinClusteringNum.Value;
+            Assert.All(Get<IRepository<Hot_Quota>>().GetAll().Where(a => a.Dates == day).ToList(), a => Assert.Equal(minimum, a.Mininum));
+            Assert.Equal(5, manager.CheckState(new HotInformationModel { InformationCode = code }));
+
+            var history = manager.SearchOperateHistorys(new HotInformationOperateHistoryQModel { InformationCode = code, Type = 1 }, xml);
+            Assert.Equal(new[] { "设置产品上线", "添加新产品并且上传了产品图片" }, history.Select(a => a.Remarks));
+            Assert.Equal("已上线", history[0].PStateValue.Value);
+            Assert.Empty(manager.SearchOperateHistorys(new HotInformationOperateHistoryQModel { InformationCode = code, Type = 2 }, xml));
+        }
+
+        [Fact]
+        public void ProductRemarksPicturesResourcesAndOrgansOfTheProductManagement()
+        {
+            string xml = ProductDictionary();
+            var manager = new ProductManagementService();
+            var model = new HotInformationModel { InformationName = "丽江5日游", Departcity = "BJS", ArriveCity = "LJG", Type = 1, ProductType = 2, TravelDays = 5 };
+            manager.AddProductBaseInfo(model);
+            string code = model.InformationCode;
+
+            // a rejection: the product takes the state, its reason is kept and the history tells it
+            manager.SaveProductOffLineRemarks(new HotInformationRemarksModels { InformationCode = code, State = 22, IsHandled = 0, Remarks = "行程不全" });
+            manager.SaveProductRemarks(new HotInformationRemarksModels { InformationCode = code, State = 6, Remarks = "暂停销售" });
+            var state = manager.CheckStateAndIsHandle(new HotInformationModel { InformationCode = code });
+            Assert.Equal(22, state.State);
+            Assert.Equal(0, state.IsHandled);
+            Assert.Equal("暂停销售", manager.GetLastProductRemarks(new HotInformationRemarksModels { InformationCode = code }).Remarks);
+            var rejected = manager.GetLastProductRemarks(new HotInformationRemarksModels { InformationCode = code, State = 22 });
+            Assert.Equal("行程不全", rejected.Remarks);
+            Assert.Equal("producer", rejected.CreatedByName);
+            Assert.Equal(2, manager.GetProductRemarksList(new HotInformationRemarksModels { InformationCode = code }).Count);
+            Assert.Null(manager.GetLastProductRemarks(new HotInformationRemarksModels { InformationCode = "NONE" }));
+            Assert.Equal("审核不通过", manager.SearchOperateHistorys(new HotInformationOperateHistoryQModel { InformationCode = code, Type = 1 }, xml).First().Remarks);
+            manager.UpdateIshandle(new HotInformationModel { InformationCode = code, IsHandled = 1 });
+            Assert.Equal(1, manager.CheckStateAndIsHandle(new HotInformationModel { InformationCode = code }).IsHandled);
+
+            // a picture shared by two products stays until the last one lets it go
+            var picture = new HotPictureModel { InofrmationNum = code, PictureName = "古城", PircturePath = "/img/lj.jpg", Type = 1 };
+            Get<ProductPictureService>().AddPicture(picture);
+            Store(new Hot_Information_Picture { Information_PriceCode = "IPX", InofrmationNum = "P9", PictureNum = picture.PictureCode });
+            manager.DeletePicture(new HotPictureModel { InofrmationNum = code, PictureCode = picture.PictureCode });
+            Assert.Empty(manager.SearchProductPictures(code));
+            Assert.True(Get<IRepository<Hot_Picture>>().IsExists(a => a.PictureCode == picture.PictureCode));
+            Get<ProductPictureService>().DeletePicture(new HotPictureModel { InofrmationNum = "P9", PictureCode = picture.PictureCode });
+            Assert.False(Get<IRepository<Hot_Picture>>().IsExists(a => a.PictureCode == picture.PictureCode));
+            Assert.Equal("删除图片", manager.SearchOperateHistorys(new HotInformationOperateHistoryQModel { InformationCode = code, Type = 1 }, xml).First().Remarks);
+
+            // the resources of a quota with their type and currency names; the organs
+            Store(new Hot_Resources { ResourcesCode = "R1", ResourcesName = "古城酒店", ResourcesType = 2, Currency = 1, ReservePrice = 300m },
+                  new Hot_Resources { ResourcesCode = "R2", ResourcesName = "别的", ResourcesType = 2, Currency = 1 });
+            Store(new Hot_Quota_Resources { Qutao_ResourceCode = "QR1", QuotaNum = "Q1", ResourceNum = "R1" });
+            var resource = manager.SearchResourcesByQuota(new ResourceQModel { QuotaCode = "Q1" }, xml).Single();
+            Assert.Equal("古城酒店", resource.ResourcesName);
+            Assert.Equal("酒店", resource.ResourceStypeName.Value);
+            Assert.Equal("人民币", resource.CurrencyName.Value);
+            Store(new Organ { OrganId = Guid.NewGuid(), OrganNum = "02", OrganName = "上海分公司" }, new Organ { OrganId = Guid.NewGuid(), OrganNum = "01", OrganName = "总部" });
+            Assert.Equal(new[] { "01:总部", "02:上海分公司" }, manager.GetOrgans().Select(a => a.Key + ":" + a.Value));
+        }
+
+        [Fact]
+        public void TopicsTakeProductsAndOfferTheOthersToChooseFrom()
+        {
+            string xml = ProductDictionary();
+            Get<HotTopicsService>().AddHotTopics(new HotTopicsModel { TopicName = "海岛专题", TopicExplain = "海岛", RuleCode = "", IsAvlid = 1, StartDate = DateTime.Today, EndDate = DateTime.Today.AddDays(9), CreateBy = GlobalContext.Current.UserInfo.LoginId });
+            string topic = Get<HotTopicsService>().GetHotTopicsList(new HotTopicsModel { IsAvlid = 3 }, 1, 10).Single().TopicCode;
+            var products = Get<ProductBaseInfoService>();
+            var codes = new List<string>();
+            foreach (var name in new[] { "三亚5日游", "三亚3日游", "丽江5日游" })
+            {
+                var product = new HotInformationModel { InformationName = name, Departcity = "BJS", ArriveCity = "SYX", Type = 1, ProductType = 2, TravelDays = 5 };
+                products.AddProductBaseInfo(product);
+                codes.Add(product.InformationCode);
+            }
+
+            var topics = new HotInformationTopicsManagerService();
+            topics.AddInformationTopics(new HotInformationTopicsQModel { PtModel = new HotInformationTopicsModel { TopicsCode = topic, InformationCode = codes[0] } });
+            Assert.Equal("三亚5日游", topics.GetProductByCode(topic, xml).Single().InformationName);
+            Assert.Equal("北京", topics.GetProductByCode(topic, xml).Single().DepartcityValue.Value);
+            Assert.Equal("海岛专题", topics.GetModelByCode(topic).TopicName);
+
+            // the products offered for the topic: those matching the search and not in it yet
+            var offered = topics.QueryProduct(new HotInformationTopicsQModel { ProductModel = new HotInformationModel { InformationName = "三亚" } }, topic, 1, 10, xml);
+            Assert.Equal("三亚3日游", offered.Single().InformationName);
+            Assert.Equal("新建", offered.Single().StateValue.Value);
+            Assert.Equal(3, topics.QueryProduct(new HotInformationTopicsQModel { ProductModel = new HotInformationModel() }, "T2", 1, 10, xml).TotalItemCount);
+        }
     }
 }
