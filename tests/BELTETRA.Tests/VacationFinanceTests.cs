@@ -10,6 +10,7 @@ using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.QModel.Vacation;
 using BELTETRA.Persistence;
 using Xunit;
+using PlatInsuranceService = BELTETRA.Biz.Vacation.ManagerService.InsuranceManageService;
 
 namespace BELTETRA.Tests
 {
@@ -397,6 +398,70 @@ namespace BELTETRA.Tests
             Assert.All(Get<IRepository<VT_ProceedsRefund>>().GetAll().ToList(), a => Assert.Equal(1, a.IsReceive));
             Assert.Equal(2, Get<VTOrdersService>().GetOrdersByCode("O1").ReceiptState);
             Assert.Equal(3, Get<VTOrdersService>().GetOrdersByCode("O2").ReceiptState);
+        }
+
+        private static void Store<T>(params T[] rows) where T : class
+        {
+            var repository = Get<IRepository<T>>();
+            foreach (var row in rows)
+                repository.Add(row);
+            repository.SubmitChanges();
+        }
+
+        /// <summary>Team T1 (formed) has orders O1 and O2; O1's two travellers bought insurance S1, O2's one bought S2.</summary>
+        private static void InsuredTeams()
+        {
+            var day = new DateTime(2026, 7, 1);
+            Store(new Team_Group { TramNum = "T1", TramName = "海南五日", Departcity = "SHA", ProductCode = "P1", ProductType = 1, RouteType = 2, TramState = 1, LeaveDate = day, ComeBackDate = day.AddDays(4), TravelDays = 5 },
+                  new Team_Group { TramNum = "T2", TramName = "云南六日", ProductCode = "P2", ProductType = 1, RouteType = 2, TramState = 0, LeaveDate = day.AddDays(3) });
+            Store(new Team_Orders { TeamOrdersCode = "TO1", TeamNum = "T1", OrdersCode = "O1", PayState = 1 },
+                  new Team_Orders { TeamOrdersCode = "TO2", TeamNum = "T1", OrdersCode = "O2", PayState = 0 },
+                  new Team_Orders { TeamOrdersCode = "TO3", TeamNum = "T2", OrdersCode = "O3", PayState = 0 });
+            Store(new VT_Traveller { TravellerCode = "V1", OrdersCode = "O1", TravellerName = "张三", TravellerSex = 1, CardNum = "C1" },
+                  new VT_Traveller { TravellerCode = "V2", OrdersCode = "O1", TravellerName = "李四", TravellerSex = 2, CardNum = "C2" },
+                  new VT_Traveller { TravellerCode = "V3", OrdersCode = "O2", TravellerName = "王五", TravellerSex = 1, CardNum = "C3" },
+                  new VT_Traveller { TravellerCode = "V4", OrdersCode = "O3", TravellerName = "赵六", TravellerSex = 1, CardNum = "C4" });
+            Store(new Hot_SubjoinProduct { SubjoinProductCode = "S1", SubjoinProductName = "旅游意外险", SubjoinProductType = 1, SubjoinProductPrice = 20m, ResourcesCode = "R1", LineType = "1" },
+                  new Hot_SubjoinProduct { SubjoinProductCode = "S2", SubjoinProductName = "航空险", SubjoinProductType = 1, SubjoinProductPrice = 30m, ResourcesCode = "R1", LineType = "1" });
+            var insurances = new VTTravellerInsuranceService();
+            foreach (var row in new[] { new[] { "I1", "V1", "O1", "S1" }, new[] { "I2", "V2", "O1", "S1" }, new[] { "I3", "V3", "O2", "S2" }, new[] { "I4", "V4", "O3", "S1" } })
+                insurances.Insert(new VtTravellerInsuranceModel { TravellerInsuranceCode = row[0], TravellerCode = row[1], OrdersCode = row[2], SubjoinProductCode = row[3], Price = 20m, Number = 1, Amount = 20m, State = 1 });
+        }
+
+        [Fact]
+        public void InsuranceDeskListsFormedTeamsWithInsuredTravellersAndStoresPolicyNumbers()
+        {
+            InsuredTeams();
+            var service = new PlatInsuranceService();
+            File.WriteAllText(_xml, "<Dictionary><LineClass><Node Key=\"2\" Value=\"国内\" /></LineClass><ProductType><Node Key=\"1\" Value=\"跟团游\" /></ProductType>"
+                + "<Sex><Node Key=\"1\" Value=\"男\" /><Node Key=\"2\" Value=\"女\" /></Sex><PayState><Node Key=\"1\" Value=\"已缴费\" /></PayState></Dictionary>");
+
+            var teams = service.QueryInsurance(new InsuranceQModel(), _xml);
+            var team = Assert.Single(teams);
+            Assert.Equal(new object[] { "T1", "3", "国内", "跟团游" }, new object[] { team.TramNum, team.PeopleCount, team.LineClassValue.Value, team.TypeValue.Value });
+
+            var travellers = service.QueryTravellerInsurances("T1", _xml, "S1", 1);
+            Assert.Equal(new[] { "张三", "李四" }, travellers.Select(a => a.TravellerName));
+            Assert.Equal(new object[] { "女", "已缴费", "旅游意外险", "海南五日", 5 }, new object[] { travellers[1].SexName.Value, travellers[1].PayStateName, travellers[1].SubjoinProductName, travellers[1].ProductName, travellers[1].TravelDays });
+
+            Assert.Equal(1, service.UpdateTravellerInsurance(new InsuranceQModel { TravellerInsuranceList = travellers.Select(a => new VtTravellerInsuranceModel { TravellerInsuranceCode = a.TravellerInsuranceCode, InsuranceNum = "PN-" + a.TravellerCode }).ToList() }));
+            Assert.Equal(new[] { "PN-V1", "PN-V2", null, null }, Get<IRepository<VT_Traveller_Insurance>>().GetAll().OrderBy(a => a.Id).Select(a => a.InsuranceNum).ToList());
+            Assert.Equal(new[] { "S1", "S2" }, service.GetSubproductList().Select(a => a.SubjoinProductCode));
+        }
+
+        [Fact]
+        public void InsuranceDeskFiltersTeamsBySubproductStateAndDatesAndTravellersByState()
+        {
+            InsuredTeams();
+            var service = new PlatInsuranceService();
+            Assert.Equal("2", service.GetTeamPageList(new InsuranceQModel { SubjoinProductCode = "S1" }).Single().PeopleCount);
+            Assert.Equal("T2", service.GetTeamPageList(new InsuranceQModel { TramState = 0 }).Single().TramNum);
+            Assert.Empty(service.GetTeamPageList(new InsuranceQModel { StartDate = "2026-07-02" }));
+            Assert.Empty(service.GetTeamPageList(new InsuranceQModel { TramNum = "T1", ProductType = "2" }));
+            Assert.Single(service.GetTeamPageList(new InsuranceQModel { TramName = "海南", RouteType = "2", EndDate = "2026-07-01" }));
+            Assert.Empty(service.GetTravellerInsuranceByCode("T1", "S1", 0));
+            var other = service.GetTravellerInsuranceByCode("T1", "S2", 1).Single();
+            Assert.Equal(new object[] { "王五", 0, "航空险" }, new object[] { other.TravellerName, other.PayState, other.SubjoinProductName });
         }
     }
 }
