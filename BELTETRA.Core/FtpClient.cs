@@ -54,5 +54,30 @@ namespace BELTETRA.Core
                 File.Delete(path);
             }
         }
+
+        /// <summary>
+        /// 把文档(pdf)上传到服务器的upload/pdf/下,文件名为fileName;上传后关闭流
+        /// </summary>
+        public void UploadDocumentPdf(Stream file, string fileName)
+        {
+            using (file)
+            {
+                string path = _root + "upload/pdf/" + fileName;
+                if (IsFtp)
+                {
+                    var request = (FtpWebRequest)WebRequest.Create(path);
+                    request.Method = WebRequestMethods.Ftp.UploadFile;
+                    using (var stream = request.GetRequestStream())
+                        file.CopyTo(stream);
+                    request.GetResponse().Close();
+                }
+                else
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(path));
+                    using (var stream = File.Create(path))
+                        file.CopyTo(stream);
+                }
+            }
+        }
     }
 }

@@ -1646,6 +1646,10 @@ CREATE TABLE [VT_Orders] (
   [TotalAccounts] DECIMAL(18,2) NOT NULL,
   [ReceiptState] INT,
   [TotalPaid] DECIMAL(18,2),
+  [PayState] INT,
+  [LinkManName] VARCHAR(50),
+  [LinkManMobile] VARCHAR(20),
+  [TeamNum] VARCHAR(50),
   [MemberId] BIGINT
 );
 

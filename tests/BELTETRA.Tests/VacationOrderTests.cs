@@ -387,5 +387,112 @@ namespace BELTETRA.Tests
                   new VT_Orders_Get { OrdersGetCode = "G3", OrdersCode = "O1", OrdersGetState = 2, OperatState = 505 });
             Assert.Equal(new[] { 503, 504 }, new VtOrdersGetService().GetList("O1", new[] { 0, 1 }).Select(a => a.OperatState.Value));
         }
+
+        /// <summary>
+        /// The host's part for the contract PDFs: the plainest one-page template of the intent letter, and a
+        /// TrueType font (DejaVu Sans from Debian's fonts-dejavu-core: it has no CJK glyphs, so the test reads
+        /// back Latin letters and digits) at the name the code loads, relative to the working folder.
+        /// </summary>
+        private static string ContractFolder()
+        {
+            string folder = (string)AppDomain.CurrentDomain.GetData("DataDirectory");
+            System.IO.File.Copy("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", System.IO.Path.Combine(folder, @"c:\windows\fonts\SIMHEI.TTF"), true);
+            var document = new iTextSharp.text.Document();
+            using (var file = System.IO.File.Create(System.IO.Path.Combine(folder, "baomingyixiang.pdf")))
+            {
+                iTextSharp.text.pdf.PdfWriter.GetInstance(document, file);
+                document.Open();
+                document.Add(new iTextSharp.text.Paragraph("Intent"));
+                document.Close();
+            }
+            return folder + "/";
+        }
+
+        /// <summary>The strings that the first page's overlays show, as the font's glyph bytes.</summary>
+        private static List<byte[]> ShownStrings(string pdf)
+        {
+            var shown = new List<byte[]>();
+            var reader = new iTextSharp.text.pdf.PdfReader(pdf);
+            var xobjects = reader.GetPageN(1).GetAsDict(iTextSharp.text.pdf.PdfName.Resources).GetAsDict(iTextSharp.text.pdf.PdfName.Xobject);
+            foreach (var name in xobjects.Keys)
+            {
+                var stream = (iTextSharp.text.pdf.PrStream)iTextSharp.text.pdf.PdfReader.GetPdfObject(xobjects.Get(name));
+                var parser = new iTextSharp.text.pdf.PdfContentParser(new iTextSharp.text.pdf.PrTokeniser(iTextSharp.text.pdf.PdfReader.GetStreamBytes(stream)));
+                var operands = new List<iTextSharp.text.pdf.PdfObject>();
+                while (parser.Parse(operands).Count > 0)
+                    if (operands[operands.Count - 1].ToString() == "Tj")
+                        shown.Add(((iTextSharp.text.pdf.PdfString)operands[0]).GetOriginalBytes());
+            }
+            reader.Close();
+            return shown;
+        }
+
+        /// <summary>A page whose overlay shows the texts in the same font, to compare the glyph bytes with.</summary>
+        private static string Reference(string folder, params string[] texts)
+        {
+            string path = folder + "reference.pdf";
+            var document = new iTextSharp.text.Document();
+            using (var file = System.IO.File.Create(path))
+            {
+                var writer = iTextSharp.text.pdf.PdfWriter.GetInstance(document, file);
+                document.Open();
+                var font = iTextSharp.text.pdf.BaseFont.CreateFont(@"c:\windows\fonts\SIMHEI.TTF".Insert(0, folder), iTextSharp.text.pdf.BaseFont.IDENTITY_H, false);
+                var template = writer.DirectContent.CreateTemplate(600, 800);
+                template.BeginText();
+                foreach (var text in texts)
+                {
+                    template.SetFontAndSize(font, 10);
+                    template.ShowText(text);
+                }
+                template.EndText();
+                writer.DirectContent.AddTemplate(template, 0, 0);
+                document.Close();
+            }
+            return path;
+        }
+
+        private static void ContractOrder(int payState)
+        {
+            Store(new Hot_Information { InformationCode = "P1", InformationName = "Hainan 5 days", Type = 1, ProductType = 1, Begintime = DateTime.Today, Endtime = DateTime.Today, CreateDate = DateTime.Now });
+            Store(new Hot_Channels { ChannelsCode = "C1", InformationNum = "P1", ChannelsType = 1 });
+            Store(new Hot_Quota { QuotaCode = "Q1", ChannelsCode = "C1", Dates = DateTime.Today });
+            Store(new Hot_Resources { ResourcesCode = "R1", ResourcesType = 4, Supplier = "S1" });
+            Store(new Hot_Quota_Resources { Qutao_ResourceCode = "QR1", QuotaNum = "Q1", ResourceNum = "R1", CreateTime = DateTime.Now });
+            Store(new Crm_Supplier { SupplierCode = "S1", SupplierName = "Sanya Travel", CreateTime = DateTime.Now });
+            var order = Order("O1", 1, 1);
+            order.PayState = payState; order.LinkManMobile = "13900001111"; order.TotalAccounts = 5800m; order.TotalPaid = 1000m;
+            Store(order);
+            Store(new VT_OrdersDetail { OrderDetailCode = "D1", OrdersCode = "O1", ProductCode = "P1", OrderDetailLevel = 1, OrderDetailType = 0, IsAvlid = 1, Headcount = 2, CreateDate = DateTime.Now, LeaveDate = DateTime.Today, TotalAccounts = 5800m });
+            Store(new VT_Traveller { TravellerCode = "T1", OrdersCode = "O1", TravellerName = "Zhang San", IsAvlid = 1 },
+                  new VT_Traveller { TravellerCode = "T2", OrdersCode = "O1", TravellerName = "Li Si", IsAvlid = 1 });
+        }
+
+        [Fact]
+        public void AnOrderWithItsDepositPaidGetsTheIntentLetterStampedWithItsTravellersPhoneAndSums()
+        {
+            ContractOrder(4);
+            string folder = ContractFolder();
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = folder;
+            try { new PdfElectronicContractsService().CreatePdfElectronicContracts("O1", folder + "pdf/", folder, folder); }
+            finally { Environment.CurrentDirectory = cwd; }
+
+            var file = Get<IRepository<VT_Orders_File>>().GetAll().Single();
+            Assert.Equal(new object[] { "O101", "O11", 1, "http://localhost/vacation/upload/pdf/O11.pdf" }, new object[] { file.FileCode, file.FileName, file.FileType, file.FileUrl });
+            string uploaded = folder + "pdfserver/upload/pdf/O11.pdf";
+            var shown = ShownStrings(uploaded);
+            foreach (var expected in ShownStrings(Reference(folder, "Zhang San;Li Si;", "13900001111", "2", "Hainan 5 days", "1000", "5800元")))
+                Assert.Contains(shown, a => a.SequenceEqual(expected));
+        }
+
+        [Fact]
+        public void AnUnpaidOrderGetsNoContract()
+        {
+            ContractOrder(0);
+            string folder = ContractFolder();
+            new PdfElectronicContractsService().CreatePdfElectronicContracts("O1", folder + "pdf/", folder, folder);
+            Assert.Empty(Get<IRepository<VT_Orders_File>>().GetAll());
+            Assert.False(System.IO.Directory.Exists(folder + "pdfserver"));
+        }
     }
 }

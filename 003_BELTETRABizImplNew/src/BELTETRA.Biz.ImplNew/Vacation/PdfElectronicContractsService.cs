@@ -97,7 +97,7 @@ namespace BELTETRA.Biz.Vacation
                         SingleTripsPdf(pdfqmodel, OrderCode);//行程单
                     }
 
-                    FileStream file = new FileStream(absolutepath, FileMode.Open);
+                    FileStream file = new FileStream(absolutepath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     UploadPdf(file, pdfqmodel.FileName + ".pdf");
                     //返回pdf存储之后的路径
                     string pdfpath = Configs.vacationPictureUrl + "/upload/pdf/" + pdfqmodel.FileName + ".pdf";
@@ -420,7 +420,7 @@ namespace BELTETRA.Biz.Vacation
             string code = OrderCode + "03";//附加文件的编号
             pdfqmodel.SingleTripsName = OrderCode + "3";
             CreateSingleTripsPdf(pdfqmodel, OrderCode, out absolutepath);
-            FileStream file = new FileStream(absolutepath, FileMode.Open);
+            FileStream file = new FileStream(absolutepath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             UploadPdf(file, pdfqmodel.SingleTripsName + ".pdf");
             //返回pdf存储之后的路径
             string pdfpath = Configs.vacationPictureUrl + "/upload/pdf/" + pdfqmodel.SingleTripsName + ".pdf";

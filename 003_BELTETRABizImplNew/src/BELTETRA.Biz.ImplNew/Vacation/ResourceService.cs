@@ -7,7 +7,7 @@ namespace BELTETRA.Biz.Vacation
     /// <summary>
     /// 资源
     /// </summary>
-    public class ResourceService : BaseService<Hot_Resources>
+    public partial class ResourceService : BaseService<Hot_Resources>
     {
         /// <summary>
         /// 按资源编号(model.ResourcesCode)取资源,没有时为null

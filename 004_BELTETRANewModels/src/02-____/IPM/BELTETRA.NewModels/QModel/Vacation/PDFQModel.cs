@@ -12,7 +12,7 @@ namespace BELTETRA.NewModels.QModel.Vacation
         public VtOrdersDetailModel MainOrderModel { get; set; }
         public HotSubjoinProductModel SubjoinProModel { get; set; }
         public IList<VtTravellerModel> VtTravellerModels { get; set; }
-        public List<HotTravelModel> TravelModels { get; set; }
+        public IList<HotTravelModel> TravelModels { get; set; }
         public string ContractCode { get; set; }
         public string PdfPath { get; set; }
         public string ImagePath { get; set; }
