@@ -389,7 +389,8 @@ namespace BELTETRA.Tests
         }
 
         /// <summary>
-        /// The host's part for the contract PDFs: the plainest one-page template of the intent letter, and a
+        /// The host's part for the contract PDFs: the plainest templates (the intent letter's one page, the
+        /// contracts' five), a one-pixel picture for the watermark and the logo, and a
         /// TrueType font (DejaVu Sans from Debian's fonts-dejavu-core: it has no CJK glyphs, so the test reads
         /// back Latin letters and digits) at the name the code loads, relative to the working folder.
         /// </summary>
@@ -397,23 +398,33 @@ namespace BELTETRA.Tests
         {
             string folder = (string)AppDomain.CurrentDomain.GetData("DataDirectory");
             System.IO.File.Copy("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", System.IO.Path.Combine(folder, @"c:\windows\fonts\SIMHEI.TTF"), true);
-            var document = new iTextSharp.text.Document();
-            using (var file = System.IO.File.Create(System.IO.Path.Combine(folder, "baomingyixiang.pdf")))
+            foreach (var template in new[] { "baomingyixiang", "shanghaiguonei", "shanghaichujing" })
             {
-                iTextSharp.text.pdf.PdfWriter.GetInstance(document, file);
-                document.Open();
-                document.Add(new iTextSharp.text.Paragraph("Intent"));
-                document.Close();
+                var document = new iTextSharp.text.Document();
+                using (var file = System.IO.File.Create(System.IO.Path.Combine(folder, template + ".pdf")))
+                {
+                    iTextSharp.text.pdf.PdfWriter.GetInstance(document, file);
+                    document.Open();
+                    for (int page = 1; page <= (template == "baomingyixiang" ? 1 : 5); page++)
+                    {
+                        document.NewPage();
+                        document.Add(new iTextSharp.text.Paragraph(template + " " + page));
+                    }
+                    document.Close();
+                }
             }
+            byte[] png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8BQDwAEhQGAhKmMIQAAAABJRU5ErkJggg==");
+            System.IO.File.WriteAllBytes(System.IO.Path.Combine(folder, "watermark.png"), png);
+            System.IO.File.WriteAllBytes(System.IO.Path.Combine(folder, "logo.jpg"), png);
             return folder + "/";
         }
 
         /// <summary>The strings that the first page's overlays show, as the font's glyph bytes.</summary>
-        private static List<byte[]> ShownStrings(string pdf)
+        private static List<byte[]> ShownStrings(string pdf, int page = 1)
         {
             var shown = new List<byte[]>();
             var reader = new iTextSharp.text.pdf.PdfReader(pdf);
-            var xobjects = reader.GetPageN(1).GetAsDict(iTextSharp.text.pdf.PdfName.Resources).GetAsDict(iTextSharp.text.pdf.PdfName.Xobject);
+            var xobjects = reader.GetPageN(page).GetAsDict(iTextSharp.text.pdf.PdfName.Resources).GetAsDict(iTextSharp.text.pdf.PdfName.Xobject);
             foreach (var name in xobjects.Keys)
             {
                 var stream = (iTextSharp.text.pdf.PrStream)iTextSharp.text.pdf.PdfReader.GetPdfObject(xobjects.Get(name));
@@ -453,14 +464,14 @@ namespace BELTETRA.Tests
 
         private static void ContractOrder(int payState)
         {
-            Store(new Hot_Information { InformationCode = "P1", InformationName = "Hainan 5 days", Type = 1, ProductType = 1, Begintime = DateTime.Today, Endtime = DateTime.Today, CreateDate = DateTime.Now });
+            Store(new Hot_Information { InformationCode = "P1", InformationName = "Hainan 5 days", Type = 1, ProductType = 1, Departcity = "SH", TravelDays = 5, Begintime = DateTime.Today, Endtime = DateTime.Today, CreateDate = DateTime.Now });
             Store(new Hot_Channels { ChannelsCode = "C1", InformationNum = "P1", ChannelsType = 1 });
             Store(new Hot_Quota { QuotaCode = "Q1", ChannelsCode = "C1", Dates = DateTime.Today });
             Store(new Hot_Resources { ResourcesCode = "R1", ResourcesType = 4, Supplier = "S1" });
             Store(new Hot_Quota_Resources { Qutao_ResourceCode = "QR1", QuotaNum = "Q1", ResourceNum = "R1", CreateTime = DateTime.Now });
             Store(new Crm_Supplier { SupplierCode = "S1", SupplierName = "Sanya Travel", CreateTime = DateTime.Now });
             var order = Order("O1", 1, 1);
-            order.PayState = payState; order.LinkManMobile = "13900001111"; order.TotalAccounts = 5800m; order.TotalPaid = 1000m;
+            order.PayState = payState; order.LinkManMobile = "13900001111"; order.TeamNum = "T1"; order.LinkManName = "Zhang San"; order.TotalAccounts = 5800m; order.TotalPaid = 1000m;
             Store(order);
             Store(new VT_OrdersDetail { OrderDetailCode = "D1", OrdersCode = "O1", ProductCode = "P1", OrderDetailLevel = 1, OrderDetailType = 0, IsAvlid = 1, Headcount = 2, CreateDate = DateTime.Now, LeaveDate = DateTime.Today, TotalAccounts = 5800m });
             Store(new VT_Traveller { TravellerCode = "T1", OrdersCode = "O1", TravellerName = "Zhang San", IsAvlid = 1 },
@@ -493,6 +504,24 @@ namespace BELTETRA.Tests
             new PdfElectronicContractsService().CreatePdfElectronicContracts("O1", folder + "pdf/", folder, folder);
             Assert.Empty(Get<IRepository<VT_Orders_File>>().GetAll());
             Assert.False(System.IO.Directory.Exists(folder + "pdfserver"));
+        }
+
+        [Fact]
+        public void AnOrderPaidInPartGetsTheDomesticContractAndItsItinerary()
+        {
+            ContractOrder(2);
+            string folder = ContractFolder();
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = folder;
+            try { new PdfElectronicContractsService().CreatePdfElectronicContracts("O1", folder + "pdf/", folder, folder); }
+            finally { Environment.CurrentDirectory = cwd; }
+
+            var files = Get<IRepository<VT_Orders_File>>().GetAll().OrderBy(a => a.FileType).ToList();
+            Assert.Equal(new[] { "O102:O12:2", "O103:O13:3" }, files.Select(a => a.FileCode + ":" + a.FileName + ":" + a.FileType));
+            Assert.True(System.IO.File.Exists(folder + "pdfserver/upload/pdf/O13.pdf"));
+            var shown = ShownStrings(folder + "pdfserver/upload/pdf/O12.pdf", 3);
+            foreach (var expected in ShownStrings(Reference(folder, "GNO101", "Zhang San", "T1", "Hainan 5 days", "Sanya Travel")))
+                Assert.Contains(shown, a => a.SequenceEqual(expected));
         }
     }
 }
