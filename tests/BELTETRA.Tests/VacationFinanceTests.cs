@@ -400,7 +400,6 @@ namespace BELTETRA.Tests
             Assert.Equal(3, Get<VTOrdersService>().GetOrdersByCode("O2").ReceiptState);
         }
 
-<<<<<<< HEAD
         [Fact]
         public void HotelOrderDetailGathersOrderProductTravellersAndRemarks()
         {
@@ -427,7 +426,8 @@ namespace BELTETRA.Tests
             Assert.Equal(new[] { "张三:身份证:女" }, read.travellerList.Select(a => a.TravellerName + ":" + a.CardTypeName.Value + ":" + a.TravellersexValue.Value));
             Assert.Equal(new[] { "D2:税" }, read.LevelOrderDetailList.Select(a => a.OrderDetailCode + ":" + a.OrderDetailTypeName.Value));
             Assert.Null(service.GetOrderDetail("O2", xml));
-=======
+        }
+
         private static void Store<T>(params T[] rows) where T : class
         {
             var repository = Get<IRepository<T>>();
@@ -490,7 +490,6 @@ namespace BELTETRA.Tests
             Assert.Empty(service.GetTravellerInsuranceByCode("T1", "S1", 0));
             var other = service.GetTravellerInsuranceByCode("T1", "S2", 1).Single();
             Assert.Equal(new object[] { "王五", 0, "航空险" }, new object[] { other.TravellerName, other.PayState, other.SubjoinProductName });
->>>>>>> round3d
         }
     }
 }

@@ -388,7 +388,6 @@ namespace BELTETRA.Tests
             Assert.Equal(new[] { 503, 504 }, new VtOrdersGetService().GetList("O1", new[] { 0, 1 }).Select(a => a.OperatState.Value));
         }
 
-<<<<<<< HEAD
         [Fact]
         public void OutsourcedResourceCheckIsFoundByOrder()
         {
@@ -513,7 +512,8 @@ namespace BELTETRA.Tests
             Assert.Contains("未配送", Vt_B2C_OrderService.GetDeliveryState(1));
             Assert.Contains("已配送", Vt_B2C_OrderService.GetDeliveryState(2));
             Assert.Contains("无配送", Vt_B2C_OrderService.GetDeliveryState(null));
-=======
+        }
+
         /// <summary>
         /// The host's part for the contract PDFs: the plainest templates (the intent letter's one page, the
         /// contracts' five), a one-pixel picture for the watermark and the logo, and a
@@ -648,7 +648,6 @@ namespace BELTETRA.Tests
             var shown = ShownStrings(folder + "pdfserver/upload/pdf/O12.pdf", 3);
             foreach (var expected in ShownStrings(Reference(folder, "GNO101", "Zhang San", "T1", "Hainan 5 days", "Sanya Travel")))
                 Assert.Contains(shown, a => a.SequenceEqual(expected));
->>>>>>> round3d
         }
     }
 }
