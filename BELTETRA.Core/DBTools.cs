@@ -87,6 +87,14 @@ namespace BELTETRA.Core
             return cards;
         }
         /// <summary>
+        /// 取带首标记的流水号:head + GetSeqNo(prefix)
+        /// </summary>
+        public static string GetSeqNo(string prefix, string head)
+        {
+            return head + GetSeqNo(prefix);
+        }
+
+        /// <summary>
         /// 取带首尾标记的流水号:head + GetSeqNo(prefix) + tail,如订单号、票类订单号
         /// </summary>
         /// <param name="prefix">前缀</param>

@@ -51,5 +51,16 @@ namespace BELTETRA.Core
         {
             SetCache(key, value, DateTime.MaxValue, TimeSpan.Zero);
         }
+
+        /// <summary>
+        /// 移除键以prefix开头的全部缓存
+        /// </summary>
+        public static void RemovePrefixCache(string prefix)
+        {
+            Entry entry;
+            foreach (var key in _items.Keys)
+                if (key.StartsWith(prefix, StringComparison.Ordinal))
+                    _items.TryRemove(key, out entry);
+        }
     }
 }

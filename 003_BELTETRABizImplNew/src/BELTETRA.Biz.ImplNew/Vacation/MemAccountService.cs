@@ -5,7 +5,7 @@ namespace BELTETRA.Biz.Vacation
     /// <summary>
     /// 会员账户的服务类
     /// </summary>
-    public class MemAccountService : BaseService<Mem_Account>
+    public partial class MemAccountService : BaseService<Mem_Account>
     {
         /// <summary>
         /// 手机号是否已被会员账户用作登录手机

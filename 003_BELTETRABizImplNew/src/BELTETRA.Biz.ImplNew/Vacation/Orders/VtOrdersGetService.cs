@@ -9,7 +9,7 @@ namespace BELTETRA.Biz.Vacation
     /// <summary>
     /// 订单领取(员工领取订单处理的记录)
     /// </summary>
-    public class VtOrdersGetService : BaseService<VT_Orders_Get>
+    public partial class VtOrdersGetService : BaseService<VT_Orders_Get>
     {
         /// <summary>
         /// 订单的领取记录中领取状态(OrdersGetState)在states之内的

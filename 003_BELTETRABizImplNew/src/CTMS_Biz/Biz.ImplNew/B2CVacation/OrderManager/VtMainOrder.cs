@@ -79,11 +79,11 @@ namespace BELTETRA.Biz.Vacation.OrderManager
             var order1 = _session.GetById(order.OrderId);
             foreach (var p in pars)
             {
-                if (p.DbType == System.Data.DbType.Int32)
+                if (p.DbType == global::System.Data.DbType.Int32)
                     order1.GetType().GetProperty((p).Name).SetValue(order1, Convert.ToInt32(p.DefaultValue), null);
-                else if (p.DbType == System.Data.DbType.DateTime)
+                else if (p.DbType == global::System.Data.DbType.DateTime)
                     order1.GetType().GetProperty((p).Name).SetValue(order1, Convert.ToDateTime(p.DefaultValue), null);
-                else if (p.DbType == System.Data.DbType.Decimal)
+                else if (p.DbType == global::System.Data.DbType.Decimal)
                     order1.GetType().GetProperty((p).Name).SetValue(order1, Convert.ToDecimal(p.DefaultValue), null);
                 else
                     order1.GetType().GetProperty((p).Name).SetValue(order1, p.DefaultValue, null);

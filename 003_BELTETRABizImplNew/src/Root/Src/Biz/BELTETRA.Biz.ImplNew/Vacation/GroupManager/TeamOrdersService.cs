@@ -6,7 +6,7 @@ using System.Web.UI.WebControls;
 using System.Data;
 
 using BELTETRA.Persistence;
-using BELTETRA.NewModels.Model.Publish;
+using BELTETRA.Core;
 using BELTETRA.NewModels.Model.Vacation;
 
 namespace BELTETRA.Biz.Vacation.GroupManager
