@@ -1645,6 +1645,8 @@ CREATE TABLE [VT_Orders] (
   [Sellers] UNIQUEIDENTIFIER,
   [OrderState] INT NOT NULL,
   [DistributorCode] VARCHAR(50),
+  [IsTeam] INT,
+  [ModifiedDate] DATETIME,
   [TotalAccounts] DECIMAL(18,2) NOT NULL,
   [ReceiptState] INT,
   [TotalPaid] DECIMAL(18,2),

@@ -649,5 +649,104 @@ namespace BELTETRA.Tests
             foreach (var expected in ShownStrings(Reference(folder, "GNO101", "Zhang San", "T1", "Hainan 5 days", "Sanya Travel")))
                 Assert.Contains(shown, a => a.SequenceEqual(expected));
         }
+
+        private static void SingleRoomQuota(decimal sell, decimal cost)
+        {
+            Store(Order("O1", 1, 101));
+            Store(new VT_OrdersDetail { OrderDetailCode = "D1", OrdersCode = "O1", ProductCode = "P1", OrderDetailLevel = 1, OrderDetailType = 0, IsAvlid = 1, CreateDate = DateTime.Now, LeaveDate = DateTime.Today, TotalAccounts = 1000m, Headcount = 2, AdultNum = 2 });
+            Store(new VT_Traveller { TravellerCode = "T1", OrdersCode = "O1", TravellerType = 1, IsAvlid = 1, IsOneRoom = 0 },
+                  new VT_Traveller { TravellerCode = "T2", OrdersCode = "O1", TravellerType = 2, IsAvlid = 1, IsOneRoom = 0 });
+            Store(new Hot_Channels { ChannelsCode = "C1", InformationNum = "P1", ChannelsType = 1 });
+            Store(new Hot_Quota { QuotaCode = "Q1", ChannelsCode = "C1", Dates = DateTime.Today, SingleRoom = sell });
+            Store(new Hot_Resources { ResourcesCode = "R1", ResourcesName = "单房差", ResourcesType = (int)ProductTypes.SingleRoom, ReservePrice = cost, Supplier = "S1" },
+                  new Hot_Resources { ResourcesCode = "R2", ResourcesName = "保险", ResourcesType = 1, ReservePrice = 5m });
+            Store(new Hot_Quota_Resources { Qutao_ResourceCode = "QR1", QuotaNum = "Q1", ResourceNum = "R1", CreateTime = DateTime.Now },
+                  new Hot_Quota_Resources { Qutao_ResourceCode = "QR2", QuotaNum = "Q1", ResourceNum = "R2", CreateTime = DateTime.Now });
+        }
+
+        [Fact]
+        public void SingleRoomIsChargedAndSettledPerTraveller()
+        {
+            SingleRoomQuota(300m, 200m);
+            var main = new VtMainOrder();
+            var room = main.GetSingleRoom("O1");
+            Assert.Equal(new object[] { 300m, 200m, "Q1", "R1" }, new object[] { room.TotalAccounts, room.TotalPaid.Value, room.SupplierName, room.SupplierCode });
+            Assert.Equal(new[] { "R1", "R2" }, new HotQuotaResouresService().QueryVtResource("Q1").Select(a => a.ResourcesCode).OrderBy(a => a));
+
+            main.UpdateSingleRoom("O1", "T1", 1);
+            Assert.Equal(1, new VTTravellerService().QueryTraveller("T1").IsOneRoom);
+            var check = Get<IRepository<VT_ResourceCheck>>().GetAll().Single();
+            Assert.Equal(new object[] { "R1", 200m, 1, 1 }, new object[] { check.ResourcesCode, check.TotalPayable.Value, check.Number.Value, check.AdultManNum.Value });
+            var extra = new VTOrdersDetailService().GetAdditionOrderFirstDetail("O1", (int)OrdersDetailType.SingleRoom);
+            Assert.Equal(new object[] { 300m, 2, "T1" }, new object[] { extra.TotalAccounts, extra.OrderDetailLevel, extra.TravellerCode });
+            Assert.Equal(300m, new VTOrdersService().GetOrdersByCode("O1").TotalAccounts);
+
+            new VtMainOrder().DeleteSingleRoom("O1", "T1", -1);
+            Assert.Equal(0, new VTTravellerService().QueryTraveller("T1").IsOneRoom);
+            Assert.Empty(Get<IRepository<VT_ResourceCheck>>().GetAll());
+            Assert.Null(new VTOrdersDetailService().GetAdditionOrderFirstDetail("O1", (int)OrdersDetailType.SingleRoom));
+            Assert.Equal(0m, new VTOrdersService().GetOrdersByCode("O1").TotalAccounts);
+        }
+
+        [Fact]
+        public void SingleRoomIsNotChargedWithoutAQuotaPrice()
+        {
+            SingleRoomQuota(0m, 200m);
+            new VtMainOrder().UpdateSingleRoom("O1", "T1", 1);
+            Assert.Equal(0, new VTTravellerService().QueryTraveller("T1").IsOneRoom);
+            Assert.Empty(Get<IRepository<VT_ResourceCheck>>().GetAll());
+            Store(Order("O9", 1, 101));
+            Assert.Equal(0m, new VtMainOrder().GetSingleRoom("O9").TotalAccounts);
+        }
+
+        [Fact]
+        public void OperateStateClearsTheTakersOnceTheOrderIsHandled()
+        {
+            Store(Order("O1", 1, 101));
+            Store(new VT_Orders_Get { OrdersGetCode = "G1", OrdersCode = "O1", OrdersGetState = 1, OperatState = 101 });
+            new VtMainOrder().UpdateOrderOperateState("O1", 304);
+            Assert.Equal(304, new VtMainOrder().GetOrder("O1").OperateState);
+            Assert.Single(new VtOrdersGetService().GetList("O1", new[] { 1 }));
+
+            new VtMainOrder().UpdateOrderOperateState("O1", 407);
+            Assert.Equal(407, new VtMainOrder().GetOrder("O1").OperateState);
+            Assert.Empty(new VtOrdersGetService().GetList("O1", new[] { 1 }));
+
+            new VtMainOrder().UpdateOrderState("O1", 2);
+            new VtMainOrder().UpdateTotalAccounts("O1", 80m);
+            var order = new VtMainOrder().GetOrder("O1");
+            Assert.Equal(new object[] { 2, 80m }, new object[] { order.OrderState, order.TotalAccounts });
+        }
+
+        [Fact]
+        public void UnpaidOrderIsCancelledWithTheStateOfItsSource()
+        {
+            var orders = new[] { Order("O1", 1, 101, 1), Order("O2", 3, 201, 1), Order("O3", 4, 503, 2), Order("O4", 4, 503, 3), Order("O5", 1, 101, 1) };
+            foreach (var order in orders)
+                order.TotalPaid = order.OrdersCode == "O5" ? 50m : 0m;
+            Store(orders);
+            Store(new VT_Orders_Get { OrdersGetCode = "G1", OrdersCode = "O4", OrdersGetState = 1, OperatState = 503 });
+            foreach (var code in new[] { "O1", "O2", "O3", "O4", "O5" })
+                new VtMainOrder().CancelOrderProcess(code);
+            var rows = Get<IRepository<VT_Orders>>().GetAll().OrderBy(a => a.OrdersCode).ToList();
+            Assert.Equal(new[] { 309, 208, 511, 105, 101 }, rows.Select(a => a.OperateState));
+            Assert.Equal(new[] { 3, 3, 3, 3, 0 }, rows.Select(a => a.OrderState));
+            Assert.Equal(4, rows.Count(a => a.ModifiedDate != null && a.TotalAccounts == 0m));
+        }
+
+        [Fact]
+        public void CancelIntegralTakesBackTheOrdersPoints()
+        {
+            Store(new VT_Orders { OrdersCode = "O1", OrderSource = 3, OperateState = 101, ProductType = 1, CreateDate = DateTime.Now, MemberId = 7 });
+            Store(new Mem_Account { AccountId = "A7", MemberId = 7, Points = 500, TotalPoints = 800, LoginName = "m7", LoginEmail = "", LoginMobile = "", Password = "", CreatedBy = "t", CreatedByIp = "", CreatedDate = DateTime.Now });
+            Store(new His_MemberPointsEvent { AccountId = "A7", Memberid = 7, Points = 120, IsValid = 1, OrdersCode = "O1", CreatedBy = "t", CreatedDate = DateTime.Now });
+            new VtMainOrder().CancelIntegral("O1");
+            var account = Get<IRepository<Mem_Account>>().GetAll().Single();
+            Assert.Equal(new[] { 380, 680 }, new[] { account.Points, account.TotalPoints });
+            Assert.Equal(0, Get<IRepository<His_MemberPointsEvent>>().GetAll().Single().IsValid);
+
+            new VtMainOrder().CancelIntegral("O1");
+            Assert.Equal(380, Get<IRepository<Mem_Account>>().GetAll().Single().Points);
+        }
     }
 }
