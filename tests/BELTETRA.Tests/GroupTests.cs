@@ -246,5 +246,77 @@ namespace BELTETRA.Tests
             Assert.Empty(Get<TeamLeaderVisaService>().GetTeamVisaList("L1", null));
             Assert.Single(Get<TeamLeaderVisaService>().GetTeamVisaList("L2", "R1"));
         }
+
+        private static void TeamOrder(string code, string team, int number, int orderState = 0)
+        {
+            Store(new VT_Orders { OrdersCode = code, OrderSource = 1, OperateState = 101, ProductType = 1, OrderState = orderState, CreateDate = DateTime.Now, TeamNum = team });
+            Store(new Team_Orders { TeamOrdersCode = "TO" + code, TeamNum = team, OrdersCode = code, Number = number });
+        }
+
+        [Fact]
+        public void InGroupNoticeMarksTheOrderAndItsTeamOrder()
+        {
+            TeamOrder("O1", "T1", 2);
+            var notices = new BELTETRA.Biz.Vacation.GroupManager.TeamInGroupNoticeService();
+            string code = notices.AddTeaInGroupNotice(new TeamInGroupNoticeModel { OrdersCode = "O1", FileName = "in.doc", FilePath = "/notice/in.doc" });
+
+            Assert.StartsWith("19", code);
+            Assert.Equal("/notice/in.doc", new BELTETRA.Biz.Vacation.GroupManager.TeamInGroupNoticeService().GetPath("O1"));
+            Assert.Equal(_user.Name, Get<IRepository<Team_InGroupNotice>>().GetAll().Single().CreateName);
+            Assert.Equal(407, Get<IRepository<VT_Orders>>().GetAll().Single().OperateState);
+            var team = Get<IRepository<Team_Orders>>().GetAll().Single();
+            Assert.Equal(1, team.IsClusteringInform);
+            Assert.NotNull(team.ClusteringDate);
+        }
+
+        [Fact]
+        public void OutGroupNoticeIsFoundByItsOrderAndGivesBothFiles()
+        {
+            TeamOrder("O1", "T1", 2);
+            var notices = new TeamOutGroupNoticeService();
+            Assert.False(notices.IsExist("O1"));
+            Assert.Null(notices.GetPath("O1").FilePath);
+
+            string code = notices.AddTeaOutGroupNotice(new TeamOutGroupNoticeModel { OrdersCode = "O1", FileName = "out.doc", FilePath = "/notice/out.doc", BalanceFileName = "bal.xls", BalanceFilePath = "/notice/bal.xls" });
+            var again = new TeamOutGroupNoticeService();
+            Assert.StartsWith("18", code);
+            Assert.True(again.IsExist("O1"));
+            Assert.Equal(new[] { "/notice/out.doc", "/notice/bal.xls" }, new[] { again.GetPath("O1", 1), again.GetPath("O1", 2) });
+            Assert.Equal("out.doc", again.GetPath("O1").FileName);
+            Assert.Equal(408, Get<IRepository<VT_Orders>>().GetAll().Single().OperateState);
+            Assert.Equal(1, Get<IRepository<Team_Orders>>().GetAll().Single().IsOutTeamInform);
+        }
+
+        [Fact]
+        public void TeamOrdersCountTheTeamsPeopleAndFormTheTeam()
+        {
+            Store(new Team_Group { TramNum = "T1", ProductCode = "P1", MinClusteringNum = 5, OrdersNum = 1 });
+            Store(new Hot_Information { InformationCode = "P1", InformationName = "成都三日游", ArriveCity = "510100", IsValid = 1, CreateDate = DateTime.Now });
+            TeamOrder("O1", "T1", 2);
+            TeamOrder("O2", "T1", 4, 3);
+            Store(new VT_Orders { OrdersCode = "O3", OrderSource = 1, OperateState = 101, ProductType = 1, CreateDate = DateTime.Now, TeamNum = "T1" });
+            var teamOrders = new TeamOrdersService();
+            Assert.Equal(2, teamOrders.GetTeamOrdersNumByTeamNum("T1"));
+            Assert.Equal(new[] { 1, 0 }, new[] { teamOrders.IsTeamOrders("O1"), teamOrders.IsTeamOrders("O3") });
+
+            teamOrders.UpdateTeamState("T1");
+            Assert.Equal(0, Get<IRepository<Team_Group>>().GetAll().Single().TramState);
+            Assert.Equal(0, Get<IRepository<VT_Orders>>().GetAll().Single(a => a.OrdersCode == "O1").IsTeam);
+
+            new TeamOrdersService().UpdateTeamOeders(new TeamOrdersModel { OrdersCode = "O3", TeamNum = "T1", ProductCode = "P1", Number = 3 });
+            var group = Get<IRepository<Team_Group>>().GetAll().Single();
+            Assert.Equal(2, group.OrdersNum);
+            Assert.StartsWith("20", Get<IRepository<Team_Orders>>().GetAll().Single(a => a.OrdersCode == "O3").TeamOrdersCode);
+            Assert.Equal(5, new TeamOrdersService().GetTeamOrdersNumByTeamNum("T1"));
+
+            new TeamOrdersService().UpdateTeamState("T1");
+            Assert.Equal(1, Get<IRepository<Team_Group>>().GetAll().Single().TramState);
+            var orders = Get<IRepository<VT_Orders>>().GetAll().OrderBy(a => a.OrdersCode).ToList();
+            Assert.Equal(new int?[] { 1, null, 1 }, orders.Select(a => a.IsTeam));
+
+            new TeamOrdersService().DeleteTeamOeders("O3");
+            Assert.False(new TeamOrdersService().IsExistOrder("O3"));
+            Assert.Equal(2, new TeamOrdersService().GetTeamOrdersModelListByTeam("T1", null).Sum(a => a.Number.Value));
+        }
     }
 }
