@@ -748,5 +748,33 @@ namespace BELTETRA.Tests
             new VtMainOrder().CancelIntegral("O1");
             Assert.Equal(380, Get<IRepository<Mem_Account>>().GetAll().Single().Points);
         }
+
+        [Theory]
+        [InlineData(1, 4)]
+        [InlineData(0, 3)]
+        public void ClearBitGivesTheSeatsBackToTheQuota(int childrenOccupy, int released)
+        {
+            SingleRoomQuota(0m, 0m);
+            var detail = Get<IRepository<VT_OrdersDetail>>();
+            detail.GetAll().Single().ChildrenNum = 1;
+            detail.GetAll().Single().OldNum = 1;
+            detail.SubmitChanges();
+            var channel = Get<IRepository<Hot_Channels>>();
+            channel.GetAll().Single().UserQuota = 10;
+            channel.SubmitChanges();
+            var quota = Get<IRepository<Hot_Quota>>();
+            quota.GetAll().Single().IsOccupiedQuota = childrenOccupy;
+            quota.GetAll().Single().AvailableQuota = 20;
+            quota.GetAll().Single().UsedQuota = 10;
+            quota.SubmitChanges();
+            Store(new Hot_TolQuota { InformationNum = "P1", ToltalQuota = 50, UsedQuota = 10, AvailQuota = 40, CreateDate = DateTime.Now });
+
+            new VtMainOrder().ClearBit("O1");
+            // AdultNum 2 + OldNum 1, and the child where the quota occupies seats for children
+            int seats = released;
+            Assert.Equal(new[] { 10 - seats, 40 + seats }, Get<IRepository<Hot_TolQuota>>().GetAll().Select(a => new[] { a.UsedQuota, a.AvailQuota }).Single());
+            Assert.Equal(10 - seats, Get<IRepository<Hot_Channels>>().GetAll().Single().UserQuota);
+            Assert.Equal(new[] { 20 + seats, 10 - seats }, Get<IRepository<Hot_Quota>>().GetAll().Select(a => new[] { a.AvailableQuota, a.UsedQuota }).Single());
+        }
     }
 }
