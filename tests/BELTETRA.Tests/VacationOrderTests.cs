@@ -776,5 +776,25 @@ namespace BELTETRA.Tests
             Assert.Equal(10 - seats, Get<IRepository<Hot_Channels>>().GetAll().Single().UserQuota);
             Assert.Equal(new[] { 20 + seats, 10 - seats }, Get<IRepository<Hot_Quota>>().GetAll().Select(a => new[] { a.AvailableQuota, a.UsedQuota }).Single());
         }
+
+        [Fact]
+        public void ClearingAnInsuranceTakesItsCostOffTheOrder()
+        {
+            var order = Order("O1", 1, 101);
+            order.TotalAccounts = 1100m;
+            Store(order);
+            Store(new Hot_SubjoinProduct { SubjoinProductCode = "S1", SubjoinProductName = "意外险", ResourcesCode = "R2", SubjoinProductPrice = 50m, SubjoinProductType = 1, LineType = "1" });
+            Store(new VT_OrdersDetail { OrderDetailCode = "D2", OrdersCode = "O1", ResourcesCode = "S1", OrderDetailLevel = 2, OrderDetailType = 1, IsAvlid = 1, CreateDate = DateTime.Now, TotalAccounts = 100m },
+                  new VT_OrdersDetail { OrderDetailCode = "D3", OrdersCode = "O1", ResourcesCode = "S9", OrderDetailLevel = 2, OrderDetailType = 1, IsAvlid = 1, CreateDate = DateTime.Now, TotalAccounts = 7m });
+            Store(new VT_Traveller_Insurance { TravellerInsuranceCode = "I1", TravellerCode = "T1", OrdersCode = "O1", SubjoinProductCode = "S1", Price = 50m, Number = 1 },
+                  new VT_Traveller_Insurance { TravellerInsuranceCode = "I2", TravellerCode = "T2", OrdersCode = "O1", SubjoinProductCode = "S1", Price = 50m, Number = 1 });
+            Store(new VT_ResourceCheck { ResourceCheckCode = "K1", OrdersCode = "O1", ResourcesCode = "R2", TotalPayable = 60m, Number = 2 });
+
+            new VtMainOrder().ClearTravellerInsurance("O1", "S1");
+            Assert.Empty(Get<IRepository<VT_Traveller_Insurance>>().GetAll());
+            Assert.Equal(new[] { "D3" }, Get<IRepository<VT_OrdersDetail>>().GetAll().Select(a => a.OrderDetailCode));
+            Assert.Empty(Get<IRepository<VT_ResourceCheck>>().GetAll());
+            Assert.Equal(1000m, new VTOrdersService().GetOrdersByCode("O1").TotalAccounts);
+        }
     }
 }
