@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.Model.Comm;
-using BELTETRA.NewModels.Model.Finance;
-using BELTETRA.NewModels.Model.Vacation.Request;
 
 namespace BELTETRA.Biz.Vacation.GroupManager.MangerService
 {

@@ -1,8 +1,8 @@
 using BELTETRA.Biz.Vacation.FinancialManager;
 using BELTETRA.Core;
-using BELTETRA.Core.Logging;
 using BELTETRA.Core.Tools;
 using BELTETRA.NewModels.Model.Vacation;
+using BELTETRA.NewModels.QModel.Vacation;
 using BELTETRA.NewModels.QModel.Vacation.GroupQModel;
 using System;
 using System.Collections.Generic;
