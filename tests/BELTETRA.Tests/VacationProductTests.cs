@@ -742,6 +742,46 @@ namespace BELTETRA.Tests
         }
 
         [Fact]
+        public void QuotaResourcesAreSearchedCheckedAndGoWithTheirQuotas()
+        {
+            string xml = ProductDictionary();
+            var manager = new HotQuotaManagerService();
+            Get<ProductBaseInfoService>().AddProductBaseInfo(new HotInformationModel { InformationName = "桂林", Departcity = "CAN", ArriveCity = "KWL", Type = 1, ProductType = 1 });
+            Store(new Hot_Channels { ChannelsCode = "C9", InformationNum = "CAN10100001", ChannelsName = "网站", ChannelsType = 1 });
+            Store(new Hot_Quota { QuotaCode = "Q9", ChannelsCode = "C9", Dates = new DateTime(2027, 3, 1), IsLock = true },
+                  new Hot_Quota { QuotaCode = "Q8", ChannelsCode = "C9", Dates = new DateTime(2027, 3, 2), IsLock = true });
+            Store(new Hot_Resources { ResourcesCode = "R1", ResourcesName = "桂林酒店", ResourcesType = 2, Currency = 1, Supplier = "漓江" },
+                  new Hot_Resources { ResourcesCode = "R2", ResourcesName = "桂林机票", ResourcesType = 1, Currency = 1, Supplier = "南航" },
+                  new Hot_Resources { ResourcesCode = "R3", ResourcesName = "阳朔酒店", ResourcesType = 2, Currency = 1, Supplier = "漓江" });
+            Store(new Hot_Quota_Resources { Qutao_ResourceCode = "QR1", QuotaNum = "Q9", ResourceNum = "R1" },
+                  new Hot_Quota_Resources { Qutao_ResourceCode = "QR2", QuotaNum = "Q9", ResourceNum = "R2" },
+                  new Hot_Quota_Resources { Qutao_ResourceCode = "QR3", QuotaNum = "Q8", ResourceNum = "R3" });
+
+            // the lists: all resources filtered, those on the quota, those that may still be added
+            var hotels = manager.GetPagedResourceList(new ResourceQModel { ResourceType = "2", SupplierName = "漓江" }, xml);
+            Assert.Equal(new[] { "R1", "R3" }, hotels.Select(a => a.ResourcesCode));
+            Assert.Equal("酒店", hotels[0].ResourceStypeName.Value);
+            var page = manager.GetPagedResourceList(new ResourceQModel { PagedSetting = new BELTETRA.QModel.PagedSetting { PagedIndex = 2, PagedSize = 2 } }, xml);
+            Assert.Equal("R3", page.Single().ResourcesCode);
+            Assert.Equal(3, page.TotalItemCount);
+            Assert.Equal(new[] { "R1", "R2" }, manager.SearchQuotaResourceList(new ResourceQModel { QuotaCode = "Q9" }, xml).Select(a => a.ResourcesCode));
+            Assert.Equal("R3", manager.SearchAddQuotaResourceList(new ResourceQModel { QuotaCode = "Q9", ResourceName = "酒店" }, xml).Single().ResourcesCode);
+            Assert.True(manager.CheckQuotaResource(new ResourceQModel { QuotaCode = "Q9", ResourcesCode = "R2" }));
+            Assert.False(manager.CheckQuotaResource(new ResourceQModel { QuotaCode = "Q9", ResourcesCode = "R3" }));
+            int q9 = Get<IRepository<Hot_Quota>>().GetAll().Single(a => a.QuotaCode == "Q9").QuotaId;
+            int q8 = Get<IRepository<Hot_Quota>>().GetAll().Single(a => a.QuotaCode == "Q8").QuotaId;
+            Assert.True(manager.CheckQuotaResourceById(new HotQuotaModel { QuotaId = q9 }));
+
+            // a batch deletion takes the quota and its resources, the other quota keeps its own
+            manager.BathDeleteQuota(new HotQuotaQModel { SelQuotas = q9 + ",", ChannelsCode = "C9", InformationCode = "CAN10100001" });
+            Assert.False(Get<IRepository<Hot_Quota>>().IsExists(a => a.QuotaCode == "Q9"));
+            Assert.Equal(new[] { "R3" }, Get<IRepository<Hot_Quota_Resources>>().GetAll().Select(a => a.ResourceNum).ToArray());
+            Assert.True(manager.CheckQuotaResourceById(new HotQuotaModel { QuotaId = q8 }));
+            Assert.Contains("网站:批量删除了（2027-03-01）的配额", Get<IRepository<Hot_Information_OperateHistory>>().GetAll().Select(a => a.Remarks).ToList());
+            Assert.Equal(0, Get<HotQuotaResouresService>().BathDeleteQuotaResources(new HotQuotaModel { QuotaCode = "Q9" }));
+        }
+
+        [Fact]
         public void TopicsTakeProductsAndOfferTheOthersToChooseFrom()
         {
             string xml = ProductDictionary();

@@ -9,7 +9,7 @@ namespace BELTETRA.Biz.Vacation
     /// <summary>
     /// 团期(配额)与资源的关联
     /// </summary>
-    public class HotQuotaResouresService : BaseService<Hot_Quota_Resources>
+    public partial class HotQuotaResouresService : BaseService<Hot_Quota_Resources>
     {
         /// <summary>
         /// 团期(配额编号)关联的资源

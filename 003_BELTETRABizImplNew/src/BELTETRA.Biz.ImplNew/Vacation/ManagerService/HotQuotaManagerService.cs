@@ -3,7 +3,7 @@ using BELTETRA.Core.Aop.Attribute;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.QModel.Vacation;
 using System;
-using System.Collections.Generic;
+using global::System.Collections.Generic;
 using System.Linq;
 using BELTETRA.Core.Tools;
 using BELTETRA.Biz.Vacation.GroupManager;
@@ -441,7 +441,7 @@ namespace BELTETRA.Biz.Vacation.ManagerService
             TeamGroupModel tour = null;
 
             //产品基本信息
-            System.Collections.Hashtable tramNumList = new System.Collections.Hashtable();
+            global::System.Collections.Hashtable tramNumList = new global::System.Collections.Hashtable();
             HotInformationModel pm = new ProductBaseInfoService().GetProductBaseInfoByCode(productModel);
             //获得配额
             IList<HotQuotaModel> quotaList = productModel.QuotaModels;
@@ -474,7 +474,7 @@ namespace BELTETRA.Biz.Vacation.ManagerService
                 }
                 if (tramNumList.Count > 0)
                 {
-                    foreach (System.Collections.DictionaryEntry de in tramNumList)
+                    foreach (global::System.Collections.DictionaryEntry de in tramNumList)
                     {
 
                         HotQuotaModel qmodel = new HotQuotaModel();
