@@ -742,6 +742,22 @@ namespace BELTETRA.Tests
         }
 
         [Fact]
+        public void QuotasAreAddedForEachDayOfARangeWithTheirHistory()
+        {
+            Get<ProductBaseInfoService>().AddProductBaseInfo(new HotInformationModel { InformationName = "桂林", Departcity = "CAN", ArriveCity = "KWL", Type = 1, ProductType = 1, TravelDays = 3 });
+            Store(new Hot_Channels { ChannelsCode = "C9", InformationNum = "CAN10100001", ChannelsName = "网站", ChannelsType = 1 });
+            var manager = new HotQuotaManagerService();
+            manager.AddBatchQuota(new HotQuotaQModel
+            {
+                InformationCode = "CAN10100001",
+                QuotaModel = new HotQuotaModel { DepartureType = "1", ChannelsCode = "C9", InformationNum = "CAN10100001", StartDate = new DateTime(2027, 3, 1), EndDate = new DateTime(2027, 3, 3), Mininum = 10 }
+            });
+            var dates = Get<IRepository<Hot_Quota>>().GetAll().Where(a => a.ChannelsCode == "C9").OrderBy(a => a.Dates).Select(a => a.Dates).ToList();
+            Assert.Equal(new[] { new DateTime(2027, 3, 1), new DateTime(2027, 3, 2), new DateTime(2027, 3, 3) }, dates);
+            Assert.Contains("网站:批量添加2027-03-01 至 2027-03-03范围内的每天的配额", Get<IRepository<Hot_Information_OperateHistory>>().GetAll().Select(a => a.Remarks).ToList());
+        }
+
+        [Fact]
         public void QuotaResourcesAreSearchedCheckedAndGoWithTheirQuotas()
         {
             string xml = ProductDictionary();
