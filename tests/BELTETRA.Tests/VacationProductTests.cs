@@ -787,6 +787,8 @@ namespace BELTETRA.Tests
             int q9 = Get<IRepository<Hot_Quota>>().GetAll().Single(a => a.QuotaCode == "Q9").QuotaId;
             int q8 = Get<IRepository<Hot_Quota>>().GetAll().Single(a => a.QuotaCode == "Q8").QuotaId;
             Assert.True(manager.CheckQuotaResourceById(new HotQuotaModel { QuotaId = q9 }));
+            Assert.Equal(1, manager.DeleteQuotaResource(new HotQuotaResourcesModel { QuotaNum = "Q9", ResourceNum = "R2" }));
+            Assert.False(manager.CheckQuotaResource(new ResourceQModel { QuotaCode = "Q9", ResourcesCode = "R2" }));
 
             // a batch deletion takes the quota and its resources, the other quota keeps its own
             manager.BathDeleteQuota(new HotQuotaQModel { SelQuotas = q9 + ",", ChannelsCode = "C9", InformationCode = "CAN10100001" });
