@@ -38,14 +38,6 @@ namespace BELTETRA.Core
         }
 
         /// <summary>
-        /// 查询结果逐项映射为模型列表(model只表明模型类型)
-        /// </summary>
-        public static IList<TModel> ToModelList<TEntity, TModel>(this IQueryable<TEntity> source, TModel model) where TModel : class, new()
-        {
-            return source.ToList().ToMapList(new List<TModel>());
-        }
-
-        /// <summary>
         /// 逐项映射到新的TTarget并加入target列表
         /// </summary>
         public static IList<TTarget> ToMapList<TSource, TTarget>(this IEnumerable<TSource> source, IList<TTarget> target) where TTarget : class, new()

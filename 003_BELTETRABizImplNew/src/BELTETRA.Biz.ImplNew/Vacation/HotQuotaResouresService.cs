@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using BELTETRA.Core;
+using BELTETRA.Core.Tools;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.Persistence;
 
