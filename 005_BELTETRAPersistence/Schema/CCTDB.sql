@@ -1330,7 +1330,10 @@ CREATE TABLE [Hot_Resources] (
   [ResourcesName] NVARCHAR(100),
   [Supplier] VARCHAR(50),
   [Currency] INT,
-  [Exchange_rate] DECIMAL(18,4)
+  [Exchange_rate] DECIMAL(18,4),
+  [OldManPrice] DECIMAL(18,2),
+  [IsFixed] INT NOT NULL,
+  [IsAvlid] INT NOT NULL
 );
 
 CREATE TABLE [Hot_Travel] (
@@ -1596,7 +1599,8 @@ CREATE TABLE [Hot_Quota_Resources] (
   [QuotaNum] VARCHAR(50) NOT NULL,
   [ResourceNum] VARCHAR(50) NOT NULL,
   [CreateBy] UNIQUEIDENTIFIER NOT NULL,
-  [CreateTime] DATETIME NOT NULL
+  [CreateTime] DATETIME NOT NULL,
+  [SupplierCode] VARCHAR(50)
 );
 
 -- Hot_Information_Marketing: EndDay, DiscountType, StartDate and EndDate are nullable in the entity

@@ -7,7 +7,7 @@ namespace BELTETRA.Core.Tools
     /// XML字典文件工具。文件格式:
     /// &lt;Dictionary&gt;&lt;类型名&gt;&lt;Node Key="键" Value="显示值" /&gt;...&lt;/类型名&gt;...&lt;/Dictionary&gt;
     /// </summary>
-    public class XMLTools
+    public partial class XMLTools
     {
         private readonly XDocument _document;
 

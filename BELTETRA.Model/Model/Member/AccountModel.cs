@@ -14,5 +14,9 @@ namespace BELTETRA.Model.Member
         public string LoginMobile { get; set; }
         public string LoginEmail { get; set; }
         public string Password { get; set; }
+        /// <summary>
+        /// 会员等级(Mem_Account.LevelId)
+        /// </summary>
+        public int LevelId { get; set; }
     }
 }

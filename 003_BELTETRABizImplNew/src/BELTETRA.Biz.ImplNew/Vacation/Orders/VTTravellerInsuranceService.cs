@@ -7,7 +7,7 @@ namespace BELTETRA.Biz.Vacation
     /// <summary>
     /// 游客保险
     /// </summary>
-    public class VTTravellerInsuranceService : BaseService<VT_Traveller_Insurance>
+    public partial class VTTravellerInsuranceService : BaseService<VT_Traveller_Insurance>
     {
         /// <summary>
         /// 为游客加一份保险

@@ -8,7 +8,7 @@ namespace BELTETRA.Biz.Vacation
     /// <summary>
     /// 订单操作日志
     /// </summary>
-    public class VtOrdersRecordService : BaseService<VT_Orders_Record>
+    public partial class VtOrdersRecordService : BaseService<VT_Orders_Record>
     {
         /// <summary>
         /// 订单的操作日志,最近的在前,每页10条

@@ -1995,10 +1995,10 @@ namespace BELTETRA.Biz.Vacation.ManagerService
         public string GetAddressIp()
         {
             //这里还是不用在MODEL添加ip属性了 在这里直接来获取ip
-            var ip = System.Web.HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"];
+            var ip = global::System.Web.HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"];
             if (string.IsNullOrEmpty(ip))
             {
-                ip = System.Web.HttpContext.Current.Request.ServerVariables["REMOTE_ADDR"];
+                ip = global::System.Web.HttpContext.Current.Request.ServerVariables["REMOTE_ADDR"];
             }
 
             if (ip != null && ip != string.Empty)
