@@ -1658,7 +1658,26 @@ CREATE TABLE [VT_Orders] (
   [LinkManName] VARCHAR(50),
   [LinkManMobile] VARCHAR(20),
   [TeamNum] VARCHAR(50),
-  [MemberId] BIGINT
+  [MemberId] BIGINT,
+  [BuyType] INT,
+  [CreateUser] UNIQUEIDENTIFIER,
+  [DistributorEmployee] UNIQUEIDENTIFIER,
+  [DistributorName] NVARCHAR(100),
+  [DistributorsPayType] INT,
+  [FinalPayTime] DATETIME,
+  [FrontMoney] DECIMAL(18,2),
+  [IsInsurance] INT,
+  [IsInvoice] INT,
+  [IsOnLinePay] INT,
+  [IsPrintInvoice] INT,
+  [LinkManEmail] VARCHAR(100),
+  [LinkManFax] VARCHAR(50),
+  [LinkManNumber] VARCHAR(50),
+  [MemberName] NVARCHAR(50),
+  [PayType] INT,
+  [Remark] NVARCHAR(500),
+  [TotalPayable] DECIMAL(18,2),
+  [TotalPocket] DECIMAL(18,2)
 );
 
 CREATE TABLE [VT_Orders_Get] (

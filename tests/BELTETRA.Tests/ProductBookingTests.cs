@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Web;
+using System.Web.Hosting;
+using BELTETRA.Biz;
+using BELTETRA.Biz.Vacation.ManagerService;
+using BELTETRA.Core.Web;
+using BELTETRA.Model.System;
+using BELTETRA.NewModels.Model.Vacation;
+using BELTETRA.NewModels.QModel.Vacation;
+using BELTETRA.Persistence;
+using Xunit;
+
+namespace BELTETRA.Tests
+{
+    /// <summary>
+    /// Booking vacation products: the back office (ProductBookingManagerService).
+    /// </summary>
+    public class ProductBookingTests : Host
+    {
+        private static readonly DateTime Day = DateTime.Today.AddDays(30);
+
+        /// <summary>
+        /// The web site's part: the booking reads the client's address from the request, so it runs in a web
+        /// application (System.Web hosting this folder, its Web.config the tests' configuration) on this database.
+        /// </summary>
+        public class WebSite : MarshalByRefObject
+        {
+            public static WebSite Open()
+            {
+                string data = (string)AppDomain.CurrentDomain.GetData("DataDirectory");
+                string root = Path.Combine(data, "site");
+                Directory.CreateDirectory(root);
+                File.Copy(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, Path.Combine(root, "Web.config"));
+                Process.Start("ln", "-s \"" + AppDomain.CurrentDomain.BaseDirectory + "\" \"" + Path.Combine(root, "bin") + "\"").WaitForExit();
+                var site = (WebSite)ApplicationHost.CreateApplicationHost(typeof(WebSite), "/", root);
+                site.Start(data);
+                return site;
+            }
+
+            private LoginModel _user;
+
+            private void Start(string data)
+            {
+                AppDomain.CurrentDomain.SetData("DataDirectory", data);
+                Startup.Start();
+                _user = SignIn("booker");
+                GlobalContext.Current.LoginUserRoles = new List<RoleModel> { new RoleModel { RoleName = "销售" } };
+            }
+
+            /// <summary>
+            /// Books in a request from 127.0.0.1; returns the order number, the user's login and employee ids.
+            /// </summary>
+            public string[] Book(string job, int payType)
+            {
+                HttpContext.Current = new HttpContext(new SimpleWorkerRequest("default.aspx", "", new StringWriter()));
+                try
+                {
+                    string code;
+                    var booking = new ProductBookingManagerService();
+                    if (job == "agency")
+                        booking.AddCustomerOrder(Booking(payType), Dictionary(), out code);
+                    else
+                        booking.AddShopOrder(Booking(payType), Dictionary(), out code);
+                    return new[] { code, _user.LoginId.ToString(), _user.EmployeeId.ToString() };
+                }
+                finally
+                {
+                    HttpContext.Current = null;
+                }
+            }
+        }
+
+        private static void Store<T>(params T[] rows) where T : class
+        {
+            var repository = Get<IRepository<T>>();
+            foreach (var row in rows)
+                repository.Add(row);
+            repository.SubmitChanges();
+        }
+
+        private static string Dictionary()
+        {
+            string path = Path.Combine((string)AppDomain.CurrentDomain.GetData("DataDirectory"), "Dictionary.xml");
+            File.WriteAllText(path, "<Dictionary><PinYin><Node Key=\"张\" Value=\"ZHANG\" /><Node Key=\"三\" Value=\"SAN\" /></PinYin></Dictionary>");
+            return path;
+        }
+
+        /// <summary>
+        /// A product (type 3, route type productType) on sale on Day through channel type 2: a hotel (fixed), a single
+        /// room and an insurance resource, a group T1 that forms at three travellers.
+        /// </summary>
+        private static void Product(int productType, int isSpecials = 0)
+        {
+            Store(new Hot_Information { InformationCode = "P1", InformationName = "海南五日游", Type = 3, ProductType = productType, PaymentType = 2, Deposit = 500m, AdvanceDays = 3, Begintime = Day, Endtime = Day, CreateDate = DateTime.Now });
+            Store(new Hot_Channels { ChannelsCode = "C2", InformationNum = "P1", ChannelsType = 2 });
+            Store(new Hot_Quota { QuotaCode = "Q1", ChannelsCode = "C2", Dates = Day, AvailableQuota = 20, AdultSellPrice = 3000m, ChileSellPrice = 2000m, AdultCostPrice = 2500m, ChildCostPrice = 1500m, SingleRoom = 400m, IsOccupiedQuota = 1, IsSpecials = isSpecials, SpecialsPrice = 100m });
+            Store(new Hot_TolQuota { InformationNum = "P1", ToltalQuota = 50, AvailQuota = 50, CreateDate = DateTime.Now });
+            Store(new Team_Group { TramNum = "T1", ProductCode = "P1", LeaveDate = Day, MinClusteringNum = 3, TramState = 0, Number = 0 });
+            Store(new Crm_Supplier { SupplierCode = "S1", SupplierName = "三亚旅行社", CreateTime = DateTime.Now });
+            Store(new Hot_Resources { ResourcesCode = "R1", ResourcesName = "酒店", ResourcesType = 4, ReservePrice = 1000m, ChildrenPrice = 600m, Supplier = "S1", IsFixed = 1, IsAvlid = 1 },
+                  new Hot_Resources { ResourcesCode = "R2", ResourcesName = "单房差", ResourcesType = 13, ReservePrice = 300m, Supplier = "S1", IsAvlid = 1 },
+                  new Hot_Resources { ResourcesCode = "R3", ResourcesName = "意外险", ResourcesType = 1, ReservePrice = 20m, Supplier = "S2", IsAvlid = 1 });
+            Store(new Hot_Quota_Resources { Qutao_ResourceCode = "QR1", QuotaNum = "Q1", ResourceNum = "R1", SupplierCode = "S1", CreateTime = DateTime.Now },
+                  new Hot_Quota_Resources { Qutao_ResourceCode = "QR2", QuotaNum = "Q1", ResourceNum = "R2", SupplierCode = "S1", CreateTime = DateTime.Now });
+            Store(new Hot_SubjoinProduct { SubjoinProductCode = "SP1", SubjoinProductName = "意外险", ResourcesCode = "R3", SubjoinProductPrice = 50m, SubjoinProductType = 1, LineType = "1" });
+        }
+
+        /// <summary>
+        /// Two adults (one in a single room) and a child, one accident insurance each.
+        /// </summary>
+        private static OrderBookingQModel Booking(int payType)
+        {
+            return new OrderBookingQModel
+            {
+                line_id = "P1",
+                out_date = Day.ToString("yyyy-MM-dd"),
+                user_num = 2,
+                children_num = 1,
+                tourist_info = "王五,021-5555,13900000001,w@example.com,",
+                visitor_info = "张三,1,110101199001011234,1,1990-01-01,13900000002,1,1;李四,1,110101199002021234,2,1990-02-02,13900000003,0,1;小明,1,110101201503031234,1,2015-03-03,,0,2;",
+                insurance = "1^意外险^SP1^1|",
+                InvoiceInfo = "1|上海某公司|旅游费|8550",
+                DistributionInfo = "上海市人民路1号|021-6666|下午送",
+                PriceInfo = "|||||||",
+                PayType = payType,
+                DistributorsModel = new CrmDistributorsModel { DistributorsCode = "D1", OrganName = "同业一号", PayType = 2, EmployeeID = Guid.NewGuid() }
+            };
+        }
+
+        [Fact]
+        public void AnAgencyBookingWritesTheOrderItsItemsTravellersAndCostsAndTakesTheSeats()
+        {
+            Product(1);
+            var booked = WebSite.Open().Book("agency", 2);
+            string code = booked[0];
+
+            var order = Get<IRepository<VT_Orders>>().GetAll().Single();
+            Assert.Equal(code, order.OrdersCode);
+            // 3000 x 2 + 2000 + single room 400 + insurance 50 x 3; deposit 500 a head
+            Assert.Equal(new object[] { 3, 1, 503, 8550m, 1500m, 1, "D1", "T1", new Guid(booked[1]) },
+                new object[] { order.OrderSource, order.PayState, order.OperateState, order.TotalAccounts, order.FrontMoney, order.IsInvoice, order.DistributorCode, order.TeamNum, order.CreateUser });
+            var details = Get<IRepository<VT_OrdersDetail>>().GetAll().OrderBy(a => a.OrderDetailLevel).ThenBy(a => a.OrderDetailType).ToList();
+            Assert.Equal(new[] { "1:0:8000", "2:1:150", "2:4:400" }, details.Select(a => a.OrderDetailLevel + ":" + a.OrderDetailType + ":" + a.TotalAccounts.ToString("0")));
+            var travellers = Get<IRepository<VT_Traveller>>().GetAll().OrderBy(a => a.TravellerCode).ToList();
+            Assert.Equal(new[] { "张三:ZHANGSAN:1", "李四::0", "小明::0" }, travellers.Select(a => a.TravellerName + ":" + a.PinYin + ":" + a.IsOneRoom));
+            Assert.Equal(3, Get<IRepository<VT_Traveller_Insurance>>().GetAll().Count(a => a.SubjoinProductCode == "SP1" && a.Amount == 50m));
+            var checks = Get<IRepository<VT_ResourceCheck>>().GetAll().OrderBy(a => a.ResourcesCode).ToList();
+            Assert.Equal(new[] { "R1:2600:3:三亚旅行社", "R2:300:1:三亚旅行社", "R3:40:3:" }, checks.Select(a => a.ResourcesCode + ":" + a.TotalPayable.Value.ToString("0") + ":" + a.Number + ":" + a.SupplierName));
+
+            Assert.Equal(new[] { 17, 3 }, Get<IRepository<Hot_Quota>>().GetAll().Select(a => new[] { a.AvailableQuota, a.UsedQuota }).Single());
+            Assert.Equal(47, Get<IRepository<Hot_TolQuota>>().GetAll().Single().AvailQuota);
+            Assert.Equal(3, Get<IRepository<Hot_Channels>>().GetAll().Single().UserQuota);
+            Assert.Equal(1, Get<IRepository<Hot_Information>>().GetAll().Single().OrdersNum);
+            var team = Get<IRepository<Team_Group>>().GetAll().Single();
+            Assert.Equal(new object[] { 3, 1 }, new object[] { team.Number, team.TramState });
+            var record = Get<IRepository<VT_Orders_Record>>().GetAll().Single();
+            Assert.Equal(new object[] { code, 5, new Guid(booked[2]), "127.0.0.1", "销售", "同业预订" }, new object[] { record.OrdersCode, record.OperateType, record.OperateId, record.OperateIp, record.Role, record.OperateContent });
+            Assert.Empty(Get<IRepository<VT_Delivery>>().GetAll());
+        }
+    }
+}
