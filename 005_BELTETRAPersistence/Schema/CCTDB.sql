@@ -1664,7 +1664,6 @@ CREATE TABLE [VT_Orders] (
   [DistributorEmployee] UNIQUEIDENTIFIER,
   [DistributorName] NVARCHAR(100),
   [DistributorsPayType] INT,
-  [FinalPayTime] DATETIME,
   [FrontMoney] DECIMAL(18,2),
   [IsInsurance] INT,
   [IsInvoice] INT,
@@ -1676,8 +1675,7 @@ CREATE TABLE [VT_Orders] (
   [MemberName] NVARCHAR(50),
   [PayType] INT,
   [Remark] NVARCHAR(500),
-  [TotalPayable] DECIMAL(18,2),
-  [TotalPocket] DECIMAL(18,2)
+  [TotalPayable] DECIMAL(18,2)
 );
 
 CREATE TABLE [VT_Orders_Get] (

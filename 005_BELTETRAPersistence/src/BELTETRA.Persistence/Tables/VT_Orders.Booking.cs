@@ -22,8 +22,6 @@ namespace BELTETRA.Persistence
 		
 		private System.Nullable<int> _DistributorsPayType;
 		
-		private System.Nullable<System.DateTime> _FinalPayTime;
-		
 		private System.Nullable<decimal> _FrontMoney;
 		
 		private System.Nullable<int> _IsInsurance;
@@ -47,8 +45,6 @@ namespace BELTETRA.Persistence
 		private string _Remark;
 		
 		private System.Nullable<decimal> _TotalPayable;
-		
-		private System.Nullable<decimal> _TotalPocket;
 		
 		/// <summary>
 		/// 购买方式
@@ -151,27 +147,6 @@ namespace BELTETRA.Persistence
 					this.SendPropertyChanging();
 					this._DistributorsPayType = value;
 					this.SendPropertyChanged("DistributorsPayType");
-				}
-			}
-		}
-		
-		/// <summary>
-		/// 最晚付款时间
-		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FinalPayTime", DbType="DateTime")]
-		public System.Nullable<System.DateTime> FinalPayTime
-		{
-			get
-			{
-				return this._FinalPayTime;
-			}
-			set
-			{
-				if ((this._FinalPayTime != value))
-				{
-					this.SendPropertyChanging();
-					this._FinalPayTime = value;
-					this.SendPropertyChanged("FinalPayTime");
 				}
 			}
 		}
@@ -424,27 +399,6 @@ namespace BELTETRA.Persistence
 					this.SendPropertyChanging();
 					this._TotalPayable = value;
 					this.SendPropertyChanged("TotalPayable");
-				}
-			}
-		}
-		
-		/// <summary>
-		/// 已付供应商金额
-		/// </summary>
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TotalPocket", DbType="Decimal(18,2)")]
-		public System.Nullable<decimal> TotalPocket
-		{
-			get
-			{
-				return this._TotalPocket;
-			}
-			set
-			{
-				if ((this._TotalPocket != value))
-				{
-					this.SendPropertyChanging();
-					this._TotalPocket = value;
-					this.SendPropertyChanged("TotalPocket");
 				}
 			}
 		}
