@@ -1651,6 +1651,8 @@ CREATE TABLE [VT_Orders] (
   [ReceiptState] INT,
   [TotalPaid] DECIMAL(18,2),
   [PayState] INT,
+  [LastPayTime] DATETIME,
+  [FinalPayTime] DATETIME,
   [LinkManName] VARCHAR(50),
   [LinkManMobile] VARCHAR(20),
   [TeamNum] VARCHAR(50),

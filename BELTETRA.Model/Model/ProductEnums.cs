@@ -22,6 +22,16 @@ namespace BELTETRA.Model
     public enum ProductType
     {
         /// <summary>
+        /// 线路(非自营,有佣金;与邮轮一样要正式住店人的产品资源)
+        /// </summary>
+        Trip = 2,
+
+        /// <summary>
+        /// 邮轮(非自营,有佣金)
+        /// </summary>
+        Cruise = 3,
+
+        /// <summary>
         /// 机票
         /// </summary>
         Jipiao = 4
