@@ -3,22 +3,14 @@ using System.Collections.Generic;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.QModel.Vacation;
 using BELTETRA.NewModels.Model.Member;
-using BELTETRA.NewModels.Model.Common;
 using BELTETRA.Biz.Common;
-using BELTETRA.Persistence.Linq;
-using BELTETRA.NewModels.Model.Group;
-using BELTETRA.NewModels.QModel.Group;
-using BELTETRA.NewModels.Model.Order;
 using BELTETRA.Core;
-using BELTETRA.Core.Web.Util;
-using BELTETRA.NewModels.Model.Finance;
-using BELTETRA.NewModels.QModel.Finance;
 using BELTETRA.Biz.Vacation.FinancialManager;
-using BELTETRA.NewModels.QModel.Common;
 using BELTETRA.Biz.Vacation.OrderManager;
 using BELTETRA.Core.Tools;
 using BELTETRA.Biz.Vacation.GroupManager;
 using BELTETRA.Biz.Member;
+using BELTETRA.Model;
 namespace BELTETRA.Biz.Vacation.ManagerService
 {
     public class MemberOrderManagerService
