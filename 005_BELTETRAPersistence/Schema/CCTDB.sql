@@ -2274,7 +2274,9 @@ CREATE TABLE [VT_ResourceBalance] (
   [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
   [OrdersDetailCode] VARCHAR(50) NOT NULL,
   [TeamNum] VARCHAR(50),
-  [DrawMoney] MONEY
+  [DrawMoney] MONEY,
+  [SupplierCode] VARCHAR(50),
+  [OrdersCode] VARCHAR(50)
 );
 
 -- wave1: order managers: online payments and their pay details, travellers' visas, refund requests,
