@@ -22,12 +22,12 @@ namespace BELTETRA.Model
     public enum ProductType
     {
         /// <summary>
-        /// 线路(非自营,有佣金;与邮轮一样要正式住店人的产品资源)
+        /// 线路(有佣金的产品)
         /// </summary>
         Trip = 2,
 
         /// <summary>
-        /// 邮轮(非自营,有佣金)
+        /// 邮轮(有佣金的产品)
         /// </summary>
         Cruise = 3,
 
