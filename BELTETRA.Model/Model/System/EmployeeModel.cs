@@ -13,6 +13,10 @@ namespace BELTETRA.Model.System
         /// </summary>
         public string Code { get; set; }
         public string Name { get; set; }
+        /// <summary>
+        /// 邮箱
+        /// </summary>
+        public string E_mail { get; set; }
         public string Remark { get; set; }
         /// <summary>
         /// 职位

@@ -8,7 +8,7 @@ namespace BELTETRA.Biz.Vacation
     /// <summary>
     /// 会员积分发放记录
     /// </summary>
-    public class HisMemberPointsEventService : BaseService<His_MemberPointsEvent>
+    public partial class HisMemberPointsEventService : BaseService<His_MemberPointsEvent>
     {
         /// <summary>
         /// 会员因该订单发放的有效积分记录,没有时为null

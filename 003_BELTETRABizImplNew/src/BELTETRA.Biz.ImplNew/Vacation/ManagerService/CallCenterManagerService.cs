@@ -7,14 +7,12 @@ using BELTETRA.Model.Member;
 using BELTETRA.NewModels.Model.Member;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.Model.MemTravelCard;
+using MemAccountModel = BELTETRA.NewModels.Model.MemTravelCard.MemAccountModel;
 using BELTETRA.NewModels.QModel.Vacation;
-using BELTETRA.Model.Member.Helper;
 using System.Web.Security;
-using BELTETRA.NewModels.QModel.Member;
 using BELTETRA.Core;
 using BELTETRA.Core.Tools;
 using BELTETRA.BIZ.Proxy;
-using BELTETRA.NewModels.Model.System;
 
 namespace BELTETRA.Biz.Vacation.ManagerService
 {

@@ -3,7 +3,7 @@ using System;
 namespace BELTETRA.NewModels.Model.Vacation
 {
 	[Serializable]
-	public class EmployeeModel
+	public partial class EmployeeModel
 	{
 		public EmployeeModel()
 		{}
