@@ -1651,6 +1651,8 @@ CREATE TABLE [VT_Orders] (
   [ReceiptState] INT,
   [TotalPaid] DECIMAL(18,2),
   [PayState] INT,
+  [LastPayTime] DATETIME,
+  [FinalPayTime] DATETIME,
   [LinkManName] VARCHAR(50),
   [LinkManMobile] VARCHAR(20),
   [TeamNum] VARCHAR(50),
@@ -2274,7 +2276,9 @@ CREATE TABLE [VT_ResourceBalance] (
   [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
   [OrdersDetailCode] VARCHAR(50) NOT NULL,
   [TeamNum] VARCHAR(50),
-  [DrawMoney] MONEY
+  [DrawMoney] MONEY,
+  [SupplierCode] VARCHAR(50),
+  [OrdersCode] VARCHAR(50)
 );
 
 -- wave1: order managers: online payments and their pay details, travellers' visas, refund requests,
