@@ -1842,7 +1842,10 @@ CREATE TABLE [Team_Group] (
   [TravelDays] INT,
   [MinClusteringNum] INT,
   [Number] INT,
-  [OrdersNum] INT
+  [OrdersNum] INT,
+  [PrintBy] UNIQUEIDENTIFIER,
+  [CheckBy] UNIQUEIDENTIFIER,
+  [CheckDate] DATETIME
 );
 
 CREATE TABLE [Team_Check] (
@@ -2274,7 +2277,20 @@ CREATE TABLE [VT_ResourceBalance] (
   [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
   [OrdersDetailCode] VARCHAR(50) NOT NULL,
   [TeamNum] VARCHAR(50),
-  [DrawMoney] MONEY
+  [DrawMoney] MONEY,
+  [ResourceDrawCode] VARCHAR(50),
+  [FinancingType] INT,
+  [FundType] INT,
+  [OrdersCode] VARCHAR(50),
+  [SupplierCode] VARCHAR(50),
+  [SupplierName] VARCHAR(100),
+  [BalanceType] INT,
+  [DrawState] INT,
+  [CreatedBy] UNIQUEIDENTIFIER,
+  [DrawDate] DATETIME,
+  [ResourceCode] VARCHAR(50),
+  [ResourceCheckCode] VARCHAR(500),
+  [ExchangeRate] DECIMAL(18,4)
 );
 
 -- wave1: order managers: online payments and their pay details, travellers' visas, refund requests,
@@ -2377,7 +2393,8 @@ CREATE TABLE [VT_Traveller] (
   [TravellerType] INT,
   [CreatedDate] DATETIME,
   [ModifiedDate] DATETIME,
-  [PinYin] VARCHAR(100)
+  [PinYin] VARCHAR(100),
+  [TravellerSpell] VARCHAR(100)
 );
 
 CREATE TABLE [VT_Orders_Record] (
@@ -2466,4 +2483,15 @@ CREATE TABLE [Hot_Information_Remarks] (
   [CreatedBy] UNIQUEIDENTIFIER NOT NULL,
   [CreatedDate] DATETIME NOT NULL,
   [State] INT NOT NULL
+);
+
+-- group tickets: the team's local travel agency (地接社)
+CREATE TABLE [Tour_Service] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [Tourcode] VARCHAR(50),
+  [TeamNum] VARCHAR(50),
+  [Remark] VARCHAR(500),
+  [FilgthNumber] VARCHAR(50),
+  [CreatedBy] UNIQUEIDENTIFIER,
+  [CreatedDate] DATETIME
 );

@@ -9,7 +9,7 @@ namespace BELTETRA.Biz.Vacation.FinancialManager
     /// <summary>
     /// 资源提款(请款)单
     /// </summary>
-    public class VTResourceBalanceService : BaseService<VT_ResourceBalance>
+    public partial class VTResourceBalanceService : BaseService<VT_ResourceBalance>
     {
         /// <summary>
         /// 团队(团号)的付款(提款)单,按录入顺序

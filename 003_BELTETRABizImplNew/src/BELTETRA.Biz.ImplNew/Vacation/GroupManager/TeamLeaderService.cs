@@ -10,7 +10,7 @@ namespace BELTETRA.Biz.Vacation.GroupManager
     /// <summary>
     /// 团领队
     /// </summary>
-    public class TeamLeaderService : BaseService<Team_Leader>
+    public partial class TeamLeaderService : BaseService<Team_Leader>
     {
         /// <summary>
         /// 添加团领队,返回领队编码
