@@ -1656,7 +1656,8 @@ CREATE TABLE [VT_Orders] (
   [LinkManName] VARCHAR(50),
   [LinkManMobile] VARCHAR(20),
   [TeamNum] VARCHAR(50),
-  [MemberId] BIGINT
+  [MemberId] BIGINT,
+  [TotalPocket] DECIMAL(18,2)
 );
 
 CREATE TABLE [VT_Orders_Get] (

@@ -10,7 +10,7 @@ namespace BELTETRA.Biz.Vacation.GroupManager
     /// <summary>
     /// 团队(出团计划):产品在某出发日期的团,成团人数和状态
     /// </summary>
-    public class TeamGroupService : BaseService<Team_Group>
+    public partial class TeamGroupService : BaseService<Team_Group>
     {
         /// <summary>
         /// 添加团

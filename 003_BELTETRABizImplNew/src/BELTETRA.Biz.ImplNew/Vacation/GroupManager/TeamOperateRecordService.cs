@@ -7,7 +7,7 @@ using EmployeeModel = BELTETRA.Model.System.EmployeeModel;
 
 namespace BELTETRA.Biz.Vacation.GroupManager
 {
-    public class TeamOperateRecordService:BaseService<Team_Operate_Record>
+    public partial class TeamOperateRecordService:BaseService<Team_Operate_Record>
     {
         public void Add(TeamOperateRecordModel model)
         {

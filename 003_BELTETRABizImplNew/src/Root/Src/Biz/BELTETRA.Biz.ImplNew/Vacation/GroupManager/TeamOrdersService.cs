@@ -14,7 +14,7 @@ namespace BELTETRA.Biz.Vacation.GroupManager
     /// <summary>
     /// 成团从订单表CCT_operate.dbo.Team_Orders（新表）  2015-11-3
     /// </summary>
-    public class TeamOrdersService : BaseService<BELTETRA.Persistence.Team_Orders>
+    public partial class TeamOrdersService : BaseService<BELTETRA.Persistence.Team_Orders>
     {
         /// <summary>
         /// 是否存在此订单的记录
