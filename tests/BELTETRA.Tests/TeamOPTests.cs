@@ -1,0 +1,243 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using BELTETRA.Biz.Vacation.GroupManager.MangerService;
+using BELTETRA.Core.Web;
+using BELTETRA.Model.System;
+using BELTETRA.NewModels.Model.Vacation;
+using BELTETRA.NewModels.QModel.Vacation.GroupQModel;
+using BELTETRA.Persistence;
+using Xunit;
+
+namespace BELTETRA.Tests
+{
+    /// <summary>
+    /// The group managers: the OP's and PM's team views, the group payments.
+    /// </summary>
+    public class TeamOPTests : Host
+    {
+        private static readonly DateTime Day = new DateTime(2026, 7, 1);
+
+        public TeamOPTests()
+        {
+            SignIn("op");
+            GlobalContext.Current.LoginUserRoles = new List<RoleModel> { new RoleModel { RoleName = "计调" } };
+        }
+
+        private static void Store<T>(params T[] rows) where T : class
+        {
+            var repository = Get<IRepository<T>>();
+            foreach (var row in rows)
+                repository.Add(row);
+            repository.SubmitChanges();
+        }
+
+        private static string Dictionary(string xml)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            File.WriteAllText(path, "<Dictionary>" + xml + "</Dictionary>");
+            return path;
+        }
+
+        private static void Team(string team, int state = 0)
+        {
+            Store(new Team_Group { TramNum = team, ProductCode = "P1", LeaveDate = Day, TramState = state, RouteType = 1 });
+        }
+
+        /// <summary>
+        /// An order of the team with its main detail (adults, children) and the order's travellers' sexes.
+        /// </summary>
+        private static void Order(string code, string team, int source, int adults, int children, int orderState = 0,
+            decimal paid = 0m, decimal pocket = 0m, params int[] sexes)
+        {
+            Store(new VT_Orders { OrdersCode = code, OrderSource = source, OperateState = 101, ProductType = 1, OrderState = orderState,
+                CreateDate = DateTime.Now, TeamNum = team, TotalPaid = paid, TotalPocket = pocket });
+            Store(new Team_Orders { TeamOrdersCode = "TO" + code, TeamNum = team, OrdersCode = code, OrderSource = source, IsClusteringInform = 0, Number = adults + children });
+            Store(new VT_OrdersDetail { OrderDetailCode = "D" + code, OrdersCode = code, ProductCode = "P1", OrderDetailLevel = 1, OrderDetailType = 1,
+                AdultNum = adults, ChildrenNum = children, OldNum = 0, Headcount = adults + children, IsAvlid = 1, CreateDate = DateTime.Now, LeaveDate = Day });
+            for (int i = 0; i < sexes.Length; i++)
+                Store(new VT_Traveller { TravellerCode = code + "-" + i, OrdersCode = code, TravellerName = "游客" + i, TravellerSex = sexes[i], IsAvlid = 1, VisaType = i % 2 + 1 });
+        }
+
+        [Fact]
+        public void TeamModelCountsDirectAndCooperativeOrdersAndTheirTravellers()
+        {
+            Store(new Hot_Information { InformationCode = "P1", InformationName = "海岛五日游", ProductType = 2, Begintime = Day, Endtime = Day, CreateDate = Day });
+            Team("T1");
+            Order("O1", "T1", 1, 2, 0, sexes: new[] { 0, 1 });
+            Order("O2", "T1", 3, 1, 1, sexes: new[] { 1, 1 });
+            Order("O3", "T1", 1, 1, 0, orderState: 3, sexes: new[] { 0 });
+
+            var team = Get<OrderTravellManagerService>().GetTeamModel(new TeamGroupModel { TramNum = "T1" }, Dictionary(""));
+
+            Assert.Equal("海岛五日游", team.ProductName);
+            Assert.Equal(2, team.IsChina);
+            Assert.Equal(new[] { "O1", "O2" }, team.OrderList.Select(a => a.OrdersCode).ToArray());
+            Assert.Equal("1", team.OrderStraight);
+            Assert.Equal("2", team.PeopleStraight);
+            Assert.Equal("1", team.OrderTogether);
+            Assert.Equal("2", team.PeopleTogether);
+            Assert.Equal("1", team.Boy);
+            Assert.Equal("3", team.Girl);
+            Assert.Equal(4, team.Number);
+            Assert.Equal(2, team.OrdersNum);
+        }
+
+        [Fact]
+        public void TeamListCountsStandardOrdersAndSettlesWhenPocketMatchesPaid()
+        {
+            Store(new Hot_Information { InformationCode = "P1", InformationName = "海岛五日游", Department = "D1", Begintime = Day, Endtime = Day, CreateDate = Day });
+            Team("T1", 1);
+            Team("T2", 1);
+            Team("T3");
+            Order("O1", "T1", 1, 2, 1, paid: 100m, pocket: 100m);
+            Order("O2", "T1", 3, 1, 0, paid: 50m, pocket: 80m);
+            Order("O3", "T1", 1, 4, 0, orderState: 3, paid: 30m, pocket: 0m);
+            Order("O4", "T2", 1, 1, 0, paid: 10m, pocket: 20m);
+            Order("O5", "T3", 1, 1, 0, paid: 20m, pocket: 20m);
+            string path = Dictionary("<LineDepartment><Node Key=\"D1\" Value=\"海岛部\" /></LineDepartment>");
+
+            var list = Get<TeamOPManagerService>().GetTeamList(new TeamGroupModel(), path, 1, 10);
+
+            Assert.Equal(new[] { "T1", "T2", "T3" }, list.Select(a => a.TramNum).ToArray());
+            var t1 = list[0];
+            Assert.Equal(4, t1.Number);
+            Assert.Equal(2, t1.OrdersNum);
+            Assert.Equal("1", t1.CrmOrderCount);
+            Assert.Equal(0, t1.IsDispose);
+            Assert.Equal("海岛部", t1.DepartmentValue.Value);
+            Assert.Null(list[1].IsDispose);
+            Assert.Equal(1, list[2].IsDispose);
+            Assert.Equal("T2", Get<TeamOPManagerService>().GetTeamList(new TeamGroupModel { TramNum = "2" }, path, 1, 10).Single().TramNum);
+        }
+
+        [Fact]
+        public void StandardOrdersLeaveOutCancelledOnesWhichAreListedApart()
+        {
+            Team("T1");
+            Order("O1", "T1", 1, 2, 1);
+            Order("O2", "T1", 1, 1, 0, orderState: 3);
+            Order("O3", "T2", 1, 1, 0);
+
+            var orders = new BELTETRA.Biz.Vacation.VTOrdersService();
+            var standard = orders.GetOrdersModelListByTeam("T1", 3).Single();
+            Assert.Equal("O1", standard.OrdersCode);
+            Assert.Equal("2", standard.user_num);
+            Assert.Equal("1", standard.children_num);
+            Assert.Equal("3", standard.PeopleCount);
+            Assert.Single(standard.VtOrdersDetailList);
+            Assert.Equal("O2", orders.GetOrdersModelListByTeam("T1").Single().OrdersCode);
+            Assert.Equal(1, orders.GetOrdersModelListByTeamPage("T1", 1, 10, 3).TotalItemCount);
+        }
+
+        [Fact]
+        public void ActualReceiptListKeepsOnlyTeamsWithPaidOrders()
+        {
+            Team("T1");
+            Team("T2");
+            Team("T3");
+            Order("O1", "T1", 1, 1, 0, paid: 10m);
+            Order("O2", "T2", 1, 1, 0);
+            Order("O3", "T3", 1, 1, 0, orderState: 3, paid: 10m);
+
+            var list = Get<TeamOPManagerService>().GetTeamListSetup(new TeamGroupModel(), Dictionary(""), 1, 10);
+
+            Assert.Equal("T1", list.Single().TramNum);
+            Assert.Equal(1, list.Single().Number);
+        }
+
+        [Fact]
+        public void TeamOrderPageCarriesTravellersAndDictionaryNames()
+        {
+            Team("T1");
+            Order("O1", "T1", 1, 2, 0, sexes: new[] { 0, 1 });
+            string path = Dictionary("<Sex><Node Key=\"1\" Value=\"女\" /></Sex><OrderSource><Node Key=\"1\" Value=\"门店\" /></OrderSource>");
+
+            var order = Get<TeamOPManagerService>().GetTeamOrderList(new TeamGroupModel { TramNum = "T1" }, path, 1, 10).Single();
+
+            Assert.Equal("门店", order.OrderSourceName.Value);
+            Assert.Equal(2, order.TravellerList.Count);
+            Assert.Equal("女", order.TravellerList[1].TravellersexValue.Value);
+        }
+
+        [Fact]
+        public void TeamTravellersAreFilteredByVisaTypeAndLeaveOutCancelledOrders()
+        {
+            Order("O1", "T1", 1, 3, 0, sexes: new[] { 0, 1, 0 });
+            Order("O2", "T1", 1, 1, 0, orderState: 3, sexes: new[] { 1 });
+            Order("O3", "T2", 1, 1, 0, sexes: new[] { 1 });
+            string path = Dictionary("");
+
+            var op = Get<TeamOPManagerService>();
+            Assert.Equal(new[] { "O1-0", "O1-2" }, op.GetTraveller("T1", path, 1).Select(a => a.TravellerCode).ToArray());
+            Assert.Equal(new[] { "O1-1" }, op.GetTraveller("T1", path, 2).Select(a => a.TravellerCode).ToArray());
+            Assert.Equal(3, op.GetTraveller1("T1", path).Count);
+        }
+
+        [Fact]
+        public void LeadersNeedVisasOnlyWhenTheTeamHasValidVisaResources()
+        {
+            Store(new Team_Leader { TeamLeaderCode = "L1", TeamNum = "T1", LeaderName = "王", LeaderType = 1 },
+                  new Team_Leader { TeamLeaderCode = "L2", TeamNum = "T2", LeaderName = "李", LeaderType = 1 });
+            Order("O1", "T1", 1, 1, 0);
+            Order("O2", "T2", 1, 1, 0);
+            Store(new VT_ResourceCheck { ResourceCheckCode = "C1", OrdersCode = "O1", TeamNum = "T1", OrdersType = 1, ResourcesType = 5, IsValid = 1 },
+                  new VT_ResourceCheck { ResourceCheckCode = "C2", OrdersCode = "O2", TeamNum = "T2", OrdersType = 1, ResourcesType = 5, IsValid = 0 },
+                  new VT_ResourceCheck { ResourceCheckCode = "C3", OrdersCode = "O2", TeamNum = "T2", OrdersType = 1, ResourcesType = 4, IsValid = 1 });
+            string path = Dictionary("");
+
+            var op = Get<TeamOPManagerService>();
+            Assert.Equal(1, op.GetTeamLeaderList(new TeamGroupModel { TramNum = "T1" }, path).Single().LeaderVisa);
+            Assert.NotEqual(1, op.GetTeamLeaderList(new TeamGroupModel { TramNum = "T2" }, path).Single().LeaderVisa);
+        }
+
+        [Fact]
+        public void LeaderVisaResourceIsBookedWithTheResourcesPriceAndSupplier()
+        {
+            Team("T1");
+            Store(new Hot_Resources { ResourcesCode = "R1", ResourcesName = "日本单签", ResourcesType = 5, ReservePrice = 300m, Supplier = "S1" });
+            Store(new Crm_Supplier { SupplierCode = "S1", SupplierName = "签证社", CreateTime = DateTime.Now });
+
+            Get<TeamOPManagerService>().AddVtResourceLeaderVisa(new TeamOperationQModel
+            {
+                VtResourceCheck = new VtResourceCheckModel { ResourcesCode = "R1" },
+                TeamLeaderModel = new TeamLeaderModel { TeamLeaderCode = "L1", TeamNum = "T1" },
+                TeamGroupModel = new TeamGroupModel { TramNum = "T1" }
+            });
+
+            var check = Get<IRepository<VT_ResourceCheck>>().GetAll().Single();
+            Assert.Equal("L1", check.OrdersCode);
+            Assert.Equal("签证社", check.SupplierName);
+            Assert.Equal("S1", check.SupplierCode);
+            Assert.Equal(300m, check.TotalPayable);
+            Assert.Equal("R1", Get<IRepository<Team_LeaderVisa>>().GetAll().Single(a => a.LeaderCode == "L1").ResourcesCode);
+        }
+
+        [Fact]
+        public void FinalPayDayIsChangedOnTheOrder()
+        {
+            Order("O1", "T1", 1, 1, 0);
+            var op = Get<TeamOPManagerService>();
+
+            op.UpdateOrderFinalPayTime("O1", Day.AddDays(-7));
+
+            Assert.Equal(Day.AddDays(-7), Get<IRepository<VT_Orders>>().GetAll().Single().FinalPayTime);
+            Assert.Equal("1", op.GetOrderModel("O1", Dictionary("")).PeopleCount);
+        }
+
+        [Fact]
+        public void TeamHistoryIsNewestFirstWithTheOperationsName()
+        {
+            var op = Get<TeamOPManagerService>();
+            op.AddTeamOperateRecord(new TeamOperateRecordModel { TeamNum = "T1", OpState = 5, OperatorContent = "添加团领队" });
+            op.AddTeamOperateRecord(new TeamOperateRecordModel { TeamNum = "T1", OpState = 6, OperatorContent = "删除团领队" });
+            op.AddTeamOperateRecord(new TeamOperateRecordModel { TeamNum = "T2", OpState = 5, OperatorContent = "other" });
+
+            var history = op.SearchTeamHispory("T1", Dictionary("<OpState><Node Key=\"6\" Value=\"删除领队\" /></OpState>"));
+
+            Assert.Equal(new[] { "删除团领队", "添加团领队" }, history.Select(a => a.OperatorContent).ToArray());
+            Assert.Equal("删除领队", history[0].OpStateValue.Value);
+        }
+    }
+}
