@@ -5,7 +5,7 @@ namespace BELTETRA.Core.Tools
     /// <summary>
     /// 日历中的一天
     /// </summary>
-    public class OneDayInformation
+    public partial class OneDayInformation
     {
         public DateTime date { get; set; }
         /// <summary>

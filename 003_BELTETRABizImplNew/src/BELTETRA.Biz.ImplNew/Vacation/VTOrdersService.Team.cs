@@ -88,6 +88,48 @@ namespace BELTETRA.Biz.Vacation
         }
 
         /// <summary>
+        /// 团下的订单分页(产品经理查看):每个订单带一级明细的产品名称
+        /// </summary>
+        public PagedList<VtOrdersModel> GetOrdersModelListByTeamPagePro(string teamNum, int pageIndex, int pageSize, int? orderState)
+        {
+            PagedList<VtOrdersModel> list = GetOrdersModelListByTeamPage(teamNum, pageIndex, pageSize, orderState);
+            foreach (VtOrdersModel order in list)
+            {
+                Hot_Information product = _session.GetAll<Hot_Information>().FirstOrDefault(a => a.InformationCode == order.ProductCode);
+                if (product != null)
+                    order.ProduceName = product.InformationName;
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// 团状态变更后,团下未取消订单的成团标志(IsTeam)改为团的状态
+        /// </summary>
+        /// <param name="teamNum">团号</param>
+        /// <param name="tramState">团状态</param>
+        public void UpdateIsTeam(string teamNum, int? tramState)
+        {
+            foreach (VT_Orders order in TeamOrders(teamNum, 3).ToList())
+            {
+                order.IsTeam = tramState;
+                order.ModifiedDate = DBTools.GetSysDate();
+            }
+            _session.SubmitChanges();
+        }
+
+        /// <summary>
+        /// 修改订单的处理状态
+        /// </summary>
+        /// <param name="ordersCode">订单编号</param>
+        /// <param name="state">处理状态</param>
+        public void UpdateOperateState(string ordersCode, int state)
+        {
+            VT_Orders order = _session.Get(a => a.OrdersCode == ordersCode);
+            order.OperateState = state;
+            _session.SubmitChanges();
+        }
+
+        /// <summary>
         /// 按订单编号取订单(带有效明细和人数),没有时为null
         /// </summary>
         public VtOrdersModel GetOrdersModelListByOrder(string ordersCode)
