@@ -1655,10 +1655,13 @@ CREATE TABLE [VT_Orders] (
   [ReceiptState] INT,
   [TotalPaid] DECIMAL(18,2),
   [PayState] INT,
+  [LastPayTime] DATETIME,
+  [FinalPayTime] DATETIME,
   [LinkManName] VARCHAR(50),
   [LinkManMobile] VARCHAR(20),
   [TeamNum] VARCHAR(50),
-  [MemberId] BIGINT
+  [MemberId] BIGINT,
+  [TotalPocket] DECIMAL(18,2)
 );
 
 CREATE TABLE [VT_Orders_Get] (
