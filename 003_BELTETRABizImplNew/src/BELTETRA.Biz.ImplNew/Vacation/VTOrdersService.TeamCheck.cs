@@ -10,24 +10,12 @@ namespace BELTETRA.Biz.Vacation
     public partial class VTOrdersService
     {
         /// <summary>
-        /// 团(团号)下未取消(订单状态不为3)的订单,按下单先后
-        /// </summary>
-        private IQueryable<VT_Orders> FinanceTeamOrders(string teamNum)
-        {
-            return from o in _session.GetAll()
-                   join t in _session.GetAll<Team_Orders>() on o.OrdersCode equals t.OrdersCode
-                   where t.TeamNum == teamNum && o.OrderState != 3
-                   orderby o.CreateDate, o.OrderId
-                   select o;
-        }
-
-        /// <summary>
         /// 单团核算的订单汇总:团(团号)下未取消的订单,直客、网站订单按订单来源合为一行,
         /// 同行订单按分销商合为一行(会员名称为分销商机构名称),应收、已收为各行订单之和
         /// </summary>
         public IList<VtOrdersModel> GetOrdersListByTeamFinance(string teamNum)
         {
-            var rows = (from o in FinanceTeamOrders(teamNum)
+            var rows = (from o in TeamOrders(teamNum, 3)
                         join d in _session.GetAll<Crm_Distributors>() on o.DistributorCode equals d.DistributorsCode into ds
                         from d in ds.DefaultIfEmpty()
                         join g in _session.GetAll<Organ>() on d.OrganId equals g.OrganId into gs
@@ -55,11 +43,7 @@ namespace BELTETRA.Biz.Vacation
         /// </summary>
         public IList<VtOrdersModel> GetOrdersModelListByFia(string teamNum, int orderSource)
         {
-            List<VtOrdersModel> list = FinanceTeamOrders(teamNum).Where(a => a.OrderSource == orderSource).ToModelList(new VtOrdersModel());
-            VTOrdersDetailService detailService = new VTOrdersDetailService();
-            foreach (VtOrdersModel order in list)
-                order.VtOrdersDetailList = detailService.GetVtOrdersDetailList(order.OrdersCode);
-            return list;
+            return TeamOrders(teamNum, 3).Where(a => a.OrderSource == orderSource).ToList().Select(ToTeamOrderModel).ToList();
         }
 
         /// <summary>
@@ -67,7 +51,15 @@ namespace BELTETRA.Biz.Vacation
         /// </summary>
         public IList<VtOrdersModel> GetOrdersModelListByFiabyDis(string teamNum, string distributorCode)
         {
-            return FinanceTeamOrders(teamNum).Where(a => a.DistributorCode == distributorCode).ToModelList(new VtOrdersModel());
+            return TeamOrders(teamNum, 3).Where(a => a.DistributorCode == distributorCode).ToModelList(new VtOrdersModel());
+        }
+
+        /// <summary>
+        /// 单团核算(财务)的团下订单(带明细和人数):orderState为3时取未取消的订单,不给时取已取消的订单
+        /// </summary>
+        public IList<VtOrdersModel> GetOrdersModelListByTeamFinance(string teamNum, int? orderState)
+        {
+            return GetOrdersModelListByTeam(teamNum, orderState);
         }
 
         // 直客(2)、网站(1)订单不分分销商

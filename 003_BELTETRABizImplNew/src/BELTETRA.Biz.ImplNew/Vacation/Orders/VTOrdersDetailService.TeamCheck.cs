@@ -40,13 +40,14 @@ namespace BELTETRA.Biz.Vacation
         }
 
         /// <summary>
-        /// 团(团号)中各订单的有效明细,按订单、级别
+        /// 团(团号)中未取消(订单状态不为3)订单的有效明细,按订单、级别
         /// </summary>
         public List<VtOrdersDetailModel> GetTeamOrderDetailByGroup(string teamNum)
         {
             return (from d in _session.GetAll()
+                    join t in _session.GetAll<Team_Orders>() on d.OrdersCode equals t.OrdersCode
                     join o in _session.GetAll<VT_Orders>() on d.OrdersCode equals o.OrdersCode
-                    where o.TeamNum == teamNum && d.IsAvlid == 1
+                    where t.TeamNum == teamNum && o.OrderState != 3 && d.IsAvlid == 1
                     orderby d.OrdersCode, d.OrderDetailLevel, d.OrderDetailId
                     select d).ToModelList(new VtOrdersDetailModel());
         }

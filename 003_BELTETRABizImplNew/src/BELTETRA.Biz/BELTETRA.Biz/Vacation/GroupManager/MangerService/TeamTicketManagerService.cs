@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using BELTETRA.Biz.Vacation.FinancialManager;
 using BELTETRA.NewModels.Model.Vacation;
-using BELTETRA.Biz.Vacation.BasicSetting.VisaManger;
 using BELTETRA.Core.Tools;
 using BELTETRA.Core;
 

@@ -5,14 +5,12 @@ using BELTETRA.NewModels.Model.Vacation;
 using System.Collections;
 using BELTETRA.Biz.Vacation;
 using BELTETRA.Biz.Vacation.FinancialManager;
-using BELTETRA.Core.DataPrivilege;
 using BELTETRA.NewModels.QModel.Vacation.GroupQModel;
 using BELTETRA.Core.Tools;
 using BELTETRA.Core;
 using BELTETRA.Biz.Common;
 using BELTETRA.Biz.Vacation.FinancialManager.MangerService;
 using BELTETRA.NewModels.QModel.Vacation;
-using BELTETRA.NewModels.QModel.Vacation.HotelQModel;
 
 namespace BELTETRA.Biz.Vacation.GroupManager.MangerService
 {
