@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using BELTETRA.Biz.Vacation.GroupManager.MangerService;
+using BELTETRA.Core.Tools;
 using BELTETRA.Core.Web;
 using BELTETRA.Model.System;
+using BELTETRA.NewModels.Model.Comm;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.QModel.Vacation.GroupQModel;
 using BELTETRA.Persistence;
@@ -238,6 +240,88 @@ namespace BELTETRA.Tests
 
             Assert.Equal(new[] { "删除团领队", "添加团领队" }, history.Select(a => a.OperatorContent).ToArray());
             Assert.Equal("删除领队", history[0].OpStateValue.Value);
+        }
+
+        [Fact]
+        public void PmTeamListCarriesEachTeamsStandardOrdersAndHeadCount()
+        {
+            Team("T1");
+            Team("T2");
+            Order("O1", "T1", 1, 2, 1);
+            Order("O2", "T1", 3, 1, 0);
+            Order("O3", "T1", 1, 5, 0, orderState: 3);
+            string path = Dictionary("<OrderSource><Node Key=\"3\" Value=\"同业\" /></OrderSource>");
+
+            var list = Get<TeamPMMangerService>().GetTeamList(new TeamGroupModel(), path, 1, 10);
+
+            var t1 = list.Single(a => a.TramNum == "T1");
+            Assert.Equal("4", t1.PeopleCount);
+            Assert.Equal("2", t1.OrderCount);
+            Assert.Equal("同业", t1.OrderList[1].OrderSourceName.Value);
+            Assert.Equal("0", list.Single(a => a.TramNum == "T2").OrderCount);
+        }
+
+        [Fact]
+        public void LockingTheTeamFlagsItsStandardOrdersAndStampsTheirTeamDate()
+        {
+            Team("T1");
+            Order("O1", "T1", 1, 1, 0);
+            Order("O2", "T1", 1, 1, 0, orderState: 3);
+
+            var team = Get<TeamPMMangerService>().SaveTeamIsLock(new TeamGroupModel { TramNum = "T1", TramState = 1 });
+
+            Assert.Equal(1, team.TramState);
+            var orders = Get<IRepository<VT_Orders>>().GetAll().ToList();
+            Assert.Equal(1, orders.Single(a => a.OrdersCode == "O1").IsTeam);
+            Assert.Null(orders.Single(a => a.OrdersCode == "O2").IsTeam);
+            Assert.All(Get<IRepository<Team_Orders>>().GetAll().ToList(), a => Assert.NotNull(a.TeamDate));
+        }
+
+        [Fact]
+        public void LoadingOrdersSetsCooperativeAndDirectOrdersApartAndNotesThem()
+        {
+            Order("O1", "T1", 1, 1, 0);
+            Order("O2", "T1", 4, 1, 0);
+
+            Get<TeamPMMangerService>().AddLoading(new TeamGroupModel { TramNum = "T1", Remark = "已加载" });
+
+            var orders = Get<IRepository<VT_Orders>>().GetAll().ToList();
+            Assert.Equal(901, orders.Single(a => a.OrdersCode == "O1").OperateState);
+            Assert.Equal(902, orders.Single(a => a.OrdersCode == "O2").OperateState);
+            Assert.Equal(2, Get<IRepository<VT_InteriorRemark>>().GetAll().Count(a => a.OperateContent == "已加载"));
+        }
+
+        [Fact]
+        public void CalendarDaysFromTodayShowTheirTeamAndOrderCount()
+        {
+            var soon = DateTime.Today.AddDays(10);
+            Store(new Team_Group { TramNum = "T9", ProductCode = "P1", LeaveDate = soon, TramState = 1 },
+                  new Team_Group { TramNum = "T0", ProductCode = "P1", LeaveDate = DateTime.Today.AddDays(-3), TramState = 1 });
+            Order("O1", "T9", 1, 1, 0);
+            Order("O2", "T9", 1, 1, 0);
+            Order("O3", "T0", 1, 1, 0);
+            var past = new OneDayInformation { date = DateTime.Today.AddDays(-3) };
+            var day = new OneDayInformation { date = soon };
+
+            Get<TeamPMMangerService>().GetPriceByDate(new List<NewDateCollection> { new NewDateCollection { list = new List<OneDayInformation> { past, day } } }, "P1");
+
+            Assert.Equal("T9", day.TeamCode);
+            Assert.Equal("2", day.OrderCount);
+            Assert.Equal(1, day.IsTeam);
+            Assert.Null(past.TeamCode);
+        }
+
+        [Fact]
+        public void PmOrderPageNamesEachOrdersProduct()
+        {
+            Store(new Hot_Information { InformationCode = "P1", InformationName = "海岛五日游", Begintime = Day, Endtime = Day, CreateDate = Day });
+            Team("T1");
+            Order("O1", "T1", 1, 1, 0);
+
+            var order = Get<TeamPMMangerService>().GetTeamOrderListPro(new TeamGroupModel { TramNum = "T1" }, Dictionary(""), 1, 10).Single();
+
+            Assert.Equal("海岛五日游", order.ProduceName);
+            Assert.Empty(Get<TeamPMMangerService>().GetTeamOrderList(new TeamGroupModel { TramNum = "T1" }, Dictionary(""), 2, 10));
         }
     }
 }
