@@ -1330,7 +1330,10 @@ CREATE TABLE [Hot_Resources] (
   [ResourcesName] NVARCHAR(100),
   [Supplier] VARCHAR(50),
   [Currency] INT,
-  [Exchange_rate] DECIMAL(18,4)
+  [Exchange_rate] DECIMAL(18,4),
+  [OldManPrice] DECIMAL(18,2),
+  [IsFixed] INT NOT NULL,
+  [IsAvlid] INT NOT NULL
 );
 
 CREATE TABLE [Hot_Travel] (
@@ -1596,7 +1599,8 @@ CREATE TABLE [Hot_Quota_Resources] (
   [QuotaNum] VARCHAR(50) NOT NULL,
   [ResourceNum] VARCHAR(50) NOT NULL,
   [CreateBy] UNIQUEIDENTIFIER NOT NULL,
-  [CreateTime] DATETIME NOT NULL
+  [CreateTime] DATETIME NOT NULL,
+  [SupplierCode] VARCHAR(50)
 );
 
 -- Hot_Information_Marketing: EndDay, DiscountType, StartDate and EndDate are nullable in the entity
@@ -1845,7 +1849,10 @@ CREATE TABLE [Team_Group] (
   [TravelDays] INT,
   [MinClusteringNum] INT,
   [Number] INT,
-  [OrdersNum] INT
+  [OrdersNum] INT,
+  [PrintBy] UNIQUEIDENTIFIER,
+  [CheckBy] UNIQUEIDENTIFIER,
+  [CheckDate] DATETIME
 );
 
 CREATE TABLE [Team_Check] (
@@ -2277,7 +2284,20 @@ CREATE TABLE [VT_ResourceBalance] (
   [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
   [OrdersDetailCode] VARCHAR(50) NOT NULL,
   [TeamNum] VARCHAR(50),
-  [DrawMoney] MONEY
+  [DrawMoney] MONEY,
+  [ResourceDrawCode] VARCHAR(50),
+  [FinancingType] INT,
+  [FundType] INT,
+  [OrdersCode] VARCHAR(50),
+  [SupplierCode] VARCHAR(50),
+  [SupplierName] VARCHAR(100),
+  [BalanceType] INT,
+  [DrawState] INT,
+  [CreatedBy] UNIQUEIDENTIFIER,
+  [DrawDate] DATETIME,
+  [ResourceCode] VARCHAR(50),
+  [ResourceCheckCode] VARCHAR(500),
+  [ExchangeRate] DECIMAL(18,4)
 );
 
 -- wave1: order managers: online payments and their pay details, travellers' visas, refund requests,
@@ -2380,7 +2400,8 @@ CREATE TABLE [VT_Traveller] (
   [TravellerType] INT,
   [CreatedDate] DATETIME,
   [ModifiedDate] DATETIME,
-  [PinYin] VARCHAR(100)
+  [PinYin] VARCHAR(100),
+  [TravellerSpell] VARCHAR(100)
 );
 
 CREATE TABLE [VT_Orders_Record] (
@@ -2469,4 +2490,15 @@ CREATE TABLE [Hot_Information_Remarks] (
   [CreatedBy] UNIQUEIDENTIFIER NOT NULL,
   [CreatedDate] DATETIME NOT NULL,
   [State] INT NOT NULL
+);
+
+-- group tickets: the team's local travel agency (地接社)
+CREATE TABLE [Tour_Service] (
+  [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [Tourcode] VARCHAR(50),
+  [TeamNum] VARCHAR(50),
+  [Remark] VARCHAR(500),
+  [FilgthNumber] VARCHAR(50),
+  [CreatedBy] UNIQUEIDENTIFIER,
+  [CreatedDate] DATETIME
 );
