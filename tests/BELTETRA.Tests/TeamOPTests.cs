@@ -21,9 +21,11 @@ namespace BELTETRA.Tests
     {
         private static readonly DateTime Day = new DateTime(2026, 7, 1);
 
+        private readonly LoginModel _user;
+
         public TeamOPTests()
         {
-            SignIn("op");
+            _user = SignIn("op");
             GlobalContext.Current.LoginUserRoles = new List<RoleModel> { new RoleModel { RoleName = "计调" } };
         }
 
@@ -322,6 +324,47 @@ namespace BELTETRA.Tests
 
             Assert.Equal("海岛五日游", order.ProduceName);
             Assert.Empty(Get<TeamPMMangerService>().GetTeamOrderList(new TeamGroupModel { TramNum = "T1" }, Dictionary(""), 2, 10));
+        }
+
+        [Fact]
+        public void PaymentViewSumsTheTeamsCancelledOrdersAgainstItsResourceSheets()
+        {
+            Store(new Hot_Information { InformationCode = "P1", InformationName = "海岛五日游", Begintime = Day, Endtime = Day, CreateDate = Day });
+            Team("T1");
+            Order("O1", "T1", 1, 2, 1);
+            Order("O2", "T1", 1, 1, 0, orderState: 3, paid: 200m);
+            Store(new Team_Leader { TeamLeaderCode = "L1", TeamNum = "T1", LeaderName = "王" });
+            Store(new VT_ResourceCheck { ResourceCheckCode = "C1", TeamNum = "T1", OrdersCode = "T1", OrdersType = 2, IsValid = 1, ResourcesCode = "R1", TotalPayable = 900m },
+                  new VT_ResourceCheck { ResourceCheckCode = "C2", TeamNum = "T1", OrdersCode = "T1", OrdersType = 2, IsValid = 0, ResourcesCode = "R2", TotalPayable = 100m });
+            Store(new VT_ResourceBalance { ResourceDrawCode = "B1", TeamNum = "T1", OrdersDetailCode = "", DrawMoney = 500m });
+
+            var payment = Get<BELTETRA.Biz.Vacation.FinancialManager.MangerService.GroupPaymentManageService>().GetResourceBalanceModel("T1", "B1", Dictionary(""));
+
+            Assert.Equal(500m, payment.ResourceBalanceModel.DrawMoney);
+            Assert.Equal("海岛五日游", payment.TeamGroupModel.ProductName);
+            Assert.Equal(1, payment.leader_num);
+            Assert.Equal(1, payment.total_num);
+            Assert.Equal(-200m, payment.NoTotalPaid);
+            Assert.Equal(900m, payment.TeamResourceList.Single().TotalPrice);
+        }
+
+        [Fact]
+        public void PayRequestPageFiltersAndNamesTheRequester()
+        {
+            Store(new VT_ResourceBalance { ResourceDrawCode = "B1", TeamNum = "T1", OrdersDetailCode = "", SupplierName = "海岛地接", DrawState = 1, CreatedBy = _user.EmployeeId, DrawDate = Day },
+                  new VT_ResourceBalance { ResourceDrawCode = "B2", TeamNum = "T1", OrdersDetailCode = "", SupplierName = "签证社", DrawState = 2, CreatedBy = _user.EmployeeId, DrawDate = Day.AddDays(1) },
+                  new VT_ResourceBalance { ResourceDrawCode = "B3", TeamNum = "T2", OrdersDetailCode = "", SupplierName = "海岛酒店", DrawState = 1, CreatedBy = _user.EmployeeId, DrawDate = Day.AddDays(2) });
+            string path = Dictionary("<BillableState><Node Key=\"1\" Value=\"待放款\" /></BillableState>");
+            var payments = Get<BELTETRA.Biz.Vacation.FinancialManager.MangerService.GroupPaymentManageService>();
+
+            var all = payments.GetResourceBalancePageList(new VtResourceBalanceModel(), path, 1, 10);
+            Assert.Equal(new[] { "B3", "B2", "B1" }, all.Select(a => a.ResourceDrawCode).ToArray());
+            Assert.Equal("op", all[0].CreateByName);
+            Assert.Equal("待放款", all[0].DrawstateValue.Value);
+
+            Assert.Equal("B1", payments.GetResourceBalancePageList(new VtResourceBalanceModel { TeamNum = "T1", SupplierName = "海岛" }, path, 1, 10).Single().ResourceDrawCode);
+            Assert.Equal("B2", payments.GetResourceBalancePageList(new VtResourceBalanceModel { DrawState = 2 }, path, 1, 10).Single().ResourceDrawCode);
+            Assert.Equal(new[] { "B2", "B1" }, payments.GetResourceBalancePageList(new VtResourceBalanceModel { EndDate = Day.AddDays(1) }, path, 1, 10).Select(a => a.ResourceDrawCode).ToArray());
         }
     }
 }
