@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using BELTETRA.Biz.Vacation.GroupManager.MangerService;
+using BELTETRA.Core.Tools;
 using BELTETRA.Core.Web;
 using BELTETRA.Model.System;
+using BELTETRA.NewModels.Model.Comm;
 using BELTETRA.NewModels.Model.Vacation;
 using BELTETRA.NewModels.QModel.Vacation.GroupQModel;
 using BELTETRA.Persistence;
@@ -19,9 +21,11 @@ namespace BELTETRA.Tests
     {
         private static readonly DateTime Day = new DateTime(2026, 7, 1);
 
+        private readonly LoginModel _user;
+
         public TeamOPTests()
         {
-            SignIn("op");
+            _user = SignIn("op");
             GlobalContext.Current.LoginUserRoles = new List<RoleModel> { new RoleModel { RoleName = "计调" } };
         }
 
@@ -238,6 +242,129 @@ namespace BELTETRA.Tests
 
             Assert.Equal(new[] { "删除团领队", "添加团领队" }, history.Select(a => a.OperatorContent).ToArray());
             Assert.Equal("删除领队", history[0].OpStateValue.Value);
+        }
+
+        [Fact]
+        public void PmTeamListCarriesEachTeamsStandardOrdersAndHeadCount()
+        {
+            Team("T1");
+            Team("T2");
+            Order("O1", "T1", 1, 2, 1);
+            Order("O2", "T1", 3, 1, 0);
+            Order("O3", "T1", 1, 5, 0, orderState: 3);
+            string path = Dictionary("<OrderSource><Node Key=\"3\" Value=\"同业\" /></OrderSource>");
+
+            var list = Get<TeamPMMangerService>().GetTeamList(new TeamGroupModel(), path, 1, 10);
+
+            var t1 = list.Single(a => a.TramNum == "T1");
+            Assert.Equal("4", t1.PeopleCount);
+            Assert.Equal("2", t1.OrderCount);
+            Assert.Equal("同业", t1.OrderList[1].OrderSourceName.Value);
+            Assert.Equal("0", list.Single(a => a.TramNum == "T2").OrderCount);
+        }
+
+        [Fact]
+        public void LockingTheTeamFlagsItsStandardOrdersAndStampsTheirTeamDate()
+        {
+            Team("T1");
+            Order("O1", "T1", 1, 1, 0);
+            Order("O2", "T1", 1, 1, 0, orderState: 3);
+
+            var team = Get<TeamPMMangerService>().SaveTeamIsLock(new TeamGroupModel { TramNum = "T1", TramState = 1 });
+
+            Assert.Equal(1, team.TramState);
+            var orders = Get<IRepository<VT_Orders>>().GetAll().ToList();
+            Assert.Equal(1, orders.Single(a => a.OrdersCode == "O1").IsTeam);
+            Assert.Null(orders.Single(a => a.OrdersCode == "O2").IsTeam);
+            Assert.All(Get<IRepository<Team_Orders>>().GetAll().ToList(), a => Assert.NotNull(a.TeamDate));
+        }
+
+        [Fact]
+        public void LoadingOrdersSetsCooperativeAndDirectOrdersApartAndNotesThem()
+        {
+            Order("O1", "T1", 1, 1, 0);
+            Order("O2", "T1", 4, 1, 0);
+
+            Get<TeamPMMangerService>().AddLoading(new TeamGroupModel { TramNum = "T1", Remark = "已加载" });
+
+            var orders = Get<IRepository<VT_Orders>>().GetAll().ToList();
+            Assert.Equal(901, orders.Single(a => a.OrdersCode == "O1").OperateState);
+            Assert.Equal(902, orders.Single(a => a.OrdersCode == "O2").OperateState);
+            Assert.Equal(2, Get<IRepository<VT_InteriorRemark>>().GetAll().Count(a => a.OperateContent == "已加载"));
+        }
+
+        [Fact]
+        public void CalendarDaysFromTodayShowTheirTeamAndOrderCount()
+        {
+            var soon = DateTime.Today.AddDays(10);
+            Store(new Team_Group { TramNum = "T9", ProductCode = "P1", LeaveDate = soon, TramState = 1 },
+                  new Team_Group { TramNum = "T0", ProductCode = "P1", LeaveDate = DateTime.Today.AddDays(-3), TramState = 1 });
+            Order("O1", "T9", 1, 1, 0);
+            Order("O2", "T9", 1, 1, 0);
+            Order("O3", "T0", 1, 1, 0);
+            var past = new OneDayInformation { date = DateTime.Today.AddDays(-3) };
+            var day = new OneDayInformation { date = soon };
+
+            Get<TeamPMMangerService>().GetPriceByDate(new List<NewDateCollection> { new NewDateCollection { list = new List<OneDayInformation> { past, day } } }, "P1");
+
+            Assert.Equal("T9", day.TeamCode);
+            Assert.Equal("2", day.OrderCount);
+            Assert.Equal(1, day.IsTeam);
+            Assert.Null(past.TeamCode);
+        }
+
+        [Fact]
+        public void PmOrderPageNamesEachOrdersProduct()
+        {
+            Store(new Hot_Information { InformationCode = "P1", InformationName = "海岛五日游", Begintime = Day, Endtime = Day, CreateDate = Day });
+            Team("T1");
+            Order("O1", "T1", 1, 1, 0);
+
+            var order = Get<TeamPMMangerService>().GetTeamOrderListPro(new TeamGroupModel { TramNum = "T1" }, Dictionary(""), 1, 10).Single();
+
+            Assert.Equal("海岛五日游", order.ProduceName);
+            Assert.Empty(Get<TeamPMMangerService>().GetTeamOrderList(new TeamGroupModel { TramNum = "T1" }, Dictionary(""), 2, 10));
+        }
+
+        [Fact]
+        public void PaymentViewSumsTheTeamsCancelledOrdersAgainstItsResourceSheets()
+        {
+            Store(new Hot_Information { InformationCode = "P1", InformationName = "海岛五日游", Begintime = Day, Endtime = Day, CreateDate = Day });
+            Team("T1");
+            Order("O1", "T1", 1, 2, 1);
+            Order("O2", "T1", 1, 1, 0, orderState: 3, paid: 200m);
+            Store(new Team_Leader { TeamLeaderCode = "L1", TeamNum = "T1", LeaderName = "王" });
+            Store(new VT_ResourceCheck { ResourceCheckCode = "C1", TeamNum = "T1", OrdersCode = "T1", OrdersType = 2, IsValid = 1, ResourcesCode = "R1", TotalPayable = 900m },
+                  new VT_ResourceCheck { ResourceCheckCode = "C2", TeamNum = "T1", OrdersCode = "T1", OrdersType = 2, IsValid = 0, ResourcesCode = "R2", TotalPayable = 100m });
+            Store(new VT_ResourceBalance { ResourceDrawCode = "B1", TeamNum = "T1", OrdersDetailCode = "", DrawMoney = 500m });
+
+            var payment = Get<BELTETRA.Biz.Vacation.FinancialManager.MangerService.GroupPaymentManageService>().GetResourceBalanceModel("T1", "B1", Dictionary(""));
+
+            Assert.Equal(500m, payment.ResourceBalanceModel.DrawMoney);
+            Assert.Equal("海岛五日游", payment.TeamGroupModel.ProductName);
+            Assert.Equal(1, payment.leader_num);
+            Assert.Equal(1, payment.total_num);
+            Assert.Equal(-200m, payment.NoTotalPaid);
+            Assert.Equal(900m, payment.TeamResourceList.Single().TotalPrice);
+        }
+
+        [Fact]
+        public void PayRequestPageFiltersAndNamesTheRequester()
+        {
+            Store(new VT_ResourceBalance { ResourceDrawCode = "B1", TeamNum = "T1", OrdersDetailCode = "", SupplierName = "海岛地接", DrawState = 1, CreatedBy = _user.EmployeeId, DrawDate = Day },
+                  new VT_ResourceBalance { ResourceDrawCode = "B2", TeamNum = "T1", OrdersDetailCode = "", SupplierName = "签证社", DrawState = 2, CreatedBy = _user.EmployeeId, DrawDate = Day.AddDays(1) },
+                  new VT_ResourceBalance { ResourceDrawCode = "B3", TeamNum = "T2", OrdersDetailCode = "", SupplierName = "海岛酒店", DrawState = 1, CreatedBy = _user.EmployeeId, DrawDate = Day.AddDays(2) });
+            string path = Dictionary("<BillableState><Node Key=\"1\" Value=\"待放款\" /></BillableState>");
+            var payments = Get<BELTETRA.Biz.Vacation.FinancialManager.MangerService.GroupPaymentManageService>();
+
+            var all = payments.GetResourceBalancePageList(new VtResourceBalanceModel(), path, 1, 10);
+            Assert.Equal(new[] { "B3", "B2", "B1" }, all.Select(a => a.ResourceDrawCode).ToArray());
+            Assert.Equal("op", all[0].CreateByName);
+            Assert.Equal("待放款", all[0].DrawstateValue.Value);
+
+            Assert.Equal("B1", payments.GetResourceBalancePageList(new VtResourceBalanceModel { TeamNum = "T1", SupplierName = "海岛" }, path, 1, 10).Single().ResourceDrawCode);
+            Assert.Equal("B2", payments.GetResourceBalancePageList(new VtResourceBalanceModel { DrawState = 2 }, path, 1, 10).Single().ResourceDrawCode);
+            Assert.Equal(new[] { "B2", "B1" }, payments.GetResourceBalancePageList(new VtResourceBalanceModel { EndDate = Day.AddDays(1) }, path, 1, 10).Select(a => a.ResourceDrawCode).ToArray());
         }
     }
 }
