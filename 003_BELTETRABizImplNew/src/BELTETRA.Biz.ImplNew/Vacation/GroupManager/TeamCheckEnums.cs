@@ -1,32 +1,33 @@
 namespace BELTETRA.Biz.Vacation
 {
     /// <summary>
-    /// 团队操作记录的操作类型(Team_Operate_Record.OpState)
+    /// 团队操作记录的操作类型(Team_Operate_Record.OpState);5、6、7为团领队的添加、删除、修改(TeamOPManagerService),
+    /// 单团核算的操作类型接在其后
     /// </summary>
     public enum OpLogType
     {
         /// <summary>单团核算已提交</summary>
-        TQTHED = 1,
+        TQTHED = 8,
         /// <summary>单团核算审核通过</summary>
-        TQTHPA = 2,
+        TQTHPA = 9,
         /// <summary>单团核算审核不通过</summary>
-        TQTHZX = 3,
+        TQTHZX = 10,
         /// <summary>修改供应商结算单</summary>
-        UPDATERESOURCE = 4,
+        UPDATERESOURCE = 11,
         /// <summary>批量修改供应商结算单</summary>
-        UPDATERESOURCEBATCH = 5,
+        UPDATERESOURCEBATCH = 12,
         /// <summary>新增供应商结算</summary>
-        ADDRESOURCE = 6,
+        ADDRESOURCE = 13,
         /// <summary>删除供应商结算</summary>
-        DELETERESOURCE = 7,
+        DELETERESOURCE = 14,
         /// <summary>新增单团核算其他项目</summary>
-        ADDTEAMGATHERING = 8,
+        ADDTEAMGATHERING = 15,
         /// <summary>删除单团核算其他项目</summary>
-        REMOVETEAMGATHERING = 9,
+        REMOVETEAMGATHERING = 16,
         /// <summary>资源请款</summary>
-        PURCHASE = 10,
+        PURCHASE = 17,
         /// <summary>机票请款</summary>
-        PURCHASETICKET = 11
+        PURCHASETICKET = 18
     }
 
     /// <summary>
