@@ -22,6 +22,16 @@ namespace BELTETRA.Model
     public enum ProductType
     {
         /// <summary>
+        /// 线路(有佣金的产品)
+        /// </summary>
+        Trip = 2,
+
+        /// <summary>
+        /// 邮轮(有佣金的产品)
+        /// </summary>
+        Cruise = 3,
+
+        /// <summary>
         /// 机票
         /// </summary>
         Jipiao = 4
