@@ -383,8 +383,8 @@ namespace BELTETRA.Biz.Vacation.ManagerService
                 NetOrdersModel.TotalPocket = 0;
                 NetOrdersModel.TotalPaid = travelCardPrice;
                 NetOrdersModel.TotalPayable = 0;
-                NetOrdersModel.FinalPayTime = System.DateTime.Now.AddHours(Convert.ToDouble(NetQuotaModel.PayTimeLimit)) < (Convert.ToDateTime(qModel.planDate).AddDays(-NetInformationModel.AdvanceDays)) ? System.DateTime.Now.AddHours(Convert.ToDouble(NetQuotaModel.PayTimeLimit)) : Convert.ToDateTime(qModel.planDate).AddDays(-NetInformationModel.AdvanceDays);
-                NetOrdersModel.CreateDate = System.DateTime.Now;
+                NetOrdersModel.FinalPayTime = global::System.DateTime.Now.AddHours(Convert.ToDouble(NetQuotaModel.PayTimeLimit)) < (Convert.ToDateTime(qModel.planDate).AddDays(-NetInformationModel.AdvanceDays)) ? global::System.DateTime.Now.AddHours(Convert.ToDouble(NetQuotaModel.PayTimeLimit)) : Convert.ToDateTime(qModel.planDate).AddDays(-NetInformationModel.AdvanceDays);
+                NetOrdersModel.CreateDate = global::System.DateTime.Now;
                 NetOrdersModel.Remark = qModel.RemarkInfo;
 
                 if (NetInformationModel.Type == 1 && qModel.PayType == Convert.ToInt32(EnumOrderPayType.OnlinePay))
@@ -411,7 +411,7 @@ namespace BELTETRA.Biz.Vacation.ManagerService
                     NetOrdersModel.OperateState = Convert.ToInt32(EnumOrderOperateState.ActiveGroup);
                 else
                     NetOrdersModel.OperateState = Convert.ToInt32(EnumOrderOperateState.CheckOrder);
-                NetOrdersModel.CreateDate = System.DateTime.Now;
+                NetOrdersModel.CreateDate = global::System.DateTime.Now;
                 NetOrdersModel.ReceiptState = 0;
                 NetOrdersModel.BuyType = Convert.ToInt32(EnumBuyType.GroupBuy);
                 NetOrdersModel.IsPrintInvoice = Convert.ToInt32(EnumIsPrintInvoice.NotPrint);
@@ -504,8 +504,8 @@ namespace BELTETRA.Biz.Vacation.ManagerService
                 model.TotalPayable = 0;
                 model.TotalPocket = 0;
                 model.ServiceCharge = 0;
-                model.CreateDate = System.DateTime.Now;
-                model.ModifiedDate = System.DateTime.Now;
+                model.CreateDate = global::System.DateTime.Now;
+                model.ModifiedDate = global::System.DateTime.Now;
                 model.LeaveDate = Convert.ToDateTime(qModel.planDate);
                 model.AdultSellPrice = NetQuotaModel.AdultSellPrice;
                 model.AdultCostPrice = NetQuotaModel.AdultCostPrice;
@@ -563,8 +563,8 @@ namespace BELTETRA.Biz.Vacation.ManagerService
                             model.TotalPayable = 0;
                             model.TotalPocket = 0;
                             model.ServiceCharge = 0;
-                            model.CreateDate = System.DateTime.Now;
-                            model.ModifiedDate = System.DateTime.Now;
+                            model.CreateDate = global::System.DateTime.Now;
+                            model.ModifiedDate = global::System.DateTime.Now;
                             model.LeaveDate = Convert.ToDateTime(qModel.planDate);
 
 
@@ -622,8 +622,8 @@ namespace BELTETRA.Biz.Vacation.ManagerService
                     VtOrdersDetailModel.TotalPaid = 0;
                     VtOrdersDetailModel.TotalPocket = 0;
                     VtOrdersDetailModel.ServiceCharge = 0;
-                    VtOrdersDetailModel.CreateDate = System.DateTime.Now;
-                    VtOrdersDetailModel.ModifiedDate = System.DateTime.Now;
+                    VtOrdersDetailModel.CreateDate = global::System.DateTime.Now;
+                    VtOrdersDetailModel.ModifiedDate = global::System.DateTime.Now;
                     VtOrdersDetailModel.IsAvlid = 1;
                     VtOrdersDetailModel.LeaveDate = Convert.ToDateTime(qModel.planDate);
                     VtOrdersDetailModel.Remark = "";
@@ -675,8 +675,8 @@ namespace BELTETRA.Biz.Vacation.ManagerService
                     tourDetailModel.TotalPocket = 0;
                     tourDetailModel.TotalPaid = 0;
                     tourDetailModel.ServiceCharge = 0;
-                    tourDetailModel.CreateDate = System.DateTime.Now;
-                    tourDetailModel.ModifiedDate = System.DateTime.Now;
+                    tourDetailModel.CreateDate = global::System.DateTime.Now;
+                    tourDetailModel.ModifiedDate = global::System.DateTime.Now;
                     tourDetailModel.IsAvlid = 1;
                     tourDetailModel.LeaveDate = Convert.ToDateTime(qModel.planDate);
                     tourDetailModel.Remark = "";
@@ -723,8 +723,8 @@ namespace BELTETRA.Biz.Vacation.ManagerService
                 tourDetailModel.TotalPayable = 0;
                 tourDetailModel.TotalPocket = 0;
                 tourDetailModel.ServiceCharge = 0;
-                tourDetailModel.CreateDate = System.DateTime.Now;
-                tourDetailModel.ModifiedDate = System.DateTime.Now;
+                tourDetailModel.CreateDate = global::System.DateTime.Now;
+                tourDetailModel.ModifiedDate = global::System.DateTime.Now;
                 tourDetailModel.IsAvlid = 1;
                 tourDetailModel.LeaveDate = Convert.ToDateTime(qModel.planDate);
                 tourDetailModel.Remark = "";
@@ -826,7 +826,7 @@ namespace BELTETRA.Biz.Vacation.ManagerService
                                     model.Amount = model.Price * model.Number;
                                     model.State = 0;
                                     model.BuyDate = qModel.planDate.ToDateTimeOrNull();
-                                    model.CreatedDate = System.DateTime.Now;
+                                    model.CreatedDate = global::System.DateTime.Now;
                                     list.Add(model);
 
                                 }
@@ -1097,7 +1097,7 @@ namespace BELTETRA.Biz.Vacation.ManagerService
                 record.OperateType = (int)OrderOperateType.OnlyYouBooking;
                 record.OperateIp = GetAddressIp();
                 record.Role = "前台网站系统添加";
-                record.OperateDate = System.DateTime.Now;
+                record.OperateDate = global::System.DateTime.Now;
 
                 record.OperateContent = "前台系统预订";
 
@@ -1139,7 +1139,7 @@ namespace BELTETRA.Biz.Vacation.ManagerService
                 PointsEvent.Source = Convert.ToInt32(EnumIntegralChangeSource.Reservation);
                 PointsEvent.IsValid = YesOrNoEnum.Yes.ToInt();
                 PointsEvent.Amount = 0;
-                PointsEvent.CreatedDate = System.DateTime.Now;
+                PointsEvent.CreatedDate = global::System.DateTime.Now;
 
                 PointsEvent.Memberid = Convert.ToInt32(qModel.MemberModel.MemberId);
                 PointsEvent.CreatedBy = "memsys";
@@ -1155,7 +1155,7 @@ namespace BELTETRA.Biz.Vacation.ManagerService
             PointsEvent2.ProductCode = NetInformationModel.InformationCode;
             PointsEvent2.Amount = interalAmount;
             PointsEvent2.IsValid = YesOrNoEnum.No.ToInt();
-            PointsEvent2.CreatedDate = System.DateTime.Now;
+            PointsEvent2.CreatedDate = global::System.DateTime.Now;
 
             PointsEvent2.Memberid = Convert.ToInt32(qModel.MemberModel.MemberId);
             PointsEvent2.CreatedBy = "webstaff";
@@ -1200,7 +1200,7 @@ namespace BELTETRA.Biz.Vacation.ManagerService
 
                     model.ProductType = 1;
                     model.UsedCardPrice = -travelCardPrice;
-                    model.ExpendDate = System.DateTime.Now;
+                    model.ExpendDate = global::System.DateTime.Now;
                     model.AccountId = qModel.MemberModel.AccountId;
                     model.AccountBalance = qModel.TravelCardInfo.Split(',')[1].ToDecimal(0) - travelCardPrice;
                     model.OrdersCode = NetOrdersModel.OrdersCode;
@@ -1253,10 +1253,10 @@ namespace BELTETRA.Biz.Vacation.ManagerService
         /// <returns></returns>
         public string GetAddressIp()
         {
-            string result = System.Web.HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"];
+            string result = global::System.Web.HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"];
             if (string.IsNullOrEmpty(result))
             {
-                result = System.Web.HttpContext.Current.Request.ServerVariables["REMOTE_ADDR"];
+                result = global::System.Web.HttpContext.Current.Request.ServerVariables["REMOTE_ADDR"];
             }
             return result;
 
