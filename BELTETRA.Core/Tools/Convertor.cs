@@ -8,10 +8,12 @@ namespace BELTETRA.Core.Tools
     public static class Convertor
     {
         /// <summary>
-        /// 转为整数,不能转换时为0
+        /// 转为整数(枚举为其值),不能转换时为0
         /// </summary>
         public static int ToInt(object value)
         {
+            if (value is Enum)
+                return Convert.ToInt32(value);
             int result;
             return value != null && int.TryParse(value.ToString().Trim(), out result) ? result : 0;
         }

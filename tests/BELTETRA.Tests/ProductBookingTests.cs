@@ -17,7 +17,8 @@ using Xunit;
 namespace BELTETRA.Tests
 {
     /// <summary>
-    /// Booking vacation products: the back office (ProductBookingManagerService).
+    /// Booking vacation products: the back office (ProductBookingManagerService) and the web site
+    /// (OnLineProductBookingManagerService).
     /// </summary>
     public class ProductBookingTests : Host
     {
@@ -72,6 +73,24 @@ namespace BELTETRA.Tests
                     HttpContext.Current = null;
                 }
             }
+
+            /// <summary>
+            /// Member 11 books on the web site in a request from 127.0.0.1; returns the order number.
+            /// </summary>
+            public string BookOnline(string travelCardInfo)
+            {
+                HttpContext.Current = new HttpContext(new SimpleWorkerRequest("default.aspx", "", new StringWriter()));
+                try
+                {
+                    string code = null;
+                    new OnLineProductBookingManagerService().AddVacactionBookingOrder(OnLineBooking(travelCardInfo), ref code, Dictionary());
+                    return code;
+                }
+                finally
+                {
+                    HttpContext.Current = null;
+                }
+            }
         }
 
         private static void Store<T>(params T[] rows) where T : class
@@ -93,11 +112,11 @@ namespace BELTETRA.Tests
         /// A product (type 3, route type productType) on sale on Day through channel type 2: a hotel (fixed), a single
         /// room and an insurance resource, a group T1 that forms at three travellers.
         /// </summary>
-        private static void Product(int productType, int isSpecials = 0)
+        private static void Product(int productType, int isSpecials = 0, int channelsType = 2)
         {
             Store(new Hot_Information { InformationCode = "P1", InformationName = "海南五日游", Type = 3, ProductType = productType, PaymentType = 2, Deposit = 500m, AdvanceDays = 3, Begintime = Day, Endtime = Day, CreateDate = DateTime.Now });
-            Store(new Hot_Channels { ChannelsCode = "C2", InformationNum = "P1", ChannelsType = 2 });
-            Store(new Hot_Quota { QuotaCode = "Q1", ChannelsCode = "C2", Dates = Day, AvailableQuota = 20, AdultSellPrice = 3000m, ChileSellPrice = 2000m, AdultCostPrice = 2500m, ChildCostPrice = 1500m, SingleRoom = 400m, IsOccupiedQuota = 1, IsSpecials = isSpecials, SpecialsPrice = 100m });
+            Store(new Hot_Channels { ChannelsCode = "C2", InformationNum = "P1", ChannelsType = channelsType });
+            Store(new Hot_Quota { QuotaCode = "Q1", ChannelsCode = "C2", PayTimeLimit = 24, Dates = Day, AvailableQuota = 20, AdultSellPrice = 3000m, ChileSellPrice = 2000m, AdultCostPrice = 2500m, ChildCostPrice = 1500m, SingleRoom = 400m, IsOccupiedQuota = 1, IsSpecials = isSpecials, SpecialsPrice = 100m });
             Store(new Hot_TolQuota { InformationNum = "P1", ToltalQuota = 50, AvailQuota = 50, CreateDate = DateTime.Now });
             Store(new Team_Group { TramNum = "T1", ProductCode = "P1", LeaveDate = Day, MinClusteringNum = 3, TramState = 0, Number = 0 });
             Store(new Crm_Supplier { SupplierCode = "S1", SupplierName = "三亚旅行社", CreateTime = DateTime.Now });
@@ -131,6 +150,34 @@ namespace BELTETRA.Tests
             };
         }
 
+        /// <summary>
+        /// Two adults and a child, an accident insurance of 150, 500 points worth 5 and the travel card.
+        /// </summary>
+        private static OnLineBookingQModel OnLineBooking(string travelCardInfo)
+        {
+            return new OnLineBookingQModel
+            {
+                routeNo = "P1",
+                planDate = Day.ToString("yyyy-MM-dd"),
+                userNum = "2",
+                childrenNum = "1",
+                tourist_info = "张三,13700000001,z@example.com,021,5555",
+                visitor_info = "张三,1,110101199001011234,1,1990-01-01,13700000001,1;李四,1,110101199002021234,2,1990-02-02,13700000002,1;小明,1,110101201503031234,1,2015-03-03,,2;",
+                InsuranceInfo = "意外险^1^150^SP1^1|",
+                IntegralInfo = "500,5",
+                TravelCardInfo = travelCardInfo,
+                PayType = 1,
+                IsSum = 1,
+                RemarkInfo = "靠窗",
+                MemberModel = new BELTETRA.Model.Member.MemberModel { MemberId = 11, AccountId = "A1", CnName = "张三", LoginName = "13700000001", Sex = "M" }
+            };
+        }
+
+        private static void Member(int level)
+        {
+            Store(new Mem_Account { AccountId = "A1", MemberId = 11, LoginName = "13700000001", LoginMobile = "13700000001", LoginEmail = "", Password = "", CreatedByIp = "", LevelId = level, Points = 1000, TravelCardBalance = 5000m, CreatedBy = "sys", CreatedDate = DateTime.Now });
+        }
+
         [Fact]
         public void AnAgencyBookingWritesTheOrderItsItemsTravellersAndCostsAndTakesTheSeats()
         {
@@ -160,6 +207,59 @@ namespace BELTETRA.Tests
             var record = Get<IRepository<VT_Orders_Record>>().GetAll().Single();
             Assert.Equal(new object[] { code, 5, new Guid(booked[2]), "127.0.0.1", "销售", "同业预订" }, new object[] { record.OrdersCode, record.OperateType, record.OperateId, record.OperateIp, record.Role, record.OperateContent });
             Assert.Empty(Get<IRepository<VT_Delivery>>().GetAll());
+        }
+
+        [Fact]
+        public void AMemberBooksOnTheWebSiteWithPointsAndPartOfTheTravelCard()
+        {
+            Product(3, channelsType: 1);
+            Member(18);
+            string code = WebSite.Open().BookOnline("1000,5000");
+
+            var order = Get<IRepository<VT_Orders>>().GetAll().Single();
+            // 3000 x 2 + 2000 + insurance 150 - points 5, of which 1000 paid by the travel card
+            Assert.Equal(new object[] { code, 1, 1, 1, 503, 8145m, 1000m, 11L, "张三" },
+                new object[] { order.OrdersCode, order.OrderSource, order.OrderState, order.PayState, order.OperateState, order.TotalAccounts, order.TotalPaid, order.MemberId, order.MemberName });
+            var details = Get<IRepository<VT_OrdersDetail>>().GetAll().OrderBy(a => a.OrderDetailLevel).ThenBy(a => a.OrderDetailType).ToList();
+            Assert.Equal(new[] { "1:0:8000:0", "2:1:150:0", "2:7:-5:0", "2:15:0:1000" }, details.Select(a => a.OrderDetailLevel + ":" + a.OrderDetailType + ":" + a.TotalAccounts.ToString("0") + ":" + (a.TotalPaid == null ? "" : a.TotalPaid.Value.ToString("0"))));
+            Assert.Equal(new[] { "张三:ZHANGSAN", "李四:", "小明:" }, Get<IRepository<VT_Traveller>>().GetAll().OrderBy(a => a.TravellerCode).ToList().Select(a => a.TravellerName + ":" + a.PinYin));
+            Assert.Equal(3, Get<IRepository<Mem_Passenger>>().GetAll().Count(a => a.AccountId == "A1"));
+            Assert.Equal(2, Get<IRepository<VT_Traveller_Insurance>>().GetAll().Count());
+            Assert.Equal(new[] { "R1:2600:3", "R3:40:2" }, Get<IRepository<VT_ResourceCheck>>().GetAll().OrderBy(a => a.ResourcesCode).ToList().Select(a => a.ResourcesCode + ":" + a.TotalPayable.Value.ToString("0") + ":" + a.Number));
+            var record = Get<IRepository<VT_Orders_Record>>().GetAll().Single();
+            Assert.Equal(new object[] { 5, null, "127.0.0.1", "前台网站系统添加" }, new object[] { record.OperateType, record.OperateId, record.OperateIp, record.Role });
+
+            var account = Get<IRepository<Mem_Account>>().GetAll().Single();
+            Assert.Equal(new object[] { 500, 4000m }, new object[] { account.Points, account.TravelCardBalance });
+            // points used (valid at once) and the gold member's points for the 7145 paid: 0.75 a yuan on a group tour
+            Assert.Equal(new[] { "7:500:1", "1:5359:0" }, Get<IRepository<His_MemberPointsEvent>>().GetAll().OrderBy(a => a.Id).ToList().Select(a => a.Source + ":" + a.Points + ":" + a.IsValid));
+            var card = Get<IRepository<VT_ProceedsRefund>>().GetAll().Single();
+            Assert.Equal(new object[] { 1, 11, 2, 1000m }, new object[] { card.OpType, card.Type, card.ProceedsChannel, card.ReceiveRefundSum });
+            Assert.Equal(4000m, Get<IRepository<Mem_TravelCardExpendHistory>>().GetAll().Single().AccountBalance);
+            Assert.Equal(3, Get<IRepository<Hot_Quota>>().GetAll().Single().UsedQuota);
+            // not paid yet: the order does not join the group
+            Assert.Empty(Get<IRepository<Team_Orders>>().GetAll());
+            Assert.Equal(0, Get<IRepository<Team_Group>>().GetAll().Single().Number);
+
+            var online = new OnLineProductBookingManagerService();
+            Assert.True(online.GetFrontOrderDateTime("P1", 11, Day.ToString("yyyy-MM-dd")));
+            Assert.False(online.GetFrontOrderDateTime("P1", 11, Day.AddDays(1).ToString("yyyy-MM-dd")));
+            Assert.False(online.GetFrontOrderDateTime("P1", 12, Day.ToString("yyyy-MM-dd")));
+        }
+
+        [Fact]
+        public void AnOnlineOrderPaidInFullByTheTravelCardJoinsTheGroup()
+        {
+            Product(3, channelsType: 1);
+            Member(18);
+            string code = WebSite.Open().BookOnline("8145,10000");
+
+            var order = Get<IRepository<VT_Orders>>().GetAll().Single();
+            Assert.Equal(new object[] { 2, 8145m, 8145m }, new object[] { order.PayState, order.TotalAccounts, order.TotalPaid });
+            var team = Get<IRepository<Team_Orders>>().GetAll().Single();
+            Assert.Equal(new object[] { code, "T1", 1, 3 }, new object[] { team.OrdersCode, team.TeamNum, team.OrderSource, team.Number });
+            var group = Get<IRepository<Team_Group>>().GetAll().Single();
+            Assert.Equal(new object[] { 3, 1 }, new object[] { group.Number, group.TramState });
         }
     }
 }
