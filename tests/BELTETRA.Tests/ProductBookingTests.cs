@@ -144,7 +144,7 @@ namespace BELTETRA.Tests
                 insurance = "1^意外险^SP1^1|",
                 InvoiceInfo = "1|上海某公司|旅游费|8550",
                 DistributionInfo = "上海市人民路1号|021-6666|下午送",
-                PriceInfo = "|||||||",
+                PriceInfo = "||||||3200|2100",
                 PayType = payType,
                 DistributorsModel = new CrmDistributorsModel { DistributorsCode = "D1", OrganName = "同业一号", PayType = 2, EmployeeID = Guid.NewGuid() }
             };
@@ -207,6 +207,41 @@ namespace BELTETRA.Tests
             var record = Get<IRepository<VT_Orders_Record>>().GetAll().Single();
             Assert.Equal(new object[] { code, 5, new Guid(booked[2]), "127.0.0.1", "销售", "同业预订" }, new object[] { record.OrdersCode, record.OperateType, record.OperateId, record.OperateIp, record.Role, record.OperateContent });
             Assert.Empty(Get<IRepository<VT_Delivery>>().GetAll());
+        }
+
+        [Fact]
+        public void AShopBookingOfAFreeTourIsAtCostWithoutSpecialsAndGetsItsShopPriceDeliveryAndInvoice()
+        {
+            Product(1, isSpecials: 1);
+            string code = WebSite.Open().Book("shop", 3)[0];
+
+            var order = Get<IRepository<VT_Orders>>().GetAll().Single();
+            // cost 2500 x 2 + 1500, the special price not taken off a free tour, + single room 400 + insurance 150
+            Assert.Equal(new object[] { code, 4, 7050m, 1500m }, new object[] { order.OrdersCode, order.OrderSource, order.TotalAccounts, order.FrontMoney });
+            Assert.Equal(6500m, Get<IRepository<VT_OrdersDetail>>().GetAll().Single(a => a.OrderDetailLevel == 1).TotalAccounts);
+            // the shop's own prices 3200 x 2 + 2100, with the special price 100 x 3, insurance and single room
+            var shop = Get<IRepository<VT_ShopPrice>>().GetAll().Single();
+            Assert.Equal(new object[] { code, 3200m, 2100m, 9350m }, new object[] { shop.OrdersCode, shop.AdultPrice, shop.ChildPrice, shop.Price });
+            var delivery = Get<IRepository<VT_Delivery>>().GetAll().Single();
+            Assert.Equal(new[] { code, "王五", "021-6666", "上海市人民路1号", "下午送" }, new[] { delivery.OrdersCode, delivery.LinkManName, delivery.LinkManNum, delivery.DeliveryAddress, delivery.DeliveryDemand });
+            // the invoice's sum is what has been received so far: nothing yet
+            var invoice = Get<IRepository<VT_Invoice>>().GetAll().Single();
+            Assert.Equal(new object[] { code, "上海某公司", "旅游费", 0m }, new object[] { invoice.OrdersCode, invoice.Title, invoice.Item, invoice.SumMoney });
+            Assert.Equal("门店预订", Get<IRepository<VT_Orders_Record>>().GetAll().Single().OperateContent);
+        }
+
+        [Fact]
+        public void AnOnlineBookingWithoutAQuotaThatDayWritesNothing()
+        {
+            Product(3, channelsType: 1);
+            Member(18);
+            var quota = Get<IRepository<Hot_Quota>>();
+            quota.GetAll().Single().Dates = Day.AddDays(1);
+            quota.SubmitChanges();
+
+            Assert.Null(WebSite.Open().BookOnline("0,5000"));
+            Assert.Empty(Get<IRepository<VT_Orders>>().GetAll());
+            Assert.Equal(1000, Get<IRepository<Mem_Account>>().GetAll().Single().Points);
         }
 
         [Fact]
