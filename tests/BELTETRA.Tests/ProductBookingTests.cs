@@ -64,6 +64,8 @@ namespace BELTETRA.Tests
                     var booking = new ProductBookingManagerService();
                     if (job == "agency")
                         booking.AddCustomerOrder(Booking(payType), Dictionary(), out code);
+                    else if (job == "member")
+                        booking.AddMemberOrder(MemberBooking(), Dictionary(), out code);
                     else
                         booking.AddShopOrder(Booking(payType), Dictionary(), out code);
                     return new[] { code, _user.LoginId.ToString(), _user.EmployeeId.ToString() };
@@ -151,6 +153,21 @@ namespace BELTETRA.Tests
         }
 
         /// <summary>
+        /// Member 11 (level 27) books in full, paying 500 points and 1000 of the travel card.
+        /// </summary>
+        private static OrderBookingQModel MemberBooking()
+        {
+            var booking = Booking(1);
+            booking.IsSum = 1;
+            booking.UseMemberPoints = 500;
+            booking.UseTravelCardBance = 1000m;
+            booking.TravelCardBalance = 5000m;
+            booking.IsBpoints = "0";
+            booking.MemberModel = new BELTETRA.Model.Member.MemberModel { MemberId = 11, AccountId = "A1", CnName = "张三", LoginName = "13700000001", Sex = "M", LevelId = 27 };
+            return booking;
+        }
+
+        /// <summary>
         /// Two adults and a child, an accident insurance of 150, 500 points worth 5 and the travel card.
         /// </summary>
         private static OnLineBookingQModel OnLineBooking(string travelCardInfo)
@@ -207,6 +224,29 @@ namespace BELTETRA.Tests
             var record = Get<IRepository<VT_Orders_Record>>().GetAll().Single();
             Assert.Equal(new object[] { code, 5, new Guid(booked[2]), "127.0.0.1", "销售", "同业预订" }, new object[] { record.OrdersCode, record.OperateType, record.OperateId, record.OperateIp, record.Role, record.OperateContent });
             Assert.Empty(Get<IRepository<VT_Delivery>>().GetAll());
+        }
+
+        [Fact]
+        public void AMemberBookedInTheBackOfficePaysWithPointsAndTheTravelCardAndEarnsPointsByLevel()
+        {
+            Product(1, channelsType: 1);
+            Member(27);
+            string code = WebSite.Open().Book("member", 1)[0];
+
+            var order = Get<IRepository<VT_Orders>>().GetAll().Single();
+            // 8000 + single room 400 + insurance 150 - 500 points worth 5
+            Assert.Equal(new object[] { code, 2, 11L, 8545m, 1000m, 1 }, new object[] { order.OrdersCode, order.OrderSource, order.MemberId, order.TotalAccounts, order.TotalPaid, order.PayState });
+            var details = Get<IRepository<VT_OrdersDetail>>().GetAll().ToList();
+            Assert.Equal(-5m, details.Single(a => a.OrderDetailType == 7).TotalAccounts);
+            Assert.Equal(1000m, details.Single(a => a.OrderDetailType == 15).TotalPaid);
+            var account = Get<IRepository<Mem_Account>>().GetAll().Single();
+            Assert.Equal(new object[] { 500, 4000m }, new object[] { account.Points, account.TravelCardBalance });
+            // a diamond member earns 2 points a yuan on a free tour
+            Assert.Equal(new[] { "7:500:1", "1:17090:0" }, Get<IRepository<His_MemberPointsEvent>>().GetAll().OrderBy(a => a.Id).ToList().Select(a => a.Source + ":" + a.Points + ":" + a.IsValid));
+            var card = Get<IRepository<VT_ProceedsRefund>>().GetAll().Single();
+            Assert.Equal(new object[] { code, 1, 11, 2, 1000m }, new object[] { card.OrdersCode, card.OpType, card.Type, card.ProceedsChannel, card.ReceiveRefundSum });
+            Assert.Equal(4000m, Get<IRepository<Mem_TravelCardExpendHistory>>().GetAll().Single().AccountBalance);
+            Assert.Equal("直客预订", Get<IRepository<VT_Orders_Record>>().GetAll().Single().OperateContent);
         }
 
         [Fact]
