@@ -23,6 +23,19 @@ namespace BELTETRA.Tests
     public class ProductBookingTests : Host
     {
         private static readonly DateTime Day = DateTime.Today.AddDays(30);
+        private WebSite _site;
+
+        public override void Dispose()
+        {
+            if (_site != null)
+                _site.Close();
+            base.Dispose();
+        }
+
+        private WebSite Site()
+        {
+            return _site = WebSite.Open();
+        }
 
         /// <summary>
         /// The web site's part: the booking reads the client's address from the request, so it runs in a web
@@ -43,6 +56,11 @@ namespace BELTETRA.Tests
             }
 
             private LoginModel _user;
+
+            public void Close()
+            {
+                HttpRuntime.UnloadAppDomain();
+            }
 
             private void Start(string data)
             {
@@ -199,7 +217,7 @@ namespace BELTETRA.Tests
         public void AnAgencyBookingWritesTheOrderItsItemsTravellersAndCostsAndTakesTheSeats()
         {
             Product(1);
-            var booked = WebSite.Open().Book("agency", 2);
+            var booked = Site().Book("agency", 2);
             string code = booked[0];
 
             var order = Get<IRepository<VT_Orders>>().GetAll().Single();
@@ -231,7 +249,7 @@ namespace BELTETRA.Tests
         {
             Product(1, channelsType: 1);
             Member(27);
-            string code = WebSite.Open().Book("member", 1)[0];
+            string code = Site().Book("member", 1)[0];
 
             var order = Get<IRepository<VT_Orders>>().GetAll().Single();
             // 8000 + single room 400 + insurance 150 - 500 points worth 5
@@ -253,7 +271,7 @@ namespace BELTETRA.Tests
         public void AShopBookingOfAFreeTourIsAtCostWithoutSpecialsAndGetsItsShopPriceDeliveryAndInvoice()
         {
             Product(1, isSpecials: 1);
-            string code = WebSite.Open().Book("shop", 3)[0];
+            string code = Site().Book("shop", 3)[0];
 
             var order = Get<IRepository<VT_Orders>>().GetAll().Single();
             // cost 2500 x 2 + 1500, the special price not taken off a free tour, + single room 400 + insurance 150
@@ -279,7 +297,7 @@ namespace BELTETRA.Tests
             quota.GetAll().Single().Dates = Day.AddDays(1);
             quota.SubmitChanges();
 
-            Assert.Null(WebSite.Open().BookOnline("0,5000"));
+            Assert.Null(Site().BookOnline("0,5000"));
             Assert.Empty(Get<IRepository<VT_Orders>>().GetAll());
             Assert.Equal(1000, Get<IRepository<Mem_Account>>().GetAll().Single().Points);
         }
@@ -289,7 +307,7 @@ namespace BELTETRA.Tests
         {
             Product(3, channelsType: 1);
             Member(18);
-            string code = WebSite.Open().BookOnline("1000,5000");
+            string code = Site().BookOnline("1000,5000");
 
             var order = Get<IRepository<VT_Orders>>().GetAll().Single();
             // 3000 x 2 + 2000 + insurance 150 - points 5, of which 1000 paid by the travel card
@@ -327,7 +345,7 @@ namespace BELTETRA.Tests
         {
             Product(3, channelsType: 1);
             Member(18);
-            string code = WebSite.Open().BookOnline("8145,10000");
+            string code = Site().BookOnline("8145,10000");
 
             var order = Get<IRepository<VT_Orders>>().GetAll().Single();
             Assert.Equal(new object[] { 2, 8145m, 8145m }, new object[] { order.PayState, order.TotalAccounts, order.TotalPaid });
