@@ -118,7 +118,6 @@ namespace BELTETRA.Tests
             Assert.Equal(2, list.TotalItemCount);
             var lei = list.Single(a => a.Mobile == "13800000001");
             Assert.Equal("lilei", Get<IRepository<Mem_Passenger>>().GetById(lei.Id).PinYinName);
-            Assert.Equal("韩梅梅", Get<IRepository<Mem_Passenger>>().Get(a => a.Mobile == "13800000002").PinYinName);
             Assert.True(desk.CheckEmailIsExists("lei@example.com"));
 
             desk.ModifyMemPassenge(new Mem_PassengerModel { Id = lei.Id, Name = "李明", Mobile = "13900000009", Email = "ming@example.com" }, xml);

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Text;
 using BELTETRA.Core;
 using BELTETRA.Core.Tools;
 using BELTETRA.Core.Web;
@@ -22,7 +21,7 @@ namespace BELTETRA.Biz.Vacation
             {
                 AccountId = model.AccountId,
                 Name = model.Name.ToTrim(),
-                PinYinName = ToPinYin(model.Name, path),
+                PinYinName = new XMLTools(path).ConvertPinYinTrim(model.Name),
                 Mobile = model.Mobile.ToTrim(),
                 Email = model.Email.ToTrim(),
                 CreatedBy = GlobalContext.Current.UserInfo.Logincode,
@@ -40,7 +39,7 @@ namespace BELTETRA.Biz.Vacation
         {
             var entity = _session.GetById(model.Id);
             entity.Name = model.Name.ToTrim();
-            entity.PinYinName = ToPinYin(model.Name, path);
+            entity.PinYinName = new XMLTools(path).ConvertPinYinTrim(model.Name);
             entity.Mobile = model.Mobile.ToTrim();
             entity.Email = model.Email.ToTrim();
             entity.ModifiedBy = GlobalContext.Current.UserInfo.Logincode;
@@ -79,25 +78,6 @@ namespace BELTETRA.Biz.Vacation
         {
             string email = Email.ToTrim();
             return _session.IsExists(a => a.Email == email);
-        }
-
-        /// <summary>
-        /// 姓名的拼音:逐字取字典中的拼音(没有的字照原样),去掉空白
-        /// </summary>
-        private static string ToPinYin(string name, string path)
-        {
-            if (name.IsNullOrEmpty())
-                return null;
-            var xmlTools = new XMLTools(path);
-            var pinYin = new StringBuilder();
-            foreach (char c in name)
-            {
-                if (char.IsWhiteSpace(c))
-                    continue;
-                var spell = xmlTools.GetDictionary("PinYin", c.ToString()).Value;
-                pinYin.Append(spell == null ? c.ToString() : spell.Trim());
-            }
-            return pinYin.ToString();
         }
     }
 }
