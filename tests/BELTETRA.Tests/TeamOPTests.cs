@@ -366,5 +366,34 @@ namespace BELTETRA.Tests
             Assert.Equal("B2", payments.GetResourceBalancePageList(new VtResourceBalanceModel { DrawState = 2 }, path, 1, 10).Single().ResourceDrawCode);
             Assert.Equal(new[] { "B2", "B1" }, payments.GetResourceBalancePageList(new VtResourceBalanceModel { EndDate = Day.AddDays(1) }, path, 1, 10).Select(a => a.ResourceDrawCode).ToArray());
         }
+
+        [Fact]
+        public void AddingALeaderBooksTheQuotasResourcesAndVisasForHim()
+        {
+            Store(new Hot_Information { InformationCode = "P1", InformationName = "日本五日游", ProductType = 2, Begintime = Day, Endtime = Day, CreateDate = Day });
+            Store(new Hot_Channels { ChannelsCode = "C1", InformationNum = "P1", ChannelsType = 1 });
+            Store(new Hot_Quota { QuotaCode = "Q1", ChannelsCode = "C1", Dates = Day });
+            Store(new Hot_Resources { ResourcesCode = "R1", ResourcesName = "日本单签", ResourcesType = 5, ReservePrice = 300m, Supplier = "S1" },
+                  new Hot_Resources { ResourcesCode = "R2", ResourcesName = "东京酒店", ResourcesType = 4, ReservePrice = 800m, Supplier = "S2" });
+            Store(new Crm_Supplier { SupplierCode = "S1", SupplierName = "签证社", CreateTime = DateTime.Now },
+                  new Crm_Supplier { SupplierCode = "S2", SupplierName = "东京地接", CreateTime = DateTime.Now });
+            Store(new Hot_Quota_Resources { Qutao_ResourceCode = "QR1", QuotaNum = "Q1", ResourceNum = "R1", CreateTime = DateTime.Now },
+                  new Hot_Quota_Resources { Qutao_ResourceCode = "QR2", QuotaNum = "Q1", ResourceNum = "R2", CreateTime = DateTime.Now });
+
+            Get<TeamOPManagerService>().AddTeamLeaderInfo(new TeamOperationQModel
+            {
+                TeamGroupModel = new TeamGroupModel { TramNum = "T1", ProductCode = "P1", LeaveDate = Day },
+                TeamLeaderModel = new TeamLeaderModel { LeaderName = "王", LeaderType = 1 },
+                TravellerPassport = new VtTravellerPassportModel { IssueAt = "北京" }
+            });
+
+            string leader = Get<IRepository<Team_Leader>>().GetAll().Single().TeamLeaderCode;
+            var checks = Get<IRepository<VT_ResourceCheck>>().GetAll().OrderBy(a => a.ResourcesCode).ToList();
+            Assert.Equal(new[] { "签证社", "东京地接" }, checks.Select(a => a.SupplierName).ToArray());
+            Assert.All(checks, a => Assert.Equal(leader, a.OrdersCode));
+            Assert.All(checks, a => Assert.Equal(3, a.OrdersType));
+            Assert.Equal("R1", Get<IRepository<Team_LeaderVisa>>().GetAll().Single().ResourcesCode);
+            Assert.Equal(5, Get<IRepository<Team_Operate_Record>>().GetAll().Single().OpState);
+        }
     }
 }
