@@ -128,7 +128,7 @@ namespace BELTETRA.Tests
             var list = ticket.SerachResourceBalance("T1", _xml);
             Assert.Equal(new int?[] { 3, 1 }, list.Select(a => a.FinancingType));
             Assert.All(list, a => Assert.Equal(0, a.DrawState));
-            Assert.All(list, a => Assert.Equal(_user.LoginId, a.CreatedBy));
+            Assert.All(list, a => Assert.Equal(_user.EmployeeId, a.CreatedBy));
             Assert.StartsWith("18", part.ResourceDrawCode);
 
             var shown = ticket.SerachResourceBalanceModel("T1", _xml, part.ResourceDrawCode);

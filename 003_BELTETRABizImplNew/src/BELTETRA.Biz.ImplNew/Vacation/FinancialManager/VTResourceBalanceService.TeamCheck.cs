@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BELTETRA.Biz.Common;
 using BELTETRA.Core;
 using BELTETRA.Core.Tools;
 using BELTETRA.Core.Web;
@@ -21,7 +20,7 @@ namespace BELTETRA.Biz.Vacation.FinancialManager
             //团队请款不对应订单明细
             if (balance.OrdersDetailCode == null)
                 balance.OrdersDetailCode = "";
-            balance.CreatedBy = GlobalContext.Current.UserInfo == null ? (Guid?)null : GlobalContext.Current.UserInfo.LoginId;
+            balance.CreatedBy = GlobalContext.Current.UserInfo == null ? (Guid?)null : GlobalContext.Current.UserInfo.EmployeeId;
             balance.DrawDate = DBTools.GetSysDate();
             _session.Add(balance);
             _session.SubmitChanges();
@@ -79,7 +78,8 @@ namespace BELTETRA.Biz.Vacation.FinancialManager
             item.FundtypeValue = xml.GetDictionary("FundType", item.FundType.ToString());
             item.BalancetypeValue = xml.GetDictionary("BalanceType", item.BalanceType.ToString());
             item.DrawstateValue = xml.GetDictionary("DrawState", item.DrawState.ToString());
-            item.CreateByName = new UsersService().GetNameById(item.CreatedBy);
+            EmployeeModel employee = new EmployeeService().GetEmployeeById(item.CreatedBy);
+            item.CreateByName = employee == null ? "" : employee.Name;
             if (item.DrawDate.HasValue)
                 item.DrawDateStr = item.DrawDate.Value.ToString("yyyy-MM-dd HH:mm");
         }
