@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Hosting;
 using BELTETRA.Biz;
@@ -286,6 +288,30 @@ namespace BELTETRA.Tests
             var invoice = Get<IRepository<VT_Invoice>>().GetAll().Single();
             Assert.Equal(new object[] { code, "上海某公司", "旅游费", 0m }, new object[] { invoice.OrdersCode, invoice.Title, invoice.Item, invoice.SumMoney });
             Assert.Equal("门店预订", Get<IRepository<VT_Orders_Record>>().GetAll().Single().OperateContent);
+        }
+
+        [Fact]
+        public void AQuotaAlertMailsTheRouteAndDay()
+        {
+            Product(3, channelsType: 1);
+            DateTime sent = DateTime.Now.AddSeconds(-1);
+            new OnLineProductBookingManagerService().JudgeQuotaIsExistence(new OnLineBookingQModel { routeNo = "P1", planDate = Day.ToString("yyyy-MM-dd") });
+
+            string mail = new DirectoryInfo("/tmp/BELTETRA.mail").GetFiles("*.eml").Where(a => a.LastWriteTime >= sent).Select(a => File.ReadAllText(a.FullName)).Single(a => a.Contains("quota.alert@mail.example"));
+            // the message as sent: quoted-printable UTF-8
+            var bytes = new List<byte>();
+            string raw = Regex.Replace(mail, "=\r?\n", "");
+            for (int i = 0; i < raw.Length; i++)
+            {
+                bool escaped = raw[i] == '=' && i + 2 < raw.Length && Uri.IsHexDigit(raw[i + 1]) && Uri.IsHexDigit(raw[i + 2]);
+                bytes.Add(escaped ? Convert.ToByte(raw.Substring(i + 1, 2), 16) : (byte)raw[i]);
+                i += escaped ? 2 : 0;
+            }
+            string text = Encoding.UTF8.GetString(bytes.ToArray());
+            Assert.Contains("Subject: =?utf-8?Q?=E9=85=8D=E9=A2=9D=E9=A2=84=E8=AD=A6?=", mail); // 配额预警
+            Assert.Contains("线路:海南五日游", text);
+            Assert.Contains("线路号：P1", text);
+            Assert.Contains("日期:" + Day.ToString("yyyy年MM月dd日"), text);
         }
 
         [Fact]
