@@ -47,7 +47,7 @@ namespace BELTETRA.Tests
         /// </summary>
         private static Mem_Account AddMember(string loginName, string cnName, string mobile, int levelId)
         {
-            Assert.Equal(1, new CallCenterManagerService().AddMember(new MemberModel
+            Assert.Equal(1, Get<CallCenterManagerService>().AddMember(new MemberModel
             {
                 CnName = cnName, LoginName = loginName, Password = "pw", Mobile = mobile, Email = loginName + "@example.com", Sex = "F", LevelId = levelId
             }));
@@ -62,7 +62,7 @@ namespace BELTETRA.Tests
             var account = AddMember("wang", "王芳", "13800000001", gold);
             AddMember("wangli", "王丽", "13800000002", gold);
             AddMember("zhao", "赵敏", "13900000003", gold);
-            var desk = new CallCenterManagerService();
+            var desk = Get<CallCenterManagerService>();
 
             var byMobile = desk.GetMember(new MemberModel { Mobile = "13800000002" });
             Assert.Equal("wangli", byMobile.LoginName);
@@ -74,7 +74,7 @@ namespace BELTETRA.Tests
             member.CnName = "王芳芳";
             member.IsBlack = 1;
             Assert.Equal(1, desk.UpdateMember(member));
-            Assert.Equal("王芳芳", new CallCenterManagerService().GetMember(account.AccountId).CnName);
+            Assert.Equal("王芳芳", Get<CallCenterManagerService>().GetMember(account.AccountId).CnName);
 
             // the fuzzy search: name contains, mobile starts with; Key is the account
             var found = desk.GetMembersByName(new DistributorsQModel { Member = new MemberModel { CnName = "王", Mobile = "138" } });
@@ -95,7 +95,7 @@ namespace BELTETRA.Tests
             int silver = AddLevel("银卡", 1, 2);
             int gold = AddLevel("金卡", 1, 1);
             AddLevel("旧卡", 0, 3);
-            var desk = new CallCenterManagerService();
+            var desk = Get<CallCenterManagerService>();
 
             Assert.Equal(new[] { "金卡", "银卡", "旧卡" }, desk.GetLevelList().Select(a => a.Value).ToArray());
             var valid = desk.GetLevelListShort();
@@ -109,7 +109,7 @@ namespace BELTETRA.Tests
         {
             SignIn("desk");
             string xml = DictionaryFile("<PinYin><Node Key=\"李\" Value=\"li\" /><Node Key=\"雷\" Value=\"lei\" /><Node Key=\"明\" Value=\"ming\" /></PinYin>");
-            var desk = new CallCenterManagerService();
+            var desk = Get<CallCenterManagerService>();
             desk.AddMemPassenge(new Mem_PassengerModel { AccountId = "A1", Name = "李 雷", Mobile = "13800000001", Email = "lei@example.com" }, xml);
             desk.AddMemPassenge(new Mem_PassengerModel { AccountId = "A1", Name = "韩梅梅", Mobile = "13800000002" }, xml);
             desk.AddMemPassenge(new Mem_PassengerModel { AccountId = "A2", Name = "李明", Mobile = "13800000003" }, xml);
@@ -121,14 +121,14 @@ namespace BELTETRA.Tests
             Assert.True(desk.CheckEmailIsExists("lei@example.com"));
 
             desk.ModifyMemPassenge(new Mem_PassengerModel { Id = lei.Id, Name = "李明", Mobile = "13900000009", Email = "ming@example.com" }, xml);
-            var modified = new CallCenterManagerService().GetPassengerById(lei.Id);
+            var modified = Get<CallCenterManagerService>().GetPassengerById(lei.Id);
             Assert.Equal("李明", modified.Name);
             Assert.Equal("A1", modified.AccountId);
             Assert.Equal("liming", Get<IRepository<Mem_Passenger>>().GetById(lei.Id).PinYinName);
             Assert.False(desk.CheckEmailIsExists("lei@example.com"));
 
             desk.DeleteMemPassenge(lei.Id);
-            Assert.Null(new CallCenterManagerService().GetPassengerById(lei.Id));
+            Assert.Null(Get<CallCenterManagerService>().GetPassengerById(lei.Id));
         }
 
         [Fact]
@@ -136,7 +136,7 @@ namespace BELTETRA.Tests
         {
             SignIn("desk");
             var account = AddMember("wang", "王芳", "13800000001", AddLevel("金卡", 1, 1));
-            var desk = new CallCenterManagerService();
+            var desk = Get<CallCenterManagerService>();
 
             desk.AddMemberPointsEvent(new CallCenterQModel
             {
@@ -169,7 +169,7 @@ namespace BELTETRA.Tests
         {
             SignIn("desk");
             var account = AddMember("wang", "王芳", "13800000001", AddLevel("金卡", 1, 1));
-            var desk = new CallCenterManagerService();
+            var desk = Get<CallCenterManagerService>();
 
             desk.AddMemTravelCardExpendHistory(new MemTravelCardExpendHistoryModel { AccountId = account.AccountId, ProductType = 2, UsedCardPrice = 500m, TravelCardBalance = 100m, ExpendDate = new DateTime(2026, 3, 1) });
             desk.AddMemTravelCardExpendHistory(new MemTravelCardExpendHistoryModel { AccountId = account.AccountId, ProductType = 1, UsedCardPrice = 50m, TravelCardBalance = 600m, ExpendDate = new DateTime(2026, 3, 2) });
@@ -187,7 +187,7 @@ namespace BELTETRA.Tests
         {
             var login = SignIn("desk");
             SignIn("operator");
-            var desk = new CallCenterManagerService();
+            var desk = Get<CallCenterManagerService>();
             int agentId = desk.AddAgent(new CCAgentModel { AgentCode = "8001", EmployeeCode = "Edesk" });
             Assert.True(desk.CheckAgentcode("8001"));
 
@@ -212,7 +212,7 @@ namespace BELTETRA.Tests
         [Fact]
         public void LeavingReportsAreFoundByAgentCodeThroughItsEmployee()
         {
-            var desk = new CallCenterManagerService();
+            var desk = Get<CallCenterManagerService>();
             desk.AddAgent(new CCAgentModel { AgentCode = "8001", EmployeeCode = "S1" });
             desk.AddLeaving(new CcLeavingReportModel { StaffNo = "S1", StaffName = "张三", LeavingSubject = "1", LeavingDate = new DateTime(2026, 4, 1, 9, 0, 0) });
             desk.AddLeaving(new CcLeavingReportModel { StaffNo = "S2", StaffName = "李四", LeavingSubject = "2", LeavingDate = new DateTime(2026, 4, 1, 10, 0, 0) });
@@ -237,7 +237,7 @@ namespace BELTETRA.Tests
             string xml = DictionaryFile("<OrderState><Node Key=\"1\" Value=\"已确认\" /><Node Key=\"3\" Value=\"已取消\" /></OrderState>"
                 + "<PayState><Node Key=\"0\" Value=\"未支付\" /><Node Key=\"2\" Value=\"已支付\" /></PayState><LineClass><Node Key=\"2\" Value=\"自由行\" /></LineClass>");
 
-            var orders = new CallCenterManagerService().GetMemberOrderByMemberId(new CallCenterQModel { VtOrdersModel = new VtOrdersModel { MemberId = 7 } }, xml);
+            var orders = Get<CallCenterManagerService>().GetMemberOrderByMemberId(new CallCenterQModel { VtOrdersModel = new VtOrdersModel { MemberId = 7 } }, xml);
             Assert.Equal(new[] { "O2", "O1" }, orders.Select(a => a.OrdersCode).ToArray());
             Assert.Equal("已取消", orders[0].OrderStateName.Value);
             Assert.Null(orders[0].VtOrdersDetailModel);

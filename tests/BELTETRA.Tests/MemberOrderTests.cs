@@ -73,14 +73,14 @@ namespace BELTETRA.Tests
             Store(Order("X1", 12));
 
             var query = new MemberOrderQModel { OrdersModel = new VtOrdersModel { MemberId = 11 } };
-            var first = new MemberOrderManagerService().QueryMyOrders(query).QueryList;
+            var first = Get<MemberOrderManagerService>().QueryMyOrders(query).QueryList;
             Assert.Equal(11, first.TotalItemCount);
             Assert.Equal(new[] { "O11", "O10" }, first.Take(2).Select(a => a.OrdersCode));
             Assert.Equal("D11", first[0].VtOrdersDetailModel.OrderDetailCode);
             Assert.Equal("海岛五日游", first[0].VtOrdersDetailModel.ProductModel.InformationName);
 
             query.PagedSetting.PagedIndex = 2;
-            Assert.Equal(new[] { "O1" }, new MemberOrderManagerService().QueryMyOrders(query).QueryList.Select(a => a.OrdersCode));
+            Assert.Equal(new[] { "O1" }, Get<MemberOrderManagerService>().QueryMyOrders(query).QueryList.Select(a => a.OrdersCode));
         }
 
         [Fact]
@@ -97,7 +97,7 @@ namespace BELTETRA.Tests
             string path = Path.Combine((string)AppDomain.CurrentDomain.GetData("DataDirectory"), "Dictionary.xml");
             File.WriteAllText(path, "<Dictionary><Departcity><Node Key=\"BJS\" Value=\"北京\" /></Departcity></Dictionary>");
 
-            var detail = new MemberOrderManagerService().GetDetail("O1", path);
+            var detail = Get<MemberOrderManagerService>().GetDetail("O1", path);
             Assert.Equal("D1", detail.OrderDetailModel.OrderDetailCode);
             Assert.Equal(new[] { "D1" }, detail.OrderDetailList.Select(a => a.OrderDetailCode));
             Assert.Equal("意外险", detail.InsuranceOrderDetail.Single().SubjoinProduct.SubjoinProductName);
@@ -118,7 +118,7 @@ namespace BELTETRA.Tests
             Store(new His_MemberPointsEvent { AccountId = "A1", Memberid = 11, OrdersCode = "O1", Points = -500, IsValid = 1, CreatedBy = "sys", CreatedDate = DateTime.Now });
             Store(new VT_ResourceCheck { ResourceCheckCode = "RC1", OrdersCode = "O1", TotalPayable = 1800m });
 
-            new MemberOrderManagerService().CancelOrderByCode("O1", 11);
+            Get<MemberOrderManagerService>().CancelOrderByCode("O1", 11);
 
             Assert.Equal(3, Row<VT_Orders>(a => a.OrdersCode == "O1").OrderState);
             var cancel = Row<VT_CancelOrder>(a => a.OrdersCode == "O1");
@@ -140,7 +140,7 @@ namespace BELTETRA.Tests
             Quota(0);
             Store(new Mem_Account { AccountId = "A1", MemberId = 11, LoginName = "a1", LoginMobile = "13700000001", LoginEmail = "", Password = "", CreatedByIp = "", Points = 1000, TravelCardBalance = 200m, CreatedBy = "sys", CreatedDate = DateTime.Now });
 
-            new MemberOrderManagerService().CancelOrderByCode("O1", 11);
+            Get<MemberOrderManagerService>().CancelOrderByCode("O1", 11);
 
             Assert.Equal(3, Row<VT_Orders>(a => a.OrdersCode == "O1").OrderState);
             Assert.Empty(Get<IRepository<VT_CancelOrder>>().GetAll());
@@ -155,7 +155,7 @@ namespace BELTETRA.Tests
         public void PaymentsAddUpAndStampThePayStateAndDates()
         {
             Store(Order("O1", 11));
-            var manager = new MemberOrderManagerService();
+            var manager = Get<MemberOrderManagerService>();
 
             Assert.Equal(300m, manager.UpdateTotalPaid("O1", 300m));
             Assert.Equal(1000m, manager.UpdateTotalPaid("O1", 700m));
@@ -173,7 +173,7 @@ namespace BELTETRA.Tests
         [Fact]
         public void InvoiceAndDeliveryAreStoredForThePayment()
         {
-            new MemberOrderManagerService().AddVtInvoiceDeliery(new MemberOrderQModel
+            Get<MemberOrderManagerService>().AddVtInvoiceDeliery(new MemberOrderQModel
             {
                 OrdersModel = new VtOrdersModel { OrdersCode = "O1" },
                 PayMoney = 1000m,
@@ -195,7 +195,7 @@ namespace BELTETRA.Tests
             Store(new Team_Group { TramNum = "T1", ProductCode = "P1", LeaveDate = Leave, MinClusteringNum = 5, Number = 2, TramState = 0 });
             Store(new Team_Orders { TeamOrdersCode = "TO0", TeamNum = "T1", OrdersCode = "O0", Number = 2 });
 
-            new MemberOrderManagerService().InsertTour("O1");
+            Get<MemberOrderManagerService>().InsertTour("O1");
 
             var joined = Row<Team_Orders>(a => a.OrdersCode == "O1");
             Assert.StartsWith("20", joined.TeamOrdersCode);
@@ -204,7 +204,7 @@ namespace BELTETRA.Tests
             Assert.Equal(new int?[] { 5, 1 }, new[] { team.Number, team.TramState });
             Assert.Equal(1, Row<VT_Orders>(a => a.OrdersCode == "O1").IsTeam);
 
-            new MemberOrderManagerService().InsertTour("O1");
+            Get<MemberOrderManagerService>().InsertTour("O1");
             Assert.Single(Get<IRepository<Team_Orders>>().GetAll().Where(a => a.OrdersCode == "O1"));
             Assert.Equal(5, Row<Team_Group>(a => a.TramNum == "T1").Number);
         }

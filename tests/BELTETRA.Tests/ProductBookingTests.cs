@@ -81,7 +81,7 @@ namespace BELTETRA.Tests
                 try
                 {
                     string code;
-                    var booking = new ProductBookingManagerService();
+                    var booking = Get<ProductBookingManagerService>();
                     if (job == "agency")
                         booking.AddCustomerOrder(Booking(payType), Dictionary(), out code);
                     else if (job == "member")
@@ -105,7 +105,7 @@ namespace BELTETRA.Tests
                 try
                 {
                     string code = null;
-                    new OnLineProductBookingManagerService().AddVacactionBookingOrder(OnLineBooking(travelCardInfo), ref code, Dictionary());
+                    Get<OnLineProductBookingManagerService>().AddVacactionBookingOrder(OnLineBooking(travelCardInfo), ref code, Dictionary());
                     return code;
                 }
                 finally
@@ -295,7 +295,7 @@ namespace BELTETRA.Tests
         {
             Product(3, channelsType: 1);
             DateTime sent = DateTime.Now.AddSeconds(-1);
-            new OnLineProductBookingManagerService().JudgeQuotaIsExistence(new OnLineBookingQModel { routeNo = "P1", planDate = Day.ToString("yyyy-MM-dd") });
+            Get<OnLineProductBookingManagerService>().JudgeQuotaIsExistence(new OnLineBookingQModel { routeNo = "P1", planDate = Day.ToString("yyyy-MM-dd") });
 
             string mail = new DirectoryInfo("/tmp/BELTETRA.mail").GetFiles("*.eml").Where(a => a.LastWriteTime >= sent).Select(a => File.ReadAllText(a.FullName)).Single(a => a.Contains("quota.alert@mail.example"));
             // the message as sent: quoted-printable UTF-8
@@ -360,7 +360,7 @@ namespace BELTETRA.Tests
             Assert.Empty(Get<IRepository<Team_Orders>>().GetAll());
             Assert.Equal(0, Get<IRepository<Team_Group>>().GetAll().Single().Number);
 
-            var online = new OnLineProductBookingManagerService();
+            var online = Get<OnLineProductBookingManagerService>();
             Assert.True(online.GetFrontOrderDateTime("P1", 11, Day.ToString("yyyy-MM-dd")));
             Assert.False(online.GetFrontOrderDateTime("P1", 11, Day.AddDays(1).ToString("yyyy-MM-dd")));
             Assert.False(online.GetFrontOrderDateTime("P1", 12, Day.ToString("yyyy-MM-dd")));

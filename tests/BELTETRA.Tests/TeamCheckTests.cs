@@ -68,14 +68,14 @@ namespace BELTETRA.Tests
             Store(new SubOrders_Relevance { SubOrders_RelevanceCode = "SR1", SubOrdersTypeCode = "ST1", SubOrdersDetailCode = "S1" });
             Store(new Hot_Resources { ResourcesCode = "H1", ResourcesType = 4, Exchange_rate = 1m });
             Store(new VT_ResourceCheck { ResourceCheckCode = "R1", TeamNum = "T1", OrdersCode = "O1", ResourcesCode = "H1", ResourcesType = 4, OrdersType = 1, IsValid = 1, TotalPayable = 500m });
-            new TeamCheckManagerService().AddTeamGroupDetail(new TeamGroupDetailModel { TeamNum = "T1", OrdersCode = "O9", OrdersType = 3, TotalAccounts = 50m }, _xml);
+            Get<TeamCheckManagerService>().AddTeamGroupDetail(new TeamGroupDetailModel { TeamNum = "T1", OrdersCode = "O9", OrdersType = 3, TotalAccounts = 50m }, _xml);
         }
 
         [Fact]
         public void TeamCheckSumsOrdersMinusMarketingAndTheTeamsCostsIntoTheGross()
         {
             SettledTeam();
-            var check = new TeamCheckManagerService().GetTeamCheck("T1", _xml);
+            var check = Get<TeamCheckManagerService>().GetTeamCheck("T1", _xml);
 
             Assert.Equal("海岛五日游", check.TeamGroupModel.ProductName);
             Assert.Equal(1, check.TeamGroupModel.isAddTeamCheck);
@@ -102,7 +102,7 @@ namespace BELTETRA.Tests
         public void FinanceCheckGroupsOrdersBySourceAndDistributor()
         {
             SettledTeam();
-            var check = new TeamCheckManagerService().GetTeamCheckByFinance("T1", _xml);
+            var check = Get<TeamCheckManagerService>().GetTeamCheckByFinance("T1", _xml);
 
             Assert.Equal(new[] { "直客", null }, check.OrdersList.Select(a => a.MemberName));
             Assert.Equal(new[] { 900m, 300m }, check.OrdersList.Select(a => a.TotalAccounts));
@@ -120,7 +120,7 @@ namespace BELTETRA.Tests
         public void PayRequestIsNumberedClassedAndShownInCapitalsWithTheContract()
         {
             Store(new Comm_Contract { DistributorsCode = "S1", State = 0, SettledType = 2, SettledNum = "N1", BankAccount = "B1", StartDate = DateTime.Now, EndDate = DateTime.Now });
-            var ticket = new TeamTicketManagerService();
+            var ticket = Get<TeamTicketManagerService>();
             var part = new VtResourceBalanceModel { TeamNum = "T1", SupplierCode = "S1", TotalPrice = 1000m, TotalPocket = 0m, PayTotalPrice = 200m, DrawMoney = 300.5m };
             ticket.AddResourceBalance(part);
             ticket.AddResourceBalance(new VtResourceBalanceModel { TeamNum = "T1", SupplierCode = "S1", TotalPrice = 1000m, TotalPocket = 0m, PayTotalPrice = 200m, DrawMoney = 800m });
@@ -143,15 +143,15 @@ namespace BELTETRA.Tests
         public void PaidRequestsInStateThreeAreLeftOutOfThePaidTotal()
         {
             var requests = new[] { new VtResourceBalanceModel { DrawMoney = 100m, DrawState = 0 }, new VtResourceBalanceModel { DrawMoney = 40m, DrawState = 3 } };
-            Assert.Equal(100m, new TeamCheckManagerService().GetPapTotalPrice(requests).PayTotalPrice);
-            Assert.Equal(100m, new TeamTicketManagerService().GetPapTotalPrice(requests).PayTotalPrice);
+            Assert.Equal(100m, Get<TeamCheckManagerService>().GetPapTotalPrice(requests).PayTotalPrice);
+            Assert.Equal(100m, Get<TeamTicketManagerService>().GetPapTotalPrice(requests).PayTotalPrice);
         }
 
         [Fact]
         public void PayRequestForChecksLinksEachCheckMarksItAndLogs()
         {
             Store(Check("R1", "H1", 2, 100m), Check("R2", "H1", 1, 100m), Check("R3", "H2", 1, 50m));
-            var manager = new TeamCheckManagerService();
+            var manager = Get<TeamCheckManagerService>();
             manager.AddResourceBalance(new VtResourceBalanceModel { TeamNum = "T1", ResourceCheckCode = "R1|R2|", DrawMoney = 300m, TotalPrice = 300m, TotalPocket = 0m, PayTotalPrice = 0m, SupplierName = "Sanya" }, _xml, null);
 
             var draw = All<VT_ResourceBalance>().Single();
@@ -168,7 +168,7 @@ namespace BELTETRA.Tests
         public void TicketPayRequestTakesTheTeamsChecksOfTheResource()
         {
             Store(Check("R1", "H1", 2, 100m, 6), Check("R2", "H1", 1, 100m, 6), Check("R3", "H2", 1, 50m, 6));
-            new TeamCheckManagerService().AddResourceBalance(new VtResourceBalanceModel { TeamNum = "T1", ResourceCode = "H1", isTicket = 1, DrawMoney = 300m, TotalPrice = 500m, TotalPocket = 0m, PayTotalPrice = 0m, SupplierName = "Air" }, _xml, null);
+            Get<TeamCheckManagerService>().AddResourceBalance(new VtResourceBalanceModel { TeamNum = "T1", ResourceCode = "H1", isTicket = 1, DrawMoney = 300m, TotalPrice = 500m, TotalPocket = 0m, PayTotalPrice = 0m, SupplierName = "Air" }, _xml, null);
 
             Assert.Equal(3, All<VT_ResourceBalance>().Single().FinancingType);
             Assert.Equal(new[] { "R1", "R2" }, All<VT_ResourceBalanceDetail>().OrderBy(a => a.Id).Select(a => a.ResourceCheckCode).ToArray());
@@ -182,7 +182,7 @@ namespace BELTETRA.Tests
         {
             Store(Check("R1", "H1", 2, 100m), Check("R2", "H1", 3, 100m), Check("R3", "H2", 1, 50m));
             Store(new Hot_Resources { ResourcesCode = "H1", ResourcesType = 4 });
-            var manager = new TeamCheckManagerService();
+            var manager = Get<TeamCheckManagerService>();
             manager.UpdateResourceCheck(new VtResourceCheckModel { ResourceCheckCode = "R1", TeamNum = "T1", AdultAdjustPrice = 120m, ChildAdjustPrice = 0m }, _xml);
 
             Assert.Equal(240m, All<VT_ResourceCheck>().Single(a => a.ResourceCheckCode == "R1").TotalPayable);
@@ -197,7 +197,7 @@ namespace BELTETRA.Tests
         public void TeamResourceIsAddedForTheTeamWithItsSupplierAndDeletedWithALog()
         {
             Store(new Crm_Supplier { SupplierCode = "S1", SupplierName = "Sanya Travel", CreateTime = DateTime.Now });
-            var manager = new TeamCheckManagerService();
+            var manager = Get<TeamCheckManagerService>();
             manager.AddTeamResource(new VtResourceCheckModel { TeamNum = "T1", SupplierCode = "S1", ResourcesType = 4, ResourcesName = "接送", TotalPayable = 88m }, _xml);
 
             var added = All<VT_ResourceCheck>().Single();
@@ -215,7 +215,7 @@ namespace BELTETRA.Tests
         {
             Store(new Team_Group { TramNum = "T1", ApprovalStatus = 0 });
             Store(new Team_Check { CheckCode = "C1", TeamNum = "T1" });
-            var manager = new TeamCheckManagerService();
+            var manager = Get<TeamCheckManagerService>();
             manager.UpdateTeamGrouState(new TeamGroupModel { TramNum = "T1", ApprovalStatus = (int)TeamSettleState.SUBMIT }, _xml, "", "C1", null);
 
             var team = All<Team_Group>().Single();
@@ -235,7 +235,7 @@ namespace BELTETRA.Tests
         public void PrintIsStampedWithTheUser()
         {
             Store(new Team_Group { TramNum = "T1" });
-            new TeamCheckManagerService().UpdatePrint("T1");
+            Get<TeamCheckManagerService>().UpdatePrint("T1");
             var team = All<Team_Group>().Single();
             Assert.NotNull(team.PrintDate);
             Assert.Equal(_user.LoginId, team.PrintBy);
@@ -257,11 +257,11 @@ namespace BELTETRA.Tests
                   new VT_Traveller { TravellerCode = "V2", OrdersCode = "O2", TravellerName = "Li", TravellerSpell = "LI", CardType = 2, TravellerBirthday = DateTime.Now.AddYears(-30), IsAvlid = 1, VisaType = 1 },
                   new VT_Traveller { TravellerCode = "V3", OrdersCode = "O2", TravellerName = "Wu", CardType = 2, TravellerBirthday = DateTime.Now.AddYears(-3), IsAvlid = 1, VisaType = 2 });
 
-            var list = new TeamTicketManagerService().GetListsByTeamCode("T1", _xml, 1);
+            var list = Get<TeamTicketManagerService>().GetListsByTeamCode("T1", _xml, 1);
             Assert.Equal(new[] { "ZHANGSAN", "LI" }, list.Select(a => a.TravellerSpell));
             Assert.Equal(new[] { "CHD", "" }, list.Select(a => a.IsChild));
             Assert.Equal(new[] { "直客", "大客户" }, list.Select(a => a.SupplierName));
-            Assert.Equal("CHD", new TeamTicketManagerService().GetListsByTeamCode("T1", _xml, 2).Single().IsChild);
+            Assert.Equal("CHD", Get<TeamTicketManagerService>().GetListsByTeamCode("T1", _xml, 2).Single().IsChild);
         }
 
         [Fact]
@@ -272,7 +272,7 @@ namespace BELTETRA.Tests
                   new VT_Traveller { TravellerCode = "V2", OrdersCode = "O1", TravellerName = "B", IsAvlid = 1 });
             Store(new VT_Traveller_Visa { TravellerVisaCode = "TV1", TravellerCode = "V2", OrdersCode = "O1", ResourcesCode = "H1", IsVisa = 1 });
 
-            Assert.Equal("V2", new TeamTicketManagerService().GetPrint("T1").Single().TravellerCode);
+            Assert.Equal("V2", Get<TeamTicketManagerService>().GetPrint("T1").Single().TravellerCode);
         }
 
         [Fact]
@@ -280,7 +280,7 @@ namespace BELTETRA.Tests
         {
             Store(new Team_Leader { TeamLeaderCode = "L1", TeamNum = "T1", LeaderName = "王", PapersNum = "P1" });
             Store(new VT_Traveller { TravellerCode = "V1", OrdersCode = "O1", TravellerName = "张三", IsAvlid = 1 });
-            var ticket = new TeamTicketManagerService();
+            var ticket = Get<TeamTicketManagerService>();
 
             var leader = ticket.GetTraveller("L1", 1);
             Assert.Equal("王", leader.TravellerName);
@@ -304,7 +304,7 @@ namespace BELTETRA.Tests
         [Fact]
         public void LocalAgencyIsAddedReadAndModifiedByTeam()
         {
-            var ticket = new TeamTicketManagerService();
+            var ticket = Get<TeamTicketManagerService>();
             Assert.Null(ticket.GetTourByTeamNum("T1"));
             ticket.AddTour(new TourServiceModel { TeamNum = "T1", FilgthNumber = "MU1", Remark = "接机" });
             var tour = ticket.GetTourByTeamNum("T1");
