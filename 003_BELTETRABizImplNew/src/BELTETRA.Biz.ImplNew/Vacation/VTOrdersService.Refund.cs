@@ -1,5 +1,3 @@
-using BELTETRA.Persistence;
-
 namespace BELTETRA.Biz.Vacation
 {
     public partial class VTOrdersService
@@ -13,12 +11,8 @@ namespace BELTETRA.Biz.Vacation
         /// <param name="money">本次交易金额</param>
         public void UpdateOperatePayState(string ordersCode, int transationType, int payState, decimal money)
         {
-            VT_Orders order = _session.Get(a => a.OrdersCode == ordersCode);
-            if (order == null)
-                return;
-            order.PayState = payState;
-            order.TotalPaid = (order.TotalPaid ?? 0) + (transationType == (int)TransationType.Refund ? -money : money);
-            _session.SubmitChanges();
+            UpdatePayState(ordersCode, payState);
+            UpdateTotalPaid(ordersCode, transationType == (int)TransationType.Refund ? -money : money);
         }
     }
 }
