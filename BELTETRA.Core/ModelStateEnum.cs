@@ -10,8 +10,7 @@ namespace BELTETRA.Core
         /// </summary>
         public enum HasSupp
         {
-            No = 0,
-            Yes = 1
+            No = 0
         }
 
         /// <summary>

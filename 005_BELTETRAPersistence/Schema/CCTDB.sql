@@ -2417,8 +2417,7 @@ CREATE TABLE [VT_Traveller] (
   [TravellerType] INT,
   [CreatedDate] DATETIME,
   [ModifiedDate] DATETIME,
-  [PinYin] VARCHAR(100),
-  [TravellerSpell] VARCHAR(100)
+  [PinYin] VARCHAR(100)
 );
 
 CREATE TABLE [VT_Orders_Record] (

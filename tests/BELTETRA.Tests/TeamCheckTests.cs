@@ -254,7 +254,7 @@ namespace BELTETRA.Tests
             TeamOrder("O2", 5);
             string childId = "110101" + (DateTime.Now.Year - 5) + "01011234";
             Store(new VT_Traveller { TravellerCode = "V1", OrdersCode = "O1", TravellerName = "张三", CardType = 1, CardNum = childId, IsAvlid = 1, VisaType = 1 },
-                  new VT_Traveller { TravellerCode = "V2", OrdersCode = "O2", TravellerName = "Li", TravellerSpell = "LI", CardType = 2, TravellerBirthday = DateTime.Now.AddYears(-30), IsAvlid = 1, VisaType = 1 },
+                  new VT_Traveller { TravellerCode = "V2", OrdersCode = "O2", TravellerName = "Li", PinYin = "LI", CardType = 2, TravellerBirthday = DateTime.Now.AddYears(-30), IsAvlid = 1, VisaType = 1 },
                   new VT_Traveller { TravellerCode = "V3", OrdersCode = "O2", TravellerName = "Wu", CardType = 2, TravellerBirthday = DateTime.Now.AddYears(-3), IsAvlid = 1, VisaType = 2 });
 
             var list = Get<TeamTicketManagerService>().GetListsByTeamCode("T1", _xml, 1);
@@ -297,7 +297,8 @@ namespace BELTETRA.Tests
             traveller.CardNum = "E1";
             ticket.UpdateTravel(traveller);
             var stored = All<VT_Traveller>().Single();
-            Assert.Equal("ZHANG SAN", stored.TravellerSpell);
+            Assert.Equal("ZHANG SAN", stored.PinYin);
+            Assert.Equal("ZHANG SAN", ticket.GetTraveller("V1", 0).TravellerSpell);
             Assert.Equal("E1", stored.CardNum);
         }
 

@@ -13,7 +13,11 @@ namespace BELTETRA.Biz.Vacation
             /// <summary>
             /// 准备中(未收客)
             /// </summary>
-            Prepared = 0
+            Prepared = 0,
+            /// <summary>
+            /// 已成团
+            /// </summary>
+            TourSucceed = 1
         }
     }
 

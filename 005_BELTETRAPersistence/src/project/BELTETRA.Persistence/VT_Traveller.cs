@@ -8,7 +8,7 @@ using System.Data.Linq.Mapping;
 namespace BELTETRA.Persistence
 {
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.VT_Traveller")]
-	public partial class VT_Traveller : INotifyPropertyChanging, INotifyPropertyChanged
+	public class VT_Traveller : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);

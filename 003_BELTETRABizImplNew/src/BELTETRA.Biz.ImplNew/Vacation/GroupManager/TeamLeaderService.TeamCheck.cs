@@ -50,7 +50,7 @@ namespace BELTETRA.Biz.Vacation.GroupManager
         /// </summary>
         public IList<TeamLeaderModel> GetListsByTeamCode(string teamNum)
         {
-            var list = _session.GetAll().Where(a => a.TeamNum == teamNum).OrderBy(a => a.Id).ToModelList(new TeamLeaderModel());
+            var list = GetTeamLeader(new TeamLeaderModel { TeamNum = teamNum });
             foreach (var leader in list)
                 leader.TravellerSpell = leader.LeaderSpell;
             return list;

@@ -44,17 +44,6 @@ namespace BELTETRA.Biz.Vacation
     }
 
     /// <summary>
-    /// 团的状态(Team_Group.TramState)
-    /// </summary>
-    public enum TramState
-    {
-        /// <summary>
-        /// 已成团
-        /// </summary>
-        TourSucceed = 1
-    }
-
-    /// <summary>
     /// 编号的前缀(DBTools.GetSeqNo)
     /// </summary>
     public enum CodeType

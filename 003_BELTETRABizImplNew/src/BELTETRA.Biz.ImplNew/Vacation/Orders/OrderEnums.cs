@@ -5,7 +5,6 @@ namespace BELTETRA.Biz.Vacation
     /// </summary>
     public enum States
     {
-        Invalid = 0,
         Valid = 1
     }
 
@@ -14,7 +13,6 @@ namespace BELTETRA.Biz.Vacation
     /// </summary>
     public enum TravellerStatus
     {
-        Invalid = 0,
         Effective = 1
     }
 
@@ -50,7 +48,6 @@ namespace BELTETRA.Biz.Vacation
     /// </summary>
     public enum OrderDetailState
     {
-        Invalid = 0,
         Valid = 1
     }
 
@@ -59,9 +56,7 @@ namespace BELTETRA.Biz.Vacation
     /// </summary>
     public enum CheckState
     {
-        UnSettled = 1,
-        Frozen = 2,
-        Settled = 3
+        UnSettled = 1
     }
 
     /// <summary>
@@ -77,8 +72,7 @@ namespace BELTETRA.Biz.Vacation
     /// </summary>
     public enum IsValid
     {
-        Normal = 0,
-        Invalid = 1
+        Normal = 0
     }
 
     /// <summary>
@@ -95,7 +89,6 @@ namespace BELTETRA.Biz.Vacation
     /// </summary>
     public enum TravellerIsShow
     {
-        NoShow = 0,
         IsShow = 1
     }
 

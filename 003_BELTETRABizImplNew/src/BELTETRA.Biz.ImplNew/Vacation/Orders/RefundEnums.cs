@@ -14,7 +14,6 @@ namespace BELTETRA.Biz.Vacation
     /// </summary>
     public enum OperationType
     {
-        Proceeds = 1,
         Refund = 2
     }
 
@@ -23,7 +22,6 @@ namespace BELTETRA.Biz.Vacation
     /// </summary>
     public enum IsAvalible
     {
-        Unusable = 0,
         Usable = 1
     }
 
@@ -32,7 +30,6 @@ namespace BELTETRA.Biz.Vacation
     /// </summary>
     public enum TransationType
     {
-        Pay = 1,
         Refund = 2
     }
 

@@ -26,6 +26,7 @@ namespace BELTETRA.Biz.Vacation
             foreach (var row in rows)
             {
                 VtTravellerModel item = row.t.ToMap(new VtTravellerModel());
+                item.TravellerSpell = row.t.PinYin;
                 item.IsSupplier = row.OrderSource;
                 item.SupplierCode = row.DistributorCode;
                 item.SupplierName = row.OrganName;
@@ -41,7 +42,7 @@ namespace BELTETRA.Biz.Vacation
         {
             VT_Traveller traveller = _session.Get(a => a.TravellerCode == model.TravellerCode);
             traveller.TravellerName = model.TravellerName;
-            traveller.TravellerSpell = model.TravellerSpell;
+            traveller.PinYin = model.TravellerSpell;
             traveller.CardType = model.CardType;
             traveller.CardNum = model.CardNum;
             traveller.TravellerSex = model.TravellerSex;

@@ -38,7 +38,10 @@ namespace BELTETRA.Biz.Vacation
         /// </summary>
         public VtTravellerModel QueryTraveller(string travellerCode)
         {
-            return _session.Get(a => a.TravellerCode == travellerCode).ToMap(new VtTravellerModel());
+            var model = _session.Get(a => a.TravellerCode == travellerCode).ToMap(new VtTravellerModel());
+            if (model != null)
+                model.TravellerSpell = model.PinYin;
+            return model;
         }
 
         /// <summary>

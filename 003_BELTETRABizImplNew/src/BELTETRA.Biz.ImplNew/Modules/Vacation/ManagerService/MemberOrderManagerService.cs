@@ -11,6 +11,7 @@ using BELTETRA.Core.Tools;
 using BELTETRA.Biz.Vacation.GroupManager;
 using BELTETRA.Biz.Member;
 using BELTETRA.Model;
+using TramState = BELTETRA.Biz.Vacation.TourModel.TramState;
 namespace BELTETRA.Biz.Vacation.ManagerService
 {
     public class MemberOrderManagerService
