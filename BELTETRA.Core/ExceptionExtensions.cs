@@ -15,5 +15,21 @@ namespace BELTETRA.Core
         {
             Trace.TraceError("{0}{1}", message == null ? "" : message + ": ", ex);
         }
+
+        /// <summary>
+        /// 把异常按级别(LogMessageType)写入日志
+        /// </summary>
+        public static void WriteLog(this Exception ex, LogMessageType type)
+        {
+            ex.WriteLog(null);
+        }
+
+        /// <summary>
+        /// 把异常和说明按级别(LogMessageType)写入日志
+        /// </summary>
+        public static void WriteLog(this Exception ex, string message, LogMessageType type)
+        {
+            ex.WriteLog(message);
+        }
     }
 }

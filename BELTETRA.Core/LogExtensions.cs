@@ -1,4 +1,3 @@
-using System;
 using System.Diagnostics;
 
 namespace BELTETRA.Core
@@ -8,39 +7,14 @@ namespace BELTETRA.Core
     /// </summary>
     public enum LogMessageType
     {
-        Information = 0,
-        Warning = 1,
-        Error = 2
+        Error
     }
 
     /// <summary>
-    /// 日志:异常按级别写入,产品预订的价格计算写入价格日志
-    /// (都写到Trace的监听器,如配置中的日志文件)
+    /// 价格日志:产品预订的价格计算写到Trace的监听器(如配置中的日志文件)
     /// </summary>
     public static class LogExtensions
     {
-        /// <summary>
-        /// 把异常按级别写入日志
-        /// </summary>
-        public static void WriteLog(this Exception ex, LogMessageType type)
-        {
-            ex.WriteLog(null, type);
-        }
-
-        /// <summary>
-        /// 把异常和说明按级别写入日志
-        /// </summary>
-        public static void WriteLog(this Exception ex, string message, LogMessageType type)
-        {
-            string text = (message == null ? "" : message + ": ") + ex;
-            if (type == LogMessageType.Error)
-                Trace.TraceError("{0}", text);
-            else if (type == LogMessageType.Warning)
-                Trace.TraceWarning("{0}", text);
-            else
-                Trace.TraceInformation("{0}", text);
-        }
-
         /// <summary>
         /// 价格日志:预订时每一步算出的价格
         /// </summary>
