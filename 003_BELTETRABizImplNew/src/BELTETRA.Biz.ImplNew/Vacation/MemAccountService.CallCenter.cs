@@ -1,6 +1,8 @@
 using System;
 using BELTETRA.Core;
 using BELTETRA.Core.Web;
+using BELTETRA.Biz.Member;
+using CommonServiceLocator;
 using BELTETRA.NewModels.Model.MemTravelCard;
 
 namespace BELTETRA.Biz.Vacation
@@ -12,12 +14,7 @@ namespace BELTETRA.Biz.Vacation
         /// </summary>
         public void AddPointByAccountId(MemAccountModel model)
         {
-            var account = _session.Get(a => a.AccountId == model.AccountId);
-            account.Points += model.Points;
-            account.TotalPoints += model.Points;
-            account.ModifiedBy = GlobalContext.Current.UserInfo.Logincode;
-            account.ModifiedDate = DBTools.GetSysDate();
-            _session.SubmitChanges();
+            ServiceLocator.Current.GetInstance<IMemberService>().UpdateMemberPointsByAdd(model.AccountId, model.Points);
         }
 
         /// <summary>
@@ -25,11 +22,7 @@ namespace BELTETRA.Biz.Vacation
         /// </summary>
         public void ReducePointByAccountId(MemAccountModel model)
         {
-            var account = _session.Get(a => a.AccountId == model.AccountId);
-            account.Points -= model.Points;
-            account.ModifiedBy = GlobalContext.Current.UserInfo.Logincode;
-            account.ModifiedDate = DBTools.GetSysDate();
-            _session.SubmitChanges();
+            ServiceLocator.Current.GetInstance<IMemberService>().UpdateMemberPointsByLessen(model.AccountId, model.Points);
         }
 
         /// <summary>

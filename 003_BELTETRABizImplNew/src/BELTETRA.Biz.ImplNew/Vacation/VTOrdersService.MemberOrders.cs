@@ -79,9 +79,7 @@ namespace BELTETRA.Biz.Vacation
         /// <param name="code">订单编号</param>
         public void UpdateFinalPayTime(string code)
         {
-            var order = _session.Get(a => a.OrdersCode == code);
-            order.FinalPayTime = DateTime.Now;
-            _session.SubmitChanges();
+            UpdateOrderFinalPayTime(code, DateTime.Now);
         }
 
         /// <summary>

@@ -124,9 +124,7 @@ namespace BELTETRA.Biz.Vacation
         /// <param name="state">处理状态</param>
         public void UpdateOperateState(string ordersCode, int state)
         {
-            VT_Orders order = _session.Get(a => a.OrdersCode == ordersCode);
-            order.OperateState = state;
-            _session.SubmitChanges();
+            new OrderManager.VtOrdersService().UpdateOperateState(ordersCode, state);
         }
 
         /// <summary>
