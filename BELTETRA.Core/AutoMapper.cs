@@ -6,8 +6,8 @@ using System.Reflection;
 namespace BELTETRA.Core
 {
     /// <summary>
-    /// 对象映射:把源对象中与目标对象同名、类型相容的属性值复制到目标对象
-    /// (可空类型与其基础类型相容)
+    /// 对象映射:把源对象中与目标对象同名(不分大小写,同名优先)、类型相容的属性值复制到目标对象
+    /// (可空类型与其基础类型相容,整数复制到布尔为非0)
     /// </summary>
     public static class AutoMapper
     {
@@ -31,6 +31,8 @@ namespace BELTETRA.Core
             foreach (var pair in Pairs(source.GetType(), target.GetType()))
             {
                 object value = pair.Key.GetValue(source, null);
+                if (value is int && (pair.Value.PropertyType == typeof(bool) || pair.Value.PropertyType == typeof(bool?)))
+                    value = (int)value != 0;
                 if (value != null || !pair.Value.PropertyType.IsValueType || Nullable.GetUnderlyingType(pair.Value.PropertyType) != null)
                     pair.Value.SetValue(target, value, null);
             }
@@ -71,8 +73,9 @@ namespace BELTETRA.Core
                 if (!_pairs.TryGetValue(key, out pairs))
                 {
                     pairs = (from s in sourceType.GetProperties()
-                             join t in targetType.GetProperties() on s.Name equals t.Name
+                             join t in targetType.GetProperties() on s.Name.ToUpperInvariant() equals t.Name.ToUpperInvariant()
                              where s.CanRead && t.CanWrite && s.GetIndexParameters().Length == 0
+                                && (s.Name == t.Name || sourceType.GetProperties().All(o => o.Name != t.Name))
                                 && Compatible(s.PropertyType, t.PropertyType)
                              select new KeyValuePair<PropertyInfo, PropertyInfo>(s, t)).ToList();
                     _pairs[key] = pairs;
@@ -85,7 +88,8 @@ namespace BELTETRA.Core
         {
             return target.IsAssignableFrom(source)
                 || Nullable.GetUnderlyingType(target) == source
-                || Nullable.GetUnderlyingType(source) == target;
+                || Nullable.GetUnderlyingType(source) == target
+                || ((target == typeof(bool) || target == typeof(bool?)) && (source == typeof(int) || source == typeof(int?)));
         }
     }
 }

@@ -19,11 +19,12 @@ namespace BELTETRA.Biz
         public static IUnityContainer Start()
         {
             var container = new UnityContainer();
-            //每个业务接口IX注册到实现类X
+            //每个业务接口IX注册到实现类X;没有X的接口(如IOnLineSightService)注册到实现它的类
             var interfaces = typeof(IBaseService<,>).Assembly.GetTypes().Where(t => t.IsInterface).ToList();
-            foreach (var type in typeof(Startup).Assembly.GetTypes().Where(t => t.IsClass && !t.IsAbstract && !t.IsGenericTypeDefinition))
+            var types = typeof(Startup).Assembly.GetTypes().Where(t => t.IsClass && !t.IsAbstract && !t.IsGenericTypeDefinition).ToList();
+            foreach (var type in types)
             {
-                foreach (var contract in type.GetInterfaces().Where(i => interfaces.Contains(i) && i.Name == "I" + type.Name))
+                foreach (var contract in type.GetInterfaces().Where(i => interfaces.Contains(i) && (i.Name == "I" + type.Name || !types.Any(t => "I" + t.Name == i.Name))))
                     container.RegisterType(contract, type);
             }
             //仓储:每个仓储一个CCTDB上的DataContext

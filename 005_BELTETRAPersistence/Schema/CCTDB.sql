@@ -492,6 +492,7 @@ CREATE TABLE [Dest_History] (
 CREATE TABLE [Dest_Holiday] (
   [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
   [HolidayId] CHAR(10) NOT NULL,
+  [Name] NVARCHAR(50),
   [AreaCode] VARCHAR(10) NOT NULL,
   [Description] TEXT,
   [CreatedBy] VARCHAR(50) NOT NULL,

@@ -23,6 +23,7 @@ namespace SqlServerStandIn
             sql = InsertThenSelect.Replace(sql, "$1;\n$2");
             sql = Regex.Replace(sql, @"SCOPE_IDENTITY\(\)", "last_insert_rowid()", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"@@ROWCOUNT", "changes()", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"@@DATEFIRST", "7", RegexOptions.IgnoreCase);
             sql = TypeArgument.Replace(sql, m => m.Groups[1].Value + "('" + m.Groups[2].Value + "',");
             sql = Unicode.Replace(sql, "'");
             return MoveTopToLimit(sql);

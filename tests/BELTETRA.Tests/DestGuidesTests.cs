@@ -272,8 +272,11 @@ namespace BELTETRA.Tests
         public void HolidaysArePagedAndReadByAreaAndId()
         {
             var holidays = Get<IHolidayService>();
-            Assert.Equal(1, holidays.AddHoliday(new HolidayModel { AreaCode = Hangzhou, Description = "西湖博览会" }));
+            Assert.Equal(1, holidays.AddHoliday(new HolidayModel { AreaCode = Hangzhou, Name = "西湖博览会", Description = "十月" }));
+            holidays.AddHoliday(new HolidayModel { AreaCode = "330200", Name = "宁波服装节" });
+            Assert.Equal("宁波服装节", holidays.GetPagedHolidayList(new HolidayQModel { HolidayName = "服装" }).Single().Name);
             var holiday = holidays.GetPagedHolidayList(new HolidayQModel { AreaCode = Hangzhou }).Single();
+            Assert.Equal("西湖博览会", holiday.Name);
             holiday.Description = "钱江观潮节";
             Assert.Equal(1, holidays.UpdateHoliday(holiday));
             Assert.Equal("钱江观潮节", Get<IHolidayService>().GetHolidayById(holiday.Id).Description);

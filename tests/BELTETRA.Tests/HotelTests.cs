@@ -88,6 +88,7 @@ namespace BELTETRA.Tests
             var rooms = search.GetHotelDetailByHotelId(day, day.AddDays(2), hotelId);
             Assert.Equal("标准间", rooms.Single().RoomName);
             Assert.Equal(800m, rooms.Single().TotalPrice);
+            Assert.Equal(1, rooms.Single().IsBook);
             Assert.Equal("8", rooms.Single().TotalDayPriceQuotaList[0][9]);
             var noQuota = search.GetHotelDetailByHotelId(day.AddDays(4), day.AddDays(6), hotelId).Single();
             Assert.Equal(0, noQuota.IsBook);

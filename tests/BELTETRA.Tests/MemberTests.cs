@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using BELTETRA.Biz.Member;
 using BELTETRA.Biz.Proxy;
+using BELTETRA.Biz.System;
 using BELTETRA.Core.Web;
 using BELTETRA.Model.Member;
 using BELTETRA.Persistence;
@@ -72,6 +73,10 @@ namespace BELTETRA.Tests
             var member = proxy.GetMemberInfoById(online.AccountId);
             Assert.Equal(online.memberId, member.MemberId);
             Assert.Equal("13700000003@members.example", member.LoginEmail);
+            var signIn = new AccountModel { LoginName = "13700000003", Password = "old" };
+            Assert.Equal(online.AccountId, Get<IUserAccountService>().LoginValidate(ref signIn).AccountId);
+            var wrong = new AccountModel { LoginName = member.LoginEmail, Password = "x" };
+            Assert.Null(Get<IUserAccountService>().LoginValidate(ref wrong));
 
             Assert.Equal(0, proxy.UpdateMemberPwd(new MemberModel { AccountId = online.AccountId, Password = "wrong", NewPassword = "new" }));
             Assert.Equal(1, proxy.UpdateMemberPwd(new MemberModel { AccountId = online.AccountId, Password = "old", NewPassword = "new" }));

@@ -22,6 +22,11 @@ namespace BELTETRA.Tests
         {
             Assert.IsType<DicService>(ServiceLocator.Current.GetInstance<IDicService>());
             Assert.IsType<LinqRepository<Sys_Dictionary>>(ServiceLocator.Current.GetInstance<IRepository<Sys_Dictionary>>());
+            // every interface of BELTETRA.Biz that a class implements, also those no class is named after
+            var implemented = typeof(Startup).Assembly.GetTypes().Where(t => t.IsClass && !t.IsAbstract).SelectMany(t => t.GetInterfaces())
+                .Where(i => i.Assembly == typeof(IDicService).Assembly && !i.IsGenericType).Distinct().ToList();
+            Assert.Contains(typeof(BELTETRA.Biz.DestGuides.IOnLineSightService), implemented);
+            Assert.All(implemented, i => Assert.IsAssignableFrom(i, ServiceLocator.Current.GetInstance(i)));
         }
 
         [Fact]

@@ -63,8 +63,14 @@ namespace BELTETRA.Tests
 
             Assert.Equal(new[] { "Order.View" }, Get<IUserService>().GetPremissionByUser().Select(a => a.Code).ToArray());
 
+            // an employee stored as administrator (IsAdmin 1) signs in as one
             var admin = SignIn("admin");
-            admin.IsAdmin = true;
+            var employees = Get<IRepository<Employee>>();
+            employees.GetById(admin.EmployeeId).IsAdmin = 1;
+            employees.SubmitChanges();
+            admin = new LoginModel { Logincode = admin.Logincode, Password = "123456" };
+            Get<IUserService>().LoginValidate(ref admin);
+            GlobalContext.Current.UserInfo = admin;
             Assert.Equal(new[] { "Order.View", "Menu" }, Get<IUserService>().GetPremissionByUser().Select(a => a.Code).ToArray());
             Assert.Equal(new[] { "Menu", "Order.View", "Hidden" },
                 Get<IFunctionsService>().GetPagedFunction(new functionQModel()).Select(a => a.Code).ToArray());
@@ -102,7 +108,7 @@ namespace BELTETRA.Tests
             var added = new Mem_Member { CnName = "王会员", Sex = 'F', CreatedBy = "web" };
             members.Add(added);
             members.SubmitChanges();
-            members.Add<Mem_Account>(new Mem_Account { AccountId = "0100000001", MemberId = added.MemberId, LoginName = "wang", LoginMobile = "13800000000", LoginEmail = "wang@example.com", Password = "pw1", IsValid = 1, CreatedBy = "web", CreatedByIp = "127.0.0.1" });
+            members.Add<Mem_Account>(new Mem_Account { AccountId = "0100000001", MemberId = added.MemberId, LoginName = "wang", LoginMobile = "13800000000", LoginEmail = "wang@example.com", Password = BELTETRA.Core.Security.ToEncrypt("pw1"), IsValid = 1, CreatedBy = "web", CreatedByIp = "127.0.0.1" });
             members.SubmitChanges();
             var accounts = Get<IUserAccountService>();
 

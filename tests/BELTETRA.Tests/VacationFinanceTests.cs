@@ -28,7 +28,7 @@ namespace BELTETRA.Tests
             _xml = Path.Combine((string)AppDomain.CurrentDomain.GetData("DataDirectory"), "dictionary.xml");
             File.WriteAllText(_xml, "<Dictionary><ContributionsValid><Node Key=\"1\" Value=\"有效\" /></ContributionsValid>"
                 + "<ContributionsStatus><Node Key=\"0\" Value=\"未确认\" /></ContributionsStatus>"
-                + "<FinanceInOutMode><Node Key=\"1\" Value=\"团款\" /></FinanceInOutMode><OrderSource><Node Key=\"0\" Value=\"门店\" /></OrderSource>"
+                + "<FinanceInOutMode><Node Key=\"1\" Value=\"团款\" /></FinanceInOutMode><OrderSource><Node Key=\"0\" Value=\"门店\" /><Node Key=\"2\" Value=\"网站\" /></OrderSource>"
                 + "<ResourcesType><Node Key=\"4\" Value=\"酒店\" /></ResourcesType></Dictionary>");
         }
 
@@ -111,9 +111,13 @@ namespace BELTETRA.Tests
         {
             Proceeds("P1", "O1", 100m);
             Proceeds("P2", "O2", 60m);
+            Add(new VT_Orders { OrdersCode = "O2", OrderSource = 2 });
+            Add(new Team_Orders { TeamOrdersCode = "TO2", TeamNum = "FT1", OrdersCode = "O2" });
             var desk = Get<DirectMoneysManageService>();
             var offered = desk.GetOrderByProceedsRefundPageList(new PayInQModel(), _xml);
             Assert.Equal(new[] { "P2", "P1" }, offered.Select(a => a.ProceedsRefundCode));
+            Assert.Equal("FT1", offered[0].VtOrdersModel.TeamNum);
+            Assert.Equal("网站", offered[0].VtOrdersModel.OrderSourceName.Value);
             Assert.Equal("团款", offered[0].TypeValue.Value);
             Assert.Equal(10m, offered[0].jiakuan);
             Assert.Equal("P1", desk.GetOrderByProceedsRefundPageList(new PayInQModel { OrdersCode = "O1" }, _xml).Single().ProceedsRefundCode);
@@ -131,6 +135,7 @@ namespace BELTETRA.Tests
             var excel = Get<IndustryMoneysManageService>().ExcelListByPayInCode(new PayInQModel { PayInCode = code }, _xml);
             Assert.Equal(160m, excel.Total);
             Assert.Equal("团款", excel.VtOrdersPayInList[0].TypeName);
+            Assert.Equal(new[] { "FT1", "网站" }, new[] { excel.VtOrdersPayInList[1].TeamNum, excel.VtOrdersPayInList[1].strOrderSourceName });
         }
 
         [Fact]
@@ -277,10 +282,11 @@ namespace BELTETRA.Tests
             Assert.Equal("P2", invoices.QueryInvoice(new InvoiceQModel { OrderCode = "O2" }, _xml).Single().ProceedsRefundCode);
             Assert.Equal(2, invoices.QueryInvoice(new InvoiceQModel(), _xml).TotalItemCount);
 
-            Assert.Equal(1, invoices.UpdateFakturierung(new InvoiceQModel { Fakturierungmodel = new VtFakturierungModel { InvoiceCode = "I1", DetailCode = "P2" } }));
+            Assert.Equal(1, invoices.UpdateFakturierung(new InvoiceQModel { Fakturierungmodel = new VtFakturierungModel { InvoiceCode = "I1", DetailCode = "P2", Isopenbill = 1 } }));
             var stored = Get<IRepository<VT_Fakturierung>>().GetAll().Single();
             Assert.StartsWith("FP", stored.FakturierungCode);
             Assert.Equal("P2", stored.DetailCode);
+            Assert.Equal(1, stored.IsOpenBill);
             Assert.Equal(_cashier.EmployeeId, stored.CreateBy);
 
             var details = Get<VTResourceBalanceDetailService>();

@@ -755,6 +755,10 @@ namespace BELTETRA.Tests
             var dates = Get<IRepository<Hot_Quota>>().GetAll().Where(a => a.ChannelsCode == "C9").OrderBy(a => a.Dates).Select(a => a.Dates).ToList();
             Assert.Equal(new[] { new DateTime(2027, 3, 1), new DateTime(2027, 3, 2), new DateTime(2027, 3, 3) }, dates);
             Assert.Contains("网站:批量添加2027-03-01 至 2027-03-03范围内的每天的配额", Get<IRepository<Hot_Information_OperateHistory>>().GetAll().Select(a => a.Remarks).ToList());
+            // a weekly range counts its days of the week: 2027-03-01 is a Monday, 03-06 a Saturday
+            Store(new Hot_Quota { QuotaCode = "Q6", ChannelsCode = "C9", Dates = new DateTime(2027, 3, 6) }, new Hot_Quota { QuotaCode = "Q7", ChannelsCode = "C9", Dates = new DateTime(2027, 3, 7) });
+            var week = new HotQuotaModel { DepartureType = "2", WeekDays = "1,6,7", ChannelsCode = "C9", StartDate = new DateTime(2027, 2, 27), EndDate = new DateTime(2027, 3, 7) };
+            Assert.Equal(3, manager.CheckIsValidQuota(new HotQuotaQModel { QuotaModel = week }));
         }
 
         [Fact]

@@ -41,6 +41,10 @@ namespace BELTETRA.Model.Hotel
         public decimal? TotalSettlePrice { get; set; }
         public string ValideReason { get; set; }
         public IList<string[]> YouHui { get; set; }
-        public int IsBook { get; set; }
+        private int _isBook = 1;
+        /// <summary>
+        /// 是否可预订:默认可订(1),无价格、无配额或不足提前天数时为0
+        /// </summary>
+        public int IsBook { get { return _isBook; } set { _isBook = value; } }
     }
 }

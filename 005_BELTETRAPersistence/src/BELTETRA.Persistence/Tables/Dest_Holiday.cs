@@ -20,6 +20,8 @@ namespace BELTETRA.Persistence.Dest
 		
 		private string _HolidayId;
 		
+		private string _Name;
+		
 		private EntitySet<Map_DestPicture> _Map_DestPicture;
 		
 		private string _AreaCode;
@@ -71,6 +73,24 @@ namespace BELTETRA.Persistence.Dest
 					this.SendPropertyChanging();
 					this._HolidayId = value;
 					this.SendPropertyChanged("HolidayId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Name", DbType="NVarChar(50)")]
+		public string Name
+		{
+			get
+			{
+				return this._Name;
+			}
+			set
+			{
+				if ((this._Name != value))
+				{
+					this.SendPropertyChanging();
+					this._Name = value;
+					this.SendPropertyChanged("Name");
 				}
 			}
 		}

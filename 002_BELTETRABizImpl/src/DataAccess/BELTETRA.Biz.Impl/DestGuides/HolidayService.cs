@@ -33,6 +33,7 @@ namespace BELTETRA.Biz.DestGuides
                     {
                         Id = a.Id,
                         HolidayId = a.HolidayId,
+                        Name = a.Name,
                         AreaCode = a.AreaCode,
                         Description = a.Description,
                         CreatedBy = a.CreatedBy,
@@ -66,6 +67,7 @@ namespace BELTETRA.Biz.DestGuides
             {
                 model.Id = data.Id;
                 model.HolidayId = data.HolidayId;
+                model.Name = data.Name;
                 model.AreaCode = data.AreaCode;
                 model.Description = data.Description;
                 model.CreatedBy = data.CreatedBy;
@@ -130,6 +132,7 @@ namespace BELTETRA.Biz.DestGuides
                    {
                        Id = a.Id,
                        HolidayId = a.HolidayId,
+                       Name = a.Name,
                        AreaCode = a.AreaCode,
                        Description = a.Description,
                        CreatedBy = a.CreatedBy,
@@ -142,6 +145,7 @@ namespace BELTETRA.Biz.DestGuides
 
         private void ConvertModelToEntity(HolidayModel holidayModel, Dest_Holiday destHoliday)
         {
+            destHoliday.Name = holidayModel.Name;
             destHoliday.Description = holidayModel.Description;
             destHoliday.ModifiedBy = GlobalContext.Current.UserInfo.Logincode;
             destHoliday.ModifiedDate = _session.GetSysDate();

@@ -10,7 +10,7 @@ namespace BELTETRA.Biz.Vacation
     public partial class DirectMoneysManageService
     {
         /// <summary>
-        /// 尚未加入收款单(IsPay不为1)的收款/退款,可按订单编号、交易号筛选,按录入先后倒序分页
+        /// 尚未加入收款单(IsPay不为1)的收款/退款,各带其订单(团号取自团队订单),可按订单编号、交易号筛选,按录入先后倒序分页
         /// </summary>
         public PagedList<VtProceedsRefundModel> QueryOrderByProceedsRefund(PayInQModel qModel)
         {
@@ -22,7 +22,10 @@ namespace BELTETRA.Biz.Vacation
             var page = query.OrderByDescending(a => a.Id).ToPagedList(qModel.PagedSetting.PagedIndex, qModel.PagedSetting.PagedSize);
             var list = page.ToMapList(new PagedList<VtProceedsRefundModel>());
             foreach (var model in list)
-                model.VtOrdersModel = new VtOrdersModel { OrdersCode = model.OrdersCode };
+            {
+                model.VtOrdersModel = _session.GetAll<VT_Orders>().Where(o => o.OrdersCode == model.OrdersCode).ToMap(new VtOrdersModel { OrdersCode = model.OrdersCode });
+                model.VtOrdersModel.TeamNum = _session.GetAll<Team_Orders>().Where(t => t.OrdersCode == model.OrdersCode).Select(t => t.TeamNum).FirstOrDefault();
+            }
             return list;
         }
 

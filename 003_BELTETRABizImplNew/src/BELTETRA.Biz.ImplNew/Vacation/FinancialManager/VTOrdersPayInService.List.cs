@@ -11,7 +11,7 @@ namespace BELTETRA.Biz.Vacation.FinancialManager
     public partial class VTOrdersPayInService
     {
         /// <summary>
-        /// 缴款单(qModel.PayInCode)的订单收付款记录,带收退款与订单编号,按录入顺序
+        /// 缴款单(qModel.PayInCode)的订单收付款记录,带收退款与订单(团号取自团队订单),按录入顺序
         /// </summary>
         public List<VtOrdersPayInModel> GetOrdersPayInList(PayInQModel qModel)
         {
@@ -26,7 +26,9 @@ namespace BELTETRA.Biz.Vacation.FinancialManager
                 model.ProceedsRefundModel = r.p.ToMap(new VtProceedsRefundModel());
                 // 名称由调用处按字典填写(ConvertListGetOrdersPayInList),此处只带键
                 model.ProceedsRefundModel.TypeValue = new SysDictionary { Key = r.p.Type.ToString() };
-                model.VtOrdersModel = new VtOrdersModel { OrdersCode = r.o.OrdersCode, OrderSourceName = new SysDictionary() };
+                model.VtOrdersModel = _session.GetAll<VT_Orders>().Where(d => d.OrdersCode == r.o.OrdersCode).ToMap(new VtOrdersModel { OrdersCode = r.o.OrdersCode });
+                model.VtOrdersModel.TeamNum = _session.GetAll<Team_Orders>().Where(t => t.OrdersCode == r.o.OrdersCode).Select(t => t.TeamNum).FirstOrDefault();
+                model.VtOrdersModel.OrderSourceName = new SysDictionary { Key = model.VtOrdersModel.OrderSource.ToString() };
                 return model;
             }).ToList();
         }
