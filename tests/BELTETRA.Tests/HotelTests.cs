@@ -359,5 +359,31 @@ namespace BELTETRA.Tests
             contracts.UpdateState(ids[0], 0);
             Assert.Equal(new[] { ids[1] }, Get<IHotelContractService>().GetContract().Select(a => a.ContractId).ToArray());
         }
+
+        [Fact]
+        public void ContractsWhoseStartHasComeAreFoundAndSetInEffect()
+        {
+            var contracts = Get<IHotelContractService>();
+            foreach (int days in new[] { -10, 0, 10 })
+                contracts.AddContract(new HotelContractModel { SupplierId = 1, ContractNo = "JD" + days, EffectTime = DateTime.Today.AddDays(days), FinishTime = DateTime.Today.AddYears(1) });
+            var started = Get<IHotelContractService>().GetPagedHotelContract(new HotelSupplierQModel()).Where(a => a.EffectTime <= DateTime.Today).Select(a => a.ContractId).OrderBy(a => a).ToArray();
+            Assert.Equal(started, contracts.GetContractByEffectTime().Select(a => a.ContractId).OrderBy(a => a));
+            foreach (int id in started)
+                contracts.UpdateState(id, 1);
+            Assert.Empty(Get<IHotelContractService>().GetContractByEffectTime());
+        }
+
+        [Fact]
+        public void AnOrderDetailsRoomsAreOnlyItsOwn()
+        {
+            int hotelId = AddHotel("海景酒店");
+            int seaView = AddRoom(hotelId, "海景房"), single = AddRoom(hotelId, "单人间");
+            var details = Get<IRepository<HotelOrderDetail>>();
+            var booked = new HotelOrderDetail { HotelOrderNo = "HO3", HotelOrderDetailNo = "HD3", RoomID = seaView, SellingPrice = "600", CorporateRate = "500" };
+            details.Add(booked);
+            details.Add(new HotelOrderDetail { HotelOrderNo = "HO4", HotelOrderDetailNo = "HD4", RoomID = single, SellingPrice = "300", CorporateRate = "250" });
+            details.SubmitChanges();
+            Assert.Equal(new[] { "海景房" }, Get<IHotelDetailService>().GetHotelDetailListByOrderDetailId(booked.HotelOrderDetailId).Select(a => a.RoomName).ToArray());
+        }
     }
 }

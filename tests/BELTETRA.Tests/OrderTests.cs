@@ -235,6 +235,39 @@ namespace BELTETRA.Tests
         }
 
         [Fact]
+        public void OrderDetailListsTheHotelOrdersCheckInMenAndACheckInIsFoundById()
+        {
+            Book("O10", "A1", 5, DateTime.Today.AddDays(3));
+            var checkIn = Get<IHotelOrderManagerService>().GetOrderDetailByID("O10").HOrder_LinkManList.Single();
+            Assert.Equal("李四", checkIn.CheckInName);
+            var byId = Get<IHOrder_LinkManService>().GetLinkManByCheckInId(checkIn.CheckInId);
+            Assert.Equal(new object[] { "HO10", "李四", "A1", checkIn.CheckInId }, new object[] { byId.HotelOrderNo, byId.CheckInName, byId.AccountId.Trim(), byId.CheckInId });
+            Assert.True(byId.ResideId > 0);
+        }
+
+        [Fact]
+        public void CheckOutKeepsTheTotalDueAndTheRefundFee()
+        {
+            Book("O11", "A1", 5, DateTime.Today.AddDays(3));
+            var detail = Get<IHotelOrderDetailService>().GetHotelOrderDetailByOrderDetailNo("DO11");
+            var refund = new ReturnRecordModel { OriginalCharge = 600, ServiceCharge = 100, ReturnSum = 500 };
+            Assert.True(Get<IHotelOrderManagerService>().HotelOrderCancel(new HotelOrderModel { HotelOrderNo = "HO11", HotelOrderDetail = detail, ReturnRecord = refund }));
+            Assert.Equal(500m, Get<IHotelOrderService>().GetModelByOrderNo("HO11").TotalDue);
+            Assert.Equal(100m, Get<IReturnRecordService>().GetReturnRecordByOrderDetailNo("DO11").Single().ServiceCharge);
+        }
+
+        [Fact]
+        public void LogsAreListedByTheirOperatorsName()
+        {
+            var logs = Get<IOrderOperatorLogService>();
+            logs.AddLog(new OrderOperatorLogModel { OrderNo = "HO1", OperatorBy = _user.LoginId, OperatorTime = DateTime.Now, Reasion = "改价" });
+            logs.AddLog(new OrderOperatorLogModel { OrderNo = "HO2", OperatorBy = SignIn("auditor").LoginId, OperatorTime = DateTime.Now, Reasion = "改价" });
+            var query = new OrderOperatorLogQModel { HotelOrderInfo = new HotelOrderModel(), EmployeeInfo = new EmployeeModel { Name = "operator" } };
+            var found = Get<IOrderOperatorLogServiceManager>().GetLogListByCondition(query).Single();
+            Assert.Equal(new[] { "HO1", "operator" }, new[] { found.OrderNo, found.EmployeeInfo.Name });
+        }
+
+        [Fact]
         public void BankAccountsPayModesAndTrainingRecords()
         {
             var banks = Get<IBankAccountService>();

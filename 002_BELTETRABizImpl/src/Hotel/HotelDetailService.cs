@@ -157,7 +157,7 @@ namespace BELTETRA.Biz.Hotel
 
         public List<HotelDetailModel> GetHotelDetailListByOrderDetailId(int orderDetailId)
         {
-            var roomInfo = _session.GetAll<HotelOrderDetail>().Join(_session.GetAll<HotelDetail>(), orderDetai => orderDetai.RoomID, hotelDetail => hotelDetail.RoomId, (orderDetai, hotelDetail) => new HotelDetailModel
+            var roomInfo = _session.GetAll<HotelOrderDetail>().Where(orderDetai => orderDetai.HotelOrderDetailId == orderDetailId).Join(_session.GetAll<HotelDetail>(), orderDetai => orderDetai.RoomID, hotelDetail => hotelDetail.RoomId, (orderDetai, hotelDetail) => new HotelDetailModel
             {
                 IsBreakfast = hotelDetail.IsBreakfast,
                 RoomId=hotelDetail.RoomId,

@@ -112,6 +112,7 @@ namespace BELTETRA.Biz.Order.HotelOrders
                 returnEntity.OperatorTime = DateTime.Now;
                 returnEntity.PayTime = DateTime.Now;
                 returnEntity.OriginalCharge = model.OriginalCharge;
+                returnEntity.ServiceCharge = model.ServiceCharge;
                 returnEntity.UsedSum = model.UsedSum;
                 returnEntity.Cost = model.Cost;
                 returnEntity.ReturnSum = model.ReturnSum;

@@ -83,6 +83,7 @@ namespace BELTETRA.Biz.Order
                 OrderNo = temp.OrderNo,
                 CreationTime = temp.CreationTime,
                 TotalReceivable = temp.TotalReceivable,
+                TotalDue = temp.TotalDue,
                 InteriorRemark = temp.InteriorRemark,
                 ExteriorRemark = temp.ExteriorRemark,
                 Linkman = temp.Linkman,

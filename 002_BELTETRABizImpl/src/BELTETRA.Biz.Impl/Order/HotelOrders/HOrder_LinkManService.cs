@@ -59,7 +59,11 @@ namespace BELTETRA.Biz.Order.HotelOrders
         {
             var list = _session.GetAll<HOrder_LinkMan>().Where(temp => temp.CheckInId == CheckInId).Select(temp => new HOrder_LinkManModel()
             {
-
+                ResideId = temp.ResideId,
+                HotelOrderNo = temp.HotelOrderNo,
+                AccountId = temp.AccountId,
+                CheckInId = Convert.ToInt32(temp.CheckInId),
+                CheckInName = temp.CheckInName
             }).FirstOrDefault();
             return list;
 

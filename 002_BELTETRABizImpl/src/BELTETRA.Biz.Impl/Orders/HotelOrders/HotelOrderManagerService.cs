@@ -157,7 +157,7 @@ namespace BELTETRA.Biz.Order.HotelOrderManager
             hmodel.Orders = _orderService.GetOrderByOrderNo(orderNo);
             //获取联系人姓名
             hmodel.LinkMan = _mem_PassengerService.GetMem_PassengerByID(Convert.ToInt32(hmodel.Orders.LinkMan));
-            hmodel.HOrder_LinkManList = _horder_LinkService.GetHOrder_LinkManByOrderNo(orderNo);
+            hmodel.HOrder_LinkManList = _horder_LinkService.GetHOrder_LinkManByOrderNo(hmodel.OrderModel.HotelOrderNo);
             return hmodel;
         }
 

@@ -71,7 +71,7 @@ namespace BELTETRA.Biz.Order
             }
             if (qmodel.OperatorBy != Guid.Empty)
             {
-                query = query.Where(a => a.OperatorBy == qmodel.LoginInfo.LoginId);
+                query = query.Where(a => a.OperatorBy == qmodel.OperatorBy);
             }
             if (!string.IsNullOrEmpty(qmodel.Reasion))
             {

@@ -56,7 +56,7 @@ namespace BELTETRA.Persistence
 		
 		private string _Remark;
 		
-		private int _State;
+		private System.Nullable<int> _State;
 		
 		private System.Nullable<int> _Presell;
 		
@@ -472,7 +472,7 @@ namespace BELTETRA.Persistence
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_State", DbType="Int")]
-		public int State
+		public System.Nullable<int> State
 		{
 			get
 			{

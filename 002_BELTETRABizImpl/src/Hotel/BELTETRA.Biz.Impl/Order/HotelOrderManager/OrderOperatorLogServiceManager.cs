@@ -28,7 +28,7 @@ namespace BELTETRA.Biz.Order.HotelOrderManager
             PagedList<OrderOperatorLogQModel> modelList = new PagedList<OrderOperatorLogQModel>();
             if (qmodel.EmployeeInfo.Name != null)
             {
-                qmodel.OperatorBy = userService.GetLoginInfoById(employeeService.GetEmployeeByName(qmodel.EmployeeInfo.Name).EmployeeId).LoginId;
+                qmodel.OperatorBy = _session.Get<Login>(a => a.EmployeeId == employeeService.GetEmployeeByName(qmodel.EmployeeInfo.Name).EmployeeId).LoginId;
             }
             PagedList<OrderOperatorLogQModel> qmodelList = orderOperatorLogService.GetAllByCondition(qmodel);
             foreach (OrderOperatorLogQModel item in qmodelList)
