@@ -34,6 +34,12 @@ namespace BELTETRA.Tests
             Assert.Equal(2, users.LoginValidate(ref wrong));
             var nobody = new LoginModel { Logincode = "nobody", Password = "123456" };
             Assert.Equal(1, users.LoginValidate(ref nobody));
+
+            Assert.True(users.UpdatePassword(new LoginModel { LoginId = loginId, Password = "654321" }));
+            var changed = new LoginModel { Logincode = code, Password = "654321" };
+            Assert.Equal(0, Get<IUserService>().LoginValidate(ref changed));
+            var old = new LoginModel { Logincode = code, Password = "123456" };
+            Assert.Equal(2, Get<IUserService>().LoginValidate(ref old));
         }
 
         [Fact]

@@ -67,8 +67,8 @@ namespace BELTETRA.Biz.System
         /// </returns>
         public bool UpdatePassword(LoginModel loginModel)
         {
-            Login login = new Login();
-            login.Password = loginModel.Password;
+            Login login = _session.Get(a => a.LoginId == loginModel.LoginId);
+            login.Password = Security.ToEncrypt(loginModel.Password);
             _session.SubmitChanges();
             return true;
         }
