@@ -15,9 +15,9 @@ namespace BELTETRA.Tests
     /// </summary>
     public class MemberTests : Host
     {
-        private static int AddLevel(string name)
+        private static int AddLevel(string name, int? points = null)
         {
-            Get<ILevelService>().Add(new LevelRuleModel { LevelName = name, IsValid = 1, CreatedBy = "admin", CreatedDate = DateTime.Now });
+            Get<ILevelService>().Add(new LevelRuleModel { LevelName = name, Points = points, IsValid = 1, CreatedBy = "admin", CreatedDate = DateTime.Now });
             return Get<ILevelService>().GetAll().Single(a => a.LevelName == name).Id;
         }
 
@@ -93,11 +93,12 @@ namespace BELTETRA.Tests
 
             Assert.Null(members.SearchMemberCharge(new MemberQModel()));
             Assert.Equal(1, members.MemberCharge(new MemberModel { AccountId = account, CurrentChargeAmount = 150m }));
-            Assert.Equal(1, members.SaveGiveMemberPoint(new MemberPointsEventModel { AccountId = account, Points = 100, Remark = "注册赠送" }));
+            MemberProxy.Current.UpdateMemberPointsByLessen(account, 10);
+            Assert.Equal(1, Get<IMemberService>().SaveGiveMemberPoint(new MemberPointsEventModel { AccountId = account, Points = 100, Remark = "注册赠送" }));
             Assert.Equal(0, members.SaveGiveMemberPoint(new MemberPointsEventModel { AccountId = "0199999999", Points = 1 }));
-            members.UpdateMemberPointsByLessen(account, 30);
+            MemberProxy.Current.UpdateMemberPointsByLessen(account, 20);
             new ProxyFactory().CreateMemberProxy().UpdateMemberPointsByAdd(account, 5);
-            int gold = AddLevel("金卡");
+            int gold = AddLevel("金卡", 5000);
             Assert.Equal(1, Get<IMemberService>().SaveBuyMemberLevel(gold, account));
             Assert.Equal(0, members.SaveBuyMemberLevel(gold, "0199999999"));
 
@@ -116,7 +117,7 @@ namespace BELTETRA.Tests
         {
             var user = SignIn("admin");
             var members = Get<IMemberService>();
-            members.AddPassenger(new PassengerModel { AccountId = "0100000001", Name = "李四", Sex = "M", Mobile = "13500000005" });
+            members.AddPassenger(new PassengerModel { AccountId = "0100000001", Name = "李四", Sex = "M", Mobile = "13500000005", CertifyType = 1, CertifyNo = "110101" });
             members.AddPassenger(new PassengerModel { AccountId = "0100000001", Name = "王六", Sex = "F", Mobile = "13500000006" });
             members.AddPassenger(new PassengerModel { AccountId = "0100000002", Name = "他人", Sex = "F" });
 
@@ -125,12 +126,16 @@ namespace BELTETRA.Tests
             var byMobile = proxy.GetPassengersPageList(new PassengerQModel { AccountId = "0100000001", NameMobile = "0000006" }).Single();
             Assert.Equal(new[] { "王六", "F" }, new[] { byMobile.Name, byMobile.Sex });
             var byName = proxy.GetPassengersPageList(new PassengerQModel { AccountId = "0100000001", NameMobile = "李" }).Single();
+            Assert.Equal(new object[] { 1, "110101" }, new object[] { byName.CertifyType, byName.CertifyNo });
             Assert.Equal(2, members.GetPagedPassengers(new PassengerQModel { AccountId = "0100000001" }).TotalItemCount);
 
             byName.Name = "李四四";
             Assert.Equal(1, proxy.SavePassageById(byName));
             Assert.Equal("李四四", proxy.GetPassageById(byName.Id).Name);
             Assert.Equal("李四四", Get<IPassengerService>().GetPassenger(new PassengerQModel { Id = byName.Id }).Name);
+            byName.CertifyNo = "E12345";
+            Assert.Equal(1, Get<IMemberService>().UpdatePassenger(byName));
+            Assert.Equal("E12345", Get<IMemberService>().GetPassengers(new PassengerQModel { AccountId = "0100000001" }).Single(a => a.Id == byName.Id).CertifyNo);
 
             Assert.Equal(1, proxy.DeleteAccountInfo(new[] { byName.Id, byMobile.Id }));
             Assert.Equal(0, Get<IPassengerService>().DeleteAccountInfo(new[] { byName.Id }));

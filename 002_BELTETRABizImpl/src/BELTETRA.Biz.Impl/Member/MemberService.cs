@@ -315,7 +315,7 @@ namespace BELTETRA.Biz.Member
             {
                 var ml = lModelList.First();
                 ml.Model.ToMap(model);
-                ml.LevelModel.ToMap(model);
+                model.LevelName = ml.LevelModel.LevelName;
                 ml.MemberModel.ToMap(model);
             }
             return model;
@@ -503,6 +503,8 @@ namespace BELTETRA.Biz.Member
             entity.Tel = model.Tel;
             entity.Mobile = model.Mobile;
             entity.Email = model.Email;
+            entity.CertifyType = model.CertifyType;
+            entity.CertifyNo = model.CertifyNo;
             entity.ModifiedBy = GlobalContext.Current.UserInfo.Logincode;
             entity.ModifiedDate = DBTools.GetSysDate();
             _session.SubmitChanges();
@@ -523,7 +525,9 @@ namespace BELTETRA.Biz.Member
                 Birthday = model.Birthday,
                 Tel = model.Tel,
                 Mobile = model.Mobile,
-                Email = model.Email
+                Email = model.Email,
+                CertifyType = model.CertifyType,
+                CertifyNo = model.CertifyNo
             };
             return entity;
         }

@@ -12,11 +12,11 @@ using BELTETRA.Biz.System;
 namespace BELTETRA.Biz.Proxy {
     public class MemberProxy : AbstractProxy {
         private IMemberService _service
-            = ServiceLocator.Current.GetInstance<IMemberService>();
+            { get { return ServiceLocator.Current.GetInstance<IMemberService>(); } }
         private IPassengerService _servicePass
-            = ServiceLocator.Current.GetInstance<IPassengerService>();
+            { get { return ServiceLocator.Current.GetInstance<IPassengerService>(); } }
         private IUserService _serviceUserService
-            = ServiceLocator.Current.GetInstance<IUserService>();
+            { get { return ServiceLocator.Current.GetInstance<IUserService>(); } }
 
         private static MemberProxy _memberProxy;
 
