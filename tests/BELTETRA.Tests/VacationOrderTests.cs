@@ -422,6 +422,9 @@ namespace BELTETRA.Tests
             Assert.Equal(new[] { "T1" }, page.TravellerList.Select(a => a.TravellerCode));
             Assert.Equal("seller", page.OrdersRecordList.Single().OperateName);
             Assert.Null(page.DistributorsModel);
+            var log = new BELTETRA.Biz.Vacation.OrderManager.MangerService.B2BOrderManageService().OrdersRecordPaging("O1", xml, 1);
+            Assert.Equal("O1", log.OrderModel.OrdersCode);
+            Assert.Equal("L1", log.OrdersRecordList.Single().RecordCode);
         }
 
         [Fact]

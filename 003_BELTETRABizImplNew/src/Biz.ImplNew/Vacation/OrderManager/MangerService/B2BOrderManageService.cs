@@ -187,7 +187,7 @@ namespace BELTETRA.Biz.Vacation.OrderManager.MangerService
            {
                item.OperateTypeValue = xml.GetDictionary("OrderLogOperatingType", item.OperateType.ToString()).Value;
            }
-           qmodel.OrderModel.OrdersCode = ordersCode;
+           qmodel.OrderModel = new VtOrdersModel { OrdersCode = ordersCode };
            return qmodel;
 
        }
