@@ -184,8 +184,7 @@ CREATE TABLE [Map_DestPicture] (
   [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
   [RecordId] CHAR(10),
   [PictureCode] CHAR(10),
-  [Type] INT NOT NULL,
-  [DestId] INT
+  [Type] INT NOT NULL
 );
 
 CREATE TABLE [Object_Picture] (

@@ -122,7 +122,10 @@ namespace BELTETRA.Tests
             Assert.Equal("杭州", details.CityName);
             Assert.Equal("浙江", details.ProvinceName);
             Assert.Equal(2, details.SightModels.Count);
-            Assert.Equal("330000", sights.GetSightBySightId(west.Id.ToString(), west.SightId).ProvinceCode);
+            Assert.Equal("west.jpg", details.PictureModels.Single().PictureVideoFileName);
+            var page = sights.GetSightBySightId(west.Id.ToString(), west.SightId);
+            Assert.Equal(new[] { "330000", "west.jpg" }, new[] { page.ProvinceCode, page.PictureModels.Single().PictureVideoFileName });
+            Assert.Equal(new[] { "夜游", "游船" }, sights.GetThemesBySightId(west.SightId).Select(a => a.Name).OrderBy(a => a, StringComparer.Ordinal).ToArray());
 
             Assert.Equal(1, sights.DeleteBindThemeAndSight(west.SightId, night.ThemeId));
             Assert.Equal(new[] { "游船" }, Get<ISightService>().GetThemeListBySightId(west.SightId).Select(a => a.Name).ToArray());

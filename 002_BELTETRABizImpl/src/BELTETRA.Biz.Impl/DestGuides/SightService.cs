@@ -103,11 +103,11 @@ namespace BELTETRA.Biz.DestGuides
         {
             var modelList = new PagedList<ThemeModel>();
 
-            var entity = _session.GetAll<BELTETRA.Persistence.Dest.Map_SightTheme>().Where(a => a.SightId == sightId).SingleOrDefault();
+            var entity = _session.GetAll<BELTETRA.Persistence.Dest.Map_SightTheme>().Where(a => a.SightId == sightId).Select(a => a.ThemeId).ToList();
 
             if (entity != null)
             {
-                var list = _session.GetAll<BELTETRA.Persistence.Dest.Comm_Theme>().Where(a => a.ThemeId == entity.ThemeId).ToList();
+                var list = _session.GetAll<BELTETRA.Persistence.Dest.Comm_Theme>().Where(a => entity.Contains(a.ThemeId)).ToList();
                 list.ToMapList(modelList);
                 return modelList;
             }

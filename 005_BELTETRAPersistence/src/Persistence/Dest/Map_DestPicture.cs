@@ -8,7 +8,7 @@ using System.ComponentModel;
 namespace BELTETRA.Persistence.Dest
 {
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Map_DestPicture")]
-	public partial class Map_DestPicture : INotifyPropertyChanging, INotifyPropertyChanged
+	public class Map_DestPicture : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 
 		private int _Id;

@@ -24,7 +24,7 @@ namespace BELTETRA.Biz.DestGuides
 
                 model = new SightModel();
                 model = Core.AutoMapper.ToMap(query, model);
-                model.PictureModels = Core.AutoMapper.ToMapList<Picture, PictureModel>(query.Map_DestPicture.Where(a => a.DestId == Convert.ToInt32(id)).Select(a =>
+                model.PictureModels = Core.AutoMapper.ToMapList<Picture, PictureModel>(query.Map_DestPicture.Select(a =>
                 {
                     return a.Picture;
                 }).ToList(), new List<PictureModel>());
@@ -61,7 +61,7 @@ namespace BELTETRA.Biz.DestGuides
                     model = Core.AutoMapper.ToMap(query, model);
                     model.ClickNumber = _session.GetAll<Comm_ClickNumber>().Where(a => a.CommCode == sightId).Select(a => a.Num).SingleOrDefault();
                     model.SightModels = GetFeaturedSight(cityCode); ////获得推介景点
-                    model.PictureModels = Core.AutoMapper.ToMapList<Picture, PictureModel>(query.Map_DestPicture.Where(a => a.DestId == Convert.ToInt32(id)).Select(a =>
+                    model.PictureModels = Core.AutoMapper.ToMapList<Picture, PictureModel>(query.Map_DestPicture.Select(a =>
                     {
                         return a.Picture;
                     }).ToList(), new List<PictureModel>());
