@@ -207,7 +207,8 @@ namespace BELTETRA.Tests
             Assert.Empty(Get<IInvoiceService>().GetPagedApply(new InvoiceQModel(), new[] { agentId }));
             Assert.Null(Get<IInvoiceService>().GetInvoice("none").InvoiceCode);
 
-            var bind = Get<IRepository<Tkt_InvoiceBind>>().Get(a => a.InvoiceCode == invoice.InvoiceCode);
+            var bind = Get<IInvoiceBindService>().GetPagedInvoiceBinds(new InvoiceBindQModel()).Single();
+            Assert.Equal(invoice.InvoiceCode, Get<IInvoiceBindService>().GetInvoiceBinds(new InvoiceBindQModel()).Single(a => a.ID == bind.ID).InvoiceCode);
             Assert.Equal(apply.ApplyCode, Get<IInvoiceBindService>().GetInvoiceBind(new InvoiceBindQModel { Id = bind.ID }).ApplyCode);
 
             invoice.Title = "甲分销一月(改)";

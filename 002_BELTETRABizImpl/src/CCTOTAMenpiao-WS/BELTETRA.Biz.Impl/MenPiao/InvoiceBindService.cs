@@ -35,7 +35,7 @@ namespace BELTETRA.Biz.MenPiao
         public PagedList<InvoiceBindModel> GetPagedInvoiceBinds(InvoiceBindQModel qModel)
         {
             var msg = new PagedList<InvoiceBindModel>();
-            return msg;
+            return _session.GetAll().ToPagedList(qModel.PagedSetting.PagedIndex, qModel.PagedSetting.PagedSize).ToMapList(msg);
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace BELTETRA.Biz.MenPiao
         /// <returns></returns>
         public IList<InvoiceBindModel> GetInvoiceBinds(InvoiceBindQModel qModel)
         {
-            return new List<InvoiceBindModel>();
+            return GetAll();
         }
 
         /// <summary>
