@@ -202,9 +202,9 @@ namespace BELTETRA.Tests
         [Fact]
         public void DiscountTicketsAreGeneratedSearchedAndModified()
         {
-            SignIn("admin");
+            var admin = SignIn("admin");
             var tickets = Get<ITicketService>();
-            tickets.AddTickets(new GenSequenceModel { Count = 3, Amount = 50m, Source = 1, StartDate = new DateTime(2026, 1, 1), EndDate = new DateTime(2026, 6, 30) });
+            tickets.AddTickets(new GenSequenceModel { Name = "春季折扣券", Count = 3, Amount = 50m, Source = 1, StartDate = new DateTime(2026, 1, 1), EndDate = new DateTime(2026, 6, 30) });
 
             var all = tickets.Search(new TicketQmodel());
             Assert.Equal(new[] { "0300000001", "0300000002", "0300000003" }, all.Select(a => a.TicketNo).OrderBy(a => a).ToArray());
@@ -218,10 +218,12 @@ namespace BELTETRA.Tests
             Assert.Equal(new object[] { "0300000002", "0100000001", 50m }, new object[] { used.TicketNo, used.AccountId, used.Amount });
 
             var history = Get<IRepository<His_GenSequence>>();
-            history.Add(new His_GenSequence { Name = "春季折扣券", Type = 2, Source = 1, StartSeq = "0300000001", EndSeq = "0300000003", Count = 3, StartDate = new DateTime(2026, 1, 1), EndDate = new DateTime(2026, 6, 30), CreatedBy = "admin", CreatedDate = DateTime.Now });
             history.Add(new His_GenSequence { Name = "春季会员卡", Type = 1, Source = 1, Count = 1, CreatedBy = "admin", CreatedDate = DateTime.Now });
             history.SubmitChanges();
-            Assert.Equal(3, tickets.SearchTicketHistory(new CardHistoryQmodel { Name = "春季", StartDate = "2025-12-31", EndDate = "2026-07-01" }).Single().Count);
+            tickets.AddTickets(new GenSequenceModel { Name = "夏季折扣券", Count = 2, Amount = 20m, Source = 1, StartDate = new DateTime(2026, 7, 1), EndDate = new DateTime(2026, 9, 30) });
+            var spring = tickets.SearchTicketHistory(new CardHistoryQmodel { Name = "春季", StartDate = "2025-12-31", EndDate = "2026-07-01" }).Single();
+            Assert.Equal(new object[] { 1, "0300000001", "0300000003", 3, 50m, admin.Logincode }, new object[] { spring.Source, spring.StartSeq, spring.EndSeq, spring.Count, spring.Amount, spring.CreatedBy });
+            Assert.Equal(2, tickets.SearchTicketHistory(new CardHistoryQmodel()).TotalItemCount);
         }
     }
 }

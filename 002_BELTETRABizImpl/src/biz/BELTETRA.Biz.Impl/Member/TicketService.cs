@@ -126,6 +126,16 @@ namespace BELTETRA.Biz.Member
                 _session.Add(entity);
                 _session.SubmitChanges();
             }
+
+            //record the batch in the history (type 2: discount tickets)
+            His_GenSequence history = AutoMapper.ToMap(genSequenceModel, new His_GenSequence());
+            history.Type = 2;
+            history.StartSeq = tickets.FirstOrDefault();
+            history.EndSeq = tickets.LastOrDefault();
+            history.CreatedBy = GlobalContext.Current.UserInfo.Logincode;
+            history.CreatedDate = DBTools.GetSysDate();
+            _session.Add(history);
+            _session.SubmitChanges();
         }
 
         /// <summary>
