@@ -127,7 +127,7 @@ namespace BELTETRA.Biz.Member
                 _session.SubmitChanges();
             }
 
-            //record the batch in the history (type 2: discount tickets)
+            //记录本批生成的历史(类型2:优惠券)
             His_GenSequence history = AutoMapper.ToMap(genSequenceModel, new His_GenSequence());
             history.Type = 2;
             history.StartSeq = tickets.FirstOrDefault();
