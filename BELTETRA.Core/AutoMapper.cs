@@ -7,7 +7,7 @@ namespace BELTETRA.Core
 {
     /// <summary>
     /// 对象映射:把源对象中与目标对象同名(不分大小写,同名优先)、类型相容的属性值复制到目标对象
-    /// (可空类型与其基础类型相容,整数复制到布尔为非0)
+    /// (可空类型与其基础类型相容,整数复制到布尔为非0,字符复制到字符串)
     /// </summary>
     public static class AutoMapper
     {
@@ -33,6 +33,8 @@ namespace BELTETRA.Core
                 object value = pair.Key.GetValue(source, null);
                 if (value is int && (pair.Value.PropertyType == typeof(bool) || pair.Value.PropertyType == typeof(bool?)))
                     value = (int)value != 0;
+                if (value is char && pair.Value.PropertyType == typeof(string))
+                    value = value.ToString();
                 if (value != null || !pair.Value.PropertyType.IsValueType || Nullable.GetUnderlyingType(pair.Value.PropertyType) != null)
                     pair.Value.SetValue(target, value, null);
             }
@@ -89,7 +91,8 @@ namespace BELTETRA.Core
             return target.IsAssignableFrom(source)
                 || Nullable.GetUnderlyingType(target) == source
                 || Nullable.GetUnderlyingType(source) == target
-                || ((target == typeof(bool) || target == typeof(bool?)) && (source == typeof(int) || source == typeof(int?)));
+                || ((target == typeof(bool) || target == typeof(bool?)) && (source == typeof(int) || source == typeof(int?)))
+                || (target == typeof(string) && (source == typeof(char) || source == typeof(char?)));
         }
     }
 }

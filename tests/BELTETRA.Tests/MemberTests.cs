@@ -155,6 +155,23 @@ namespace BELTETRA.Tests
         }
 
         [Fact]
+        public void TravellerPageReadsTheSexBackAndSavesTheCertificate()
+        {
+            SignIn("admin");
+            Get<IMemberService>().AddPassenger(new PassengerModel { AccountId = "0100000001", Name = "王六", Sex = "F", Mobile = "13500000006" });
+            var proxy = (MemberProxy)new ProxyFactory().CreateProxy(ProxyType.Member);
+            int id = Get<IRepository<Mem_Passenger>>().GetAll().Single().Id;
+
+            var read = proxy.GetPassageById(id);
+            Assert.Equal("F", read.Sex);
+            read.CertifyType = 2;
+            read.CertifyNo = "G12345678";
+            Assert.Equal(1, proxy.SavePassageById(read));
+            var saved = proxy.GetPassageById(id);
+            Assert.Equal(new object[] { "F", 2, "G12345678" }, new object[] { saved.Sex, saved.CertifyType, saved.CertifyNo });
+        }
+
+        [Fact]
         public void LevelNamesAndValidity()
         {
             SignIn("admin");

@@ -65,6 +65,8 @@ namespace BELTETRA.Biz.Member
             m.Tel = model.Tel;
             m.Mobile = model.Mobile;
             m.Email = model.Email;
+            m.CertifyType = model.CertifyType;
+            m.CertifyNo = model.CertifyNo;
             m.ModifiedBy = "demo_user";
             m.ModifiedDate = DBTools.GetSysDate();
             _session.SubmitChanges();
