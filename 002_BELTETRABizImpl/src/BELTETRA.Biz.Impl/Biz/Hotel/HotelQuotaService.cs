@@ -152,6 +152,7 @@ namespace BELTETRA.Biz.Hotel
                          );
 
 
+            quotaQ = quotaQ ?? new QuotaQModel();
             return query2.ToPagedList(quotaQ.PagedSetting.PagedIndex, quotaQ.PagedSetting.PagedSize);
         }
 
@@ -196,8 +197,9 @@ namespace BELTETRA.Biz.Hotel
                     listQuota.Add(QuotaMode);
 
                 }
-                dtStart = listQuota[0].Date;
-                dtEnd = listQuota[listQuota.Count - 1].Date;
+                dtStart = listQuota.Min(q => q.Date);
+                dtStart = new DateTime(dtStart.Year, dtStart.Month, 1);
+                dtEnd = listQuota.Max(q => q.Date);
                 //算出中间的月数，并把年月添加到ArrayList里面
                 for (int i = 0; dtEnd >= dtStart; )
                 {
