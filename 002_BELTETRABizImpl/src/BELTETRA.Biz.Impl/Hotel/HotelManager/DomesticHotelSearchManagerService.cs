@@ -383,7 +383,11 @@ namespace BELTETRA.Biz.Hotel.HotelManager
             //获取交通信息
             result.HotelTrafficInfo = GetHotelTrafficInfoByHotelId(hotelId);
 
-            result.CreditRating = _session.GetAll<BELTETRA.Persistence.HotelHonour>().Where(c => c.HotelId == hotelObj.HotelId).Select(c=>c).FirstOrDefault().HotelHonourLevel;
+            var honourObj = _session.GetAll<BELTETRA.Persistence.HotelHonour>().Where(c => c.HotelId == hotelObj.HotelId).Select(c=>c).FirstOrDefault();
+            if (honourObj != null)
+            {
+                result.CreditRating = honourObj.HotelHonourLevel;
+            }
 
             return result;
         }
@@ -515,6 +519,10 @@ namespace BELTETRA.Biz.Hotel.HotelManager
         {
             HotelTrafficInfoModel result = new HotelTrafficInfoModel();
             var obj = _session.GetAll<HotelTrafficInfo>().Where(a => a.HotelId == hotelId).Select(a => a).FirstOrDefault();
+            if (obj == null)
+            {
+                return result;
+            }
             result.AirPort = obj.AirPort;
             result.AirPortDistance = obj.AirPortDistance;
             result.HotelId = obj.HotelId;
