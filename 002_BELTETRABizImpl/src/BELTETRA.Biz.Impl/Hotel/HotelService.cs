@@ -49,7 +49,7 @@ namespace BELTETRA.Biz.Hotel
                 HotelListT = HotelListT.Where(a => a.State == HotelQ.State);
             }
             //执行查询
-            var Hotelist = HotelListT.ToPagedList(HotelQ.PagedSetting.PagedIndex, 10);
+            var Hotelist = HotelListT.ToPagedList((HotelQ ?? new HotelQModel()).PagedSetting.PagedIndex, 10);
 
             return Hotelist;
         }
