@@ -55,6 +55,7 @@ namespace BELTETRA.Biz.Hotel
 
         public PagedList<RenegeItemModel> GetPagedRenegeItem(RenegeItemQModel supplierQ=null)
         {
+            supplierQ = supplierQ ?? new RenegeItemQModel();
             var query = _session.GetAll();
             if (supplierQ != null && supplierQ.RoomId>0)
             {
