@@ -212,6 +212,11 @@ namespace BELTETRA.Tests
             var read = Get<IHotelOpartorLogManagerService>().Query(new HotelOpartorLogQModel { HotelId = hotelId.ToString() }).Single();
             Assert.Equal("断桥酒店", read.HotelInfo.HotelName);
             Assert.Equal("hotelier", read.EmployeeInfo.Name);
+            // by the operator the list shows, and by a range ending on the day of a log made during that day
+            Get<IHotelOpartorLogService>().AddLog(new HotelOpartorLogModel { HotelId = hotelId, OperatorBy = Guid.NewGuid(), OpeartorTime = DateTime.Today.AddHours(10), Reasion = "下线", Remark = "停业" });
+            Assert.Equal("资料齐全", Get<IHotelOpartorLogService>().GetAllByCondition(new HotelOpartorLogQModel { Operatorby = read.Operatorby }).Single().Remark);
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            Assert.Equal(2, Get<IHotelOpartorLogService>().GetAllByCondition(new HotelOpartorLogQModel { BeginDate = today, EndDate = today }).Count);
         }
 
         [Fact]

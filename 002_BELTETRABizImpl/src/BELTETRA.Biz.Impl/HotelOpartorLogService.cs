@@ -70,7 +70,7 @@ namespace BELTETRA.Biz.Hotel
             if (!string.IsNullOrEmpty(qmodel.BeginDate) && !string.IsNullOrEmpty(qmodel.EndDate))
             {
                 result = result.Where(a => a.OpeartorTime >= Convert.ToDateTime(qmodel.BeginDate)
-                    && a.OpeartorTime <= Convert.ToDateTime(qmodel.EndDate));
+                    && a.OpeartorTime < Convert.ToDateTime(qmodel.EndDate).Date.AddDays(1));
             }
 
             if (!string.IsNullOrEmpty(qmodel.HotelId) && qmodel.HotelId != "0")
@@ -80,7 +80,7 @@ namespace BELTETRA.Biz.Hotel
             //操作人
             if (!string.IsNullOrEmpty(qmodel.Operatorby))
             {
-                result = result.Where(a => a.OperatorBy == qmodel.LoginInfo.LoginId);
+                result = result.Where(a => a.OperatorBy == Guid.Parse(qmodel.Operatorby));
             }
             //操作原因
             if (!string.IsNullOrEmpty(qmodel.Reasion))
