@@ -60,6 +60,8 @@ namespace BELTETRA.Biz.Member
                     modelList = modelList.Where(a => a.CardId == memberQ.CardNo.ToTrim());
                 }
             }
+            if (memberQ == null)
+                memberQ = new MemberQModel();
             return modelList.ToPagedList(memberQ.PagedSetting.PagedIndex, memberQ.PagedSetting.PagedSize);
         }
         #endregion
