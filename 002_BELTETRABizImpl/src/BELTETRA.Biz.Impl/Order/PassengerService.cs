@@ -47,7 +47,7 @@ namespace BELTETRA.Biz.Order
             {
                 if (!string.IsNullOrEmpty(passengerQ.NameMobile))
                 {
-                    query = query.Where(a => a.Mobile == passengerQ.NameMobile);
+                    query = query.Where(a => a.Mobile == passengerQ.NameMobile || a.Name == passengerQ.NameMobile);
                 }
             }
 
