@@ -132,10 +132,13 @@ namespace BELTETRA.Tests
             Assert.Equal(0, shown.OrderOperator.Single().OrderState);
             Assert.Equal(1, manager.GetOrderCount("A1", 1));
 
+            // cancelled this many hours before moving in, a tenth of what was paid is kept
+            Get<BELTETRA.Biz.Hotel.IRenegeItemService>().AddRenegeItem(new RenegeItemModel { RoomId = roomId, RenegeType = 1, OperateMode = 2, WithHoldAmount = 0.1m, Choice = Math.Floor((move - DateTime.Now).TotalHours) + "H" });
             manager.CancelOrder("O9", 1);
             Assert.Equal(6, Get<IHotelOrderService>().GetModelByOrderNo("HO9").HotelOrderState);
             Assert.Equal(new[] { 600m, -600m }, Get<IHotelOrderDetailService>().GetModelsByOrderNo("O9").Select(a => a.TotalPaid.Value).ToArray());
-            Assert.Equal(600m, Get<IReturnRecordService>().GetReturnRecordListByHotelOrderDetailNo("DO9", 0).OriginalCharge);
+            var refund = Get<IReturnRecordService>().GetReturnRecordListByHotelOrderDetailNo("DO9", 0);
+            Assert.Equal(new object[] { 600m, 60m }, new object[] { refund.OriginalCharge, refund.ServiceCharge });
             Assert.Equal(new[] { 0, 6 }, Get<IOrderOperatorLogService>().GetOPLogByHotelOrderNo("HO9").Select(a => a.OrderState.Value).OrderBy(a => a).ToArray());
             Assert.Equal(3, Get<IOrderService>().GetOrderById(Get<IOrderService>().GetModelByOrderNo("O9").OrderId).OrderState);
         }

@@ -305,7 +305,7 @@ namespace BELTETRA.Biz.Order.HotelOrderManager
             //循环添加订单退款记录
             foreach (HotelOrderDetailModel hotelOrderDetailModel in hdetaillistData)
             {
-                double Hours = TimeSpan.Parse((hotelOrderDetailModel.MoveDate - DateTime.Now).ToString()).Hours;
+                double Hours = Math.Floor(TimeSpan.Parse((hotelOrderDetailModel.MoveDate - DateTime.Now).ToString()).TotalHours);
                 //取出所有的免罚条口
                 IList<RenegeItemModel> renegeItemModelList = _itemService.GetRenegeItemsByRoomId(hotelOrderDetailModel.RoomID);
                 //获得对应的免罚条口
@@ -344,7 +344,7 @@ namespace BELTETRA.Biz.Order.HotelOrderManager
                     else if (renegeItemModel.OperateMode == 2)//按整比
                     {
                         //订单原价*扣款百分比
-                        _entity.PaymentFee = _entity.TotalPaid * renegeItemModel.WithHoldAmount;
+                        _entity.PaymentFee = (0 - _entity.TotalPaid) * renegeItemModel.WithHoldAmount;
                     }
                     _entity.TotalPocket = (hotelOrderDetailModel.TotalPocket - hotelOrderDetailModel.TotalPocket * 2) + _entity.PaymentFee;
                 }
@@ -362,10 +362,10 @@ namespace BELTETRA.Biz.Order.HotelOrderManager
                 //支付
                 model.OriginalCharge = hotelOrderDetailModel.TotalPaid;
                 //交易金额
-                model.ServiceCharge = hotelOrderDetailModel.PaymentFee;
-                model.UsedSum = hotelOrderDetailModel.TotalPaid - hotelOrderDetailModel.PaymentFee;
+                model.ServiceCharge = _entity.PaymentFee;
+                model.UsedSum = hotelOrderDetailModel.TotalPaid - _entity.PaymentFee;
                 model.Cost = 0;
-                model.ReturnSum = (hotelOrderDetailModel.TotalPaid - hotelOrderDetailModel.PaymentFee);
+                model.ReturnSum = (hotelOrderDetailModel.TotalPaid - _entity.PaymentFee);
                 model.Profit = model.ServiceCharge - model.Cost;
                 _returnRecordService.AddReturnRecord(model);
             }
