@@ -47,6 +47,9 @@ namespace BELTETRA.Biz.Proxy {
         /// <param name="passageid"></param>
         /// <returns></returns>
         public PassengerModel GetPassageById(int? passageid) {
+            if (!passageid.HasValue) {
+                return null;
+            }
             PassengerQModel qModel=new PassengerQModel
                                        {Id = long.Parse(passageid.ToString())};
             return _service.GetPassenger(qModel);
