@@ -72,7 +72,7 @@ namespace BELTETRA.Biz.TicketOrders
                 }
                 if (qModel.EndDate != null)
                 {
-                    queryResult = queryResult.Where(a => a.TktOrderModel.UseDate <= qModel.EndDate.Value.AddDays(1));
+                    queryResult = queryResult.Where(a => a.TktOrderModel.UseDate < qModel.EndDate.Value.AddDays(1));
                 }
             }
 
@@ -175,7 +175,7 @@ namespace BELTETRA.Biz.TicketOrders
                 }
                 if (qModel.EndDate != null)
                 {
-                    queryResult = queryResult.Where(a => a.UseDate <= qModel.EndDate.Value.AddDays(1));
+                    queryResult = queryResult.Where(a => a.UseDate < qModel.EndDate.Value.AddDays(1));
                 }
             }
             return queryResult.ToList();
