@@ -361,7 +361,7 @@ namespace BELTETRA.Tests
             contracts = Get<IHotelContractService>();
             Assert.Equal(new[] { ids[1] }, contracts.GetContractByDate().Select(a => a.ContractId).ToArray());
             Assert.Equal(new[] { ids[0], ids[1] }.OrderBy(a => a), contracts.GetContract().Select(a => a.ContractId).OrderBy(a => a));
-            Assert.Equal(new[] { ids[1], ids[2] }.OrderBy(a => a), contracts.GetContractByFinishTime().Select(a => a.ContractId).OrderBy(a => a));
+            Assert.Equal(new[] { ids[0], ids[1] }.OrderBy(a => a), contracts.GetContractByFinishTime().Select(a => a.ContractId).OrderBy(a => a));
             contracts.UpdateState(ids[0], 0);
             Assert.Equal(new[] { ids[1] }, Get<IHotelContractService>().GetContract().Select(a => a.ContractId).ToArray());
         }

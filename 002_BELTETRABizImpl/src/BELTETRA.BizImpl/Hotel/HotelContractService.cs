@@ -111,7 +111,7 @@ namespace BELTETRA.Biz.Hotel
 
         public IList<HotelContractModel> GetContractByFinishTime()
         {
-            var list = _session.GetAll<HotelContract>().Where(temp => (DateTime.Now - Convert.ToDateTime(temp.FinishTime)).Days < 15 && temp.State == 1);
+            var list = _session.GetAll<HotelContract>().Where(temp => (Convert.ToDateTime(temp.FinishTime) - DateTime.Now).Days < 15 && temp.State == 1);
             var model = from temp in list
                         select new HotelContractModel
                         {
