@@ -145,7 +145,8 @@ namespace BELTETRA.Biz.DestGuides
             var sightIds = _session.GetAll<Map_SightTheme>().Where(a => a.ThemeId == qModel.ThemeId).Select(a => a.SightId).ToList();
             if (sightIds.Count == 0)
             {
-                var items = _session.GetAll<Dest_Sight>().ToList();
+                var query = qModel.Name.IsNullOrEmpty() ? _session.GetAll<Dest_Sight>() : _session.GetAll<Dest_Sight>().Where(a => a.Name.Contains(qModel.Name));
+                var items = query.ToPagedList(qModel.PagedSetting.PagedIndex, qModel.PagedSetting.PagedSize);
                 items.ToMapList(result);
                 return result;
             }
