@@ -30,7 +30,8 @@ namespace BELTETRA.Biz.DestGuides
             var List = _session.GetAll<Map_SightTheme>().Where(a => a.SightId == qModel.SightId).Select(a => a.ThemeId).ToList();
             if (List.Count == 0)
             {
-                var persionResult = _session.GetAll<Comm_Theme>().ToPagedList(qModel.PagedSetting.PagedIndex, qModel.PagedSetting.PagedSize);
+                bool hasName = !qModel.Name.IsNullOrEmpty();
+                var persionResult = _session.GetAll<Comm_Theme>().Where(a => !hasName || a.Name.Contains(qModel.Name)).ToPagedList(qModel.PagedSetting.PagedIndex, qModel.PagedSetting.PagedSize);
                 persionResult.ToMapList(modelResult);
             }
             else
