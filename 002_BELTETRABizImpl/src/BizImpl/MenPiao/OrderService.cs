@@ -113,8 +113,8 @@ namespace BELTETRA.Biz.MenPiao
         {
             var model = new Tkt_OrderModel();
             var query = _session.GetAll<Tkt_Order>().SingleOrDefault(a => a.OrderNo == qModel.OrderNo && a.IsParent==1);
-            var queryOrder = _session.GetAll<Orders>().SingleOrDefault(a => a.OrderNo == query.OrderNo);
-            var queryOrderDetail = _session.GetAll<Tkt_OrderDetail>().Where(a=>a.OrderNo == query.OrderNo).ToList();
+            var queryOrder = _session.GetAll<Orders>().SingleOrDefault(a => a.OrderNo == qModel.OrderNo);
+            var queryOrderDetail = _session.GetAll<Tkt_OrderDetail>().Where(a=>a.OrderNo == qModel.OrderNo).ToList();
             if(query!=null)
             {
                 query.ToMap(model);
