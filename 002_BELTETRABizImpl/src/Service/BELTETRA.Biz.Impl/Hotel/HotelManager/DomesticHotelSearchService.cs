@@ -359,6 +359,10 @@ namespace BELTETRA.Biz.Hotel.HotelManager
        {
            HotelTrafficInfoModel model = new HotelTrafficInfoModel();
            var hotelTrafficInfo = _session.GetAll<HotelTrafficInfo>().Where(a => a.HotelId == hotelId).Select(a => a).FirstOrDefault();
+           if (hotelTrafficInfo == null)
+           {
+               return model;
+           }
            model.AirPort = hotelTrafficInfo.AirPort;
            model.AirPortDistance = hotelTrafficInfo.AirPortDistance;
            model.HotelId = hotelTrafficInfo.HotelId;
