@@ -217,6 +217,7 @@ namespace BELTETRA.Biz.MenPiao
                 mode.SightId = model.SightId;  //修改景点编号
             }
 
+            _session.SubmitChanges(); //提交更改
             return 1;
         }
         #endregion
@@ -333,7 +334,7 @@ namespace BELTETRA.Biz.MenPiao
             mode.Chanel = model.Chanel;
             mode.TicketCode = model.TicketCode;
             mode.TotalAmount = model.TotalAmount;
-            mode.UsedAmount = 0;  //已使用量
+            mode.UsedAmount = UsedAmount.ToInt();  //已使用量
             mode.Amount = model.TotalAmount;  //不可超过总发售余量
             mode.CreatedDate = DBTools.GetSysDate();  //创建时间
             mode.CreatedBy = GlobalContext.Current.UserInfo.Logincode; //创建人
