@@ -46,7 +46,7 @@ namespace BELTETRA.Biz.DestGuides
                 var query2 = _session.GetAll<Map_DestSight>().Where(a => query.Contains(a.AreaCode)).Select(a => a.SightId).ToList();
                 dal = dal.Where(a => query2.Contains(a.SightId));
             }
-            if (qModel.Type != null && qModel.Type != "0")
+            if (qModel.Type != null && qModel.Type != "0"&&qModel.Type!="")
             {
                 dal = dal.Where(a => a.Type == Convert.ToInt32(qModel.Type));
             }
