@@ -63,6 +63,7 @@ namespace BELTETRA.Biz.Member
                     source = source.Where(a => a.AccountId == ticketQmodel.AccountId);
                 }
             }
+            ticketQmodel = ticketQmodel ?? new TicketQmodel();
             return source.OrderByDescending(a => a.CreatedDate).ToPagedList(ticketQmodel.PagedSetting.PagedIndex, ticketQmodel.PagedSetting.PagedSize);
         }
 
@@ -102,6 +103,7 @@ namespace BELTETRA.Biz.Member
                     source = source.Where(a => a.StartDate >= Convertor.ToDateTimeEx(ticketHistoryQ.StartDate) && a.EndDate <= Convertor.ToDateTimeEx(ticketHistoryQ.EndDate));
                 }
             }
+            ticketHistoryQ = ticketHistoryQ ?? new CardHistoryQmodel();
             return source.OrderByDescending(a => a.CreatedDate).ToPagedList(ticketHistoryQ.PagedSetting.PagedIndex, ticketHistoryQ.PagedSetting.PagedSize);
         }
 
