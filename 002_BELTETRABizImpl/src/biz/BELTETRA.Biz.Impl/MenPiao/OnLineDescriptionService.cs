@@ -59,6 +59,10 @@ namespace BELTETRA.Biz.MenPiao{
         public BELTETRA.Model.MenPiao.DescriptionModel GetDescriptionModelByCode(OnLineDescriptionQModel qModel)
         {
             var list = _session.GetAll<Tkt_Description>().Where(a => a.TicketCode == qModel.TicketCode).FirstOrDefault();
+            if (list == null)
+            {
+                return null;
+            }
             DescriptionModel descriptionModel = new DescriptionModel();
             descriptionModel.ID = list.ID;
             descriptionModel.TiQianDays = list.TiQianDays == null ? "0" : list.TiQianDays.Value.ToString();
