@@ -25,6 +25,7 @@ namespace BELTETRA.Biz.FinanceManager
         /// <returns></returns>
         public PagedList<BankAccountModel> SearchBankCard(BankAccountQModel BankQ = null)
         {
+            BankQ = BankQ ?? new BankAccountQModel();
             var AllBanks = _session.GetAll<BankAccount>().Select(p => new BankAccountModel
             {
                 BankAccountId=p.BankAccountId,
