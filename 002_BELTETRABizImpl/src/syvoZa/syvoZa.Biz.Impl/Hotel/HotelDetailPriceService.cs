@@ -123,6 +123,7 @@ namespace BELTETRA.Biz.Hotel
             });
 
 
+            supplierQ = supplierQ ?? new HotelDetailPriceQModel();
             return query1.ToPagedList(supplierQ.PagedSetting.PagedIndex, supplierQ.PagedSetting.PagedSize);
         }
 
