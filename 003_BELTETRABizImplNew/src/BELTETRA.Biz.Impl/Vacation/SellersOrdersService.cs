@@ -14,6 +14,10 @@ namespace BELTETRA.Biz.Vacation
             int index;
             List<VacationOrganModel> list;
             string num = (from oe in _session.GetAll<Organ_Employee>() join o in _session.GetAll<Organ>() on oe.OrganId equals o.OrganId where oe.EmployeeId == employeeId select o.OrganNum).FirstOrDefault<string>();
+            if (num == null)
+            {
+                return new List<VacationOrganModel>();
+            }
             for (index = num.Length - 1; index >= 0; index--)
             {
                 if (num[index] != '0')
@@ -22,7 +26,7 @@ namespace BELTETRA.Biz.Vacation
                     break;
                 }
             }
-            var data = from o in _session.GetAll<Organ>().Where(o => o.OrganNum.Contains(num))
+            var data = from o in _session.GetAll<Organ>().Where(o => o.OrganNum.StartsWith(num))
                        select new
                         {
                             OrganId = o.OrganId,
