@@ -92,7 +92,7 @@ namespace BELTETRA.Biz.CrmMember
         public void UpdateCrmMemberShippingAddress(object id, CrmMemberShippingAddressModel model)
         {
             var entity = _session.GetById(id);
-            if (entity.Id != model.Id) { entity.Id = model.Id; }
+            if (entity.Id != model.Id) { model.Id = entity.Id; }
             if (entity.MemCode != model.MemCode) { entity.MemCode = model.MemCode; }
             if (entity.ShippingAddress != model.ShippingAddress) { entity.ShippingAddress = model.ShippingAddress; }
             if (entity.PostNum != model.PostNum) { entity.PostNum = model.PostNum; }
