@@ -280,7 +280,7 @@ namespace BELTETRA.Biz.Vacation.ManagerService
                 teamOrdersModel.TicketPrintState = (int)TicketPrintState.Not;
                 new TeamOrdersService().AddTeamOrders(teamOrdersModel);
                 //修改团订单状态
-                int i = new TeamGroupService().UpdateTeamGroup((int)teamGroupModelUpdate.Number, (int)teamGroupModelUpdate.TramState, teamGroupModelUpdate.TramNum);
+                int i = new TeamGroupService().UpdateTeamGroup((int)teamGroupModelUpdate.Number, teamGroupModelUpdate.TramState ?? 0, teamGroupModelUpdate.TramNum);
                 int ordersTeam = new VTOrdersService().UpdateOrdersIsTeam(ordersCode, i);
             }
         }
