@@ -18,7 +18,7 @@ namespace BELTETRA.Biz.Vacation
                        join detail in _session.GetAll<PayDetails>() on pay.NewOrderNo equals detail.OrderNo
                        join proceeds in _session.GetAll<VT_ProceedsRefund>() on pay.trade_no equals proceeds.TradeNo
                        join order in _session.GetAll<VT_Orders>() on proceeds.OrdersCode equals order.OrdersCode
-                       where proceeds.IsReceive == IsArrive
+                       where IsArrive == -1 || proceeds.IsReceive == IsArrive
                        select new { pay, detail, proceeds, order };
             if (!string.IsNullOrEmpty(qModel.OrderCode))
                 pays = pays.Where(a => a.order.OrdersCode == qModel.OrderCode.Trim());
