@@ -110,9 +110,9 @@ namespace BELTETRA.Biz.Vacation.FinancialManager
                 {
                     if (m.ResourcesCode == curr.ResourcesCode)
                     {
-                        m.AdultAdjustPrice += curr.AdultAdjustPrice ?? 0;
-                        m.ChildAdjustPrice += curr.ChildAdjustPrice ?? 0;
-                        m.OldAdjustPrice += curr.OldAdjustPrice ?? 0;
+                        m.AdultAdjustPrice = (m.AdultAdjustPrice ?? 0) + (curr.AdultAdjustPrice ?? 0);
+                        m.ChildAdjustPrice = (m.ChildAdjustPrice ?? 0) + (curr.ChildAdjustPrice ?? 0);
+                        m.OldAdjustPrice = (m.OldAdjustPrice ?? 0) + (curr.OldAdjustPrice ?? 0);
                         m.TotalPocket += curr.TotalPocket ?? 0;
 
                         m.AdultManNum += curr.AdultManNum ?? 0;
