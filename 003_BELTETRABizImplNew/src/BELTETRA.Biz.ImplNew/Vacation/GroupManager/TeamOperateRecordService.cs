@@ -14,10 +14,10 @@ namespace BELTETRA.Biz.Vacation.GroupManager
             Team_Operate_Record reocrdModel = new Team_Operate_Record();
 
             model.OperatorId = BELTETRA.Core.Web.GlobalContext.Current.UserInfo == null ? Guid.Empty : ((EmployeeModel)BELTETRA.Core.Web.GlobalContext.Current.UserInfo).EmployeeId;
-            model.OperatorName = ((EmployeeModel)BELTETRA.Core.Web.GlobalContext.Current.UserInfo).Name;
+            model.OperatorName = BELTETRA.Core.Web.GlobalContext.Current.UserInfo == null ? null : ((EmployeeModel)BELTETRA.Core.Web.GlobalContext.Current.UserInfo).Name;
             model.OpDate = DBTools.GetSysDate();
             model.TeamORCode = DBTools.GetSeqNo("71");
-            model.OperatorIp = BELTETRA.Core.Web.GlobalContext.Current.UserInfo.LastlyIP;
+            model.OperatorIp = BELTETRA.Core.Web.GlobalContext.Current.UserInfo == null ? null : BELTETRA.Core.Web.GlobalContext.Current.UserInfo.LastlyIP;
 
             foreach (RoleModel role in GlobalContext.Current.LoginUserRoles)
             {
