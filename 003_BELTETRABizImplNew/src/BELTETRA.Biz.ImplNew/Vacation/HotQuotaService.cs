@@ -784,6 +784,8 @@ namespace BELTETRA.Biz.Vacation
         public int IsPrompt(string productCode, int ChannelsType, DateTime OutDate)
         {
             var query = _session.Get(a => a.Dates == OutDate.Date && a.Hot_Channels.ChannelsType == ChannelsType && a.Hot_Channels.InformationNum == productCode);
+            if (query == null)
+                return 0;
 
             var availablequota = query.AvailableQuota;//可用库存
             var earlyWarningQuota = query.EarlyWarningQuota;//预警库存
