@@ -47,6 +47,7 @@ namespace BELTETRA.Biz.Vacation
         public void DeleteHotRecommend(int id)
         {
             _session.Delete(id);
+            _session.SubmitChanges();
         }
     }
 }
