@@ -239,7 +239,7 @@ namespace BELTETRA.Biz.Vacation
                 reader.Close();
                 #endregion
             }
-            catch (Exception ex) { ex.WriteLog("生成国内合同pdf错误"); }
+            catch (Exception ex) { ex.WriteLog("生成国内合同pdf错误"); throw; }
         }
 
         private static void WriterWords(PdfTemplate template, BaseFont bf, int fontSize, int x, int y, string content)
@@ -340,7 +340,7 @@ namespace BELTETRA.Biz.Vacation
                 reader.Close();
                 #endregion
             }
-            catch (Exception ex) { ex.WriteLog("生成出境合同pdf错误"); }
+            catch (Exception ex) { ex.WriteLog("生成出境合同pdf错误"); throw; }
         }
         #endregion
         #region 报名意向书
@@ -395,7 +395,7 @@ namespace BELTETRA.Biz.Vacation
                 stamp.Close();
                 reader.Close();
             }
-            catch (Exception ex) { ex.WriteLog("生成报名意向书pdf错误"); }
+            catch (Exception ex) { ex.WriteLog("生成报名意向书pdf错误"); throw; }
         }
         #endregion
         #region 上传文件
@@ -408,7 +408,7 @@ namespace BELTETRA.Biz.Vacation
                 //ftp上传文件
                 fclient.UploadDocumentPdf(file, FileName);
             }
-            catch (Exception ex) { ex.WriteLog("上传pdf 50 错误"); }
+            catch (Exception ex) { ex.WriteLog("上传pdf 50 错误"); throw; }
         }
         #endregion
         #endregion
@@ -694,8 +694,12 @@ namespace BELTETRA.Biz.Vacation
             catch (Exception ex)
             {
                 ex.WriteLog();
+                throw;
             }
-            doc.Close();
+            finally
+            {
+                doc.Close();
+            }
         }
         #endregion
 
@@ -784,7 +788,7 @@ namespace BELTETRA.Biz.Vacation
                     if(realheight <= 100)
                     {
                         cb.EndText();
-                        CreateNewLinePage(s, document, writer, Linecharacteristic, linelength, height, out realheight, linePadding);
+                        CreateNewLinePage(s - 1, document, writer, Linecharacteristic, linelength, height, out realheight, linePadding);
                         break;
                     }
                     else
@@ -829,7 +833,7 @@ namespace BELTETRA.Biz.Vacation
                     if (realheight <= 100)
                     {
                         cb.EndText();
-                        CreateNewLinePage(s, document, writer, tese, linelength, height, out realheight, linePadding);
+                        CreateNewLinePage(s - 1, document, writer, tese, linelength, height, out realheight, linePadding);
                         break;
                     }
                     else
