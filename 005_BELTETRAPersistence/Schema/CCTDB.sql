@@ -1333,7 +1333,8 @@ CREATE TABLE [Hot_Resources] (
   [Exchange_rate] DECIMAL(18,4),
   [OldManPrice] DECIMAL(18,2),
   [IsFixed] INT NOT NULL,
-  [IsAvlid] INT NOT NULL
+  [IsAvlid] INT NOT NULL,
+  [Deposit] DECIMAL(18,2)
 );
 
 CREATE TABLE [Hot_Travel] (

@@ -142,7 +142,7 @@ namespace BELTETRA.Tests
             Store(new Hot_TolQuota { InformationNum = "P1", ToltalQuota = 50, AvailQuota = 50, CreateDate = DateTime.Now });
             Store(new Team_Group { TramNum = "T1", ProductCode = "P1", LeaveDate = Day, MinClusteringNum = 3, TramState = 0, Number = 0 });
             Store(new Crm_Supplier { SupplierCode = "S1", SupplierName = "三亚旅行社", CreateTime = DateTime.Now });
-            Store(new Hot_Resources { ResourcesCode = "R1", ResourcesName = "酒店", ResourcesType = 4, ReservePrice = 1000m, ChildrenPrice = 600m, Supplier = "S1", IsFixed = 1, IsAvlid = 1 },
+            Store(new Hot_Resources { ResourcesCode = "R1", ResourcesName = "酒店", ResourcesType = 4, ReservePrice = 1000m, ChildrenPrice = 600m, Supplier = "S1", IsFixed = 1, IsAvlid = 1, Deposit = 200m },
                   new Hot_Resources { ResourcesCode = "R2", ResourcesName = "单房差", ResourcesType = 13, ReservePrice = 300m, Supplier = "S1", IsAvlid = 1 },
                   new Hot_Resources { ResourcesCode = "R3", ResourcesName = "意外险", ResourcesType = 1, ReservePrice = 20m, Supplier = "S2", IsAvlid = 1 });
             Store(new Hot_Quota_Resources { Qutao_ResourceCode = "QR1", QuotaNum = "Q1", ResourceNum = "R1", SupplierCode = "S1", CreateTime = DateTime.Now },
@@ -234,6 +234,8 @@ namespace BELTETRA.Tests
             Assert.Equal(3, Get<IRepository<VT_Traveller_Insurance>>().GetAll().Count(a => a.SubjoinProductCode == "SP1" && a.Amount == 50m));
             var checks = Get<IRepository<VT_ResourceCheck>>().GetAll().OrderBy(a => a.ResourcesCode).ToList();
             Assert.Equal(new[] { "R1:2600:3:三亚旅行社", "R2:300:1:三亚旅行社", "R3:40:3:" }, checks.Select(a => a.ResourcesCode + ":" + a.TotalPayable.Value.ToString("0") + ":" + a.Number + ":" + a.SupplierName));
+            // the fixed resource's deposit for each of the three travellers
+            Assert.Equal(600m, checks[0].TotalPocket);
 
             Assert.Equal(new[] { 17, 3 }, Get<IRepository<Hot_Quota>>().GetAll().Select(a => new[] { a.AvailableQuota, a.UsedQuota }).Single());
             Assert.Equal(47, Get<IRepository<Hot_TolQuota>>().GetAll().Single().AvailQuota);
@@ -279,9 +281,9 @@ namespace BELTETRA.Tests
             // cost 2500 x 2 + 1500, the special price not taken off a free tour, + single room 400 + insurance 150
             Assert.Equal(new object[] { code, 4, 7050m, 1500m }, new object[] { order.OrdersCode, order.OrderSource, order.TotalAccounts, order.FrontMoney });
             Assert.Equal(6500m, Get<IRepository<VT_OrdersDetail>>().GetAll().Single(a => a.OrderDetailLevel == 1).TotalAccounts);
-            // the shop's own prices 3200 x 2 + 2100, with the special price 100 x 3, insurance and single room
+            // the shop's own prices 3200 x 2 + 2100, less the special price 100 x 3, with insurance and single room
             var shop = Get<IRepository<VT_ShopPrice>>().GetAll().Single();
-            Assert.Equal(new object[] { code, 3200m, 2100m, 9350m }, new object[] { shop.OrdersCode, shop.AdultPrice, shop.ChildPrice, shop.Price });
+            Assert.Equal(new object[] { code, 3200m, 2100m, 8750m }, new object[] { shop.OrdersCode, shop.AdultPrice, shop.ChildPrice, shop.Price });
             var delivery = Get<IRepository<VT_Delivery>>().GetAll().Single();
             Assert.Equal(new[] { code, "王五", "021-6666", "上海市人民路1号", "下午送" }, new[] { delivery.OrdersCode, delivery.LinkManName, delivery.LinkManNum, delivery.DeliveryAddress, delivery.DeliveryDemand });
             // the invoice's sum is what has been received so far: nothing yet

@@ -7,7 +7,7 @@ namespace BELTETRA.Persistence
 	using System;
 
 	/// <summary>
-	/// 资源:老人价、是否固定资源(每单都核算)、是否有效
+	/// 资源:老人价、是否固定资源(每单都核算)、是否有效、订金
 	/// </summary>
 	public partial class Hot_Resources
 	{
@@ -17,6 +17,8 @@ namespace BELTETRA.Persistence
 		private int _IsFixed;
 		
 		private int _IsAvlid;
+		
+		private System.Nullable<decimal> _Deposit;
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_OldManPrice", DbType="Decimal(18,2)")]
 		public System.Nullable<decimal> OldManPrice
@@ -68,6 +70,24 @@ namespace BELTETRA.Persistence
 					this.SendPropertyChanging();
 					this._IsAvlid = value;
 					this.SendPropertyChanged("IsAvlid");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Deposit", DbType="Decimal(18,2)")]
+		public System.Nullable<decimal> Deposit
+		{
+			get
+			{
+				return this._Deposit;
+			}
+			set
+			{
+				if ((this._Deposit != value))
+				{
+					this.SendPropertyChanging();
+					this._Deposit = value;
+					this.SendPropertyChanged("Deposit");
 				}
 			}
 		}

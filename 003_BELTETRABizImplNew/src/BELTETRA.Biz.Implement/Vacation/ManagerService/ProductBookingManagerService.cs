@@ -1036,7 +1036,7 @@ namespace BELTETRA.Biz.Vacation.ManagerService
                 //更细团
                 var temG = new TeamGroupService();
                 //更新 成团标志 更新数量
-                int flag = temG.UpdateTeamGroup(temModel.Number.Value,temModel.TramState.Value, temModel.TramNum);
+                int flag = temG.UpdateTeamGroup(temModel.Number.Value, temModel.TramState ?? tramState, temModel.TramNum);
                 return flag;
             }
             catch (Exception ex)
@@ -1056,7 +1056,7 @@ namespace BELTETRA.Biz.Vacation.ManagerService
                 vtOrdersDetailModel.OrderDetailCode = DBTools.GetSeqNo("09", head, "");
                 vtOrdersDetailModel.OrdersCode = ordersCode;
                 vtOrdersDetailModel.ProductCode = model.InformationCode;
-                vtOrdersDetailModel.TeamCode = qModel.Tram.TramNum;
+                vtOrdersDetailModel.TeamCode = qModel.Tram == null ? "0" : qModel.Tram.TramNum;
                 vtOrdersDetailModel.OrderDetailLevel = 1;
                 vtOrdersDetailModel.ChildrenNum = qModel.ChildNum;
                 vtOrdersDetailModel.AdultNum = qModel.AdultNum;
@@ -1260,7 +1260,7 @@ namespace BELTETRA.Biz.Vacation.ManagerService
                     vtOrdersDetailModel.OldNum = 0;
                     vtOrdersDetailModel.Headcount = vtOrdersDetailModel.ChildrenNum + vtOrdersDetailModel.AdultNum +
                                                     vtOrdersDetailModel.OldNum;
-                    vtOrdersDetailModel.TotalAccounts = qModel.AllsingleRoom;
+                    vtOrdersDetailModel.TotalAccounts = Convert.ToDecimal(qModel.UseTravelCardBance);
                     vtOrdersDetailModel.TotalPayable = 0;
                     vtOrdersDetailModel.TotalPaid = qModel.UseTravelCardBance;
                     vtOrdersDetailModel.ServiceCharge = 0;
@@ -1939,7 +1939,7 @@ namespace BELTETRA.Biz.Vacation.ManagerService
                 else
                     vtShopPriceModel.ChildPrice = 0;
                 vtShopPriceModel.OldPrice = 0;
-                vtShopPriceModel.Price =vtShopPriceModel.AdultPrice * qModel.AdultNum + vtShopPriceModel.ChildPrice * qModel.ChildNum + SpecialPrice + baoxianPrice + singleRoomPrice;
+                vtShopPriceModel.Price =vtShopPriceModel.AdultPrice * qModel.AdultNum + vtShopPriceModel.ChildPrice * qModel.ChildNum - SpecialPrice + baoxianPrice + singleRoomPrice;
                 new VTShopPriceService().AddShopPrice(vtShopPriceModel);
             }
             catch (Exception ex)
@@ -1967,6 +1967,7 @@ namespace BELTETRA.Biz.Vacation.ManagerService
                              ResourcesId = a.Hot_Resources.ResourcesId,
                              IsAvlid = a.Hot_Resources.IsAvlid,
                              IsFixed = a.Hot_Resources.IsFixed,
+                             Deposit = a.Hot_Resources.Deposit,
                              Supplier = a.Hot_Resources.Supplier
 
                          }).ToList();
