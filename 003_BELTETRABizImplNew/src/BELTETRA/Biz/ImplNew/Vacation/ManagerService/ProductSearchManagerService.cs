@@ -36,6 +36,8 @@ namespace BELTETRA.Biz.Vacation.ManagerService
                 {
                     perspective = DateTime.Now.Date;
                 }
+                if (channelsModel == null)
+                    continue;
                 information.QuotaModels = quotaService.GetInformationQuotaList(new HotQuotaModel() { ChannelsCode = channelsModel.ChannelsCode, Dates = perspective }, Model).Take(5).ToList();
 
                 //计算按需产品总配额与总剩余
