@@ -50,6 +50,9 @@ namespace BELTETRA.Tests
             Assert.Equal("R1", special.RequestRefundCode);
             Assert.Equal("cashier", special.ChargerName);
             Assert.Empty(manager.QueryRefundRequestSpecial(new RefundRequestQModel(), xml, 1));
+            // a second refund of the order lists the request once, with the latest refund
+            Store(new VT_ProceedsRefund { ProceedsRefundCode = "P2", OrdersCode = "O1", OrdersDetailCode = "D1", OpType = 2, ProceedsRefundDate = DateTime.Now.AddMinutes(1), ChargerName = "出纳二" });
+            Assert.Equal("出纳二", manager.QueryRefundRequestSpecial(new RefundRequestQModel { OrderCode = "O1" }, xml, -1).Single().ChargerName);
         }
 
         [Fact]

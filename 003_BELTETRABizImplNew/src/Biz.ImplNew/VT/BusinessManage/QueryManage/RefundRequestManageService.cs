@@ -138,9 +138,9 @@ namespace BELTETRA.Biz.Vacation
             var requestRefundCollection = _session.GetAll<VT_Request_Refund>();
             var proceedsRefundCollection = _session.GetAll<VT_ProceedsRefund>();
             var collection = (from request in requestRefundCollection
-                              join proceed in proceedsRefundCollection on request.OrdersCode equals proceed.OrdersCode
+                              let proceed = proceedsRefundCollection.Where(p => p.OrdersCode == request.OrdersCode && p.OpType == (int)OperationType.Refund).OrderByDescending(p => p.ProceedsRefundDate).FirstOrDefault()
                               where request.IsAvlid == (int)IsAvalible.Usable
-                              && proceed.OpType == (int)OperationType.Refund
+                              && proceed != null
                               select new
                               {
                                   request = request,
