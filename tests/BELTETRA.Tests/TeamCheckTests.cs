@@ -68,7 +68,7 @@ namespace BELTETRA.Tests
             Store(new SubOrders_Relevance { SubOrders_RelevanceCode = "SR1", SubOrdersTypeCode = "ST1", SubOrdersDetailCode = "S1" });
             Store(new Hot_Resources { ResourcesCode = "H1", ResourcesType = 4, Exchange_rate = 1m });
             Store(new VT_ResourceCheck { ResourceCheckCode = "R1", TeamNum = "T1", OrdersCode = "O1", ResourcesCode = "H1", ResourcesType = 4, OrdersType = 1, IsValid = 1, TotalPayable = 500m });
-            Get<TeamCheckManagerService>().AddTeamGroupDetail(new TeamGroupDetailModel { TeamNum = "T1", OrdersCode = "O9", OrdersType = 3, TotalAccounts = 50m }, _xml);
+            Get<TeamCheckManagerService>().AddTeamGroupDetail(new TeamGroupDetailModel { TeamNum = "T1", OrdersCode = "O9", OrdersType = 3, TotalAccounts = 50m, TotalPaid = 50m }, _xml);
         }
 
         [Fact]

@@ -325,7 +325,7 @@ namespace BELTETRA.Tests
                 new VT_ResourceCheck { ResourceCheckCode = "C2", OrdersCode = "O2", TeamNum = "T1", OrdersType = 1, ResourcesCode = "R1", IsValid = 0, AdultManNum = 1, TotalPayable = 150m },
                 new VT_ResourceCheck { ResourceCheckCode = "C3", OrdersCode = "L1", TeamNum = "T1", ResourcesCode = "R1", AdultManNum = 1, TotalPayable = 40m },
                 new VT_ResourceCheck { ResourceCheckCode = "C4", OrdersCode = "T1", TeamNum = "T1", OrdersType = 2, ResourcesCode = "R2", TotalPayable = 70m });
-            new BELTETRA.Biz.Vacation.GroupManager.TeamGroupDetailService().AddTeamGroupDetail(new TeamGroupDetailModel { TeamNum = "T1", TotalAccounts = 100m });
+            new BELTETRA.Biz.Vacation.GroupManager.TeamGroupDetailService().AddTeamGroupDetail(new TeamGroupDetailModel { TeamNum = "T1", TotalAccounts = 100m, TotalPaid = 100m });
 
             var checks = new VTResourceCheckService();
             var all = checks.GetResourceCheckModelByOrder("T1", null).Single();
@@ -348,12 +348,12 @@ namespace BELTETRA.Tests
         public void TeamGroupDetailIsAddedReadWithItsPayoutsAndDeleted()
         {
             var details = Get<BELTETRA.Biz.Vacation.GroupManager.TeamGroupDetailService>();
-            details.AddTeamGroupDetail(new TeamGroupDetailModel { TeamNum = "T1", OrdersType = 2, TotalAccounts = 120m, Remark = "加床" });
+            details.AddTeamGroupDetail(new TeamGroupDetailModel { TeamNum = "T1", OrdersType = 2, TotalAccounts = 120m, TotalPaid = 100m, Remark = "加床" });
             Add(new VT_ResourceBalance { OrdersDetailCode = "", TeamNum = "T1", DrawMoney = 30m }, new VT_ResourceBalance { OrdersDetailCode = "", TeamNum = "T1", DrawMoney = 20m },
                 new VT_ResourceBalance { OrdersDetailCode = "", TeamNum = "T2", DrawMoney = 99m });
 
             var stored = details.GetResourceCheckModel("T1").Single();
-            Assert.Equal(new object[] { 120m, 120m, "加床", _cashier.LoginId }, new object[] { stored.TotalAccounts, stored.TotalPaid, stored.Remark, stored.CreatedBy });
+            Assert.Equal(new object[] { 120m, 100m, "加床", _cashier.LoginId }, new object[] { stored.TotalAccounts, stored.TotalPaid, stored.Remark, stored.CreatedBy });
             Assert.Equal("T1", Get<BELTETRA.Biz.Vacation.GroupManager.TeamGroupDetailService>().GetTeamGroupDetailModel(stored.GroupDetailCode).TeamNum);
             var withPayouts = Get<BELTETRA.Biz.Vacation.GroupManager.TeamGroupDetailService>().GetTeamGroupDetail("T1");
             Assert.Equal(new object[] { 50m, 120m }, new object[] { withPayouts.TotalPocket, withPayouts.TotalAccounts });

@@ -28,7 +28,7 @@ namespace BELTETRA.Biz.Vacation.GroupManager
             entity.CreatedDate = DBTools.GetSysDate();
             entity.OrdersType = detailModel.OrdersType;
             entity.TotalAccounts = detailModel.TotalAccounts;
-            entity.TotalPaid = detailModel.TotalAccounts;
+            entity.TotalPaid = detailModel.TotalPaid;
             entity.GroupDetailCode = DBTools.GetSeqNo("19");
             entity.TeamNum = detailModel.TeamNum;
             entity.OrdersCode = detailModel.OrdersCode;
