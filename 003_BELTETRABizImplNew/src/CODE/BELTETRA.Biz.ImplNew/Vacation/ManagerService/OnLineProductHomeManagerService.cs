@@ -59,7 +59,7 @@ namespace BELTETRA.Biz.Vacation.ManagerService
         public IList<CommAreaModel> GetProductAreas(string departCity, int areaType, int type)
         {
 
-            string key = "CacheKey=index|ProductAreas:" + departCity + ",deparcity:" + type;
+            string key = "CacheKey=index|ProductAreas:" + departCity + ",deparcity:" + type + ",areatype:" + areaType;
             object obj = DataCache.GetCache(key);
 
             if (obj == null)
