@@ -29,6 +29,10 @@ namespace BELTETRA.Biz.Vacation.ManagerService
             channelModel.ChannelsType = 1;
             channelModel.InformationNum = HotInformationModel.InformationCode;
             channelModel = new HotChannelsService().GetChannels(channelModel);
+            if (channelModel == null)
+            {
+                channelModel = new HotChannelsModel();
+            }
 
 
             //根据产品ID获取最低价
@@ -104,7 +108,7 @@ namespace BELTETRA.Biz.Vacation.ManagerService
             {
                 foreach (OneDayInformation dayInfo in item.list)
                 {
-                    if (dayInfo.date >= Convertor.ToDateTime(dates).Date)
+                    if (channelModel != null && dayInfo.date >= Convertor.ToDateTime(dates).Date)
                     {
                         //查询每一天的价格与库存
                         HotQuotaModel quotaModle = new HotQuotaModel();
