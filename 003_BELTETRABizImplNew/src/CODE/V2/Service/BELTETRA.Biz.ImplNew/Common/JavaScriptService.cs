@@ -35,7 +35,7 @@ namespace BELTETRA.Biz.Common
                 for (int j = 1; j <= provinces.Count; j++)
                 {
                     CommAreaModel province = provinces[j - 1];
-                    if (provinces.Count > j)
+                    if (provinces.Count > j || nations.Count > i)
                         sbProvince.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}'", province.Code, province.ParentCode, province.AreaName, province.PinYin) + "},\n");
                     else
                         sbProvince.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}'", province.Code, province.ParentCode, province.AreaName, province.PinYin) + "}\n");
@@ -45,7 +45,7 @@ namespace BELTETRA.Biz.Common
                     for (int k = 1; k <= cities.Count; k++)
                     {
                         CommAreaModel city = cities[k - 1];
-                        if (provinces.Count > j)
+                        if (provinces.Count > j || nations.Count > i)
                             sbCity.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}'", city.Code, city.ParentCode, city.AreaName, city.PinYin) + "},\n");
                         else if (cities.Count > k)
                             sbCity.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}'", city.Code, city.ParentCode, city.AreaName, city.PinYin) + "},\n");
