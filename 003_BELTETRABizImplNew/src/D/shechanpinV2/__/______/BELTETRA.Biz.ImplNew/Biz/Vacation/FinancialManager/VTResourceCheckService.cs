@@ -159,7 +159,7 @@ namespace BELTETRA.Biz.Vacation.FinancialManager
                         OldManNum = g.Sum(x => x.OldManNum),
                         ChildNum = g.Sum(x => x.ChildNum),
                         TotalPocket = g.Sum(x => x.TotalPocket),
-                        AdultManPrice = g.Max(x => x.AdultManPrice),
+                        AdultManPrice = g.Max(x => x.AdultAdjustPrice),
                         ChildPrice = g.Max(x => x.ChildAdjustPrice),
                         OldManPrice = g.Max(x => x.OldAdjustPrice),
                         IsGetMoney = g.Max(x => x.IsGetMoney),
