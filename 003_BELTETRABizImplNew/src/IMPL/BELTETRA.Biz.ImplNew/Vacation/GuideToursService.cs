@@ -40,7 +40,7 @@ namespace BELTETRA.Biz.Vacation.GroupManager
         public void UpdateGuideTours(GuideToursModel model)
         {
             var guide=_session.GetById(model.Id);            
-            guide.Mdifier = null;
+            guide.Mdifier = GlobalContext.Current.UserInfo.LoginId;
             guide.MdifierTime = DBTools.GetSysDate();
             guide.GuideTours1 = model.GuideTours.Replace("../../images/", "http://www.travel-site.example/images/");
             guide.GuideTours1 = guide.GuideTours1.Replace("'", "\"");
