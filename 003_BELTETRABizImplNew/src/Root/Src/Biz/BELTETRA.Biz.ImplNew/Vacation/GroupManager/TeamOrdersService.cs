@@ -129,7 +129,7 @@ namespace BELTETRA.Biz.Vacation.GroupManager
             _session.SubmitChanges();
             TeamGroupService TeamServer = new TeamGroupService();
             TeamGroupModel queryTeamModel = TeamServer.GetTeamModel(new TeamGroupModel { TramNum = newTeamOrders.TeamNum});
-            queryTeamModel.OrdersNum = queryTeamModel.OrdersNum.HasValue ? queryTeamModel.OrdersNum + 1 : 0;
+            queryTeamModel.OrdersNum = queryTeamModel.OrdersNum.HasValue ? queryTeamModel.OrdersNum + 1 : 1;
             TeamServer.UpdateGroupOrdersNum(newTeamOrders.TeamNum, queryTeamModel.OrdersNum.Value);
         }
 
