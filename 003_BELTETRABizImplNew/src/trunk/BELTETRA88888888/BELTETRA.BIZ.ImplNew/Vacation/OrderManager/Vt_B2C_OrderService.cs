@@ -313,7 +313,7 @@ namespace BELTETRA.Biz.Vacation.OrderManager
             foreach(var par in pars)
             {
                 if(!string.IsNullOrEmpty(par.DefaultValue)&&par.DefaultValue.ToString().Trim()!="-1")
-                    allList = allList.Where(query => query.GetType().GetProperty(par.Name).GetValue(query, null).ToString().Trim() == par.DefaultValue.Trim()).ToList();
+                    allList = allList.Where(query => Convert.ToString(query.GetType().GetProperty(par.Name).GetValue(query, null)).Trim() == par.DefaultValue.Trim()).ToList();
             }
 
             if (orderModel != null)
