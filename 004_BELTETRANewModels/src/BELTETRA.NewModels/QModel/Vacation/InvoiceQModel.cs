@@ -11,7 +11,7 @@ namespace BELTETRA.NewModels.QModel.Vacation
         //发票QModel
         private long _fakturierungid = 0;//发票主键Id
         private long _invoiceid = 0;//发票主键Id
-        private DateTime _invoicedate;//发票开票时间
+        private DateTime? _invoicedate;//发票开票时间
         private string _invoicecode = "";//发票编号
         private string _detailcode = "";//发票明细编号
         private decimal _summoney = 0;//发票总金额
@@ -141,7 +141,7 @@ namespace BELTETRA.NewModels.QModel.Vacation
         /// <summary>
         /// 发票开票时间
         /// </summary>
-        public DateTime? InvoiceDate { get { return Convert.ToDateTime(_invoicedate); } set { _invoicedate = Convert.ToDateTime(value); } }
+        public DateTime? InvoiceDate { get { return _invoicedate; } set { _invoicedate = value; } }
         /// <summary>
         /// 发票总金额
         /// </summary>
