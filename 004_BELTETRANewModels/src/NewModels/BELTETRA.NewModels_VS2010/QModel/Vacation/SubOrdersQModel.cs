@@ -159,12 +159,12 @@ namespace BELTETRA.NewModels.QModel.Vacation
         public DateTime? LeaveDate
         {
             get { return this._LeaveDate; }
-            set { this._LeaveDate = Convert.ToDateTime(value); }
+            set { this._LeaveDate = value; }
         }
         public DateTime? CreateDate
         {
             get { return this._CreateDate; }
-            set { this._CreateDate = Convert.ToDateTime(value); ; }
+            set { this._CreateDate = value; }
         }
         public int OrderDetailLevel
         {
@@ -174,7 +174,7 @@ namespace BELTETRA.NewModels.QModel.Vacation
         public DateTime? Printdate
         {
             get { return this._printdate; }
-            set { this._printdate = Convert.ToDateTime(value); }
+            set { this._printdate = value; }
         }
         public int OrderSource
         {
