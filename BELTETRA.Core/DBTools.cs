@@ -83,7 +83,7 @@ namespace BELTETRA.Core
         {
             var cards = new string[count];
             for (int i = 0; i < count; i++)
-                cards[i] = prefix + NextNumber(prefix).ToString("00000000");
+                cards[i] = prefix + NextNumber(prefix).ToString("0000000");
             return cards;
         }
         /// <summary>

@@ -234,22 +234,22 @@ namespace BELTETRA.Tests
             tickets.AddTickets(new GenSequenceModel { Name = "春季折扣券", Count = 3, Amount = 50m, Source = 1, StartDate = new DateTime(2026, 1, 1), EndDate = new DateTime(2026, 6, 30) });
 
             var all = tickets.Search(new TicketQmodel());
-            Assert.Equal(new[] { "0300000001", "0300000002", "0300000003" }, all.Select(a => a.TicketNo).OrderBy(a => a).ToArray());
+            Assert.Equal(new[] { "030000001", "030000002", "030000003" }, all.Select(a => a.TicketNo).OrderBy(a => a).ToArray());
             Assert.Empty(tickets.Search(new TicketQmodel { EndDate = "2026-07-01" }));
-            var ticket = tickets.GetTicketById(all.Single(a => a.TicketNo == "0300000002").Id);
+            var ticket = tickets.GetTicketById(all.Single(a => a.TicketNo == "030000002").Id);
             Assert.Equal(6, ticket.CheckCode.Length);
             ticket.AccountId = "0100000001";
             ticket.IsUsed = 1;
             tickets.ModifyTicketById(ticket);
             var used = Get<ITicketService>().Search(new TicketQmodel { IsUsed = 1, Source = 1 }).Single();
-            Assert.Equal(new object[] { "0300000002", "0100000001", 50m }, new object[] { used.TicketNo, used.AccountId, used.Amount });
+            Assert.Equal(new object[] { "030000002", "0100000001", 50m }, new object[] { used.TicketNo, used.AccountId, used.Amount });
 
             var history = Get<IRepository<His_GenSequence>>();
             history.Add(new His_GenSequence { Name = "春季会员卡", Type = 1, Source = 1, Count = 1, CreatedBy = "admin", CreatedDate = DateTime.Now });
             history.SubmitChanges();
             tickets.AddTickets(new GenSequenceModel { Name = "夏季折扣券", Count = 2, Amount = 20m, Source = 1, StartDate = new DateTime(2026, 7, 1), EndDate = new DateTime(2026, 9, 30) });
             var spring = tickets.SearchTicketHistory(new CardHistoryQmodel { Name = "春季", StartDate = "2025-12-31", EndDate = "2026-07-01" }).Single();
-            Assert.Equal(new object[] { 1, "0300000001", "0300000003", 3, 50m, admin.Logincode }, new object[] { spring.Source, spring.StartSeq, spring.EndSeq, spring.Count, spring.Amount, spring.CreatedBy });
+            Assert.Equal(new object[] { 1, "030000001", "030000003", 3, 50m, admin.Logincode }, new object[] { spring.Source, spring.StartSeq, spring.EndSeq, spring.Count, spring.Amount, spring.CreatedBy });
             Assert.Equal(2, tickets.SearchTicketHistory(new CardHistoryQmodel()).TotalItemCount);
         }
     }
