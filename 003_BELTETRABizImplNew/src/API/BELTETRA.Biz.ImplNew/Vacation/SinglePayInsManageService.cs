@@ -61,7 +61,7 @@ namespace BELTETRA.Biz.Vacation
                 }
                 if (!qModel.PayInDateEnd.IsNullOrEmpty())
                 {
-                    pol = pol.Where(a => a.PayInDate <= qModel.PayInDateEnd.ToDateTimeOrNull().Value.AddDays(1));
+                    pol = pol.Where(a => a.PayInDate < qModel.PayInDateEnd.ToDateTimeOrNull().Value.AddDays(1));
                 }
                 if (qModel.Channel != -1)
                 {

@@ -29,7 +29,7 @@ namespace BELTETRA.Biz.Vacation
                 if (qModel.DateStart != null)
                     requests = requests.Where(a => a.CreateTime >= qModel.DateStart);
                 if (qModel.DateEnd != null)
-                    requests = requests.Where(a => a.CreateTime <= qModel.DateEnd.Value.AddDays(1));
+                    requests = requests.Where(a => a.CreateTime < qModel.DateEnd.Value.AddDays(1));
             }
             return requests.OrderByDescending(a => a.CreateTime).Select(a => new VtRequestRefundModel
             {

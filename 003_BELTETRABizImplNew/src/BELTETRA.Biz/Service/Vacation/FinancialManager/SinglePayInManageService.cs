@@ -54,7 +54,7 @@ namespace BELTETRA.Biz.Vacation
                 }
                 if (!qModel.PayInDateEnd.IsNullOrEmpty())
                 {
-                    query = query.Where(a => a.PayInDate <= qModel.PayInDateEnd.ToDateTimeOrNull().Value.AddDays(1));
+                    query = query.Where(a => a.PayInDate < qModel.PayInDateEnd.ToDateTimeOrNull().Value.AddDays(1));
                 }
                 if (qModel.Channel != -1)
                 {

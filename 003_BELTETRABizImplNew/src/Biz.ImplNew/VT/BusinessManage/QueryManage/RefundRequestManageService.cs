@@ -188,7 +188,7 @@ namespace BELTETRA.Biz.Vacation
                 }
                 if (qModel.DateEnd != null && qModel.DateEnd != default(DateTime))
                 {
-                    collection = collection.Where(a => a.CreateTime <= qModel.DateEnd.Value.AddDays(1));
+                    collection = collection.Where(a => a.CreateTime < qModel.DateEnd.Value.AddDays(1));
                 }
             }
             #endregion
