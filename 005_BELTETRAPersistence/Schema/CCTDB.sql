@@ -277,7 +277,7 @@ CREATE TABLE [Mem_Member] (
   [ImgName] VARCHAR(50)
 );
 
--- O5: members: levels, passengers, addresses, cash and points events, use rules and their details and dates, discount tickets and their number ranges
+-- members: levels, passengers, addresses, cash and points events, use rules and their details and dates, discount tickets and their number ranges
 
 CREATE TABLE [Mem_LevelRule] (
   [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -419,7 +419,7 @@ CREATE TABLE [Mem_RuleUse] (
   [ModifiedDate] DATETIME
 );
 
--- O3: destination guides: sights, themes and their bindings, descriptions, food, history, holidays,
+-- destination guides: sights, themes and their bindings, descriptions, food, history, holidays,
 -- hotels, shopping, specialities, tips, traffic, entertainment; areas and click numbers.
 -- Comm_ClickNumber: the identity Id keys the row in SQLite; CommCode+Type stay unique as in the mapping.
 CREATE TABLE [Comm_Area] (
@@ -605,7 +605,7 @@ CREATE TABLE [Map_SightTheme] (
   [ThemeId] CHAR(10) NOT NULL
 );
 
--- O6: orders: orders, hotel orders and their details, check-in link men, passengers, return records, bank accounts, pay modes, operator logs, training records, ticket orders online
+-- orders: orders, hotel orders and their details, check-in link men, passengers, return records, bank accounts, pay modes, operator logs, training records, ticket orders online
 
 CREATE TABLE [Orders] (
   [OrderId] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -829,7 +829,7 @@ CREATE TABLE [Tkt_Description] (
   [ModifiedDate] DATETIME
 );
 
--- O4: attraction tickets (MenPiao): products, stock, channel quotas and prices, applications, agent quotas, invoices, ticket orders
+-- attraction tickets (MenPiao): products, stock, channel quotas and prices, applications, agent quotas, invoices, ticket orders
 
 CREATE TABLE [Tkt_Res] (
   [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -984,7 +984,7 @@ CREATE TABLE [Tkt_OrderPay] (
   [AccountId] VARCHAR(20)
 );
 
--- O2: hotels (hotels, rooms, prices, quotas, facilities, services, traffic, visas, honours, comments, logs, bank accounts)
+-- hotels (hotels, rooms, prices, quotas, facilities, services, traffic, visas, honours, comments, logs, bank accounts)
 -- and the order tables the revenue/expenditure view reads
 CREATE TABLE [Hotel] (
   [HotelId] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -1226,7 +1226,7 @@ JOIN [HotelOrder] o ON o.[HotelOrderNo] = d.[HotelOrderNo]
 LEFT JOIN [HotelSupplier] s ON s.[SupplierId] = d.[SupperId]
 LEFT JOIN [ReturnRecord] r ON r.[OrderDetailNo] = d.[HotelOrderDetailNo];
 
--- N1: vacation products and online sales (visas, shop prices, browsing, subjoined products, travel, quotas, contracts, topics, channels, marketing)
+-- vacation products and online sales (visas, shop prices, browsing, subjoined products, travel, quotas, contracts, topics, channels, marketing)
 -- VISAITEM_ID is an identity column in a three-column key; SQLite numbers only a single INTEGER key,
 -- so it is the key here and the other two key columns are a unique pair
 CREATE TABLE [Visa_Item] (
@@ -1636,7 +1636,7 @@ CREATE TABLE [Hot_RecommendModule] (
   [IsValid] INT NOT NULL
 );
 
--- N2: vacation orders: orders and their takers, travellers' passports, organs, interior remarks, invoice delivery,
+-- vacation orders: orders and their takers, travellers' passports, organs, interior remarks, invoice delivery,
 -- file records, sub-orders and their types and departments, advance orders, cancellations, delivery, invoices,
 -- proceeds and refunds. VT_Invoice's OrdersCode, Title and Item are mapped in VT_Invoice.Columns.cs.
 CREATE TABLE [VT_Orders] (
@@ -1822,7 +1822,7 @@ CREATE TABLE [VT_ProceedsRefund] (
   [AuditGuid] UNIQUEIDENTIFIER
 );
 
--- N4: groups and tours (guide tours, leaders, team groups, checks and check remarks, operate records, leaders' visas)
+-- groups and tours (guide tours, leaders, team groups, checks and check remarks, operate records, leaders' visas)
 CREATE TABLE [GuideTours] (
   [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
   [TeamCode] VARCHAR(50),
@@ -1927,8 +1927,6 @@ CREATE TABLE [Team_LeaderVisa] (
   [TeamNum] VARCHAR(50)
 );
 
--- Hot_Resources and Hot_Information are also products' tables (N1): one statement each once both are in
-
 -- team orders, group details and the in/out-group notices (their services join with the orders and finance services they call)
 CREATE TABLE [Team_Orders] (
   [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -2010,7 +2008,7 @@ CREATE TABLE [Team_Leader] (
   [LeaderSpell] VARCHAR(50)
 );
 
--- N3: finance: pay-ins and their order pay-ins, proceeds and refunds, invoicing requests, cost centres, resource checks and balance details
+-- finance: pay-ins and their order pay-ins, proceeds and refunds, invoicing requests, cost centres, resource checks and balance details
 CREATE TABLE [VT_PayIn] (
   [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
   [PayInCode] VARCHAR(50) NOT NULL,
@@ -2095,7 +2093,7 @@ CREATE TABLE [VT_ResourceCheck] (
 
 -- VT_Orders: the order's receivable and paid totals and receipt state that the finance jobs read and set
 
--- N5: CRM, call centre and organisation: CRM members, their integral and its details, levels and login records, shipping addresses,
+-- CRM, call centre and organisation: CRM members, their integral and its details, levels and login records, shipping addresses,
 -- travel card expend history, heavy buyers, distributors and their cost centres, suppliers, organs, call centre agents (and the
 -- CTI agent and recording tables of the Renmelor database), IP sub-numbers, leaving reports, phone summaries
 CREATE TABLE [Crm_Member_IntegralDetail] (
@@ -2297,7 +2295,7 @@ CREATE TABLE [Crm_Member_Integral] (
   [ValidEndDate] DATETIME
 );
 
--- wave3: the resource balance (draws) that a team group detail sums as its payouts
+-- the resource balance (draws) that a team group detail sums as its payouts
 CREATE TABLE [VT_ResourceBalance] (
   [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
   [OrdersDetailCode] VARCHAR(50) NOT NULL,
@@ -2318,7 +2316,7 @@ CREATE TABLE [VT_ResourceBalance] (
   [ExchangeRate] DECIMAL(18,4)
 );
 
--- wave1: order managers: online payments and their pay details, travellers' visas, refund requests,
+-- order managers: online payments and their pay details, travellers' visas, refund requests,
 -- order details, travellers, order records, order files, travellers' insurances
 CREATE TABLE [PayNewOrderNo] (
   [Id] INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -2462,9 +2460,9 @@ CREATE TABLE [VT_Traveller_Insurance] (
   [ModifiedDate] DATETIME
 );
 
--- wave2: vacation products online: order details (the product an order is for)
+-- vacation products online: order details (the product an order is for)
 
--- wave2: marketing activities and their seckill quotas (online marketing)
+-- marketing activities and their seckill quotas (online marketing)
 CREATE TABLE [VT_Marketing] (
   [MarketId] INTEGER PRIMARY KEY AUTOINCREMENT,
   [MarketCode] VARCHAR(50) NOT NULL,
@@ -2498,7 +2496,7 @@ CREATE TABLE [VT_Seckill_Quota] (
   [Remark] NVARCHAR(500)
 );
 
--- round3c: product management: remarks of a product (reasons given at review, test and withdrawal)
+-- product management: remarks of a product (reasons given at review, test and withdrawal)
 CREATE TABLE [Hot_Information_Remarks] (
   [RemarksId] INTEGER PRIMARY KEY AUTOINCREMENT,
   [RemarksCode] VARCHAR(50) NOT NULL,

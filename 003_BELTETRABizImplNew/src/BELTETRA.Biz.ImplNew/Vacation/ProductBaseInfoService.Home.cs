@@ -16,7 +16,7 @@ namespace BELTETRA.Biz.Vacation
     public partial class ProductBaseInfoService
     {
         /// <summary>
-        /// 在售的产品:已发布、不是机票,网站渠道有今天起未锁定的团期
+        /// 在售的产品:已发布、不是机票,网站渠道有今天起在售(IsLock)的团期
         /// </summary>
         private IQueryable<Hot_Information> OnSaleProducts()
         {
