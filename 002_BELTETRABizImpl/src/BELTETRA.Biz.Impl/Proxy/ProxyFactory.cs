@@ -1,8 +1,27 @@
+using BELTETRA.Biz.Proxy;
+
 namespace BELTETRA.Biz.Proxy
 {
-   public enum ProxyType
+    public class ProxyFactory : AbstractProxyFactory
     {
-       Member = 0,
-       Hotel = 1
+        public override AbstractProxy CreateProxy(ProxyType type)
+        {
+            AbstractProxy proxy = null;
+            switch (type)
+            {
+                case ProxyType.Member:
+                    proxy = new MemberProxy();
+                    break;
+                case ProxyType.Hotel:
+                     break;
+            }
+            return proxy;
+            
+        }
+        public MemberProxy CreateMemberProxy()
+        {
+            return new MemberProxy();
+        }
+
     }
 }

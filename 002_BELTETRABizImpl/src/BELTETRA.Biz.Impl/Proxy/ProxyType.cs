@@ -1,0 +1,8 @@
+namespace BELTETRA.Biz.Proxy
+{
+   public enum ProxyType
+    {
+       Member = 0,
+       Hotel = 1
+    }
+}
