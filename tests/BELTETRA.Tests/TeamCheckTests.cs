@@ -113,7 +113,14 @@ namespace BELTETRA.Tests
             Assert.Equal(4, check.total_num);
             Assert.Equal(1200m, check.TotalAccounts);
             Assert.Equal(500m, check.TeamTotalPayable);
-            Assert.Equal(500m, check.TeamGross);
+            Assert.Equal(800m, check.TeamGross);
+            Assert.Equal(-100m, check.TotalMinsMoney);
+
+            // 同行D1的两张订单各有让利(10、20):核返各减一次
+            TeamOrder("O4", 3, "D1", 100m, 0m);
+            Store(new VT_OrdersDetail { OrderDetailCode = "D4", OrdersCode = "O3", OrderDetailLevel = 2, OrderDetailType = 9, TotalAccounts = 10m, IsAvlid = 1, CreateDate = DateTime.Today, LeaveDate = DateTime.Today },
+                  new VT_OrdersDetail { OrderDetailCode = "D5", OrdersCode = "O4", OrderDetailLevel = 2, OrderDetailType = 9, TotalAccounts = 20m, IsAvlid = 1, CreateDate = DateTime.Today, LeaveDate = DateTime.Today });
+            Assert.Equal(-130m, Get<TeamCheckManagerService>().GetTeamCheckByFinance("T1", _xml).TotalMinsMoney);
         }
 
         [Fact]

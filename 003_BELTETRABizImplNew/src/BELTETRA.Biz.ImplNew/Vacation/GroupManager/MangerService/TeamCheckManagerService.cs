@@ -899,6 +899,7 @@ namespace BELTETRA.Biz.Vacation.GroupManager.MangerService
 
             model.TotalInvoiceMoney = 0;
             model.TotalMarketingMoney = 0;
+            model.TotalMinsMoney = 0;
             model.Total = 0;
             model.TotalInvoice = 0;
             foreach (VtOrdersModel odItem in model.OrdersList)
@@ -962,9 +963,9 @@ namespace BELTETRA.Biz.Vacation.GroupManager.MangerService
                             {
                                 odItem.MinusOrderDetailName = odItem.MinusOrderDetailName.Remove(odItem.MinusOrderDetailName.Length - 1);
                             }
-                            model.TotalMinsMoney = model.TotalMinsMoney - (odItem.MinusMoney ?? 0);
                         }
                     }
+                    model.TotalMinsMoney = model.TotalMinsMoney - (odItem.MinusMoney ?? 0);
                 }
 
                 model.TotalInvoice += odItem.TotalPaid;
@@ -1006,7 +1007,7 @@ namespace BELTETRA.Biz.Vacation.GroupManager.MangerService
             model.TeamTotalPayable = teamtotalpayable;
             model.TeamTotalPaid = model.TotalPaid + teamTotalPaid;
             model.TeamTotalPocket = teamtotalpocket;
-            model.TeamGross = model.TeamTotalPaid - model.TeamTotalPayable - subMargin;
+            model.TeamGross = model.TeamTotalAccounts - model.TeamTotalPayable - subMargin;
             model.TotalRateGross = model.TeamTotalAccounts == 0 ? 0 : Math.Round(model.TeamGross / model.TeamTotalAccounts, 4);
             model.PeopleRateGross = model.total_num == 0 ? 0 : Math.Round(model.TeamGross / Convert.ToDecimal(model.total_num), 2);
             return model;
