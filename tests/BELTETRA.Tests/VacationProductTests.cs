@@ -430,6 +430,10 @@ namespace BELTETRA.Tests
             Assert.Equal("北京", found.First().DepartcityValue.Value);
             Assert.Equal("三亚", found.First().ArriveCityValue);
             Assert.Equal("P1", Get<ProductBaseInfoService>().GetInfoByCondition(new HotInformationModel { KeyWords = "海滩" }, 1, 10, "", "", 1, xml).Single().InformationCode);
+            // 专题中的产品:专题已开始、未结束
+            Store(new Hot_Topics { TopicCode = "TP1", TopicName = "海岛专题", RuleCode = "", TopicExplain = "海岛", IsAvlid = 1, StartDate = DateTime.Now.AddDays(-1), EndDate = DateTime.Now.AddDays(10), CreateDate = DateTime.Now });
+            Store(new Hot_Information_Topics { Information_TopicsCode = "IT1", InformationCode = "P1", TopicsCode = "TP1", CreadeDate = DateTime.Now });
+            Assert.Equal("P1", Get<ProductBaseInfoService>().GetInfoByCondition(new HotInformationModel(), 1, 10, "", "3", 1, xml).Single().InformationCode);
 
             GlobalContext.Current.LoginUserRoles = new List<BELTETRA.Model.System.RoleModel> { new BELTETRA.Model.System.RoleModel { RoleName = "超级预订员" } };
             var super = Get<ProductBaseInfoService>().GetInfoByCondition(new HotInformationModel { Departcity = "BJS", MinSellPrice = "500", MaxSellPrice = "1000" }, 1, 10, "", "", 1, xml);

@@ -39,7 +39,7 @@ namespace BELTETRA.Biz.Vacation
             if (Travelwhat == "2")
                 query = query.Where(a => a.IsSpecials == true);
             if (Travelwhat == "3")
-                query = query.Where(a => a.Hot_Information_Topics.Count(b => b.Hot_Topics.StartDate < DateTime.Now && b.Hot_Topics.StartDate > DateTime.Now) > 0);
+                query = query.Where(a => a.Hot_Information_Topics.Count(b => b.Hot_Topics.StartDate < DateTime.Now && b.Hot_Topics.EndDate > DateTime.Now) > 0);
 
             #region 查询条件
 
