@@ -323,7 +323,7 @@ namespace BELTETRA.Tests
             Add(new Comm_Contract { DistributorsCode = "S1", State = 0, SettledType = 3, StartDate = DateTime.Now, EndDate = DateTime.Now });
             Add(new VT_ResourceCheck { ResourceCheckCode = "C1", OrdersCode = "O1", TeamNum = "T1", OrdersType = 1, ResourcesCode = "R1", IsValid = 1, AdultManNum = 2, TotalPayable = 300m },
                 new VT_ResourceCheck { ResourceCheckCode = "C2", OrdersCode = "O2", TeamNum = "T1", OrdersType = 1, ResourcesCode = "R1", IsValid = 0, AdultManNum = 1, TotalPayable = 150m },
-                new VT_ResourceCheck { ResourceCheckCode = "C3", OrdersCode = "L1", TeamNum = "T1", ResourcesCode = "R1", AdultManNum = 1, TotalPayable = 40m },
+                new VT_ResourceCheck { ResourceCheckCode = "C3", OrdersCode = "L1", TeamNum = "T1", ResourcesCode = "R1", AdultManNum = 1, AdultAdjustPrice = 40m, OldManNum = 1, TotalPayable = 40m },
                 new VT_ResourceCheck { ResourceCheckCode = "C4", OrdersCode = "T1", TeamNum = "T1", OrdersType = 2, ResourcesCode = "R2", TotalPayable = 70m });
             new BELTETRA.Biz.Vacation.GroupManager.TeamGroupDetailService().AddTeamGroupDetail(new TeamGroupDetailModel { TeamNum = "T1", TotalAccounts = 100m, TotalPaid = 100m });
 
@@ -335,6 +335,7 @@ namespace BELTETRA.Tests
             Assert.Equal(new object[] { 1, 150m, 3 }, new object[] { open.AdultManNum, open.TotalPrice, open.AccountsType });
             var withTeam = Get<VTResourceCheckService>().GetResourceCheckModel("T1");
             Assert.Equal(new[] { 490m, 70m }, withTeam.Select(a => a.TotalPrice.Value));
+            Assert.Equal(new object[] { 40m, 1 }, new object[] { withTeam[0].AdultAdjustPrice, withTeam[0].OldManNum });
             Assert.Null(withTeam[1].Currency);
 
             Assert.Equal(700m, checks.TotalOrderRevenue("T1"));

@@ -132,14 +132,14 @@ namespace BELTETRA.Biz.Vacation.FinancialManager
                 {
                     if (temp.ResourcesCode == p.ResourcesCode)
                     {
-                        temp.AdultAdjustPrice = temp.AdultAdjustPrice + (p.AdultAdjustPrice ?? 0);
-                        temp.ChildAdjustPrice = temp.ChildAdjustPrice + (p.ChildAdjustPrice ?? 0);
-                        temp.OldAdjustPrice = temp.OldAdjustPrice + (p.OldAdjustPrice ?? 0);
-                        temp.TotalPocket = temp.TotalPocket + (p.TotalPocket ?? 0);
-                        temp.AdultManNum = temp.AdultManNum + (p.AdultManNum ?? 0);
-                        temp.OldManNum = temp.OldManNum + (p.OldManNum ?? 0);
-                        temp.ChildNum = temp.ChildNum + (p.ChildNum ?? 0);
-                        temp.TotalPrice = temp.TotalPrice + (p.TotalPrice ?? 0);
+                        temp.AdultAdjustPrice = (temp.AdultAdjustPrice ?? 0) + (p.AdultAdjustPrice ?? 0);
+                        temp.ChildAdjustPrice = (temp.ChildAdjustPrice ?? 0) + (p.ChildAdjustPrice ?? 0);
+                        temp.OldAdjustPrice = (temp.OldAdjustPrice ?? 0) + (p.OldAdjustPrice ?? 0);
+                        temp.TotalPocket = (temp.TotalPocket ?? 0) + (p.TotalPocket ?? 0);
+                        temp.AdultManNum = (temp.AdultManNum ?? 0) + (p.AdultManNum ?? 0);
+                        temp.OldManNum = (temp.OldManNum ?? 0) + (p.OldManNum ?? 0);
+                        temp.ChildNum = (temp.ChildNum ?? 0) + (p.ChildNum ?? 0);
+                        temp.TotalPrice = (temp.TotalPrice ?? 0) + (p.TotalPrice ?? 0);
                     }
                 }
             }
