@@ -124,6 +124,7 @@ namespace BELTETRA.Tests
             descriptions.UpdateState(code, 3);
             Assert.True(Get<IDescriptionService>().IsCheckProducts(suit));
             Assert.Equal(new[] { "故宫套票", "故宫门票" }, descriptions.GetDescriptions(new DescriptionQModel()).Select(a => a.Name).OrderBy(a => a).ToArray());
+            Assert.Equal("故宫套票", descriptions.GetDescriptions(new DescriptionQModel { Name = "套票" }).Single().Name);
         }
 
         [Fact]

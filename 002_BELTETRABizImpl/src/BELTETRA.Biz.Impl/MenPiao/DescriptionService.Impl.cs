@@ -113,6 +113,26 @@ namespace BELTETRA.Biz.MenPiao
         public IList<DescriptionModel> GetDescriptions(DescriptionQModel qModel)
         {
             IQueryable<Tkt_Description> query = _session.GetAll();
+
+            //指定条件,同GetPagedDescriptions
+            if (!qModel.TicketCode.IsNullOrEmpty())
+                query = query.Where(a => a.TicketCode == qModel.TicketCode);
+            if (!qModel.Name.IsNullOrEmpty())
+                query = query.Where(a => a.Name.Contains(qModel.Name));
+            if (!qModel.SupplierName.IsNullOrEmpty())
+                query = query.Where(a => a.SupplierName.Contains(qModel.SupplierName));
+            if (!qModel.Status.IsNullOrEmpty())
+                query = query.Where(a => a.Status == qModel.Status.ToInt());
+            if (!qModel.Tags.IsNullOrEmpty())
+                query = query.Where(a => a.Tags == qModel.Tags);
+            if (!qModel.AreaCode.IsNullOrEmpty() && qModel.AreaCode != "中文/拼音")
+                query = query.Where(a => a.Area == qModel.AreaCode);
+            if (!qModel.IsLow.IsNullOrEmpty())
+                query = query.Where(a => a.IsLow == qModel.IsLow.ToInt());
+            if (!qModel.IsSuit.IsNullOrEmpty())
+                query = query.Where(a => a.IsSuit == qModel.IsSuit.ToInt());
+            if (!qModel.TicketType.IsNullOrEmpty())
+                query = query.Where(a => a.TicketType == qModel.TicketType.ToInt());
             return query.ToList().ToMapList<Tkt_Description, DescriptionModel>((IList<DescriptionModel>)new List<DescriptionModel>());
 
         }
