@@ -296,7 +296,7 @@ namespace BELTETRA.Tests
             Store(new BELTETRA.Persistence.Dest.Comm_Area { Code = "12", AreaName = "中国", PinYin = "zhongguo", Type = 1 },
                   new BELTETRA.Persistence.Dest.Comm_Area { Code = "510000", ParentCode = "12", AreaName = "四川", PinYin = "sichuan", Type = 2 },
                   new BELTETRA.Persistence.Dest.Comm_Area { Code = "510100", ParentCode = "510000", AreaName = "成都", PinYin = "chengdu", Type = 3, DistrictCode = "XN" },
-                  new BELTETRA.Persistence.Dest.Comm_Area { Code = "510700", ParentCode = "510000", AreaName = "绵阳", PinYin = "mianyang", Type = 3 },
+                  new BELTETRA.Persistence.Dest.Comm_Area { Code = "511800", ParentCode = "510000", AreaName = "雅安", PinYin = "ya'an", Type = 3 },
                   new BELTETRA.Persistence.Dest.Comm_Area { Code = "500000", ParentCode = "12", AreaName = "重庆", PinYin = "chongqing", Type = 2 });
         }
 
@@ -380,11 +380,11 @@ namespace BELTETRA.Tests
             string area = File.ReadAllText(dir + "\\AreaData.js");
             Assert.Contains("var nation = \n\t[\n\t\t{ code: '12', parentcode: '', areaname: '中国', pinyin: 'zhongguo' }\n\t];", area);
             Assert.Contains("{ code: '500000', parentcode: '12', areaname: '重庆', pinyin: 'chongqing'},\n\t\t{ code: '510000'", area);
-            Assert.Contains("{ code: '510700', parentcode: '510000', areaname: '绵阳', pinyin: 'mianyang'}\n\t];", area);
+            Assert.Contains("{ code: '511800', parentcode: '510000', areaname: '雅安', pinyin: 'ya\\'an'}\n\t];", area);
 
             scripts.CreateBackDestinationJsData(dir);
             var codes = System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(dir + "\\Destination.js"), "\\{ code: '(\\d+)'").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value);
-            Assert.Equal(new[] { "500000", "510000", "510100", "510700" }, codes);
+            Assert.Equal(new[] { "500000", "510000", "510100", "511800" }, codes);
 
             scripts.CreateWebDestinationJs(dir);
             string web = File.ReadAllText(dir + "\\Destination.js");

@@ -10,6 +10,12 @@ namespace BELTETRA.Biz.Common
 {
     public class JavaScriptService
     {
+        //值放在JS单引号字符串中:转义\和'
+        private static string JsEscape(string value)
+        {
+            return value == null ? null : value.Replace("\\", "\\\\").Replace("'", "\\'");
+        }
+
         /// <summary>
         /// 生成地区JS文件。
         /// </summary>
@@ -27,18 +33,18 @@ namespace BELTETRA.Biz.Common
             {
                 CommAreaModel nation = nations[i - 1];
                 if (nations.Count > i)
-                    sbNation.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}'", nation.Code, nation.ParentCode, nation.AreaName, nation.PinYin) + " },\n");
+                    sbNation.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}'", nation.Code, nation.ParentCode, JsEscape(nation.AreaName), JsEscape(nation.PinYin)) + " },\n");
                 else
-                    sbNation.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}'", nation.Code, nation.ParentCode, nation.AreaName, nation.PinYin) + " }\n");
+                    sbNation.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}'", nation.Code, nation.ParentCode, JsEscape(nation.AreaName), JsEscape(nation.PinYin)) + " }\n");
 
                 IList<CommAreaModel> provinces =  commArea.GetAreaByParentCode(nation);
                 for (int j = 1; j <= provinces.Count; j++)
                 {
                     CommAreaModel province = provinces[j - 1];
                     if (provinces.Count > j || nations.Count > i)
-                        sbProvince.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}'", province.Code, province.ParentCode, province.AreaName, province.PinYin) + "},\n");
+                        sbProvince.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}'", province.Code, province.ParentCode, JsEscape(province.AreaName), JsEscape(province.PinYin)) + "},\n");
                     else
-                        sbProvince.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}'", province.Code, province.ParentCode, province.AreaName, province.PinYin) + "}\n");
+                        sbProvince.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}'", province.Code, province.ParentCode, JsEscape(province.AreaName), JsEscape(province.PinYin)) + "}\n");
 
 
                     IList<CommAreaModel> cities = commArea.GetAreaByParentCode(province);
@@ -46,11 +52,11 @@ namespace BELTETRA.Biz.Common
                     {
                         CommAreaModel city = cities[k - 1];
                         if (provinces.Count > j || nations.Count > i)
-                            sbCity.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}'", city.Code, city.ParentCode, city.AreaName, city.PinYin) + "},\n");
+                            sbCity.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}'", city.Code, city.ParentCode, JsEscape(city.AreaName), JsEscape(city.PinYin)) + "},\n");
                         else if (cities.Count > k)
-                            sbCity.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}'", city.Code, city.ParentCode, city.AreaName, city.PinYin) + "},\n");
+                            sbCity.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}'", city.Code, city.ParentCode, JsEscape(city.AreaName), JsEscape(city.PinYin)) + "},\n");
                         else
-                            sbCity.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}'", city.Code, city.ParentCode, city.AreaName, city.PinYin) + "}\n");
+                            sbCity.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}'", city.Code, city.ParentCode, JsEscape(city.AreaName), JsEscape(city.PinYin)) + "}\n");
                     }
                 }
             }
@@ -86,9 +92,9 @@ namespace BELTETRA.Biz.Common
             {
                 CommAreaModel backDestination = backDestinations[i - 1];
                 if (backDestinations.Count > i)
-                    sbBackDestinations.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}', type: '{4}', DistrictCode: '{5}'", backDestination.Code, backDestination.ParentCode, backDestination.AreaName, backDestination.PinYin, backDestination.Type, backDestination.DistrictCode) + " },\n");
+                    sbBackDestinations.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}', type: '{4}', DistrictCode: '{5}'", backDestination.Code, backDestination.ParentCode, JsEscape(backDestination.AreaName), JsEscape(backDestination.PinYin), backDestination.Type, backDestination.DistrictCode) + " },\n");
                 else
-                    sbBackDestinations.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}', type: '{4}', DistrictCode: '{5}'", backDestination.Code, backDestination.ParentCode, backDestination.AreaName, backDestination.PinYin, backDestination.Type, backDestination.DistrictCode) + " }\n");
+                    sbBackDestinations.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}', type: '{4}', DistrictCode: '{5}'", backDestination.Code, backDestination.ParentCode, JsEscape(backDestination.AreaName), JsEscape(backDestination.PinYin), backDestination.Type, backDestination.DistrictCode) + " }\n");
             }
             sbBackDestinations.Append("\t]");
 
@@ -119,9 +125,9 @@ namespace BELTETRA.Biz.Common
             {
                 CommAreaModel webDestination = webDestinations[i - 1];
                 if (webDestinations.Count > i)
-                    sbwebDestinations.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}', type: '{4}', DistrictCode: '{5}'", webDestination.Code, webDestination.ParentCode, webDestination.AreaName, webDestination.PinYin, webDestination.Type, webDestination.DistrictCode) + " },\n");
+                    sbwebDestinations.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}', type: '{4}', DistrictCode: '{5}'", webDestination.Code, webDestination.ParentCode, JsEscape(webDestination.AreaName), JsEscape(webDestination.PinYin), webDestination.Type, webDestination.DistrictCode) + " },\n");
                 else
-                    sbwebDestinations.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}', type: '{4}', DistrictCode: '{5}'", webDestination.Code, webDestination.ParentCode, webDestination.AreaName, webDestination.PinYin, webDestination.Type, webDestination.DistrictCode) + " }\n");
+                    sbwebDestinations.Append("\t\t{ " + string.Format("code: '{0}', parentcode: '{1}', areaname: '{2}', pinyin: '{3}', type: '{4}', DistrictCode: '{5}'", webDestination.Code, webDestination.ParentCode, JsEscape(webDestination.AreaName), JsEscape(webDestination.PinYin), webDestination.Type, webDestination.DistrictCode) + " }\n");
             }
             sbwebDestinations.Append("\t]");
 
