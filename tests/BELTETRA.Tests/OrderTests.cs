@@ -130,6 +130,9 @@ namespace BELTETRA.Tests
             var shown = manager.GetHotelOrdersByOrderNo("HO9");
             Assert.Equal(new object[] { hotelId, "标准间", 6, 20m }, new object[] { shown.Hotel.HotelId, shown.HotelDetail.RoomName, shown.LimitAquto, shown.Increase });
             Assert.Equal(0, shown.OrderOperator.Single().OrderState);
+            var quotas = Get<IRepository<Quota>>();
+            quotas.DeleteBatch(quotas.GetAll());
+            Assert.Equal(0, manager.GetHotelOrdersByOrderNo("HO9").LimitAquto);
             Assert.Equal(1, manager.GetOrderCount("A1", 1));
 
             // cancelled this many hours before moving in, a tenth of what was paid is kept
@@ -216,6 +219,7 @@ namespace BELTETRA.Tests
 
             records.UpdateReturnRecord(new ReturnRecordModel { ReturnRecordId = first.ReturnRecordId, OperatorMan = _user.LoginId, OriginalCharge = 310 });
             Assert.Equal(310m, Get<IReturnRecordService>().GetReturnRecordById(first.ReturnRecordId).OriginalCharge);
+            Assert.Equal(310m, Get<IHotelReturnRecordService>().GetById(first.ReturnRecordId).OriginalCharge);
         }
 
         [Fact]

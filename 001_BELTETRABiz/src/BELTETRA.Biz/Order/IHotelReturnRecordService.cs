@@ -5,7 +5,7 @@ namespace BELTETRA.Biz.Order
     /// <summary>
     /// 酒店返款记录接口
     /// </summary>
-    public interface IHotelReturnRecordService : IBaseService<HotelRecommendModel, int>
+    public interface IHotelReturnRecordService : IBaseService<ReturnRecordModel, int>
     {
     }
 }

@@ -3,7 +3,7 @@ using BELTETRA.Persistence;
 using BELTETRA.Model.Hotel;
 namespace BELTETRA.Biz.Order
 {
-    public class HotelReturnRecordService : BaseService<HotelRecommendModel, ReturnRecord, int>, IHotelReturnRecordService
+    public class HotelReturnRecordService : BaseService<ReturnRecordModel, ReturnRecord, int>, IHotelReturnRecordService
     {
         public HotelReturnRecordService(IRepository<ReturnRecord> session)
             : base(session)

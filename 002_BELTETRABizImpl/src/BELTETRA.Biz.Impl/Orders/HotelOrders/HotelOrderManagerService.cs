@@ -252,7 +252,7 @@ namespace BELTETRA.Biz.Order.HotelOrderManager
                     }
                 }
             }
-            return BubbleSort(list)[0];
+            return list.Count == 0 ? 0 : BubbleSort(list)[0];
         }
 
         //冒泡排序
